@@ -1,0 +1,12 @@
+namespace Common.Enums
+{
+    public enum AddByType
+    {
+        /// <summary>
+        /// Values are fixed numbers, so they can be stored; do not renumber them.
+        /// </summary>
+        NIP = 0,
+        PESEL = 1,
+        Akronim = 2
+    }
+}

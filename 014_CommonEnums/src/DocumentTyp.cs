@@ -1,0 +1,10 @@
+namespace Common.Enums
+{
+    public enum DocumentTyp
+    {
+        /// <summary>
+        /// The only member, so it is also the default value.
+        /// </summary>
+        WezwanieDoZaplaty = 0, 
+    }
+}

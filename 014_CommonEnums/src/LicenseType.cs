@@ -1,0 +1,13 @@
+namespace Common.Enums
+{
+    public enum LicenseType
+    {
+        /// <summary>
+        /// Eva is 100, set apart from the tiered licences.
+        /// </summary>
+        Basic = 0,
+        Normal50 = 1,
+        Unlimited = 2,
+        Eva = 100
+    }
+}

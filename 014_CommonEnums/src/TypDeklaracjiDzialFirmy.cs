@@ -1,0 +1,11 @@
+namespace Common.Enums
+{
+    public enum TypDeklaracjiDzialFirmy
+    {
+        /// <summary>
+        /// Fixed values for the company department.
+        /// </summary>
+        Ksiegowosc = 0,
+        Kadry = 1
+    }
+}

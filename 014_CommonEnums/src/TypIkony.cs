@@ -1,0 +1,12 @@
+namespace Common.Enums
+{
+    public enum TypIkony
+    {
+        /// <summary>
+        /// Warning and OK take the implicit values 1 and 2.
+        /// </summary>
+        StartStop = 0,
+        Warning,
+        OK
+    }
+}

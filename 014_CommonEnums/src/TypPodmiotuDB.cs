@@ -1,0 +1,13 @@
+namespace Common.Enums
+{
+    public enum TypPodmiotuDB
+    {
+        /// <summary>
+        /// Fixed values for the database entity kind.
+        /// </summary>
+        KontrahentMob = 0,
+
+        PodmiotAml = 1
+
+    }
+}

@@ -1,0 +1,85 @@
+using Common.SimpleLogger;
+using Mailer;
+using Meltalix.Business;
+using Meltalix.DB;
+using Platnik.DB.Model;
+using Quartz;
+using System;
+using System.Threading.Tasks;
+using Zeus.Utils.Events;
+using Zeus.Utils.Helpers;
+using Zeus.Utils.Workers;
+using Common.Enums;
+using SMSApi;
+using NHibernate.Criterion;
+using Meltalix.DB.Model;
+using IO = System.IO;
+
+namespace Zeus.Utils.Jobs
+{
+    /// <summary>
+    /// Prevents overlapping runs of the same job, so a set cannot be sent twice at once.
+    /// </summary>
+    [DisallowConcurrentExecution]
+    public class JobCore : IJob
+
+    {
+        public virtual string JobName
+        {
+            get { return string.Empty; }
+        }
+
+        public Task Execute(IJobExecutionContext context)
+        {
+            return RunByConfig();
+        }
+
+        /// <summary>
+        /// Builds a fresh application context for every trigger. Errors are logged only; the
+        /// returned task always completes successfully, so Quartz never sees a failure.
+        /// </summary>
+        private Task RunByConfig()
+        {
+            LogFile.AddLog2("Serwis ZEUS rozpoczął działanie>>>>");
+
+            ContextApp ctx = new ContextApp(null);
+            ctx.InitDbSession();
+
+            try
+            {
+                ctx.LoadLicencja();
+                AppLoader.Load(ctx, false);
+                AppLoader.LoadProgramFkTyp();
+
+                LogFile.AddLog2("Połączono z bazą danych [" + ctx.Settings.Settings.Database + "]");
+
+                // This path returns without closing DbCore.
+                if (!ctx.Vars.ZeusEnable)
+                {
+                    LogFile.AddLog2("W konfiguracji moduł ZEUS jest wyłączony");
+                    return Task.CompletedTask;
+                }
+
+                StartOneConfig(ctx);
+
+                ctx.DbCore.Close();
+
+            }
+            catch (Exception ex)
+            {
+                LogFile.AddLogEx(ex, "[RunByConfig]");
+            }
+
+            return Task.CompletedTask;
+
+           
+        }
+
+        /// <summary>
+        /// Override point for the actual work; the base class does nothing.
+        /// </summary>
+        protected virtual void StartOneConfig(ContextApp context)
+        {
+        }
+    }
+}

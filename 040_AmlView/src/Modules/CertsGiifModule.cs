@@ -1,0 +1,23 @@
+using Aml.View.Dialogs;
+using Common.Enums;
+using Common.UI;
+using Meltalix.Business;
+using Meltalix.Business.Interfaces;
+
+namespace Aml.View.Modules
+{
+    public class CertsGiifModule : WorkerModuleCore, IModuleLoader
+    {
+        public string NazwaModulu => "Uzyskane certyfikaty";
+
+        /// <summary>
+        /// Opens the certificates dialog modally on the Giif repository. Returns null because the
+        /// dialog is closed before this returns.
+        /// </summary>
+        public System.Windows.Forms.Form StartModule()
+        {            
+            new CertsDialog(RepositoryType.Giif) { Context = Context }.ShowDialog();
+            return null;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using Aml.View.Dialogs;
+using Common.Enums;
+using Common.UI;
+using Meltalix.Business;
+using Meltalix.Business.Interfaces;
+
+namespace Aml.View.Modules
+{
+    public class CertsRodoModule : WorkerModuleCore, IModuleLoader
+    {
+        public string NazwaModulu => "Uzyskane certyfikaty";
+
+        /// <summary>
+        /// Uses the same module name as CertsGiifModule; only the repository passed to CertsDialog
+        /// differs, here Rodo.
+        /// </summary>
+        public System.Windows.Forms.Form StartModule()
+        {            
+            new CertsDialog(RepositoryType.Rodo) { Context = Context }.ShowDialog();
+            return null;
+        }
+    }
+}

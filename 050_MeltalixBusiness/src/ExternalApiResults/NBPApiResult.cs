@@ -1,0 +1,13 @@
+using System;
+
+namespace Meltalix.Business.ExternalApiResults
+{
+    /// <summary>
+    /// Exchange rate together with the date it applies to.
+    /// </summary>
+    public class NBPApiResult
+    {
+        public decimal Kurs { get; set; }
+        public DateTime Data { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+
+#pragma warning disable 1591
+
+namespace Meltalix.Business.JPKV7.JPK_V7K_2 {
+	[GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+	[SerializableAttribute]
+	[XmlTypeAttribute(Namespace="http://crd.gov.pl/wzor/2021/12/27/11149/", IncludeInSchema=false)]
+	public enum ItemChoiceType {
+		
+		P_540,
+		
+		P_55,
+		
+		P_56,
+		
+		P_560,
+		
+		P_57,
+		
+		P_58,
+	}
+}
+
+#pragma warning restore 1591

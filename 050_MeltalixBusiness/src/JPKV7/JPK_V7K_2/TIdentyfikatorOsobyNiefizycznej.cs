@@ -1,0 +1,45 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace Meltalix.Business.JPKV7.JPK_V7K_2
+{
+	[Serializable]
+	[GeneratedCode("System.Xml", "4.8.4084.0")]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
+	[XmlType(Namespace = "http://crd.gov.pl/wzor/2021/12/27/11149/")]
+	public class TIdentyfikatorOsobyNiefizycznej
+	{
+		private string _nIP;
+
+		private string _pelnaNazwa;
+
+		public string NIP
+		{
+			get
+			{
+				return _nIP;
+			}
+			set
+			{
+				_nIP = value;
+			}
+		}
+
+		[XmlElement(DataType = "token")]
+		public string PelnaNazwa
+		{
+			get
+			{
+				return _pelnaNazwa;
+			}
+			set
+			{
+				_pelnaNazwa = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,77 @@
+namespace Meltalix.Business.Properties {
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenera" +
+        "tor", "16.10.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://ec.europa.eu/taxation_customs/vies/services/checkVatService")]
+        public string Meltalix_Business_eu_europa_ec_checkVatService {
+            get {
+                return ((string)(this["Meltalix_Business_eu_europa_ec_checkVatService"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://ocr-service.example/ocr/Service.asmx")]
+        public string Meltalix_Business_DalreFenService_Meltalix {
+            get {
+                return ((string)(this["Meltalix_Business_DalreFenService_Meltalix"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://sprawdz-status-vat.mf.gov.pl")]
+        public string Meltalix_Business_StatusVatService_WeryfikacjaVAT {
+            get {
+                return ((string)(this["Meltalix_Business_StatusVatService_WeryfikacjaVAT"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://e-nadawca.poczta-polska.pl/websrv/en.php")]
+        public string Meltalix_Business_ENadawcaService_ElektronicznyNadawca {
+            get {
+                return ((string)(this["Meltalix_Business_ENadawcaService_ElektronicznyNadawca"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://api.service.example/service.soap")]
+        public string Meltalix_Business_MeltalixService_MeltalixService {
+            get {
+                return ((string)(this["Meltalix_Business_MeltalixService_MeltalixService"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://dictionaries.service.example/SlownikiWebService.asmx")]
+        public string Meltalix_Business_SlownikWS_SlownikiWebService {
+            get {
+                return ((string)(this["Meltalix_Business_SlownikWS_SlownikiWebService"]));
+            }
+        }
+    }
+}

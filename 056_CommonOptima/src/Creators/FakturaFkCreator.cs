@@ -1,0 +1,48 @@
+using ADODB;
+using MelnoRio;
+using CDNHeal;
+using CDNHeal2;
+using CDNTwrb1;
+using Common.Functions;
+using Common.Optima.Ext;
+using Telrivan.API.LanguageUDT.Details;
+using Meltalix.Data.Interfaces;
+using Meltalix.Data.Items;
+using Telrivan = Telrivan.API.LanguageUDT.Main;
+
+namespace Common.Optima.Creators
+{
+    /// <summary>
+    /// Exposes the base creator through ICreatorItem by passing every member straight to the base
+    /// class.
+    /// </summary>
+    public class FakturaFkCreator : OptimaBaseCreator, ICreatorItem
+    {
+        public FakturaFkCreator(IProgramFKClass program) : base(program)
+        {
+        }
+
+        string ICreatorItem.Error => base.Error;
+
+        string ICreatorItem.ErrorSource => base.ErrorSource;
+
+        bool ICreatorItem.CreateAsync(IAddedObject add_object)
+        {
+            return base.CreateAsync(add_object);
+        }
+
+        IProgramFKClass ICreatorItem.Program => base.Program;
+
+
+        /// <summary>
+        /// Handlers are added to and removed from the base class event, so subscribing through the
+        /// interface and through the base reaches the same list.
+        /// </summary>
+        event CreatorEventHandler ICreatorItem.CreatorEvent
+        {
+            add { base.CreatorEvent += value; }
+            remove { base.CreatorEvent -= value; }
+        }
+
+    }
+}

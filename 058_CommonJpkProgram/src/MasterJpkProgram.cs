@@ -1,0 +1,65 @@
+using Common.Enums;
+using Common.FK.Items.Interfaces;
+using Meltalix.Business.Sources;
+using Meltalix.Data.Interfaces;
+using Meltalix.Data.Items;
+using Meltalix.DB;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Common.JpkProgram
+{
+    public class MasterJpkProgram
+    {
+        private readonly IContextApp contextApp;
+        /// <summary>
+        /// Each access reloads the list from the database, so every read returns a new list.
+        /// </summary>
+        public List<KontrahentItem> Klienci => LoadKlienci();
+        public MasterJpkProgram(IContextApp contextApp)
+        {
+            this.contextApp = contextApp;
+        }
+
+        public void AddKlient(KontrahentItem k)
+        {
+            // Add and Remove below act on fresh lists from Klienci, so these changes never reach
+            // the stored clients.
+            if(Klienci.Any(x => x.Akronim == k.Akronim))
+            {
+                throw new System.Exception("Istnieje już klient z kodem " + k.Akronim);
+            }
+            Klienci.Add(k);
+        }
+
+        public void UpdateKlient(KontrahentItem k)
+        {
+            // This throws whenever a client with the same code exists, which is exactly the client
+            // it would replace.
+            if (Klienci.Any(x => x.Akronim == k.Akronim))
+            {
+                throw new System.Exception("Istnieje już klient z kodem " + k.Akronim);
+            }
+            var kk = Klienci.FirstOrDefault(x => x.Akronim == k.Akronim);
+            Klienci.Remove(kk);
+            Klienci.Add(k);
+        }
+
+        public List<KontrahentItem> LoadKlienci()
+        {
+            // Akronim is filled from OptimaLogin, which is the key GetFirmaDane matches against.
+            // Poczta is not copied, so it stays at its default.
+            return DataLoaders.LoadKontrahenci(contextApp.DbSession, true, false, TypPodmiotuDB.Klient).Select(x => new KontrahentItem
+            {
+                Akronim = x.OptimaLogin,
+                Nazwa = x.Nazwa,
+                NIP = x.NIP,
+                Ulica = x.Ulica,
+                Miejscowosc = x.Miejscowosc,
+                NrDomu = x.NrDomu,
+                NrLokalu = x.NrLokalu,
+                KodPocztowy = x.KodPocztowy,
+            }).ToList();
+        }
+    }
+}
