@@ -3,6 +3,9 @@ using System.Runtime.InteropServices;
 
 namespace Optima.ResourceService.OpConst
 {
+  // IOpConstKolumna(y)KPSprzedaz, IOpConstOffLineImpSkladnikXML, IOpConstStatus(y)Dostawcy,
+  // IOpConstStatus(y)Odbiorcy and IOpConstTyp(y)HaMag stand in their own files beside their
+  // classes, with the DispIds COM clients bind to.
   /// <summary>
   /// Element kind of a bank data format; comparable so lists can be ordered.
   /// </summary>
@@ -68,32 +71,12 @@ namespace Optima.ResourceService.OpConst
     IOpConstIzbaCelna getItemByName(string _itemName);
   }
 
-  /// <summary>
-  /// Sales-side book column; the purchase-side interface has the same shape but its own GUID, so
-  /// they are not interchangeable over COM.
-  /// </summary>
-  [ComVisible(true)]
-  [Guid("04D75FE8-D303-44F6-8D64-084C60B36D05")]
-  public interface IOpConstKolumnaKPSprzedaz
-  {
-    int column { get; set; }
-    string name { get; set; }
-  }
-
   [ComVisible(true)]
   [Guid("CDAAEF3E-49CF-4F31-8FBB-BF231707CCDC")]
   public interface IOpConstKolumnaKPZakup
   {
     int column { get; set; }
     string name { get; set; }
-  }
-
-  [ComVisible(true)]
-  [Guid("CCCF2F2B-1C44-4ADC-9AA3-CE1710C54FF5")]
-  public interface IOpConstKolumnyKPSprzedaz
-  {
-    IOpConstKolumnaKPSprzedaz getItemByKey(int _itemKey);
-    IOpConstKolumnaKPSprzedaz getItemByName(string _itemName);
   }
 
   [ComVisible(true)]
@@ -156,27 +139,6 @@ namespace Optima.ResourceService.OpConst
     IOpConstOffLineExpSkladnikXML getItemByKey(int _itemKey);
   }
 
-  /// <summary>
-  /// Import counterpart of the export node, adding list and element tag names for repeated
-  /// elements.
-  /// </summary>
-  [ComVisible(true)]
-  [Guid("2A85F1A3-3018-4d4c-849A-3F7F5D5F7884")]
-  public interface IOpConstOffLineImpSkladnikXML
-  {
-    int lp { get; set; }
-    int parentID { get; set; }
-    string code { get; set; }
-    string name { get; set; }
-    string description { get; set; }
-    string schema { get; set; }
-    string listTag { get; set; }
-    string elemTag { get; set; }
-    int level { get; set; }
-    int dbType { get; set; }
-    int itemType { get; set; }
-  }
-
   [ComVisible(true)]
   [Guid("8FC2B0D1-C0B4-4ecb-BDF3-29F8ED3AFF45")]
   public interface IOpConstOffLineImpSkladnikiXML
@@ -210,14 +172,6 @@ namespace Optima.ResourceService.OpConst
   /// names differ (column or code) and must stay as declared for COM callers.
   /// </summary>
   [ComVisible(true)]
-  [Guid("32F9965D-4D4F-435D-AD04-BC92A79AFC8D")]
-  public interface IOpConstStatusDostawcy
-  {
-    int column { get; set; }
-    string name { get; set; }
-  }
-
-  [ComVisible(true)]
   [Guid("49E589F4-FEF5-43a9-8B9F-C4F56D415AAE")]
   public interface IOpConstStatusKontrahenta
   {
@@ -226,35 +180,11 @@ namespace Optima.ResourceService.OpConst
   }
 
   [ComVisible(true)]
-  [Guid("985A66B5-F265-47F2-9774-D74A83CD3330")]
-  public interface IOpConstStatusOdbiorcy
-  {
-    int column { get; set; }
-    string name { get; set; }
-  }
-
-  [ComVisible(true)]
-  [Guid("FEC3C84D-6450-4A42-B5E3-D2A4934C6D81")]
-  public interface IOpConstStatusyDostawcy
-  {
-    IOpConstStatusDostawcy getItemByKey(int _itemKey);
-    IOpConstStatusDostawcy getItemByName(string _itemName);
-  }
-
-  [ComVisible(true)]
   [Guid("0E89FBC2-1032-4adb-A6AE-73A3993614DA")]
   public interface IOpConstStatusyKontrahenta
   {
     IOpConstStatusKontrahenta getItemByKey(int _itemKey);
     IOpConstStatusKontrahenta getItemByName(string _itemName);
-  }
-
-  [ComVisible(true)]
-  [Guid("23AF44DC-8AF5-46EA-8A5B-9FE6408B35BA")]
-  public interface IOpConstStatusyOdbiorcy
-  {
-    IOpConstStatusOdbiorcy getItemByKey(int _itemKey);
-    IOpConstStatusOdbiorcy getItemByName(string _itemName);
   }
 
   /// <summary>
@@ -276,57 +206,11 @@ namespace Optima.ResourceService.OpConst
     int WOddziale { get; set; }
   }
 
-  /// <summary>
-  /// Per-document-type switches; members are read by name over COM, so renaming breaks late-bound
-  /// callers.
-  /// </summary>
-  [ComVisible(true)]
-  [Guid("A1A22D3A-1CB1-8cb8-831B-12214CB18691")]
-  public interface IOpConstTypHaMag
-  {
-    int ID { get; set; }
-    string Opis { get; set; }
-    int n_put_podmiot { get; set; }
-    int n_put_odbiorca { get; set; }
-    int n_put_vatlink { get; set; }
-    int n_put_paragonlink { get; set; }
-    int n_put_faidlink { get; set; }
-    int n_put_bufor { get; set; }
-    int n_put_fiskalna { get; set; }
-    int n_przelicz_agregaty { get; set; }
-    int n_zmiana_nb { get; set; }
-    int n_zmiana_numeratora { get; set; }
-    int n_kopiowanie_dokumentow { get; set; }
-    int n_zmiana_rabatu_naglowka { get; set; }
-    int n_sprawdzanie_dostaw { get; set; }
-    int n_fiskalizacja { get; set; }
-    int n_autonum_lp { get; set; }
-    int i_put_towar { get; set; }
-    int i_put_stawka_vat { get; set; }
-    int i_put_cena_towaru { get; set; }
-    int i_put_ilosc { get; set; }
-    int i_put_jm { get; set; }
-    int i_put_ilosc_jm { get; set; }
-    int i_put_rabatu { get; set; }
-    int n_ustaw_pola { get; set; }
-    int n_ustaw_platnosc { get; set; }
-    int n_ustaw_defaultnumeracji { get; set; }
-    int n_generate_subitems { get; set; }
-    int i_przelicz_wartosczak { get; set; }
-  }
-
   [ComVisible(true)]
   [Guid("6891A171-32A5-1A1A-AB61-1A23B42C928C")]
   public interface IOpConstTypyDokumentow
   {
     IOpConstTypDokumentow getItemByKey(int _itemKey);
-  }
-
-  [ComVisible(true)]
-  [Guid("BB58A175-5245-AAAA-1462-6423B427928B")]
-  public interface IOpConstTypyHaMag
-  {
-    IOpConstTypHaMag getItemByKey(int _itemKey);
   }
 
   /// <summary>
