@@ -1,0 +1,44 @@
+using Xunit;
+
+namespace Optima.ERP.Tests
+{
+    // One class: the edition test switches the process-wide resource manager.
+    public class ERPHRTests
+    {
+        [Fact]
+        public void GetERPHRType_ReportsTheOptimaEdition()
+        {
+            Assert.Equal(0, new ERPHR().GetERPHRType());
+        }
+
+        [Fact]
+        public void GetString_ReadsTheEditionResources()
+        {
+            var erp = new ERPHR();
+            Assert.Equal("ERP Optima", erp.GetString("ErpName"));
+            Assert.Null(erp.GetString("NieMaTakiegoKlucza"));
+        }
+
+        [Fact]
+        public void FormatErpName_PutsTheEditionNameInPlaceOfTheMarker()
+        {
+            Assert.Equal("O programie ERP Optima", new ERPHR().FormatErpName("O programie {0}"));
+        }
+
+        [Fact]
+        public void AnotherEdition_RenamesTheDefaultShortName()
+        {
+            var erp = new ERPHR();
+            ErpResourceManager.SetResourceManager(ErpType.XL);
+            try
+            {
+                Assert.Equal("ERP XL", erp.GetString("ErpName"));
+                Assert.Equal("Pomoc XL", erp.ReplaceDefaultErpName("Pomoc Optima"));
+            }
+            finally
+            {
+                ErpResourceManager.SetResourceManager(ErpInfo.Type);
+            }
+        }
+    }
+}
