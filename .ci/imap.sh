@@ -10,8 +10,8 @@ DIR=${MAILER_IMAP_DIR:-/tmp/mailer-imap}
 CONF=$DIR/dovecot.conf
 
 if ! command -v dovecot >/dev/null; then
-    export DEBIAN_FRONTEND=noninteractive
-    apt-get update -qq && apt-get install -y -qq dovecot-imapd >/dev/null
+    SUDO=""; [ "$(id -u)" = 0 ] || SUDO=sudo
+    $SUDO apt-get update -qq && DEBIAN_FRONTEND=noninteractive $SUDO apt-get install -y -qq dovecot-imapd >/dev/null
 fi
 
 # A server left from an earlier run is stopped and its mail removed.
