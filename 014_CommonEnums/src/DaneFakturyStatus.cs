@@ -28,6 +28,87 @@ namespace Common.Enums
         [Description("Wysłany")]
         Wyslany = 102,
         [Description("Wymaga uwagi")]
-        WymagaUwagi = 103
+        WymagaUwagi = 103,
+
+        // Names the other parts use for the states above (same stored numbers).
+        [Description("Nowy")]
+        NEW = Nowy,
+        [Description("Nowy")]
+        NieWprowadzone = Nowy,
+        [Description("Nowy")]
+        Niezatwierdzony = Nowy,
+        [Description("Nowy")]
+        Zaimportowano = Nowy,
+        [Description("Nowy")]
+        NieOkreslony = Nowy,
+        [Description("Zatwierdzony")]
+        Sended = Zatwierdzony,
+        [Description("Zatwierdzony")]
+        EvaFkWriteConfirm = Zatwierdzony,
+        [Description("Dokument nieczytelny")]
+        Nieczytelny = DokumentNieczytelny,
+        [Description("Dokument nieczytelny")]
+        Error = DokumentNieczytelny,
+        [Description("Dokument nieczytelny")]
+        Blad = DokumentNieczytelny,
+        [Description("Poprawiony (do zatwierdzenia)")]
+        CorrectionVAT = Poprawiony,
+        [Description("Poprawiony (do zatwierdzenia)")]
+        ArchiwumPoprawione = Poprawiony,
+        [Description("Zatwierdzony")]
+        ZmianyAkceptownaPrzezKlienta = ZatwierdzonyPoprawiony,
+        [Description("Nie do księgowania")]
+        DokumentNieKsiegowalny = NieDoKsiegowania,
+        [Description("Nie do księgowania")]
+        NieKsiegowacDokumentu = NieDoKsiegowania,
+        [Description("Pobrany z www")]
+        FromOCR = PobranyZwww,
+        [Description("Pobrany z www")]
+        PobranySkan = PobranyZwww,
+        [Description("Wysłany")]
+        SendToWww = Wyslany,
+
+        [Description("Błąd kontrahenta")]
+        ErrorKontrahent = 104,
+        [Description("Pobrany skan faktury sprzedaży")]
+        PobranySkanFakturaSprzedazy = 105,
+        [Description("Pobrany EDI")]
+        PobranyEDI = 106,
+        [Description("Pobrany PDF")]
+        PobranyPDF = 107,
+        [Description("Gotowy do weryfikacji EVA")]
+        ReadyToEva = 108,
+        [Description("EVA - w rejestrze")]
+        EvaInRegister = 109,
+        [Description("EVA - ostrzeżenie")]
+        EvaWarning = 110,
+        [Description("Oczekuje na zatwierdzenie")]
+        WaitingForManualApprove = 111,
+        [Description("Błąd aktualizacji")]
+        SafeErrorUpdate = 112,
+        [Description("Poprawiany w programie FK")]
+        PoprawiaProgramFK = 113,
+        [Description("Zaksięgowany")]
+        Zaksiegowany = 114,
+        [Description("Zatwierdzony i zaksięgowany")]
+        Zatwierdzony_Zaksiegowany = 115,
+        [Description("Wyeksportowany do FK")]
+        ExportFK = 116,
+        [Description("Wyeksportowany do FK i zatwierdzony")]
+        ExportFK_Zatwierdzony = 117,
+        [Description("Wyeksportowany do FK i zaksięgowany")]
+        ExportFK_Zaksiegowany = 118,
+        [Description("Tworzony")]
+        Tworzony = 119,
+        [Description("Odczytany poprawnie")]
+        Sucessfull = 120,
+        [Description("Zakończony")]
+        Zakonczony = 121,
+        [Description("Zakończony z palety")]
+        ZakonczonyZPalety = 122,
+        [Description("Niezapisany")]
+        CurrentInvoiceNotSave = 123,
+        [Description("Poprzedni dokument zarchiwizowany")]
+        CurrentInvoicePreviousArchivedDoc = 124
     }
 }

@@ -40,6 +40,72 @@ namespace Common.Enums
         /// <summary>
         /// Brak comes after MeltalixJpk in the source but has the lower value.
         /// </summary>
-        Brak = 100
+        Brak = 100,
+
+        // Names the other parts use for the programs above (same stored numbers).
+        [Description("Comarch ERP Optima")]
+        OPTIMA = Optima,
+        [Description("Comarch ERP Optima")]
+        OptimaSQL = Optima,
+        [Description("INSERT GT")]
+        INSERT = Insert,
+        [Description("INSERT GT")]
+        InsertSQL = Insert,
+        [Description("INSERT GT")]
+        IMPORT_ROZRACHUNKOW = Insert,
+        [Description("INSERT GT (Sfera)")]
+        INSERT_DB = InsertSfera,
+        [Description("INSERT GT (Sfera)")]
+        InsertQ1 = InsertSfera,
+        [Description("ENOVA")]
+        ENOVA = Enova,
+        [Description("ENOVA")]
+        WaPRO_OPTIMA = Enova,
+        [Description("Symfonia")]
+        Integrator = Symfonia,
+        [Description("Symfinia Finanase i Księgowość")]
+        Sage_Symfonia = SymfoniaFiK,
+        [Description("Symfinia Finanase i Księgowość")]
+        SYMFONIA_ERP = SymfoniaFiK,
+        [Description("Symfinia Finanase i Księgowość")]
+        SAGE = SymfoniaFiK,
+        [Description("SAGE 50")]
+        Sage = Sage50,
+        [Description("MojeBiuro (WFirma)")]
+        MOJE_BIURO = MojeBiuro,
+        [Description("INSERT Nexo")]
+        OTHER_NEXO = InsertNexo,
+        [Description("Meltalix JPK")]
+        ProgramJpk = MeltalixJpk,
+        [Description("Meltalix JPK")]
+        Jpk = MeltalixJpk,
+
+        // Editions of the desktop program (ContextApp.PROGRAM_TYP before an FK program is chosen).
+        [Description("Meltalix FK")]
+        SpetralFK = 112,
+        [Description("Meltalix Desktop")]
+        Desktop = 113,
+        [Description("Meltalix Gastro FK")]
+        GastroFK = 114,
+        [Description("Meltalix CRM")]
+        MELTALIX_CRM = 115,
+        [Description("Magazyn")]
+        Magazyn = 116,
+        [Description("Handlowo-Magazyn")]
+        HandlowoMagazyn = 117,
+        [Description("FK + CRM")]
+        FK_CRM = 118,
+        [Description("Handlowo")]
+        Handlowo = 119,
+        [Description("OCR")]
+        OCR = 120,
+        [Description("CRM")]
+        CRM = 121,
+        [Description("FK")]
+        FK = 122,
+        [Description("Kadry")]
+        Kadry = 123,
+        [Description("Administrator")]
+        Admin = 124
     }
 }

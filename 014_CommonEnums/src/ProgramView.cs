@@ -17,6 +17,16 @@ namespace Common.Enums
         Sage50,
         MojeBiuro,
         InsertNexo,
-        JpkProgram
+        JpkProgram,
+        Wszyscy = All,
+        // Editions: one more than the ProgramFKTyp value of the same name, as above.
+        Magazyn = 117,
+        HandlowoMagazyn = 118,
+        FK_CRM = 119,
+        Handlowo = 120,
+        OCR = 121,
+        FK = 123,
+        Kadry = 124,
+        Admin = 125
     }
 }
