@@ -16,6 +16,16 @@ namespace Common.Enums
         /// <summary>
         /// Reprezentant
         /// </summary>
-        Reprezentant = 2
+        Reprezentant = 2,
+
+        // Names the analysers use for the kinds above (same stored numbers).
+        BeneficjetRzeczywisty = BefenicjentRzeczywisty,
+        FizycznaBeneficjentRzeczywisty = BefenicjentRzeczywisty,
+        FizycznaReprezentant = Reprezentant,
+
+        /// <summary>
+        /// Zgłaszający
+        /// </summary>
+        Zglaszajacy = 3
     }
 }

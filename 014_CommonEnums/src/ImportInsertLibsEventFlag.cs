@@ -5,6 +5,10 @@ namespace Common.Enums
         /// <summary>
         /// The members are implicitly numbered 0, 1 and 2.
         /// </summary>
-        Start, Stop, Progress
+        Start, Stop, Progress,
+        // Names the Nexo library copy uses for the events above (same values).
+        StartCopyLibs = Start,
+        OnCopyLib = Progress,
+        EndCopyLibs = Stop
     }
 }

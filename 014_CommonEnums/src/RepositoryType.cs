@@ -6,6 +6,13 @@ namespace Common.Enums
         /// The members are implicitly numbered 0 and 1.
         /// </summary>
         GIIF,
-        RODO
+        RODO,
+
+        // Names the AML screens use for the repositories above (same values).
+        Giif = GIIF,
+        ZestawPytan1 = GIIF,
+        Rodo = RODO,
+        ProceduryWewnetrzne = RODO,
+        RalvaLixPolska = RODO
     }
 }

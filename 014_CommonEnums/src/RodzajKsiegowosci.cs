@@ -7,6 +7,15 @@ namespace Common.Enums
         /// </summary>
         EwidencjaRyczaltowa = 1,
         KsiegaPodatkowa = 2,
-        KsiegowoscKontowa = 3
+        KsiegowoscKontowa = 3,
+
+        // Names the FK adapters use for the kinds above (same stored numbers).
+        KSH = KsiegowoscKontowa,
+        Kpir = KsiegaPodatkowa,
+        KPiRD = KsiegaPodatkowa,
+        Uproszczona = KsiegaPodatkowa,
+
+        Pit = 4,
+        JDG = 5
     }
 }

@@ -7,6 +7,10 @@ namespace Common.Enums
     public enum RodzajZapisu
     {
         RejestrVat = 0,
-        Ksiega = 1
+        Ksiega = 1,
+
+        // Names the audit loaders use for the kinds above (same stored numbers).
+        VAT = RejestrVat,
+        ZapisKpir = Ksiega
     }
 }

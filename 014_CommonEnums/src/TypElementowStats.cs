@@ -7,6 +7,9 @@ namespace Common.Enums
         /// </summary>
         RejestrVatZakup = 0,
         RejestrVatSprzedaz,
-        KPiR
+        KPiR,
+        DocumentToCost,
+        NoDocumentToCost,
+        AllErrors
     }
 }

@@ -7,6 +7,14 @@ namespace Common.Enums
         /// </summary>
         StartStop = 0,
         Warning,
-        OK
+        OK,
+
+        // Names the import dialogs use for the icons above (same values).
+        Brak = StartStop,
+        Info = StartStop,
+        Ok = OK,
+        Sukces = OK,
+        Blad = 3,
+        Error = Blad
     }
 }

@@ -11,6 +11,11 @@ namespace Common.Enums
         Graficzny = 1,
         [Description("Plik PDF")]
         PDF = 2,
-        Inny = 3
+        Inny = 3,
+
+        // Names Savers uses for the kinds above (same stored numbers).
+        TEXT = Tekstowy,
+        OBRAZEK = Graficzny,
+        INNE = Inny
     }
 }

@@ -7,7 +7,20 @@ namespace Common.Enums
         /// </summary>
         KontrahentMob = 0,
 
-        PodmiotAml = 1
+        PodmiotAml = 1,
 
+        // Names the other parts use for the kinds above (same stored numbers).
+        Klient = KontrahentMob,
+        klient = KontrahentMob,
+        kontrahent = KontrahentMob,
+        Normalny = KontrahentMob,
+        Oryginalny = KontrahentMob,
+        Odbiorca = KontrahentMob,
+
+        // Filter value for DataLoaders.LoadKontrahenci: every kind.
+        Wszystkie = 2,
+        All = Wszystkie,
+        None = Wszystkie,
+        BiuroRachunkowe = 3
     }
 }
