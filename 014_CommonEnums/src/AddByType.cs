@@ -7,6 +7,8 @@ namespace Common.Enums
         /// </summary>
         NIP = 0,
         PESEL = 1,
-        Akronim = 2
+        Akronim = 2,
+        // Name the Konektor and Optima parts use (same stored number).
+        AKRONIM = Akronim
     }
 }

@@ -12,6 +12,11 @@ namespace Common.Enums
         [Display(Name = "Numer dokumentu")]
         NrDokumentu,
         [Display(Name = "Brak pliku")]
-        BrakPliku
+        BrakPliku,
+        // Names the error checker uses for the kinds above (same values).
+        [Display(Name = "Kwota")]
+        KwotaDoZaplaty = Kwota,
+        [Display(Name = "Numer dokumentu")]
+        NumerFaktury = NrDokumentu
     }
 }

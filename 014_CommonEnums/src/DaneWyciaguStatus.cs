@@ -14,6 +14,9 @@ namespace Common.Enums
         [Description("Plik pobrany")]
         PlikPobrany = 2,
         [Description("Zaimportowany")]
-        Zaimportowany = 3
+        Zaimportowany = 3,
+        // Name Savers uses for a new statement (same stored number).
+        [Description("Nowy")]
+        NEW = Nowy
     }
 }

@@ -10,6 +10,9 @@ namespace Common.Enums
         Minuta = 0,
         Godzina,
         [Description("Dzień")]
-        Dzien
+        Dzien,
+        // Name the worker settings use for days (same stored number).
+        [Description("Dzień")]
+        Days = Dzien
     }
 }

@@ -6,6 +6,7 @@ namespace Common.Enums
         /// Info is 0, the default.
         /// </summary>
         Info = 0,
-        Error = 1
+        Error = 1,
+        FakturaAdd = 2
     }
 }

@@ -7,6 +7,8 @@ namespace Common.Enums
         /// </summary>
         View = 0,
         Dialog = 1,
-        Worker = 2
+        Worker = 2,
+        // Name the module base view uses for a view (same value).
+        erp = View
     }
 }

@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace Common.Enums
 {
     public enum NexoProducts
@@ -6,6 +8,12 @@ namespace Common.Enums
         /// Rachmistrz takes the implicit value 1.
         /// </summary>
         Rewizor = 0,
-        Rachmistrz
+        Rachmistrz,
+
+        // Names the Nexo adapter uses for the products above (same values).
+        [Description("Rewizor")]
+        REWIZOR_PRO = Rewizor,
+        [Description("Rachmistrz")]
+        RACHMISTRZ_PRO = Rachmistrz
     }
 }

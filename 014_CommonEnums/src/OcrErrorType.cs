@@ -5,6 +5,9 @@ namespace Common.Enums
         /// <summary>
         /// The members are implicitly numbered 0 and 1.
         /// </summary>
-        BrakSkanStop, BladPliku
+        BrakSkanStop, BladPliku,
+        // Names the OCR readers use for file errors (same value).
+        Skaner = BladPliku,
+        System = BladPliku
     }
 }

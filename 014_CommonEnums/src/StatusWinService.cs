@@ -9,6 +9,8 @@ namespace Common.Enums
         Niezainstalowana = 1,
         Uruchomiona = 2,
         Zatrzymana = 3,
-        BrakUprawnien = 4
+        BrakUprawnien = 4,
+        // Name the scan screen uses for the running state (same value).
+        Running = Uruchomiona
     }
 }

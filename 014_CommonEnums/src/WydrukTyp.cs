@@ -11,6 +11,8 @@ namespace Common.Enums
         ListaPlac = 10,
         Raport = 20,
         [Description("Lista pracowników")]
-        ListaPracowników = 21
+        ListaPracowników = 21,
+        [Description("Dowolne dokumenty")]
+        DowolneDokumenty = 22
     }
 }
