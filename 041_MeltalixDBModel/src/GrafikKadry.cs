@@ -15,9 +15,10 @@ namespace Meltalix.DB.Model
         public virtual Kontrahenci Kontrahent { get; set; }
         /// <summary>
         /// Okres is limited to 6 characters and indexed for lookups by period; the index is not
-        /// unique, so the same period can repeat for a client.
+        /// unique, so the same period can repeat for a client. Its name differs from KlientGrafik's,
+        /// as index names are unique per schema on PostgreSQL.
         /// </summary>
-        [Property(Length =6, NotNull = true, Index = "klient_grafik_okres_index")]
+        [Property(Length =6, NotNull = true, Index = "grafik_kadry_okres_index")]
         public virtual String Okres { get; set; }
         [Property]
         public virtual DateTime? DataPobraniaNieobecnosci { get; set; }

@@ -14,6 +14,19 @@ namespace Meltalix.DB
         Wobiegu = 10,
         [Description("Zaakceptowany")]
         Zaakceptowany = 200,
+        // Names the callers use for the same stored values; the descriptions repeat those above.
+        [Description("Nowy")]
+        Zbierany = Nowy,
+        [Description("W obiegu")]
+        DoAkceptacji = Wobiegu,
+        [Description("W obiegu")]
+        EoEDoAkceptacji = Wobiegu,
+        [Description("Zapisano")]
+        Zapisano = 210,
+        [Description("Do wprowadzenia przez operatora")]
+        DoWprowadzeniaPrzezOperatora = 220,
+        [Description("Gotowe do importu")]
+        GotoweDoImportu = 230,
     }
 
     public enum EODZrodlo
@@ -22,6 +35,8 @@ namespace Meltalix.DB
         Scan = 20,
         Email = 30,
         Plik = 40,
+        Skan = Scan,
+        OutlookAttachment = 50,
     }
 
     /// <summary>
@@ -43,6 +58,8 @@ namespace Meltalix.DB
     {
         Nowy = 0,
         Zakonczony = 100,
+        DoWykonania = Nowy,
+        Wykonany = Zakonczony,
     }
 
     /// <summary>
@@ -59,6 +76,7 @@ namespace Meltalix.DB
         BiezacyOkres = 0,
         [Description("Poprzedni okres")]
         PoprzedniOkres = 10,
+        PoprzedniegoMca = PoprzedniOkres,
     }
 
     public enum LoginType

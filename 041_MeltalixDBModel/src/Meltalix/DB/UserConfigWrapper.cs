@@ -30,7 +30,7 @@ namespace Meltalix.DB
         /// <summary>
         /// Supports int, long, bool and string. Any other T fails at the final cast.
         /// </summary>
-        private static T GetValue<T>(string wartosc, object defaultVal = null)
+        internal static T GetValue<T>(string wartosc, object defaultVal = null)
         {
             object observable;
             // Missing or empty values fall back to defaultVal. Without one, int gives -1, bool

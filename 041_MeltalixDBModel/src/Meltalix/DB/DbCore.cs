@@ -1,0 +1,107 @@
+using Meltalix.DB.Model;
+using NHibernate;
+using NHibernate.Cfg;
+using NHibernate.Engine;
+using NHibernate.Mapping.Attributes;
+using NHibernate.Tool.hbm2ddl;
+using System;
+using System.IO;
+using System.Linq;
+
+namespace Meltalix.DB
+{
+    /// <summary>
+    /// Fabryka sesji bazy programu. Dialekt i sterownik pochodzą z hibernate.cfg.xml leżącego obok
+    /// programu, parametry połączenia od wywołującego, mapowanie z atrybutów klas Meltalix.DB.Model.
+    /// Fabryka jest wspólna dla całego procesu: kolejne CreateDbFactory ją zastępuje.
+    /// </summary>
+    public class DbCore
+    {
+        public const string ConfigFileName = "hibernate.cfg.xml";
+
+        public static ISessionFactory SessionFactory { get; private set; }
+
+        public static string ConnectionString { get; private set; }
+
+        public Exception Error { get; private set; }
+
+        /// <summary>
+        /// Pusta baza (bez żadnej z tabel modelu) dostaje tabele z mapowania zawsze; updateSchema
+        /// dopisuje brakujące tabele i kolumny także w bazie, która już je ma. showSql wypisuje
+        /// każde polecenie SQL. Zwraca false i ustawia Error, gdy się nie uda.
+        /// </summary>
+        public bool CreateDbFactory(string connString, bool updateSchema, bool showSql)
+        {
+            try
+            {
+                var cfg = new Configuration();
+                cfg.Configure(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigFileName));
+                cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionString, connString);
+                cfg.SetProperty(NHibernate.Cfg.Environment.ShowSql, showSql ? "true" : "false");
+                using (var hbm = HbmSerializer.Default.Serialize(typeof(EntityCore).Assembly))
+                {
+                    cfg.AddInputStream(hbm);
+                }
+
+                var factory = cfg.BuildSessionFactory();
+                if (updateSchema || IsEmpty(cfg, (ISessionFactoryImplementor)factory))
+                {
+                    var update = new SchemaUpdate(cfg);
+                    update.Execute(false, true);
+                    if (update.Exceptions.Count > 0)
+                    {
+                        factory.Close();
+                        throw update.Exceptions[0];
+                    }
+                }
+
+                SessionFactory?.Close();
+                SessionFactory = factory;
+                ConnectionString = connString;
+                Error = null;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Error = ex;
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Nowa sesja z fabryki; wywołujący ją zamyka.
+        /// </summary>
+        public static ISession GetCurrentSession()
+        {
+            if (SessionFactory == null)
+            {
+                throw new Exception("Brak połączenia z bazą danych (nie utworzono SessionFactory)");
+            }
+
+            return SessionFactory.OpenSession();
+        }
+
+        public void Close()
+        {
+            if (SessionFactory != null)
+            {
+                SessionFactory.Close();
+                SessionFactory = null;
+            }
+        }
+
+        private static bool IsEmpty(Configuration cfg, ISessionFactoryImplementor factory)
+        {
+            var conn = factory.ConnectionProvider.GetConnection();
+            try
+            {
+                var meta = new DatabaseMetadata(conn, factory.Dialect);
+                return !cfg.ClassMappings.Any(c => meta.GetTableMetadata(c.Table.Name, c.Table.Schema, c.Table.Catalog, c.Table.IsQuoted) != null);
+            }
+            finally
+            {
+                factory.ConnectionProvider.CloseConnection(conn);
+            }
+        }
+    }
+}
