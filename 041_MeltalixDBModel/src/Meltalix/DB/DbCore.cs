@@ -32,6 +32,7 @@ namespace Meltalix.DB
         /// </summary>
         public bool CreateDbFactory(string connString, bool updateSchema, bool showSql)
         {
+            ISessionFactory factory = null;
             try
             {
                 var cfg = new Configuration();
@@ -43,14 +44,13 @@ namespace Meltalix.DB
                     cfg.AddInputStream(hbm);
                 }
 
-                var factory = cfg.BuildSessionFactory();
+                factory = cfg.BuildSessionFactory();
                 if (updateSchema || IsEmpty(cfg, (ISessionFactoryImplementor)factory))
                 {
                     var update = new SchemaUpdate(cfg);
                     update.Execute(false, true);
                     if (update.Exceptions.Count > 0)
                     {
-                        factory.Close();
                         throw update.Exceptions[0];
                     }
                 }
@@ -63,6 +63,8 @@ namespace Meltalix.DB
             }
             catch (Exception ex)
             {
+                // The factory in use, if any, stays as it was.
+                factory?.Close();
                 Error = ex;
                 return false;
             }
