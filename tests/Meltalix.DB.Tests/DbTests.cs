@@ -171,5 +171,13 @@ namespace Meltalix.DB.Tests
                 Assert.Equal(System.IO.Path.Combine("/dok/" + tag, "Kancelaria", "12"), new Kontrahenci { ID = 12 }.KancelariaDokDir());
             }
         }
+
+        [Fact]
+        public void ValidateEntity_TextLongerThanColumn_Throws()
+        {
+            new Kontrahenci { NIP = "1234567890" }.ValidateEntity();
+            var ex = Assert.Throws<Exception>(() => new Kontrahenci { NIP = "123-456-78-90" }.ValidateEntity());
+            Assert.Contains("NIP", ex.Message);
+        }
     }
 }
