@@ -9,6 +9,8 @@ namespace Common.Enums
         PESEL = 1,
         Akronim = 2,
         // Name the Konektor and Optima parts use (same stored number).
-        AKRONIM = Akronim
+        AKRONIM = Akronim,
+        // Entered by hand (the default of a new contractor item).
+        Manualny = 3
     }
 }

@@ -10,6 +10,8 @@ namespace Common.Enums
         ZWOLNIONY = Brak,
         PELNY_ETAT = Etat,
         TYLKO_UMOWA_ZLECENIE = Umowa,
-        [Description("Etat/Umowa")] Muliti = EtatUmowa
+        [Description("Etat/Umowa")] Muliti = EtatUmowa,
+        // Name the HR items of Meltalix.Data use for an employment contract (same stored number).
+        Umowa_o_prace = Etat
     }
 }

@@ -48,6 +48,14 @@ namespace Meltalix.Data.Items
 
 
     /// <summary>
+    /// Adds add_object to the accounting program; each program's creator writes its own.
+    /// </summary>
+    public virtual bool Create(IAddedObject add_object)
+    {
+        throw new NotSupportedException();
+    }
+
+    /// <summary>
     /// Runs Create on a pool thread and blocks the caller until it returns. An exception arrives
     /// wrapped in an AggregateException.
     /// </summary>

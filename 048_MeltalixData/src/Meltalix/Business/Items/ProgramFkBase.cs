@@ -226,5 +226,14 @@ namespace Meltalix.Business.Items
     {
 
     }
+
+    /// <summary>
+    /// Whether a sales invoice of that date, NIP and net total is already in the program. The
+    /// programs that can look it up override this; the others know no such invoice.
+    /// </summary>
+    public virtual bool FakturaSprzExist(DateTime dataDok, string nip, decimal nettoRazem)
+    {
+        return false;
+    }
     }
 }
