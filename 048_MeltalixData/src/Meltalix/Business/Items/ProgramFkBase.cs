@@ -4,6 +4,8 @@ using Common.FK.Items.Interfaces;
 using Meltalix.Data;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
+using Meltalix.Data.ProgramFkItems;
+using Telrivan.API.Items;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -234,6 +236,59 @@ namespace Meltalix.Business.Items
     public virtual bool FakturaSprzExist(DateTime dataDok, string nip, decimal nettoRazem)
     {
         return false;
+    }
+
+    // Defaults of IProgramFKClass members that not every program supports; a program that
+    // supports one writes its own.
+
+    public virtual bool Zaloguj(string user, string pass, IModuleClass modules)
+    {
+        throw new NotSupportedException();
+    }
+
+    public virtual T GetKontrahentById<T>(object id) where T : class
+    {
+        throw new NotSupportedException();
+    }
+
+    public virtual List<IListaPlacItem> GetListyPlac(int rok, int miesiac, string firma)
+    {
+        throw new NotSupportedException();
+    }
+
+    public virtual object GetDocumentById(string id, params string[] p)
+    {
+        return null;
+    }
+
+    public virtual T GetRVatByID<T>(string id) where T : class
+    {
+        return null;
+    }
+
+    public virtual List<WydrukDaneClass> GetWydruki(string type, WydrukTyp wydrukTyp)
+    {
+        return new List<WydrukDaneClass>();
+    }
+
+    public virtual bool PreliminarzItemExist(string id)
+    {
+        return true;
+    }
+
+    public virtual FaktyraMainApiModel LoadSynchroInvoices(string klient_id)
+    {
+        return new FaktyraMainApiModel();
+    }
+
+    public virtual List<ZapisKBItem> GetZapisyKBNierozl(string rachunek, TypRejestru typRejestru)
+    {
+        return new List<ZapisKBItem>();
+    }
+
+    public virtual List<RejestrVatItem> SearchInvoiceInFk(DateTime dataOd, DateTime dataDo, string firma, string nip, string nazwaKnt)
+    {
+        return new List<RejestrVatItem>();
     }
     }
 }
