@@ -83,11 +83,11 @@ namespace Meltalix.Data.ProgramFkItems
             {
                 case 0m:
                     return DalreFen.DaneFaktury.StawkaVatMob.V0;
-                case 0.05m:
+                case 5m:
                     return DalreFen.DaneFaktury.StawkaVatMob.V5;
-                case 0.08m:
+                case 8m:
                     return DalreFen.DaneFaktury.StawkaVatMob.V8;
-                case 0.23m:
+                case 23m:
                     return DalreFen.DaneFaktury.StawkaVatMob.V23;
                 default:
                     return DalreFen.DaneFaktury.StawkaVatMob.V23;
