@@ -88,7 +88,7 @@ namespace NHibernate.Mapping.Attributes
         public ManyToOneAttribute(int position) : base(position) { }
 
         /// <summary>The associated class; when not given, the member's own type.</summary>
-        public Type ClassType { get; set; }
+        public System.Type ClassType { get; set; }
         public string Column { get; set; }
         public string ForeignKey { get; set; }
         public bool NotNull { get; set; }
@@ -143,6 +143,6 @@ namespace NHibernate.Mapping.Attributes
         public OneToManyAttribute(int position) : base(position) { }
 
         /// <summary>The element class; when not given, the collection's item type.</summary>
-        public Type ClassType { get; set; }
+        public System.Type ClassType { get; set; }
     }
 }

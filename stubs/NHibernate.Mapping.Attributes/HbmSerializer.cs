@@ -40,7 +40,7 @@ namespace NHibernate.Mapping.Attributes
             return stream;
         }
 
-        private static void WriteClass(XmlWriter w, Type type)
+        private static void WriteClass(XmlWriter w, System.Type type)
         {
             var cls = type.GetCustomAttribute<ClassAttribute>(false);
             w.WriteStartElement("class");
@@ -148,9 +148,9 @@ namespace NHibernate.Mapping.Attributes
         /// <summary>
         /// Mapped properties from the base class down, each class in declaration order.
         /// </summary>
-        private static IEnumerable<PropertyInfo> MappedProperties(Type type)
+        private static IEnumerable<PropertyInfo> MappedProperties(System.Type type)
         {
-            var chain = new List<Type>();
+            var chain = new List<System.Type>();
             for (var t = type; t != null && t != typeof(object); t = t.BaseType)
             {
                 chain.Insert(0, t);
@@ -181,7 +181,7 @@ namespace NHibernate.Mapping.Attributes
             return column;
         }
 
-        private static string ClassName(Type t)
+        private static string ClassName(System.Type t)
         {
             return t.FullName + ", " + t.Assembly.GetName().Name;
         }
