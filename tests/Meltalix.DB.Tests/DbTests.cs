@@ -66,7 +66,7 @@ namespace Meltalix.DB.Tests
                 Assert.Equal("F " + tag, df.Kontrahent.Nazwa);
                 Assert.Equal("<Faktura/>", df.Xml);
                 Assert.Equal(DaneFakturyStatus.NEW, df.Status);
-                Assert.Equal(TypRejestruView.Przychodzi, df.TypeDoc);
+                Assert.Equal(TypRejestruView.Sprzedaz, df.TypeDoc);
                 Assert.Equal(DaneFakturyType.KSeF, df.DaneFakturyType);
                 Assert.Equal("u" + tag, df.OsobaSkanujaca.Name);
                 Assert.Equal(new DateTime(2024, 3, 1), df.DataSkanowania);
