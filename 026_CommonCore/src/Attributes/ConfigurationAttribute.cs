@@ -16,6 +16,23 @@ namespace Common.Core.Attributes
             this.ProgramyFk = programy_typ.ToList();
         }
 
+        /// <summary>
+        /// Sets the remaining properties; the entry goes under the "Konfiguracja" caption with the
+        /// path as its own caption. No program views and no license types until the caller sets them.
+        /// </summary>
+        public ConfigurationAttribute(string path, bool not_admin_visible, int main_category_lp, int sub_category_lp, bool only_on_server_visible)
+        {
+            this.Path = path;
+            this.NotAdminVisible = not_admin_visible;
+            this.MainCategoryLp = main_category_lp;
+            this.SubCategoryLp = sub_category_lp;
+            this.OnlyOnServerVisible = only_on_server_visible;
+            this.MainCategory = Langs.Core.Konfiguracja;
+            this.SubCategory = path;
+            this.ProgramyFk = new List<ProgramView>();
+            this.TypLicencji = new LicenseType[0];
+        }
+
         public string Path { get; private set; }
 
         public string MainCategory { get; private set; }
