@@ -25,7 +25,7 @@ namespace GalmeLix
         Kontrahenci klient;
         public void Work(int klientId, string connName)
         {
-            var ctx = new ContextApp();
+            var ctx = new ContextApp(null);
             var cons = ApplicationSettings.GetConnectionItems(ctx.Settings.Settings);
             ConnectionItem cn = cons.FirstOrDefault(x => x.Nazwa == connName);
             // An unknown connection name ends the run before any database session opens or any

@@ -1,8 +1,6 @@
 using Common.Enums;
 using Common.Functions;
 using Common.SimpleLogger;
-using Meltalix.Business.SoapService;
-using Meltalix.Business.Structs;
 using Meltalix.DB.Model;
 using Meltalix.Lang;
 using DalreFen.DaneFaktury;

@@ -1,6 +1,7 @@
 using Common.Functions;
 using Telrivan.API;
 using Meltalix.Data.AiItems;
+using RestSharp;
 using RestSharp.Authenticators;
 using System;
 using System.Collections.Generic;
@@ -138,7 +139,7 @@ namespace Meltalix.Business.ExternalApi
         private T GetRestResponse<T>(string url, RestSharp.Method method, object model)
         {
             var request = new RestSharp.RestRequest("api/" + url, method);
-            request.Timeout = 40000;
+            request.Timeout = TimeSpan.FromMilliseconds(40000);
             if (model != null)
             {
                 request.AddJsonBody(model);

@@ -252,7 +252,7 @@ namespace Meltalix.Business.ExternalApi
                 ProviderConfiguration = AccountRequest.ProviderConfiguration,
                 Authentication = AccountRequest.Authentication,
                 License = AccountRequest.License,
-                Data = new Data()
+                Data = new emSzmalItems.Data()
                 {
                     AccountNumber = selectedBank.Number,
                     DateSince = zakres.Start.ToString("yyyy-MM-dd"),
@@ -301,7 +301,7 @@ namespace Meltalix.Business.ExternalApi
             var apiLog = AddLogDB(url, model);
 
             var request = new RestRequest(url, method);
-            request.Timeout = timeout;
+            request.Timeout = TimeSpan.FromMilliseconds(timeout);
             request.AddParameter("SessionId", sessionId, true);
 
             if (model != null)
@@ -340,7 +340,7 @@ namespace Meltalix.Business.ExternalApi
         {
             var apiLog = AddLogDB(url, model);
             var requests = new RestRequest(url, method);
-            requests.Timeout = 60000;
+            requests.Timeout = TimeSpan.FromMilliseconds(60000);
             requests.AddParameter("SessionId", sessionId, true);
 
             if (model != null)

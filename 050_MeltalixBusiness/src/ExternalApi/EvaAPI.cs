@@ -513,14 +513,14 @@ namespace Meltalix.Business.ExternalApi
             }
 
             var request = new RestRequest("api/" + url, method);
-            request.Timeout = timeout;
+            request.Timeout = TimeSpan.FromMilliseconds(timeout);
             if (model != null && method == Method.Post)
             {
                 request.AddJsonBody(model);
             }
             // This assignment overrides the timeout set above, so every request waits up to 20
             // minutes (1,200,000 ms).
-            request.Timeout = Convert.ToInt32(new TimeSpan(0, 20, 0).TotalMilliseconds);
+            request.Timeout = new TimeSpan(0, 20, 0);
 
             var response = client.Execute(request);
 

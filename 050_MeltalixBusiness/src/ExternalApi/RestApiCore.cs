@@ -70,7 +70,7 @@ namespace Meltalix.Business.ExternalApi
             }
 
             var request = new RestRequest(url, method);
-            request.Timeout = timeout;
+            request.Timeout = TimeSpan.FromMilliseconds(timeout);
             // Only POST sends the model as a JSON body.
             if (model != null && method == Method.Post)
             {

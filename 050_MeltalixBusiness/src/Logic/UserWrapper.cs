@@ -1,4 +1,3 @@
-using Common.Core.DB;
 using Common.Enums;
 using Common.Functions;
 using Meltalix.Business.Modules;

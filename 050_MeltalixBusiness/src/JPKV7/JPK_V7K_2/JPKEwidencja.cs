@@ -7,6 +7,7 @@ using System.Xml.Serialization;
 
 namespace Meltalix.Business.JPKV7.JPK_V7K_2
 {
+    using Meltalix.Business.JPKV7.JPK_V7M_2;
 	[Serializable]
 	[GeneratedCode("System.Xml", "4.8.4084.0")]
 	[DebuggerStepThrough]

@@ -1,5 +1,6 @@
 namespace Meltalix.Business.JPKV7.JPK_V7M
 {
+    using Meltalix.Business.JPKV7.JPK_V7K_2;
     using System;
     using System.CodeDom.Compiler;
     using System.ComponentModel;

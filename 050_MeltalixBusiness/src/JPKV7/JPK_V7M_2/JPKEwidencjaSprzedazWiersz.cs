@@ -1,4 +1,5 @@
 namespace Meltalix.Business.JPKV7.JPK_V7M_2 {
+    using Meltalix.Business.JPKV7.JPK_V7K_2;
     using System.Xml.Serialization;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
