@@ -73,5 +73,15 @@ namespace Meltalix.Business.Properties {
                 return ((string)(this["Meltalix_Business_SlownikWS_SlownikiWebService"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://api.nbp.pl/")]
+        public string Meltalix_Business_RESTApi_NBPRestApi {
+            get {
+                return ((string)(this["Meltalix_Business_RESTApi_NBPRestApi"]));
+            }
+        }
     }
 }

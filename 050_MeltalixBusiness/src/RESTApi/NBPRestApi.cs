@@ -19,7 +19,7 @@ namespace Meltalix.Business.RESTApi
 
         public NBPRestApi()
         {
-            this.api_nbp = new RestClient("http://api.nbp.pl/");
+            this.api_nbp = new RestClient(global::Meltalix.Business.Properties.Settings.Default.Meltalix_Business_RESTApi_NBPRestApi);
         }
 
         /// <summary>
