@@ -13,7 +13,7 @@ namespace Common.PDF
         /// Saves one picture to file through JPEG; the output format follows the extension of file.
         /// Never throws: errors come back in err.
         /// </summary>
-        public static bool DoConvert(Image image, string file, out string err)
+        public static bool DoConvert(Image image, string file, ref string err)
         {
             try
             {
