@@ -15,7 +15,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using ZXing.Windows.Compatibility;
+using ZXing;
 
 namespace DalreFen
 {

@@ -3,7 +3,6 @@ using DalreFen.Analizers;
 using DalreFen.Core;
 using DalreFen.Core.DocItems;
 using DalreFen.DaneFaktury;
-using DalreFen.Engines;
 using DalreFen.ExtApi;
 using DalreFen.Helpers;
 using DalreFen.Interfaces;

@@ -1,3 +1,4 @@
+using Common.Enums;
 using DalreFen.Core;
 using DalreFen.Core.DocItems;
 using DalreFen.WyciagBnk.AnalizeItems;
@@ -90,8 +91,7 @@ namespace DalreFen.WyciagBnk
             int count = endIndex - wyciag.PozStartListaPozycji.Value;
             i += count;
             var linesPoz = ri.Lines.Skip(wyciag.PozStartListaPozycji.Value).Take(count).ToList();
-            // The opening balance is passed for both balance arguments.
-            positionReader.Analize(linesPoz, wyciag.SaldoPoczatkowe, wyciag.SaldoPoczatkowe);
+            positionReader.Analize(linesPoz, wyciag.SaldoPoczatkowe, wyciag.SaldoKoncowe);
             wyciag.IloscPozycji = positionReader.PozycjeCountMap;
             // Period dates from transactions are used only when the header gave none.
             if (wyciag.Okres.OkresOd == DateTime.MinValue) wyciag.Okres.OkresOd = positionReader.OkresOd;

@@ -69,9 +69,7 @@ namespace DalreFen.Analizers
 
 			//ładowanie slownika implementacji 
 			Dictionary<AnalizeDataType, Type> analizeImpl = new Dictionary<AnalizeDataType, Type>();
-			// GetCallingAssembly scans the caller's assembly, so analysers in another assembly are
-			// not found.
-			var classes = Assembly.GetCallingAssembly().GetTypes()
+			var classes = typeof(ItemAnalizer).Assembly.GetTypes()
 				.Where(t => typeof(AnalizeItems.IFakturaItem).IsAssignableFrom(t) && t.IsClass).ToList();
 
 			foreach (var item in classes)

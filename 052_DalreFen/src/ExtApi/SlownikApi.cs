@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 using RestSharp;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Net;
 
 namespace DalreFen.ExtApi
@@ -11,7 +12,12 @@ namespace DalreFen.ExtApi
 	public class SlownikApi
 	{
 		private readonly RestClient client;
-		private readonly string apiUrl = "https://sl.dictionary.example/";
+		/// <summary>
+		/// Adres usługi słownika: ustawienie "SlownikApiUrl" w pliku .config programu.
+		/// </summary>
+		public static string ApiUrl { get; set; } = ConfigurationManager.AppSettings["SlownikApiUrl"] ?? "https://sl.dictionary.example/";
+
+		private readonly string apiUrl = ApiUrl;
 		private readonly string apiToken = "YOUR_API_TOKEN";
 
 		public SlownikApi()

@@ -17,7 +17,7 @@ namespace DalreFen.Helpers
 		/// <summary>
 		/// Keeps one position per VAT rate; zero netto is ignored.
 		/// </summary>
-		public void AddPozycja(decimal netto, decimal vat, decimal stawka_vat, StawkaVatMob vatMob, LineItem line)
+		public void AddPozycja(decimal netto, decimal vat, decimal stawka_vat, StawkaVatMob vatMob, LineItem line = null)
 		{
 			if (netto == decimal.Zero) return;
 

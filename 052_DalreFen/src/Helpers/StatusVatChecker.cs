@@ -1,4 +1,7 @@
 using StatusVatService;
+using System;
+using System.Configuration;
+using System.ServiceModel;
 
 namespace DalreFen.Helpers
 {
@@ -6,9 +9,15 @@ namespace DalreFen.Helpers
 	{
 		readonly WeryfikacjaVAT statusVat = null;
 
+		/// <summary>
+		/// Adres usługi: ustawienie "StatusVatUrl" w pliku .config programu, inaczej usługa MF.
+		/// </summary>
+		public static string ServiceUrl { get; set; } = ConfigurationManager.AppSettings["StatusVatUrl"] ?? "https://sprawdz-status-vat.mf.gov.pl/";
+
 		public StatusVatChecker()
 		{
-			statusVat = new WeryfikacjaVATClient();
+			BasicHttpBinding binding = new BasicHttpBinding(ServiceUrl.StartsWith("https", StringComparison.OrdinalIgnoreCase) ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
+			statusVat = new WeryfikacjaVATClient(binding, new EndpointAddress(ServiceUrl));
 		}
 
 		public bool CheckStatusVat(string nip)

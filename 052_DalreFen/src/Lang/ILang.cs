@@ -1,5 +1,4 @@
 using Common.Functions;
-using DalreFen.Analizers.NipAnalizers;
 using System;
 using System.Collections.Generic;
 

@@ -1,3 +1,4 @@
+using Common.Enums;
 using DalreFen.Core;
 using DalreFen.WyciagBnk.Attributes;
 using DalreFen.WyciagBnk.Classes;

@@ -1,3 +1,4 @@
+using Common.Enums;
 using DalreFen.Core;
 using DalreFen.Core.DocItems;
 using DalreFen.WyciagBnk.Attributes;

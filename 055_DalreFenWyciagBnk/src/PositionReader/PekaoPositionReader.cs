@@ -1,3 +1,4 @@
+using Common.Enums;
 using System.Collections.Generic;
 using System.Linq;
 using DalreFen.Core;

@@ -4,6 +4,7 @@ using DalreFen.AnalizeItems;
 using DalreFen.Core.DocItems;
 using DalreFen.DaneFaktury;
 using DalreFen.DaneFaktury.Attributes;
+using DalreFen.DaneFaktury.HelperItems;
 using DalreFen.Helpers;
 using DalreFen.Interfaces;
 using DalreFen.Lang;

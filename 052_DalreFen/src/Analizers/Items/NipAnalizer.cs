@@ -287,7 +287,7 @@ namespace DalreFen.Analizers.Items
             // goes on.
             try
             {
-                itemAnalizer.FvatPatterns = itemAnalizer.SlownikService.GetWzorceFvat(nip);
+                itemAnalizer.FvatPatterns = itemAnalizer.SlownikService.GetWzorceFvat(nip) ?? itemAnalizer.FvatPatterns;
             }
             catch { }
         }

@@ -5,7 +5,6 @@ using DalreFen.DaneFaktury.Attributes;
 using DalreFen.Helpers;
 using DalreFen.Interfaces;
 using DalreFen.Lang;
-using DalreFen.RegExExtension;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 

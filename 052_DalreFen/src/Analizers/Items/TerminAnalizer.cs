@@ -1,5 +1,4 @@
 using DalreFen.Analizers;
-using DalreFen.Analizers.NipAnalizers;
 using DalreFen.ApiItems;
 using DalreFen.Core.DocItems;
 using DalreFen.DaneFaktury;

@@ -66,7 +66,7 @@ namespace DalreFen.Analizers.Items
                         var mtches = regex.Matches(line.Text);
                         if (mtches.Count>0)
                         {
-                            Faktura.Currency = Tools.DescriptionAttr(itm.Key);
+                            Faktura.Currency = Common.Functions.Tools.DescriptionAttr(itm.Key);
                             return;
                         }
                     }
@@ -86,11 +86,11 @@ namespace DalreFen.Analizers.Items
             // currency. Euro is checked before dollar.
             if (countEuro > 2)
             {
-                Faktura.Currency = Tools.DescriptionAttr(WalutaEnum.EURO);
+                Faktura.Currency = Common.Functions.Tools.DescriptionAttr(WalutaEnum.EURO);
             }
             else if (countDolar > 2)
             {
-                Faktura.Currency = Tools.DescriptionAttr(WalutaEnum.Dolar);
+                Faktura.Currency = Common.Functions.Tools.DescriptionAttr(WalutaEnum.Dolar);
             }
             else
                 Faktura.Currency = defaultCurrency;
