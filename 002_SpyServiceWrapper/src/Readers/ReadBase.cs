@@ -15,7 +15,6 @@ using System.IO;
 using Common.PDF;
 using DalreFen.Core.Events;
 using System.Linq;
-using Common.Settings.Properties;
 
 namespace SpyService.Wrapper.Readers
 {
