@@ -25,6 +25,12 @@ namespace SpyService.Wrapper.Readers
 
         DalreFen.DaneFaktury.Faktura faktura;
 
+        /// <summary>
+        /// OCR of the last page of the open multi-page document; its data is saved when the stop
+        /// sheet closes the document.
+        /// </summary>
+        FileOcr multiFileOcr;
+
         public ReadFaktury(NHibernate.ISession session, Kontrahenci knt) : base(session, knt)
         {
             fileToMerge = new Dictionary<string, bool>();
@@ -147,7 +153,7 @@ namespace SpyService.Wrapper.Readers
             // Statistics are sent only when at least one document was saved.
             if (ilosc_wprowadzonych > 0)
             {
-                Konfiguracja k = session.Query<Konfiguracja>().FirstOrDefault(b => b.Kod == KonfiguracjaField.SKAN_DOCS_OR_IMG.ToString());
+                Konfiguracja k = session.Query<Konfiguracja>().FirstOrDefault(b => b.Kod == ((int)KonfiguracjaField.SKAN_DOCS_OR_IMG).ToString());
 
                 if (k != null)
                 {
@@ -228,6 +234,18 @@ namespace SpyService.Wrapper.Readers
                     fileToMerge.Add(file.FullName, false);
                     return;
                 }
+                else if (typ == TypStrony.STOP)
+                {
+                    // A stop sheet with no page left open (the document already closed after two
+                    // pages) is only deleted.
+                    fileOcr = multiFileOcr;
+                    if (fileOcr == null)
+                    {
+                        file.Delete();
+                        is_multi = false;
+                        return;
+                    }
+                }
 
                 // A stop sheet is stored with false, so it is deleted but not merged.
                 fileToMerge.Add(file.FullName, typ != TypStrony.STOP);
@@ -247,6 +265,7 @@ namespace SpyService.Wrapper.Readers
                 if (is_multi)
                 {
                     faktura = fileOcr.Faktura;
+                    multiFileOcr = fileOcr;
                     return;
                 }
 
@@ -255,7 +274,7 @@ namespace SpyService.Wrapper.Readers
                 if (File.Exists(new_path))
                 {
                     // On a name clash the date is added to the name.
-                    new_path = string.Format("{0}{1}_{2:yyyyMMdd}.pdf", Path.GetFullPath(new_path), Path.GetFileNameWithoutExtension(new_path), DateTime.Now);
+                    new_path = Path.Combine(gen.DoneDirFull, string.Format("{0}_{1:yyyyMMdd}.pdf", Path.GetFileNameWithoutExtension(new_path), DateTime.Now));
                 }
 
                 if (!MergePdfs(gen.DoneDirFull, new_path, fileToMerge))
@@ -271,6 +290,7 @@ namespace SpyService.Wrapper.Readers
                 // to be joined to the next document.
                 fileToMerge.Clear();
                 faktura = null;
+                multiFileOcr = null;
 
                 if (df != null)
                 {

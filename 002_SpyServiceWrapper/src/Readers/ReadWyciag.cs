@@ -58,7 +58,7 @@ namespace SpyService.Wrapper.Readers
                 // statement row is still saved when it fails.
                 if(File.Exists(copyFileToPath))
                 {
-                    copyFileToPath = $"{Path.GetFullPath(copyFileToPath)}{Path.GetFileNameWithoutExtension(copyFileToPath)}_{DateTime.Now:yyyyMMdd}.pdf";
+                    copyFileToPath = Path.Combine(gen.DoneDirFull, $"{Path.GetFileNameWithoutExtension(copyFileToPath)}_{DateTime.Now:yyyyMMdd}.pdf");
                 }
                 // The single entry is the source file, and the target path is the one chosen just
                 // above.
