@@ -15,7 +15,7 @@ namespace Meltalix.Data.Items
         public object Wartosc { get; set; }
 
 
-        public DaneIdKodClass(int id, string kod, string nazwa, object wartosc)
+        public DaneIdKodClass(int id, string kod, string nazwa, object wartosc = null)
         {
             ID = id;
             Kod = kod;

@@ -147,6 +147,24 @@ namespace Meltalix.Data.Items
       Zmienne.Add(key, val);
     }
 
+    /// <summary>
+    /// Declaration amounts by field name, as sent to the web platform.
+    /// </summary>
+    public Dictionary<string, decimal> Elementy { get; set; } = new Dictionary<string, decimal>();
+
+    /// <summary>
+    /// Adds val to the amount under key; a new key starts from val.
+    /// </summary>
+    public void AddElement(string key, decimal val)
+    {
+      if (Elementy.ContainsKey(key))
+      {
+        Elementy[key] += val;
+        return;
+      }
+      Elementy.Add(key, val);
+    }
+
 
     #endregion
 

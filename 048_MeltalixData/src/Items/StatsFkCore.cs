@@ -13,5 +13,14 @@ namespace Meltalix.Data.Items
         {
             this.program = program;
         }
+
+        /// <summary>
+        /// Headcount and contracts of the company in the month of dt; null where the program keeps
+        /// no HR data (programs that keep it write their own).
+        /// </summary>
+        public virtual KadryIloscPracUmowItem GetKadryStat(string firma, System.DateTime dt)
+        {
+            return null;
+        }
     }
 }

@@ -180,7 +180,7 @@ namespace Meltalix.Data.ProgramFkItems
         /// Amounts are stored exactly as passed. They are not checked against each other or against
         /// the rate.
         /// </summary>
-        public void AddPozycja(decimal netto,decimal vat,decimal brutto, int id_stawki,StawkiVAT symbol_stawki)
+        public void AddPozycja(decimal netto,decimal vat,decimal brutto, int id_stawki,StawkiVAT symbol_stawki = StawkiVAT.VAT_23)
         {
 
             PozycjaRejestruItem p = new PozycjaRejestruItem();
