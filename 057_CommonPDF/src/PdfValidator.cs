@@ -77,7 +77,7 @@ namespace Common.PDF
             StartPosition = n;
             if (tempBuf[n] != '%' || tempBuf[n + 1] != 'P' || tempBuf[n + 2] != 'D' ||
                 tempBuf[n + 3] != 'F' || tempBuf[n + 4] != '-' || tempBuf[n + 5] != '1' ||
-                tempBuf[n + 6] != '.' || tempBuf[n + 7] < '0' && tempBuf[n + 7] > '7')
+                tempBuf[n + 6] != '.' || tempBuf[n + 7] < '0' || tempBuf[n + 7] > '7')
                 throw new ApplicationException("Invalid PDF file (bad signature: must be %PDF-1.x)");
             // Tail window starts 1024 bytes before the end, or at 0 for a short file.
             PdfBinaryReader.BaseStream.Position = PdfBinaryReader.BaseStream.Length - tempBuf.Length;

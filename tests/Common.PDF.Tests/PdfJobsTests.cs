@@ -135,6 +135,13 @@ namespace Common.PDF.Tests
             var wrong = new PdfValidator(bad);
             Assert.Throws<ApplicationException>(() => wrong.ValidateFile());
             wrong.Close();
+            string zlaWersja = Path.Combine(dir, "wersja.pdf");
+            byte[] bajty = File.ReadAllBytes(good);
+            bajty[Array.IndexOf(bajty, (byte)'-') + 3] = (byte)'9';
+            File.WriteAllBytes(zlaWersja, bajty);
+            var wersja = new PdfValidator(zlaWersja);
+            Assert.Throws<ApplicationException>(() => wersja.ValidateFile());
+            wersja.Close();
         }
 
         [Fact]
