@@ -30,7 +30,6 @@ namespace Meltalix.Business
             {
                 {ModulesName.REPOZUTORIUM, RepositoryAccess || RepositoryAccessFree  },
                 {ModulesName.EVA, EvaAccess},
-                {ModulesName.EfektywnoscKsiegowania, EvaAccess},
                 {ModulesName.KADRY, KadryAccess},
 
                 {ModulesName.AML_CERTYFIKATY, AmlAccess},
