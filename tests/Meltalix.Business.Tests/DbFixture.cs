@@ -34,7 +34,7 @@ namespace Meltalix.Business.Tests
             var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
             ContextApp.PROGRAM_DATA_DIR = Path.Combine(Path.GetTempPath(), "meltalix-business-tests-" + Guid.NewGuid().ToString("N"));
             var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
-            settings.Settings.Server = csb.Port == 5432 ? csb.Host : csb.Host + ";Port=" + csb.Port;
+            settings.Settings.Server = csb.Host + ":" + csb.Port;
             settings.Settings.Database = csb.Database;
             settings.Settings.UserID = csb.Username;
             settings.Settings.Password = csb.Password.Encrypt();
