@@ -30,6 +30,7 @@ namespace Meltalix.Business
             {
                 {ModulesName.REPOZUTORIUM, RepositoryAccess || RepositoryAccessFree  },
                 {ModulesName.EVA, EvaAccess},
+                {ModulesName.EfektywnoscKsiegowania, EvaAccess},
                 {ModulesName.KADRY, KadryAccess},
 
                 {ModulesName.AML_CERTYFIKATY, AmlAccess},

@@ -18,7 +18,8 @@ namespace Common.Core.Attributes
 
         /// <summary>
         /// Sets the remaining properties; the entry goes under the "Konfiguracja" caption with the
-        /// path as its own caption. No program views and no license types until the caller sets them.
+        /// path as its own caption. Without program views it shows in every program; no license types
+        /// until the caller sets them.
         /// </summary>
         public ConfigurationAttribute(string path, bool not_admin_visible, int main_category_lp, int sub_category_lp, bool only_on_server_visible)
         {
@@ -29,7 +30,7 @@ namespace Common.Core.Attributes
             this.OnlyOnServerVisible = only_on_server_visible;
             this.MainCategory = Langs.Core.Konfiguracja;
             this.SubCategory = path;
-            this.ProgramyFk = new List<ProgramView>();
+            this.ProgramyFk = new List<ProgramView> { ProgramView.Wszyscy };
             this.TypLicencji = new LicenseType[0];
         }
 
