@@ -27,7 +27,6 @@ using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
 using Meltalix.Data.ProgramFkItems;
 using Meltalix.Lang;
-using MobOCRV3.DaneFaktury;
 using OP_KASBOLib;
 using Optima.Common;
 using Optima.Common.Helpers;

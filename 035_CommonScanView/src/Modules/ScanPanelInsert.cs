@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Common.Items;
 using Common.Types.DataTypes;
-using MobOCRV3.DaneFaktury;
 using Common.App;
 using Common.IO.PPPoleSpecialForControl;
 using Common.MojeBiuro;

@@ -31,7 +31,6 @@ using Meltalix.Business;
 using Meltalix.Business.Items;
 using Meltalix.DB.Enums;
 using Meltalix.Lang;
-using MobOCRV3.DaneFaktury;
 using Meltalix.Data;
 using Meltalix.DB;
 using DalreFen;

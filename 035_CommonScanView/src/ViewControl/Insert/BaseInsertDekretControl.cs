@@ -26,7 +26,6 @@ using Meltalix.Data.Items;
 using Meltalix.Lang;
 using Meltalix.Utils;
 using Meltalix.Utils.Converters;
-using MobOCRV3;
 using DalreFen.DaneFaktury;
 
 namespace Common.Scan.View.ViewControl.Insert
