@@ -119,7 +119,9 @@ namespace DalreFen.WyciagBnk
 
                 }
             }
-            return new PositionReader.PositionReader();
+            IPositionReader reader = new PositionReader.PositionReader();
+            reader.Init(wyciag.Waluta, lang);
+            return reader;
         }
 
         private void SzukajSaldoOdTylu(ResultsItem ri)

@@ -46,7 +46,7 @@ namespace DalreFen.Tests
             double y = 165;
             void Wiersz(DateTime d, string kwota, string saldo, params string[] opis)
             {
-                t.Add((40, y, Pliki.D(d))); t.Add((110, y, Pliki.D(d))); t.Add((400, y, kwota)); t.Add((480, y, saldo));
+                t.Add((40, y, Pliki.D(d))); t.Add((110, y, Pliki.D(d))); t.Add((400, y, kwota + " PLN")); t.Add((480, y, saldo + " PLN"));
                 foreach (string o in opis) { t.Add((180, y, o)); y += 12; }
                 y += 6;
             }
