@@ -19,13 +19,10 @@ namespace BIRService
         public BIRSearchService(string apiKey, bool produkcja)
         {
             ApiKey = apiKey;
-            Produkcja = produkcja;
             Url = ConfigurationManager.AppSettings["BIRServiceUrl"] ?? Environment.GetEnvironmentVariable("BIR_SERVICE_URL");
         }
 
         public string ApiKey { get; }
-
-        public bool Produkcja { get; }
 
         /// <summary>
         /// Address of the registry service; null when no setting names one.
