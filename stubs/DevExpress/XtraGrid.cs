@@ -1,11 +1,16 @@
 // Stand-in for DevExpress (not served by any registry), written from the product's callers only.
 // DevExpress.XtraGrid: a grid control over a WinForms DataGridView; its view says which columns
-// of the bound rows are shown. Style settings (Appearance, Options*) are plain values.
+// of the bound rows are shown, filters them and raises the view's events. Style settings
+// (Appearance, Options*) are plain values.
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Data.Filtering;
 using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 
@@ -14,7 +19,12 @@ namespace DevExpress.XtraGrid
     /// <summary>Shows the rows of DataSource with the columns of MainView.</summary>
     public class GridControl : DataGridView
     {
+        /// <summary>The handle of no row.</summary>
+        public const int InvalidRowHandle = int.MinValue;
+
         private BaseView mainView;
+        private object dataSource;
+        private bool rebinding;
 
         public GridControl()
         {
@@ -26,7 +36,39 @@ namespace DevExpress.XtraGrid
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
         }
 
+        /// <summary>The rows shown (a list, a table...). While a filter lets no row through the
+        /// DataGridView is left unbound, but this stays the source given.</summary>
+        public new object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                base.DataSource = value;
+            }
+        }
+
+        /// <summary>What the DataGridView is bound to now (null while no row passes the filter).</summary>
+        internal object BoundSource
+        {
+            get { return base.DataSource; }
+            set
+            {
+                rebinding = true;
+                try { base.DataSource = value; }
+                finally { rebinding = false; }
+            }
+        }
+
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
+        public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
+        public GridLevelTree LevelTree { get; } = new GridLevelTree();
+        /// <summary>The tool tip component of the grid (kept as set).</summary>
+        public object ToolTipController { get; set; }
+        /// <summary>The bar manager whose look the grid's menus follow (kept as set).</summary>
+        public object MenuManager { get; set; }
+        public bool UseEmbeddedNavigator { get; set; }
+        public bool ShowOnlyPredefinedDetails { get; set; }
 
         public BaseView MainView
         {
@@ -38,131 +80,350 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        /// <summary>The view that has focus: the main view.</summary>
+        public BaseView FocusedView
+        {
+            get { return mainView; }
+            set { }
+        }
+
+        public BaseView DefaultView
+        {
+            get { return mainView; }
+        }
+
+        public event ViewFocusEventHandler FocusedViewChanged;
+
+        /// <summary>Reads the rows of DataSource again.</summary>
+        public void RefreshDataSource()
+        {
+            var source = DataSource;
+            if (source == null) return;
+            if (BoundSource != source)
+            {
+                mainView?.OnDataChanged();
+                return;
+            }
+            if (source is BindingSource bs)
+            {
+                bs.ResetBindings(false);
+                return;
+            }
+            var context = BindingContext;
+            if (context != null)
+            {
+                var manager = context[source, DataMember] as CurrencyManager;
+                if (manager != null)
+                {
+                    manager.Refresh();
+                    mainView?.OnDataChanged();
+                    return;
+                }
+            }
+            DataSource = null;
+            DataSource = source;
+        }
+
+        /// <summary>The view shown at the point (the main view), or null outside the grid.</summary>
+        public BaseView GetViewAt(System.Drawing.Point point)
+        {
+            return ClientRectangle.Contains(point) ? mainView : null;
+        }
+
+        /// <summary>Makes the control ready for use before it is shown.</summary>
+        public void ForceInitialize()
+        {
+            mainView?.ApplyColumns();
+        }
+
         protected override void OnCreateControl()
         {
             mainView?.ApplyColumns();
             base.OnCreateControl();
         }
-    }
-}
 
-namespace DevExpress.XtraGrid.Views.Base
-{
-    /// <summary>A way of showing the grid's rows.</summary>
-    public abstract class BaseView : Component, ISupportInitialize
-    {
-        private GridControl gridControl;
-
-        public string Name { get; set; }
-
-        public GridControl GridControl
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
-            get { return gridControl; }
-            set
-            {
-                gridControl = value;
-                ApplyColumns();
-            }
+            base.OnDataBindingComplete(e);
+            mainView?.OnDataChanged();
         }
 
-        /// <summary>Sets up the grid's columns from the view's settings.</summary>
-        internal abstract void ApplyColumns();
-
-        public void BeginInit() { }
-
-        public void EndInit()
+        protected override void OnDataSourceChanged(EventArgs e)
         {
-            ApplyColumns();
-        }
-    }
-}
-
-namespace DevExpress.XtraGrid.Views.Grid
-{
-    public class GridView : BaseView
-    {
-        public GridColumnCollection Columns { get; } = new GridColumnCollection();
-        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
-        public GridOptionsView OptionsView { get; } = new GridOptionsView();
-        public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
-
-        /// <summary>Index of the row with focus; negative when no row has it.</summary>
-        public int FocusedRowHandle
-        {
-            get { return GridControl?.CurrentRow?.Index ?? -1; }
+            base.OnDataSourceChanged(e);
+            if (!rebinding) mainView?.OnDataSourceChanged();
         }
 
-        public int SelectedRowsCount
+        protected override void OnCurrentCellChanged(EventArgs e)
         {
-            get { return GridControl?.SelectedRows.Count ?? 0; }
+            base.OnCurrentCellChanged(e);
+            mainView?.OnCurrentCellChanged();
         }
 
-        /// <summary>The bound object of the row with focus, or null.</summary>
-        public object GetFocusedRow()
+        protected override void OnSelectionChanged(EventArgs e)
         {
-            return GridControl?.CurrentRow?.DataBoundItem;
+            base.OnSelectionChanged(e);
+            mainView?.OnSelectionChanged();
         }
 
-        internal override void ApplyColumns()
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
-            var grid = GridControl;
-            if (grid == null || grid.MainView != this)
-            {
-                return;
-            }
-            grid.Columns.Clear();
-            foreach (var c in Columns.Where(q => q.Visible).OrderBy(q => q.VisibleIndex))
-            {
-                var column = new DataGridViewTextBoxColumn
-                {
-                    Name = c.Name,
-                    DataPropertyName = c.FieldName,
-                    HeaderText = string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption,
-                    ReadOnly = c.OptionsColumn.ReadOnly || !c.OptionsColumn.AllowEdit
-                };
-                if (c.Width > 0) column.Width = c.Width;
-                grid.Columns.Add(column);
-            }
+            base.OnCellValueChanged(e);
+            mainView?.OnCellValueChanged(e.RowIndex, e.ColumnIndex);
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            mainView?.OnCellFormatting(e);
+        }
+
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            mainView?.OnCellPainting(e);
+        }
+
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            base.OnRowPostPaint(e);
+            mainView?.OnRowPostPaint(e);
+        }
+
+        protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnCellMouseClick(e);
+            mainView?.OnCellMouseClick(e);
+        }
+
+        protected override void OnCellMouseDoubleClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnCellMouseDoubleClick(e);
+            mainView?.OnCellMouseDoubleClick(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            mainView?.OnMouseUp(e);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            mainView?.OnMouseDown(e);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            mainView?.OnMouseMove(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            mainView?.OnKeyDown(e);
+        }
+
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            base.OnKeyUp(e);
+            mainView?.OnKeyUp(e);
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            mainView?.OnKeyPress(e);
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            mainView?.OnClick(e);
+        }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            FocusedViewChanged?.Invoke(this, new ViewFocusEventArgs(null, mainView));
         }
     }
 
-    public class GridViewAppearances
+    public class ViewFocusEventArgs : EventArgs
     {
-        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject Row { get; } = new AppearanceObject();
+        public ViewFocusEventArgs(BaseView prevView, BaseView view)
+        {
+            PreviousView = prevView;
+            View = view;
+        }
+
+        public BaseView PreviousView { get; }
+        public BaseView View { get; }
     }
 
-    public class GridOptionsView
+    public delegate void ViewFocusEventHandler(object sender, ViewFocusEventArgs e);
+
+    /// <summary>The detail levels of a grid (master rows and their relations).</summary>
+    public class GridLevelTree
     {
-        public bool ShowGroupPanel { get; set; } = true;
+        public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
     }
 
-    public class GridOptionsFind
+    /// <summary>A detail level: the view that shows the rows of a relation.</summary>
+    public class GridLevelNode : Component
     {
-        public bool AlwaysVisible { get; set; }
+        public BaseView LevelTemplate { get; set; }
+        public string RelationName { get; set; }
+        public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
     }
-}
 
-namespace DevExpress.XtraGrid.Columns
-{
-    public class GridColumn : Component
+    public class GridLevelNodeCollection : List<GridLevelNode>
     {
-        public string Name { get; set; }
+    }
+
+    /// <summary>A summary of a field over the view's rows (sum, count, ... or worked out by the view's CustomSummaryCalculate).</summary>
+    public class GridSummaryItem
+    {
+        public GridSummaryItem()
+        {
+        }
+
+        public GridSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat)
+        {
+            SummaryType = summaryType;
+            FieldName = fieldName;
+            DisplayFormat = displayFormat;
+        }
+
+        public SummaryItemType SummaryType { get; set; }
         public string FieldName { get; set; }
-        public string Caption { get; set; }
-        public bool Visible { get; set; }
-        public int VisibleIndex { get; set; } = -1;
-        public int Width { get; set; }
-        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public string DisplayFormat { get; set; }
+        public object Tag { get; set; }
+        /// <summary>The view whose rows are summed up.</summary>
+        internal ColumnView View { get; set; }
+        /// <summary>The column whose field is summed up when FieldName is empty.</summary>
+        internal GridColumn Column { get; set; }
+
+        public void SetSummary(SummaryItemType summaryType, string displayFormat)
+        {
+            SummaryType = summaryType;
+            DisplayFormat = displayFormat;
+        }
+
+        /// <summary>The summary over the rows the view shows now.</summary>
+        public object SummaryValue
+        {
+            get { return (View ?? Column?.View)?.CalcSummary(this, string.IsNullOrEmpty(FieldName) ? Column?.FieldName : FieldName); }
+        }
+
+        /// <summary>The summary as text in DisplayFormat.</summary>
+        public string GetDisplayText(object value, bool useFormat = true)
+        {
+            if (!useFormat || string.IsNullOrEmpty(DisplayFormat)) return Convert.ToString(value);
+            return string.Format(DisplayFormat, value);
+        }
     }
 
-    public class OptionsColumn
+    /// <summary>A summary shown in a column's footer.</summary>
+    public class GridColumnSummaryItem : GridSummaryItem
     {
-        public bool AllowEdit { get; set; } = true;
-        public bool ReadOnly { get; set; }
+        public GridColumnSummaryItem()
+        {
+        }
+
+        public GridColumnSummaryItem(SummaryItemType summaryType)
+        {
+            SummaryType = summaryType;
+        }
+
+        public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat)
+            : base(summaryType, fieldName, displayFormat)
+        {
+        }
+
+        public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat, object tag)
+            : base(summaryType, fieldName, displayFormat)
+        {
+            Tag = tag;
+        }
     }
 
-    public class GridColumnCollection : List<GridColumn>
+    /// <summary>A summary of each group of rows.</summary>
+    public class GridGroupSummaryItem : GridSummaryItem
     {
+        public GridGroupSummaryItem()
+        {
+        }
+
+        public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat)
+            : base(summaryType, fieldName, displayFormat)
+        {
+            ShowInGroupColumnFooter = showInGroupColumnFooter;
+        }
+
+        public GridColumn ShowInGroupColumnFooter { get; set; }
+    }
+
+    public class GridSummaryItemCollection : List<GridSummaryItem>
+    {
+        private readonly ColumnView view;
+        private readonly GridColumn column;
+
+        internal GridSummaryItemCollection(ColumnView view, GridColumn column)
+        {
+            this.view = view;
+            this.column = column;
+        }
+
+        public new void Add(GridSummaryItem item)
+        {
+            Attach(item);
+            base.Add(item);
+        }
+
+        public new void AddRange(IEnumerable<GridSummaryItem> items)
+        {
+            foreach (var item in items) Add(item);
+        }
+
+        public GridSummaryItem Add(SummaryItemType summaryType, string fieldName, string displayFormat = "")
+        {
+            var item = new GridColumnSummaryItem(summaryType, fieldName, displayFormat);
+            Add(item);
+            return item;
+        }
+
+        private void Attach(GridSummaryItem item)
+        {
+            if (item == null) return;
+            if (view != null) item.View = view;
+            if (column != null) item.Column = column;
+        }
+    }
+
+    /// <summary>A rule that formats cells (or rows) meeting its condition; kept as set.</summary>
+    public class GridFormatRule
+    {
+        public string Name { get; set; }
+        public GridColumn Column { get; set; }
+        public GridColumn ColumnApplyTo { get; set; }
+        public bool ApplyToRow { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool StopIfTrue { get; set; }
+        /// <summary>The condition and the look it gives (an editor's format condition rule).</summary>
+        public object Rule { get; set; }
+        public object Tag { get; set; }
+    }
+
+    public class GridFormatRuleCollection : List<GridFormatRule>
+    {
+    }
+
+    public enum ColumnFilterMode
+    {
+        Value,
+        DisplayText
     }
 }

@@ -26,7 +26,6 @@ using Meltalix.DB.Model;
 using Common.Types.Events;
 using Common.Core.Items;
 using Common.Scaning;
-using DevExpress.XtraGrid.Views.Tile.Handler;
 using DevExpress.XtraGrid.Views.Base;
 using Common.Functions;
 using System.IO;

@@ -8,11 +8,7 @@ using Meltalix.Lang;
 using DevExpress.XtraLayout;
 using Common.CRM.Langs;
 using DevExpress.XtraBars;
-using DevExpress.XtraPrintingLinks;
-using DevExpress.XtraPrinting;
 using System.Drawing;
-using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.Model;
 
 namespace Common.CRM.View.Module
 {

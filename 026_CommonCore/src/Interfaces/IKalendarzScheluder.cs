@@ -13,7 +13,7 @@ namespace Common.Core.Interfaces
 
         void CreateAppointment(string title, string desc, int client_id, string attach_path);
 
-        void CreateAppointment(DateTime start, DateTime end, string subject, string desc, string user, TimeSpan? remide_time, int client_id, int labelKey, AppointmentType t);
+        void CreateAppointment(DateTime start, DateTime end, string subject, string desc, string user, TimeSpan? remide_time, int client_id, int labelKey, Common.Enums.AppointmentType t);
 
         SchedulerControl Scheduler { get; }
     }

@@ -9,7 +9,6 @@ using Common.Scan.Langs;
 using Common.Scan.View.Dialogs;
 using Common.Scaning;
 using Common.UI;
-using DevExpress.Office.Utils;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;

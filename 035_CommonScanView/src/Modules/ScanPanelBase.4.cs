@@ -13,12 +13,10 @@ namespace Common.Scan.View.Modules
 	using Common.Scan.Langs;
 	using Common.Scan.View.Dialogs;
 	using Common.UI;
-	using DevExpress.Utils.Drawing;
 	using DevExpress.XtraBars;
 	using DevExpress.XtraEditors.Controls;
 	using DevExpress.XtraGrid;
 	using DevExpress.XtraGrid.Columns;
-	using DevExpress.XtraGrid.Drawing;
 	using DevExpress.XtraGrid.Views.Base;
 	using DevExpress.XtraGrid.Views.Grid;
 	using Meltalix.Business;

@@ -40,7 +40,6 @@ using Common.Core.View.Dialogs.DcitionaryImportDialog;
 using MojeBiuro.MojeBiuroProxy;
 using Common.CRM.View.Dialogs;
 using Meltalix.Utils;
-using DevExpress.XtraGrid.Blending;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
 using Common.Core.XtraGridHelpers.Editors;

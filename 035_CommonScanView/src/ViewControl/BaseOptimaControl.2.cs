@@ -9,7 +9,6 @@ using Common.Functions;
 using CDNRVAT;
 using CDNHeal;
 using Common.Files;
-using DevExpress.XtraPdfViewer;
 using Common.Core.View;
 using Common.Scan.View.PdmUi;
 using Common.Scan.View.Inputs;

@@ -19,7 +19,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraTab.ViewInfo;
 using EnovaMenu;
 using Meltalix.Business;
 using Meltalix.Data.ProgramFkItems;
@@ -32,7 +31,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using XLSX.Items;
-using static DevExpress.Utils.Drawing.Helpers.NativeMethods;
 
 namespace Common.Scan.View.ViewControl.Insert
 {

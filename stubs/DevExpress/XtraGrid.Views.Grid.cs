@@ -1,0 +1,709 @@
+// Stand-in for DevExpress (not served by any registry), written from the product's callers only.
+// DevExpress.XtraGrid.Views.Grid: the table view (rows and columns) and its banded form. Rows,
+// focus, selection and filter are those of the grid's DataGridView; style options are plain values.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data.Filtering;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Menu;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    /// <summary>Shows the rows as a table of the visible columns.</summary>
+    public class GridView : ColumnView
+    {
+        private readonly HashSet<int> expandedMasterRows = new HashSet<int>();
+
+        public GridView()
+        {
+        }
+
+        public GridView(GridControl grid)
+        {
+            GridControl = grid;
+        }
+
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public new GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+        public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
+        public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
+        public GridOptionsClipboard OptionsClipboard { get; } = new GridOptionsClipboard();
+        public GridSummaryItemCollection GroupSummary { get; private set; }
+
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public int IndicatorWidth { get; set; } = -1;
+        public int RowHeight { get; set; } = -1;
+        public int LevelIndent { get; set; } = -1;
+        public int DetailHeight { get; set; } = 350;
+        public int HorzScrollStep { get; set; }
+        public int ColumnPanelRowHeight { get; set; } = -1;
+        public int FooterPanelHeight { get; set; } = -1;
+        public int GroupRowHeight { get; set; } = -1;
+        public string ChildGridLevelName { get; set; }
+        public string PreviewFieldName { get; set; }
+        public string GroupFormat { get; set; }
+        public ScrollVisibility HorzScrollVisibility { get; set; }
+        public ScrollVisibility VertScrollVisibility { get; set; }
+
+        public event RowClickEventHandler RowClick;
+        public event RowStyleEventHandler RowStyle;
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+        public event FooterCellCustomDrawEventHandler CustomDrawFooterCell;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event MasterRowEmptyEventHandler MasterRowEmpty;
+        public event MasterRowCanExpandEventHandler MasterRowCanExpand;
+        public event MasterRowCanExpandEventHandler MasterRowExpanding;
+        public event MasterRowGetRelationCountEventHandler MasterRowGetRelationCount;
+        public event MasterRowGetRelationNameEventHandler MasterRowGetRelationName;
+        public event MasterRowGetChildListEventHandler MasterRowGetChildList;
+        public event CustomMasterRowEventHandler MasterRowExpanded;
+        public event CustomMasterRowEventHandler MasterRowCollapsed;
+        public event PrintInitializeEventHandler PrintInitialize;
+        public event EventHandler ShownEditor;
+        public event EventHandler HiddenEditor;
+        public event System.ComponentModel.CancelEventHandler ShowingEditor;
+
+        internal override void ApplyOptions(GridControl grid)
+        {
+            base.ApplyOptions(grid);
+            if (GroupSummary == null) GroupSummary = new GridSummaryItemCollection(this, null);
+            grid.MultiSelect = OptionsSelection.MultiSelect;
+            grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+            grid.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
+            grid.RowHeadersVisible = OptionsView.ShowIndicator && CustomDrawRowIndicator != null;
+            if (IndicatorWidth > 0) grid.RowHeadersWidth = Math.Max(4, IndicatorWidth);
+            if (RowHeight > 0) grid.RowTemplate.Height = RowHeight;
+            grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            grid.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
+            if (Appearance.Row.Font != null) grid.DefaultCellStyle.Font = Appearance.Row.Font;
+            if (Appearance.HeaderPanel.Font != null) grid.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
+        }
+
+        /// <summary>Shows the find panel with the text (rows not holding it are hidden).</summary>
+        public void ShowFindPanel()
+        {
+        }
+
+        public void HideFindPanel()
+        {
+            ClearFindFilter();
+        }
+
+        public bool IsFindPanelVisible => OptionsFind.AlwaysVisible || FindFilterText.Length > 0;
+
+        /// <summary>Where the point (in grid coordinates) falls: which row, which column.</summary>
+        public GridHitInfo CalcHitInfo(Point point)
+        {
+            var info = new GridHitInfo { HitPoint = point };
+            var grid = GridControl;
+            if (grid == null) return info;
+            var hit = grid.HitTest(point.X, point.Y);
+            if (hit.ColumnIndex >= 0) info.Column = grid.Columns[hit.ColumnIndex].Tag as GridColumn;
+            switch (hit.Type)
+            {
+                case DataGridViewHitTestType.Cell:
+                    info.RowHandle = HandleOfIndex(hit.RowIndex);
+                    info.HitTest = GridHitTest.RowCell;
+                    break;
+                case DataGridViewHitTestType.RowHeader:
+                    info.RowHandle = HandleOfIndex(hit.RowIndex);
+                    info.HitTest = GridHitTest.RowIndicator;
+                    break;
+                case DataGridViewHitTestType.ColumnHeader:
+                    info.HitTest = GridHitTest.Column;
+                    break;
+                case DataGridViewHitTestType.None:
+                    info.HitTest = GridHitTest.EmptyRow;
+                    break;
+            }
+            return info;
+        }
+
+        public GridHitInfo CalcHitInfo(int x, int y)
+        {
+            return CalcHitInfo(new Point(x, y));
+        }
+
+        // ---- master rows ------------------------------------------------------------------
+
+        public bool GetMasterRowExpanded(int rowHandle)
+        {
+            return expandedMasterRows.Contains(rowHandle);
+        }
+
+        public bool GetMasterRowExpandedEx(int rowHandle, int relationIndex)
+        {
+            return GetMasterRowExpanded(rowHandle);
+        }
+
+        /// <summary>The view of the relation's level (its LevelTemplate) while the row is expanded.</summary>
+        public BaseView GetDetailView(int rowHandle, int relationIndex)
+        {
+            if (!GetMasterRowExpanded(rowHandle)) return null;
+            var nodes = GridControl?.LevelTree.Nodes;
+            return nodes != null && relationIndex >= 0 && relationIndex < nodes.Count ? nodes[relationIndex].LevelTemplate : null;
+        }
+
+        /// <summary>Expands the row's detail when the handlers say it has one.</summary>
+        public void SetMasterRowExpanded(int rowHandle, bool expand)
+        {
+            if (!expand)
+            {
+                if (expandedMasterRows.Remove(rowHandle)) MasterRowCollapsed?.Invoke(this, new CustomMasterRowEventArgs(rowHandle, 0));
+                return;
+            }
+            if (!IsValidRowHandle(rowHandle)) return;
+            var empty = new MasterRowEmptyEventArgs(rowHandle, 0);
+            MasterRowEmpty?.Invoke(this, empty);
+            var can = new MasterRowCanExpandEventArgs(rowHandle, 0) { Allow = !empty.IsEmpty };
+            MasterRowCanExpand?.Invoke(this, can);
+            if (can.Allow) MasterRowExpanding?.Invoke(this, can);
+            if (!can.Allow) return;
+            var childList = new MasterRowGetChildListEventArgs(rowHandle, 0);
+            MasterRowGetChildList?.Invoke(this, childList);
+            if (expandedMasterRows.Add(rowHandle)) MasterRowExpanded?.Invoke(this, new CustomMasterRowEventArgs(rowHandle, 0));
+        }
+
+        public void SetMasterRowExpanded(int rowHandle, int relationIndex, bool expand)
+        {
+            SetMasterRowExpanded(rowHandle, expand);
+        }
+
+        public void CollapseAllDetails()
+        {
+            foreach (var h in expandedMasterRows.ToList()) SetMasterRowExpanded(h, false);
+        }
+
+        /// <summary>The number of relations of a master row (asked of MasterRowGetRelationCount).</summary>
+        public int GetRelationCount(int rowHandle)
+        {
+            var e = new MasterRowGetRelationCountEventArgs(rowHandle) { RelationCount = OptionsDetail.EnableMasterViewMode ? 1 : 0 };
+            MasterRowGetRelationCount?.Invoke(this, e);
+            return e.RelationCount;
+        }
+
+        public string GetRelationName(int rowHandle, int relationIndex)
+        {
+            var e = new MasterRowGetRelationNameEventArgs(rowHandle, relationIndex);
+            MasterRowGetRelationName?.Invoke(this, e);
+            return e.RelationName;
+        }
+
+        // ---- editor / grouping ------------------------------------------------------------
+
+        public void RefreshEditor(bool updateEditorValue)
+        {
+            GridControl?.RefreshEdit();
+        }
+
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+
+        public void BestFitColumns()
+        {
+            GridControl?.AutoResizeColumns();
+        }
+
+        public void ShowCustomization() { }
+        public void HideCustomization() { }
+
+        // ---- grid events ------------------------------------------------------------------
+
+        internal override void OnCellStyle(DataGridViewCellFormattingEventArgs e, GridColumn column, DataGridViewRow row)
+        {
+            int handle = HandleOfIndex(row.Index);
+            if (RowStyle != null)
+            {
+                var args = new RowStyleEventArgs(handle, new AppearanceObject());
+                RowStyle(this, args);
+                ApplyAppearance(args.Appearance, e.CellStyle);
+            }
+            if (RowCellStyle != null)
+            {
+                var args = new RowCellStyleEventArgs(handle, column, e.Value, new AppearanceObject());
+                RowCellStyle(this, args);
+                ApplyAppearance(args.Appearance, e.CellStyle);
+            }
+        }
+
+        internal static void ApplyAppearance(AppearanceObject appearance, DataGridViewCellStyle style)
+        {
+            if (appearance.Font != null) style.Font = appearance.Font;
+            if (!appearance.BackColor.IsEmpty) style.BackColor = appearance.BackColor;
+            if (!appearance.ForeColor.IsEmpty) style.ForeColor = appearance.ForeColor;
+        }
+
+        internal override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            var grid = GridControl;
+            if (CustomDrawRowIndicator == null || !grid.RowHeadersVisible) return;
+            var bounds = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, grid.RowHeadersWidth, e.RowBounds.Height);
+            var args = new RowIndicatorCustomDrawEventArgs(e.Graphics, bounds, HandleOfIndex(e.RowIndex));
+            CustomDrawRowIndicator(this, args);
+            if (!args.Handled && !string.IsNullOrEmpty(args.Info.DisplayText))
+            {
+                TextRenderer.DrawText(e.Graphics, args.Info.DisplayText, grid.RowHeadersDefaultCellStyle.Font ?? grid.Font, bounds,
+                    grid.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+            }
+        }
+
+        internal override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            var handle = HandleOfIndex(e.RowIndex);
+            RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta), handle));
+        }
+
+        internal override void OnCellMouseDoubleClick(DataGridViewCellMouseEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+            {
+                RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(e.Button, 2, e.X, e.Y, e.Delta), HandleOfIndex(e.RowIndex)));
+            }
+            base.OnCellMouseDoubleClick(e);
+        }
+
+        /// <summary>A right click asks PopupMenuShowing for the menu of the place clicked and shows it.</summary>
+        internal override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (e.Button != MouseButtons.Right || PopupMenuShowing == null) return;
+            var hit = CalcHitInfo(e.Location);
+            if (hit.InRow && !IsRowSelected(hit.RowHandle) && GridControl.MultiSelect)
+            {
+                ClearSelection();
+                SelectRow(hit.RowHandle);
+            }
+            var menuType = hit.InRow ? GridMenuType.Row : hit.InColumn ? GridMenuType.Column : GridMenuType.User;
+            var menu = new GridViewMenu(this);
+            var args = new PopupMenuShowingEventArgs(menu, hit, menuType, e.Location);
+            PopupMenuShowing(this, args);
+            if (args.Allow && args.Menu != null) args.Menu.ShowPopup(GridControl, e.Location);
+        }
+    }
+
+    public class GridViewAppearances
+    {
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
+        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
+        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupRow { get; } = new AppearanceObject();
+        public AppearanceObject ViewCaption { get; } = new AppearanceObject();
+        public AppearanceObject Preview { get; } = new AppearanceObject();
+        public AppearanceObject Empty { get; } = new AppearanceObject();
+        public AppearanceObject BandPanel { get; } = new AppearanceObject();
+        public AppearanceObject TopNewRow { get; } = new AppearanceObject();
+        public AppearanceObject FilterPanel { get; } = new AppearanceObject();
+    }
+
+    public class GridOptionsView
+    {
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowFooter { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowIndicator { get; set; } = true;
+        public bool ShowColumnHeaders { get; set; } = true;
+        public bool ShowViewCaption { get; set; }
+        public bool ShowDetailButtons { get; set; } = true;
+        public bool ShowGroupedColumns { get; set; }
+        public bool ShowHorizontalLines { get; set; } = true;
+        public bool ShowVerticalLines { get; set; } = true;
+        public bool ShowPreview { get; set; }
+        public bool ShowButtonMode { get; set; }
+        public bool ShowChildrenInGroupPanel { get; set; }
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool RowAutoHeight { get; set; }
+        public bool ColumnHeaderAutoHeight { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool AllowCellMerge { get; set; }
+        public bool AllowHtmlDrawHeaders { get; set; }
+        public bool AutoCalcPreviewLineCount { get; set; }
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public NewItemRowPosition NewItemRowPosition { get; set; }
+        public GroupDrawMode GroupDrawMode { get; set; }
+        public DevExpress.XtraEditors.WaitAnimationOptions WaitAnimationOptions { get; set; }
+        public DefaultBoolean BestFitMaxRowCount { get; set; }
+    }
+
+    public class GridOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public GridMultiSelectMode MultiSelectMode { get; set; }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool EnableAppearanceHideSelection { get; set; } = true;
+        public bool InvertSelection { get; set; }
+        public bool UseIndicatorForSelection { get; set; } = true;
+        public int CheckBoxSelectorColumnWidth { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
+    }
+
+    public class GridOptionsBehavior : ColumnViewOptionsBehavior
+    {
+        public bool AllowPixelScrolling { get; set; }
+        public bool AutoExpandAllGroups { get; set; }
+        public bool AllowPartialRedrawOnScrolling { get; set; } = true;
+        public bool SmartVertScrollBar { get; set; } = true;
+        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
+    }
+
+    public class GridOptionsDetail
+    {
+        public bool EnableMasterViewMode { get; set; } = true;
+        public bool ShowDetailTabs { get; set; } = true;
+        public bool AllowZoomDetail { get; set; } = true;
+        public bool AllowExpandEmptyDetails { get; set; }
+        public bool AutoZoomDetail { get; set; }
+        public bool SmartDetailExpand { get; set; } = true;
+        public bool SmartDetailHeight { get; set; }
+        public DetailMode DetailMode { get; set; }
+    }
+
+    public class GridOptionsMenu
+    {
+        public bool EnableColumnMenu { get; set; } = true;
+        public bool EnableFooterMenu { get; set; } = true;
+        public bool EnableGroupPanelMenu { get; set; } = true;
+        public bool ShowAutoFilterRowItem { get; set; } = true;
+        public bool ShowGroupSortSummaryItems { get; set; } = true;
+        public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
+        public bool ShowAddNewSummaryItem { get; set; }
+        public bool ShowSplitItem { get; set; } = true;
+        public bool ShowConditionalFormattingItem { get; set; }
+    }
+
+    public class GridOptionsCustomization
+    {
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowColumnResizing { get; set; } = true;
+        public bool AllowQuickHideColumns { get; set; } = true;
+        public bool AllowRowSizing { get; set; }
+        public bool AllowBandMoving { get; set; } = true;
+        public bool AllowBandResizing { get; set; } = true;
+        public bool AllowChangeColumnParent { get; set; }
+        public bool AllowChangeBandParent { get; set; }
+        public bool ShowBandsInCustomizationForm { get; set; } = true;
+    }
+
+    public class GridOptionsPrint
+    {
+        public bool AutoWidth { get; set; } = true;
+        public bool PrintDetails { get; set; }
+        public bool ExpandAllDetails { get; set; }
+        public bool PrintHeader { get; set; } = true;
+        public bool PrintFooter { get; set; } = true;
+        public bool PrintGroupFooter { get; set; } = true;
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool PrintHorzLines { get; set; } = true;
+        public bool PrintVertLines { get; set; } = true;
+    }
+
+    public class GridOptionsNavigation
+    {
+        public bool AutoFocusNewRow { get; set; }
+        public bool EnterMoveNextColumn { get; set; }
+        public bool UseTabKey { get; set; } = true;
+    }
+
+    public class GridOptionsClipboard
+    {
+        public DefaultBoolean AllowCopy { get; set; }
+        public DefaultBoolean CopyColumnHeaders { get; set; }
+    }
+
+    public enum GridMultiSelectMode
+    {
+        RowSelect,
+        CellSelect,
+        CheckBoxRowSelect
+    }
+
+    public enum DrawFocusRectStyle
+    {
+        None,
+        CellFocus,
+        RowFocus,
+        RowFullFocus
+    }
+
+    public enum DetailMode
+    {
+        Default,
+        Classic,
+        Embedded
+    }
+
+    public enum NewItemRowPosition
+    {
+        None,
+        Top,
+        Bottom
+    }
+
+    public enum GroupDrawMode
+    {
+        Default,
+        Standard,
+        Office,
+        Office2003
+    }
+
+    public enum GridMenuType
+    {
+        User,
+        Summary,
+        Column,
+        Group,
+        Row,
+        AutoFilter
+    }
+
+    public class RowClickEventArgs : MouseEventArgs
+    {
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle)
+            : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
+        {
+            RowHandle = rowHandle;
+        }
+
+        public int RowHandle { get; }
+        public bool Handled { get; set; }
+        public HitInfoForRowClick HitInfo => new HitInfoForRowClick(RowHandle);
+    }
+
+    /// <summary>The row a click landed on.</summary>
+    public class HitInfoForRowClick
+    {
+        internal HitInfoForRowClick(int rowHandle)
+        {
+            RowHandle = rowHandle;
+        }
+
+        public int RowHandle { get; }
+        public bool InRow => RowHandle >= 0;
+    }
+
+    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+
+    public class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance)
+        {
+            RowHandle = rowHandle;
+            Appearance = appearance;
+        }
+
+        public int RowHandle { get; }
+        public AppearanceObject Appearance { get; }
+        public bool HighPriority { get; set; }
+    }
+
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+
+    public class RowCellStyleEventArgs : EventArgs
+    {
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            CellValue = cellValue;
+            Appearance = appearance;
+        }
+
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellValue { get; }
+        public AppearanceObject Appearance { get; }
+    }
+
+    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+
+    /// <summary>The row indicator cell about to be drawn; DisplayText is written in it.</summary>
+    public class RowIndicatorCustomDrawEventArgs : EventArgs
+    {
+        public RowIndicatorCustomDrawEventArgs(Graphics graphics, Rectangle bounds, int rowHandle)
+        {
+            Graphics = graphics;
+            Bounds = bounds;
+            RowHandle = rowHandle;
+            Info = new IndicatorObjectInfoArgs { IsRowIndicator = rowHandle >= 0 };
+        }
+
+        public Graphics Graphics { get; }
+        public Rectangle Bounds { get; }
+        public int RowHandle { get; }
+        public IndicatorObjectInfoArgs Info { get; }
+        public bool Handled { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public class IndicatorObjectInfoArgs
+    {
+        public string DisplayText { get; set; }
+        public bool IsRowIndicator { get; set; }
+        public int ImageIndex { get; set; } = -1;
+    }
+
+    public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
+
+    public class FooterCellCustomDrawEventArgs : EventArgs
+    {
+        public FooterCellCustomDrawEventArgs(Graphics graphics, Rectangle bounds, GridColumn column, string displayText)
+        {
+            Graphics = graphics;
+            Bounds = bounds;
+            Column = column;
+            DisplayText = displayText;
+        }
+
+        public Graphics Graphics { get; }
+        public Rectangle Bounds { get; }
+        public GridColumn Column { get; }
+        public string DisplayText { get; set; }
+        public bool Handled { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public delegate void FooterCellCustomDrawEventHandler(object sender, FooterCellCustomDrawEventArgs e);
+
+    /// <summary>The menu about to be shown for a place of the view; handlers add items or cancel it (Allow).</summary>
+    public class PopupMenuShowingEventArgs : EventArgs
+    {
+        public PopupMenuShowingEventArgs(GridViewMenu menu, GridHitInfo hitInfo, GridMenuType menuType, Point point)
+        {
+            Menu = menu;
+            HitInfo = hitInfo;
+            MenuType = menuType;
+            Point = point;
+        }
+
+        public GridViewMenu Menu { get; set; }
+        public GridHitInfo HitInfo { get; }
+        public GridMenuType MenuType { get; }
+        public Point Point { get; }
+        public bool Allow { get; set; } = true;
+    }
+
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
+
+    public class MasterRowEventArgs : EventArgs
+    {
+        public MasterRowEventArgs(int rowHandle, int relationIndex)
+        {
+            RowHandle = rowHandle;
+            RelationIndex = relationIndex;
+        }
+
+        public int RowHandle { get; }
+        public int RelationIndex { get; }
+    }
+
+    public class MasterRowEmptyEventArgs : MasterRowEventArgs
+    {
+        public MasterRowEmptyEventArgs(int rowHandle, int relationIndex) : base(rowHandle, relationIndex) { }
+        public bool IsEmpty { get; set; }
+    }
+
+    public delegate void MasterRowEmptyEventHandler(object sender, MasterRowEmptyEventArgs e);
+
+    public class MasterRowCanExpandEventArgs : MasterRowEventArgs
+    {
+        public MasterRowCanExpandEventArgs(int rowHandle, int relationIndex) : base(rowHandle, relationIndex) { }
+        public bool Allow { get; set; } = true;
+    }
+
+    public delegate void MasterRowCanExpandEventHandler(object sender, MasterRowCanExpandEventArgs e);
+
+    public class MasterRowGetRelationCountEventArgs : EventArgs
+    {
+        public MasterRowGetRelationCountEventArgs(int rowHandle)
+        {
+            RowHandle = rowHandle;
+        }
+
+        public int RowHandle { get; }
+        public int RelationCount { get; set; }
+    }
+
+    public delegate void MasterRowGetRelationCountEventHandler(object sender, MasterRowGetRelationCountEventArgs e);
+
+    public class MasterRowGetRelationNameEventArgs : MasterRowEventArgs
+    {
+        public MasterRowGetRelationNameEventArgs(int rowHandle, int relationIndex) : base(rowHandle, relationIndex) { }
+        public string RelationName { get; set; }
+    }
+
+    public delegate void MasterRowGetRelationNameEventHandler(object sender, MasterRowGetRelationNameEventArgs e);
+
+    public class MasterRowGetChildListEventArgs : MasterRowEventArgs
+    {
+        public MasterRowGetChildListEventArgs(int rowHandle, int relationIndex) : base(rowHandle, relationIndex) { }
+        public System.Collections.IList ChildList { get; set; }
+    }
+
+    public delegate void MasterRowGetChildListEventHandler(object sender, MasterRowGetChildListEventArgs e);
+
+    public class CustomMasterRowEventArgs : MasterRowEventArgs
+    {
+        public CustomMasterRowEventArgs(int rowHandle, int relationIndex) : base(rowHandle, relationIndex) { }
+    }
+
+    public delegate void CustomMasterRowEventHandler(object sender, CustomMasterRowEventArgs e);
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    /// <summary>Which part of a grid view a point falls on.</summary>
+    public enum GridHitTest
+    {
+        None,
+        RowCell,
+        RowIndicator,
+        Column,
+        ColumnPanel,
+        EmptyRow,
+        Footer,
+        GroupPanel,
+        Row
+    }
+
+    public class GridHitInfo
+    {
+        public Point HitPoint { get; set; }
+        public GridHitTest HitTest { get; set; }
+        public int RowHandle { get; set; } = GridControl.InvalidRowHandle;
+        public GridColumn Column { get; set; }
+        public bool InRow => HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row;
+        public bool InRowCell => HitTest == GridHitTest.RowCell;
+        public bool InColumn => HitTest == GridHitTest.Column;
+        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
+        public bool InFooter => HitTest == GridHitTest.Footer;
+        public bool InGroupPanel => HitTest == GridHitTest.GroupPanel;
+        public bool IsValid => HitTest != GridHitTest.None;
+    }
+}
