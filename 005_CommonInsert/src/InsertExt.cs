@@ -2,7 +2,6 @@ using Common.FK.Items;
 using Common.Functions;
 using Common.Insert.Classes;
 using Common.Insert.DB.V173;
-using Common.UI;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using Meltalix.Data.Core;

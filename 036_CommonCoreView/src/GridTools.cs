@@ -3,7 +3,6 @@ using DevExpress.XtraGrid;
 using System.IO;
 using DevExpress.XtraGrid.Views.Grid;
 using Meltalix.Business;
-using Common.UI;
 using Meltalix.Lang;
 
 namespace Common.Core.View

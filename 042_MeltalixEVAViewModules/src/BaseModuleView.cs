@@ -57,7 +57,6 @@ using Meltalix.Data;
 using DevExpress.XtraLayout;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using Common.Types;
 using Common.IOHelper;
 using Common.Scan.View.Controls;
 using Meltalix.Utils.Checkers;

@@ -2,7 +2,6 @@ using Common.Enums;
 using Common.FK.Items;
 using Common.FK.Items.Interfaces;
 using Common.MojeBiuro.Class;
-using Common.UI;
 using Telrivan.API.Items;
 using Meltalix.Business.Items;
 using Meltalix.Business.Managers;

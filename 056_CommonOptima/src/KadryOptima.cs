@@ -1,6 +1,5 @@
 using CDNPrac;
 using Common.Enums;
-using Common.Types;
 using Meltalix.Business;
 using Meltalix.Data;
 using Meltalix.Data.Interfaces;

@@ -5,7 +5,6 @@ using Common.FK.Core;
 using Common.Kadry.Items;
 using Common.Kadry.Options;
 using Common.FK.Core.Dialogs;
-using Common.Types;
 using DevExpress.XtraBars;
 using Meltalix.Business.Implementations;
 using Meltalix.Data.Items;

@@ -79,6 +79,8 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
         public RibbonPageCategoriesOptions OptionsPageCategories { get; } = new RibbonPageCategoriesOptions();
         public int MaxItemId { get; set; }
+        /// <summary>Least width of the ribbon's menus (menus are the strip's own here).</summary>
+        public int OptionsMenuMinWidth { get; set; }
         public RibbonControlColorScheme ColorScheme { get; set; }
         public BarAndDockingController Controller { get; set; }
         public object Images { get; set; }

@@ -30,8 +30,39 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form
     {
+        public XtraForm()
+        {
+            IconOptions = new FormIconOptions(this);
+        }
+
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public FormIconOptions IconOptions { get; }
+    }
+
+    /// <summary>The form's icon settings, handed on to the form.</summary>
+    public class FormIconOptions
+    {
+        private readonly Form form;
+
+        public FormIconOptions(Form form)
+        {
+            this.form = form;
+        }
+
+        public Icon Icon
+        {
+            get { return form.Icon; }
+            set { if (value != null) form.Icon = value; }
+        }
+
+        public Image Image { get; set; }
+
+        public bool ShowIcon
+        {
+            get { return form.ShowIcon; }
+            set { form.ShowIcon = value; }
+        }
     }
 
     public class XtraUserControl : UserControl

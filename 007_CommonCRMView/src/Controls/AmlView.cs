@@ -18,7 +18,6 @@ using Common.Core;
 using Common.Core.View;
 using Common.CRM;
 using Common.Enums;
-using Common.Types;
 using Meltalix.DB.Model;
 using Meltalix.Lang;
 

@@ -3,7 +3,6 @@ using Common.CRM.View.Controls;
 using Common.Core.View.Views;
 using Common.Functions;
 using Common.Settings;
-using Common.UI;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;

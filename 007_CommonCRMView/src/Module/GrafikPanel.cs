@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Common.CRM.View.Controls;
 using Common.CRM.Langs;
-using Common.UI;
 using Common.FK.Core;
 using Common.Core.View.Views;
 using DevExpress.XtraLayout;

@@ -1,6 +1,5 @@
 using Common.Core.Types;
 using Common.Enums;
-using Common.Types;
 using Common.UI;
 using Meltalix.Business;
 using Meltalix.Business.Interfaces;

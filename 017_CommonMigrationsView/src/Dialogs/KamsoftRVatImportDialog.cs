@@ -10,7 +10,6 @@ using Meltalix.Business.Comma;
 using Common.NotificationWindow;
 using Common.Optima;
 using Common.Optima.Creators;
-using Common.Types;
 using Meltalix.Data.Gus;
 using Meltalix.Business.Items;
 

@@ -1,7 +1,5 @@
 using Common.Enums;
 using Common.Functions;
-using Common.UI.Formularze2;
-using Common.UI.Grid;
 using Meltalix.DB.Model;
 
 namespace Common.CRM.Items

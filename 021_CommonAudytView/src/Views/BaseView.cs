@@ -2,7 +2,6 @@ using Common.Audyt.Interfaces;
 using Common.Core.View.Controls;
 using Common.Enums;
 using Common.Functions;
-using Common.Types;
 using Common.UI;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Common.Enums;
 using Common.Insert;
 using Common.Insert.DB.V173;
-using Common.UI;
 using Meltalix.Business;
 using Meltalix.Data.Interfaces;
 using Meltalix.DB.Model;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Common.Enums;
 using Common.Insert;
-using Common.UI;
 using Meltalix.Business;
 using Meltalix.Data.Interfaces;
 using Meltalix.DB.Model;

@@ -15,7 +15,6 @@ namespace TelteVia.Windykacja.Modules
   using Common.Enums;
   using Common.FK.Core;
   using Common.FK.Items;
-  using Common.Types;
   using Common.UI;
   using DevExpress.Data.Filtering;
   using DevExpress.Utils.Menu;

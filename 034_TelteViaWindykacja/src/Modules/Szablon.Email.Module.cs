@@ -9,7 +9,6 @@ using Common.Core.View;
 using Common.Core.View.Views;
 using Common.Enums;
 using Common.Functions;
-using Common.Types.Extensions;
 using Common.UI;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;

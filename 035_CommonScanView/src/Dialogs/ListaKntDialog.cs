@@ -2,11 +2,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Common.UI.Dialogs;
-using Common.UI.Utils;
-using Common.UI.Utils.OCRLogicaItem;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
-using Common.UI;
 using Meltalix.Lang;
 using DevExpress.XtraGrid.Views.Grid;
 

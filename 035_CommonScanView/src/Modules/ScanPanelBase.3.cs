@@ -32,7 +32,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Common.UI;
 using Meltalix.Business;
 using Common.Insert.DB;
 using Meltalix.Business.Security;

@@ -35,7 +35,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Meltalix.FK.View.Models;
-using Common.UI.Langs;
 using Common.Core.View.Dialogs.DcitionaryImportDialog;
 using MojeBiuro.MojeBiuroProxy;
 using Common.CRM.View.Dialogs;

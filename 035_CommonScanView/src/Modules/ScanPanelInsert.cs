@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Common.Items;
-using Common.Types.DataTypes;
 using Common.App;
 using Common.IO.PPPoleSpecialForControl;
 using Common.MojeBiuro;

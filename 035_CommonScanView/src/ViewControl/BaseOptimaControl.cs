@@ -18,7 +18,6 @@ using Common.Scan.Validation;
 using Common.Scan.View.Dialogs;
 using Common.Scan.View.Helpers;
 using Common.Scan.View.Inputs;
-using Common.Types;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraEditors;

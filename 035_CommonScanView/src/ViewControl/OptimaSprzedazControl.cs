@@ -13,7 +13,6 @@ using Common.Scan.View.Rejestry;
 using Common.Settings;
 using Common.Settings.Enums;
 using Common.Symfonia.Items;
-using Common.UI;
 using MelnoRio;
 using CDNHeal;
 using CDNRVAT;

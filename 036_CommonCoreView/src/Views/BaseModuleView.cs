@@ -25,7 +25,6 @@ using DevExpress.Utils;
 using System.Collections.Generic;
 using Common.Core.View;
 
-using Common.Types;
 
 namespace Common.Core.View.Views
 {

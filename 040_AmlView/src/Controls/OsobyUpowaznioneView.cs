@@ -2,7 +2,6 @@ using Aml.Events;
 using Aml.Interfaces;
 using Aml.View.Dialogs;
 using Common.Enums;
-using Common.Types.Events;
 using Common.UI;
 using DevExpress.XtraEditors;
 using Meltalix.DB.Model;

@@ -1,6 +1,5 @@
 using Aml.View.Dialogs;
 using Common.Enums;
-using Common.UI;
 using Meltalix.Business;
 using Meltalix.Business.Interfaces;
 

@@ -1,7 +1,6 @@
 namespace Common.Scan.View.ViewControl.Enova
 {
     using System.Linq;
-    using Common.Types;
     using Common.Scan.View.ViewControl;
     using System.ComponentModel;
     using System.Windows.Forms;

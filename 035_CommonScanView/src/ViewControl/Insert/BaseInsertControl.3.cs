@@ -50,7 +50,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Remoting.Activation;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Common.UI.Extensions.FormControl;
 using Common.Impex;
 
 namespace Common.Scan.View.ViewControl.Insert

@@ -14,12 +14,10 @@ using Common.Scan.Controls;
 using Common.Scan.Items;
 using Common.Scan.Logics;
 using Common.Scan.View.ViewItems;
-using Common.Types;
 using Common.UI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DalreFen.DaneFaktury;
-using Common.UI.Items;
 
 namespace Common.Scan.View.ViewControl.MojeBiuro
 {

@@ -3,8 +3,6 @@ using Common.Insert;
 using Common.Insert.Classes;
 using Common.Insert.Creators;
 using Common.UI;
-using Common.UI.Messages;
-using Common.UI.MiscViews;
 using DevExpress.Utils;
 using Meltalix.Data;
 using Meltalix.Data.Interfaces;
@@ -18,7 +16,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DateTimeControl = Common.UI.Editors.DateTimeControl;
 
 namespace Common.Scan.View.ViewControl.Insert.Dekret
 {

@@ -5,7 +5,6 @@ using Common.Insert.Creators;
 using Common.Insert.DB.V173;
 using Common.Scan.ViewClasses.Params;
 using Common.Scan.ViewHelpers;
-using Common.UI;
 using Common.Insert.Classes;
 using DevExpress.XtraGrid.Views.Grid;
 using DalreFen.DaneFaktury;

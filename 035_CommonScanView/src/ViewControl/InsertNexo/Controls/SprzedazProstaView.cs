@@ -2,7 +2,6 @@ using Common.InsertNexo;
 using Common.InsertNexo.Classes;
 using Common.InsertNexo.Items;
 using Common.Scan.Interfaces;
-using Common.Types;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
