@@ -6,8 +6,6 @@ using Common.InsertNexo.Classes;
 using Common.InsertNexo.Dialogs;
 using Common.InsertNexo.Items;
 using InsERT.Moria.Asortymenty;
-using InsERT.Moria.Dokumenty;
-using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.DokumentyDoKsiegowania;
 using InsERT.Moria.EwidencjaVAT;
 using InsERT.Moria.Klienci;

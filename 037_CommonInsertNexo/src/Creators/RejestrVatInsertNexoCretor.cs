@@ -168,13 +168,13 @@ namespace Common.InsertNexo.Creators
                             // In a simple entry the positions come from UtworzPozycjeDomyslne;
                             // Single throws unless exactly one default position has this rate, so
                             // each input rate must appear once among the defaults.
-                            pozycja = zapisVat.Dane.Pozycje.Where(p => p.Stawka.Id == poz.IdStawka).Single();
+                            pozycja = zapisVat.Dane.Pozycje.Where(p => p.Stawka.Id.Equals(poz.IdStawka)).Single();
                         }
                         else
                         {
                             pozycja = new PozycjaZapisuWEwidencjiVAT();
                             zapisVat.Dane.Pozycje.Add(pozycja);
-                            pozycja.Stawka = stawki.Dane.Pierwszy(x => x.Id == poz.IdStawka);
+                            pozycja.Stawka = stawki.Dane.Pierwszy(x => x.Id.Equals(poz.IdStawka));
                         }
 
                         // For PLN the amounts go into Netto and VAT; for any other currency they

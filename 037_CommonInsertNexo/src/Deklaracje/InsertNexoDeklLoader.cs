@@ -6,7 +6,6 @@ using InsERT.Moria.Sfera;
 using Meltalix.Business;
 using Meltalix.Data.Items;
 using Meltalix.Logic.Core;
-using Meltalix.Data.Exceptions;
 using Meltalix.Data.Interfaces;
 using System;
 using System.Collections.Generic;
