@@ -1,9 +1,5 @@
 using Meltalix.Data.Items;
 using Meltalix.Data.Interfaces;
-using Soneta.Business;
-using Soneta.Core;
-using Soneta.Kadry;
-using Soneta.Types;
 
 namespace Common.Enova.Logic;
 

@@ -277,8 +277,8 @@ namespace Common.Enova.Logic
                 PESEL = knt.PESEL,
                 Ulica = knt.Adres.Ulica,
                 Miejscowosc = knt.Adres.Miejscowosc,
-                RodzajPodmiotu = knt.RodzajPodmiotu,
-                RodzajPodmiotuZakup = knt.RodzajPodmiotuZakup
+                RodzajPodmiotu = (RodzajPodmiotuEnov)knt.RodzajPodmiotu,
+                RodzajPodmiotuZakup = (RodzajPodmiotuEnov)knt.RodzajPodmiotuZakup
 
             };
 
@@ -387,7 +387,7 @@ namespace Common.Enova.Logic
             var wlasciciele = KadryModule.GetInstance(s).Pracownicy.WgWlasciciel;
 
             foreach (Pracownik p in wlasciciele)
-                if (p.Typ == TypPracownika.Firma || p.Typ == TypPracownika.Wlasc)
+                if (p.Typ == Soneta.Kadry.TypPracownika.Firma || p.Typ == Soneta.Kadry.TypPracownika.Wlasc)
                 {
                     var w = new Wspolnik { Nazwisko = p.Nazwisko, Imie = p.Imie};
                     var hist = p.Historia[Date.Today];
@@ -1008,7 +1008,7 @@ namespace Common.Enova.Logic
         /// <summary>
         /// Spaces and dashes are stripped before lookup; any error reads as not found.
         /// </summary>
-        public bool KontrahentExistByNip(string nip)
+        public ExistResult KontrahentExistByNip(string nip)
         {
             try
             {
@@ -1017,14 +1017,15 @@ namespace Common.Enova.Logic
 
                     var cm = CRMModule.GetInstance(session);
                     nip = nip.Replace(" ", "").Replace("-", "");
-                    return cm.Kontrahenci.WgNIP[nip].Count > 0;
+                    var knt = cm.Kontrahenci.WgNIP[nip].FirstOrDefault();
+                    return knt == null ? new ExistResult(false) : new ExistResult(true) { ItemId = knt.ID };
 
                 }
 
             }
             catch
             {
-                return false;
+                return new ExistResult(false);
             }
 
 

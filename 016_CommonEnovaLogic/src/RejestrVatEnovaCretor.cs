@@ -5,7 +5,6 @@ using Meltalix.Data.Items;
 using Soneta.Business;
 using Soneta.Core;
 using Soneta.EwidencjaVat;
-using Soneta.EwidencjaVat.Klasyfikacja;
 using Soneta.Kasa;
 using System;
 using System.Collections.Generic;

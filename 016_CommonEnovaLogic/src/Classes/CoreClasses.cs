@@ -1,6 +1,4 @@
 using Meltalix.Data.Items;
-using Soneta.Core;
-using Soneta.Types;
 
 namespace Common.Enova.Logic.Classes
 {

@@ -2,7 +2,6 @@ using Soneta.Deklaracje;
 using Soneta.Deklaracje.PIT;
 using Soneta.Deklaracje.VAT;
 using Soneta.Deklaracje.ZUS;
-using Soneta.Types;
 using System;
 using System.Collections.Generic;
 

@@ -1,10 +1,5 @@
 using Common.Enova.Logic.Classes;
-using Soneta.CRM;
-using Soneta.EwidencjaVat;
-using Soneta.Kasa;
-using Soneta.Types;
 using System;
-using System.ComponentModel.Design.Serialization;
 
 namespace Common.Enova.Logic.Classes
 {

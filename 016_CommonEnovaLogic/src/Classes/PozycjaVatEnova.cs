@@ -1,14 +1,6 @@
 using Common.FK.Items;
-using Common.FK.ProgramFKItems;
 using Meltalix.Data.Items;
 using Meltalix.Data.ProgramFkItems;
-using Meltalix.Data.Sql;
-using Meltalix.Logic.ProgramItems;
-using Soneta.Business;
-using Soneta.CRM;
-using Soneta.Ksiega;
-using Soneta.KsiegaPodatkowa;
-using Soneta.Types;
 using System.Collections.Generic;
 
 namespace Common.Enova.Logic.Classes

@@ -1,14 +1,6 @@
 using Common.FK.Items;
-using Common.FK.ProgramFKItems;
 using Meltalix.Data.Items;
 using Meltalix.Data.ProgramFkItems;
-using Meltalix.Data.Sql;
-using Meltalix.Logic.ProgramItems;
-using Soneta.Business;
-using Soneta.CRM;
-using Soneta.Ksiega;
-using Soneta.KsiegaPodatkowa;
-using Soneta.Types;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -79,8 +71,8 @@ namespace Common.Enova.Logic.Classes
         public void AddPozycja(EnovaClass enova, decimal netto, decimal vat, decimal brutto, int id_stawki)
         {
             // The object initializer runs after the constructor, so id_stawki replaces the default
-            // IdStawka of 10.
-            var new_pozycja = new PozycjaVatEnova(enova.NazwyStawekVat) { KwotaNetto = netto, KwotaVat = vat, KwotaBrutto = brutto,IdStawka = id_stawki };
+            // IdStawka of 10. The rate is set first, so the amounts are not recalculated from another rate.
+            var new_pozycja = new PozycjaVatEnova(enova.NazwyStawekVat) { IdStawka = id_stawki, KwotaNetto = netto, KwotaVat = vat, KwotaBrutto = brutto };
             this.Pozycje.Add(new_pozycja);
         }
     }
