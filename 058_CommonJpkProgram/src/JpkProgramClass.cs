@@ -111,6 +111,7 @@ namespace Common.JpkProgram
             KontrahenciList = new List<IKontrahentItem>();
             KontrahenciList.AddRange(ContextApp.DbSession.Query<KontrahentKlienta>().Select(x => new KontrahentItem
             {
+                ID = x.ID,
                 Akronim = x.Kod,
                 Nazwa = x.Nazwa,
                 NIP = x.NIP,
@@ -151,6 +152,11 @@ namespace Common.JpkProgram
         public bool KontrahentKodExist(string kod)
         {
             return KontrahenciList.Any(x => x.Akronim == kod);
+        }
+
+        public PreliminarzItem GetPrzeliminarzItemById(string id)
+        {
+            return null;
         }
 
         public List<PreliminarzItem> LoadPrzeliminarzData(DokumentTyp t)
