@@ -20,12 +20,12 @@ namespace Common.MojeBiuro
 
     private readonly JsonSerializerSettings jsonSettings;
 
-    public MBRestApi(string user, string pass)
+    public MBRestApi(string url, string token)
     {
 
-      var options = new RestClientOptions("https://api2.wfirma.pl")
+      var options = new RestClientOptions(url)
       {
-        Authenticator = new HttpBasicAuthenticator(user, pass)
+        Authenticator = new JwtAuthenticator(token)
       };
       apiMb = new RestClient(options);
       // Dates are written as "yyyy-MM-dd" and null properties are left out of request bodies, so

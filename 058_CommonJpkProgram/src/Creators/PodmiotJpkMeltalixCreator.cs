@@ -45,6 +45,7 @@ namespace Common.JpkProgram.Creators
                 k.ID = knt.ID;
                 Jpk.KontrahenciList.Add(k);
                 ReturnObject = knt.ID;
+                IdFk = knt.ID.ToString();
                 return true;
             }
             catch (Exception ex)

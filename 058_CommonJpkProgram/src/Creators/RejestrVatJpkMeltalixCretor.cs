@@ -58,6 +58,7 @@ namespace Common.JpkProgram.Creators
                     tr.Commit();
                 }
                 ReturnObject = faktura.ID;
+                IdFk = faktura.ID.ToString();
                 return true;
             }
             catch (Exception ex)

@@ -1,0 +1,199 @@
+using Common.Enums;
+using Common.Functions;
+using Common.MojeBiuro.Class;
+using Common.MojeBiuro.Creators;
+using Common.MojeBiuro.Dialogs;
+using Common.Settings;
+using DalreFen.DaneFaktury;
+using DevExpress.XtraEditors;
+using Meltalix.Business;
+using Meltalix.Data.Items;
+using Meltalix.DB;
+using Meltalix.Lang;
+using Npgsql;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Common.MojeBiuro.Tests
+{
+    public class MojeBiuroTests
+    {
+        static readonly string ConnectionString = Environment.GetEnvironmentVariable("MELTALIX_MOJEBIURO_TEST_DB")
+            ?? "Host=127.0.0.1;Port=5432;Database=meltalix_mojebiuro_test;Username=meltalix;Password=meltalix";
+
+        static ContextApp NowaBaza(string url, string token)
+        {
+            using (var conn = new NpgsqlConnection(ConnectionString))
+            {
+                conn.Open();
+                using (var cmd = new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn))
+                    cmd.ExecuteNonQuery();
+                // Zapytania HQL programu porównują kolumny bool z 1 (Aktywny=1), jak SQL Server;
+                // PostgreSQL dostaje do tego operator boolean = integer.
+                using (var cmd = new NpgsqlCommand("CREATE FUNCTION bool_eq_int(boolean, integer) RETURNS boolean AS 'SELECT $1 = ($2 <> 0)' LANGUAGE sql IMMUTABLE; " +
+                    "CREATE OPERATOR = (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = bool_eq_int)", conn))
+                    cmd.ExecuteNonQuery();
+            }
+            var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
+            ContextApp.PROGRAM_DATA_DIR = Path.Combine(Path.GetTempPath(), "meltalix-mojebiuro-tests-" + Guid.NewGuid().ToString("N"));
+            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
+            settings.Settings.Server = csb.Host + ":" + csb.Port;
+            settings.Settings.Database = csb.Database;
+            settings.Settings.UserID = csb.Username;
+            settings.Settings.Password = csb.Password.Encrypt();
+            settings.Save();
+            var ctx = new ContextApp(null);
+            ctx.InitDbSession(ApplicationSettings.GetConnectionItems(ctx.Settings.Settings)[0]);
+            UstawToken(ctx, url, token);
+            return ctx;
+        }
+
+        static void UstawToken(ContextApp ctx, string url, string token)
+        {
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.ProgfkMojeBiuroURL, url, ctx.DbSession);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.ProgfkMojeBiuroToken, token.Encrypt(), ctx.DbSession);
+        }
+
+        static Control Znajdz(Control c, string name) => c.Controls.Find(name, true).FirstOrDefault();
+
+        /// <summary>
+        /// Okno logowania na wątku STA. Każda firma z listy jest wpisywana po kolei i zatwierdzana;
+        /// komunikaty błędów są zbierane i zamykane. Bez firm okno zamyka się po pierwszym komunikacie.
+        /// </summary>
+        static (DialogResult wynik, List<string> komunikaty, MojeBiuroClass program) Zaloguj(ContextApp ctx, params string[] firmy)
+        {
+            DialogResult wynik = DialogResult.None;
+            var komunikaty = new List<string>();
+            MojeBiuroClass program = null;
+            Exception error = null;
+            var ui = new Thread(() =>
+            {
+                try
+                {
+                    using (var dlg = new LoginMojeBiuroDialog { Context = ctx })
+                    {
+                        var kolejka = new Queue<string>(firmy);
+                        bool czekam = false;
+                        var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                        timer.Tick += (s, e) =>
+                        {
+                            var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != dlg && Znajdz(f, "komunikatLabel") != null);
+                            if (box != null)
+                            {
+                                komunikaty.Add(Znajdz(box, "komunikatLabel").Text);
+                                ((Button)Znajdz(box, "okButton")).PerformClick();
+                                czekam = false;
+                                if (firmy.Length == 0) dlg.BeginInvoke(new Action(dlg.Close));
+                                return;
+                            }
+                            if (czekam || kolejka.Count == 0) return;
+                            czekam = true;
+                            ((ComboBoxEdit)Znajdz(dlg, "firmaComboBox")).EditValue = kolejka.Dequeue();
+                            dlg.BeginInvoke(new Action(() => ((SimpleButton)Znajdz(dlg, "okButton")).PerformClick()));
+                        };
+                        timer.Start();
+                        wynik = dlg.ShowDialog();
+                        timer.Dispose();
+                        program = dlg.ProgramFK;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(60000));
+            Assert.Null(error);
+            return (wynik, komunikaty, program);
+        }
+
+        [Fact]
+        public void Logowanie_Kontrahenci_WydatekZFakturyZakupu()
+        {
+            using (var mb = new MojeBiuroStandIn("tajny-token"))
+            {
+                mb.AddCompany(11, "Firma Testowa Sp. z o.o.", "5260250274", true);
+                var ctx = NowaBaza(mb.Url, "zly-token");
+                try
+                {
+                    // Zły token: serwis odmawia, okno nie loguje.
+                    var odmowa = Zaloguj(ctx);
+                    Assert.Contains(MainLang.Auth, Assert.Single(odmowa.komunikaty));
+                    Assert.NotEqual(DialogResult.OK, odmowa.wynik);
+
+                    UstawToken(ctx, mb.Url, "tajny-token");
+                    var login = Zaloguj(ctx, "Nieznana Firma", "Firma Testowa Sp. z o.o.");
+                    Assert.Single(login.komunikaty);
+                    Assert.Contains(MainLang.NotFound, login.komunikaty[0]);
+                    Assert.Equal(DialogResult.OK, login.wynik);
+                    var mojeBiuro = login.program;
+                    Assert.Equal("5260250274", mojeBiuro.Firma.NIP);
+                    Assert.True(mojeBiuro.Firma.VAT7);
+                    Assert.Equal(4, mojeBiuro.NazwyStawekVat.Count);
+
+                    Assert.False(mojeBiuro.KontrahentExistByNip("1132853869").Exist);
+                    var podmiot = new PodmiotMojeBiuroCreator(mojeBiuro);
+                    Assert.True(podmiot.Create(new KontrahentItem { Nazwa = "Hurtownia Nowa", NIP = "1132853869", Miejscowosc = "Łódź", KodPocztowy = "90-001", Ulica = "Piotrkowska", NrDomu = "1" }), podmiot.Error);
+                    Assert.Equal("Łódź", (string)mb.Contractors.Single()["city"]);
+                    var bezNazwy = new PodmiotMojeBiuroCreator(mojeBiuro);
+                    Assert.False(bezNazwy.Create(new KontrahentItem { NIP = "7740001454" }));
+                    Assert.Equal("Pole: name - Pole nie może być puste, add(contractors)", bezNazwy.Error);
+
+                    mojeBiuro.GetKontrahenci();
+                    var znaleziony = mojeBiuro.KontrahentExistByNip("1132853869");
+                    Assert.True(znaleziony.Exist);
+                    Assert.Equal(((KontrahentItem)podmiot.ReturnObject).ID, znaleziony.ItemId);
+
+                    // Faktura zakupu po OCR (XML DaneFaktury) jako wydatek w rejestrze VAT.
+                    var f = new Faktura();
+                    f.Kontrahent.NIP = "1132853869";
+                    f.NrFaktury.NrFaktury = "FZ 7/2024";
+                    f.Data.Data = "05-03-2024";
+                    f.PozycjeFvat.PozycjaNr = new[] { new NrPozycjiClass { LpPozycji = 1, KwotaNetto = 100m, KwotaVat = 23m, StawkaVat = "23", StawkaVatMob = StawkaVatMob.VAT23 } };
+                    var ocr = Faktura.DeserializeXml(Faktura.SerializeObject(f));
+                    var poz = ocr.PozycjeFvat.PozycjaNr[0];
+                    var wydatek = new Expense
+                    {
+                        Fullnumber = ocr.NrFaktury.NrFaktury,
+                        Date = ocr.Data.DataVal.Value,
+                        TaxregisterDate = ocr.Data.DataVal.Value,
+                        VatregisterDate = ocr.Data.DataVal.Value,
+                        PaymentDate = ocr.Data.DataVal.Value.AddDays(14),
+                        Contractor = new IdObj { Id = mojeBiuro.KontrahentExistByNip(ocr.Kontrahent.NIP).ItemId.Value },
+                        Description = "cost",
+                        Currency = "PLN",
+                        ExpenseParts = new Dictionary<string, The2>
+                        {
+                            ["0"] = new The2 { ExpensePart = new ExpensePart { VatCode = new IdObj { Id = Convert.ToInt64(mojeBiuro.NazwyStawekVat.Single(s => s.Nazwa == "23").ID) }, Schema = "cost", Brutto = poz.KwotaNetto + poz.KwotaVat } }
+                        }
+                    };
+                    var creator = new MBWydatekCretor(mojeBiuro);
+                    Assert.True(creator.Create(wydatek), creator.Error);
+
+                    var odczyt = (Expense)mojeBiuro.GetDocumentById(creator.ReturnObject.ToString());
+                    Assert.Equal("FZ 7/2024", odczyt.Fullnumber);
+                    Assert.Equal(new DateTime(2024, 3, 5), odczyt.Date);
+                    Assert.Equal(100m, odczyt.Netto);
+                    Assert.Equal(123m, odczyt.Brutto);
+
+                    // Kontrahent spoza firmy: serwis odrzuca, błąd wraca do kreatora.
+                    wydatek.Contractor = new IdObj { Id = 9999 };
+                    var zly = new MBWydatekCretor(mojeBiuro);
+                    Assert.False(zly.Create(wydatek));
+                    Assert.Equal("Pole: contractor - Nie znaleziono kontrahenta, add(expenses)", zly.Error);
+                }
+                finally
+                {
+                    ctx.CloseDb();
+                }
+            }
+        }
+    }
+}
