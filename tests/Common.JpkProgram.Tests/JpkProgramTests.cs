@@ -32,11 +32,6 @@ namespace Common.JpkProgram.Tests
                 conn.Open();
                 using (var cmd = new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn))
                     cmd.ExecuteNonQuery();
-                // Zapytania HQL programu porównują kolumny bool z 1 (Aktywny=1), jak SQL Server;
-                // PostgreSQL dostaje do tego operator boolean = integer.
-                using (var cmd = new NpgsqlCommand("CREATE FUNCTION bool_eq_int(boolean, integer) RETURNS boolean AS 'SELECT $1 = ($2 <> 0)' LANGUAGE sql IMMUTABLE; " +
-                    "CREATE OPERATOR = (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = bool_eq_int)", conn))
-                    cmd.ExecuteNonQuery();
             }
             var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
             ContextApp.PROGRAM_DATA_DIR = Path.Combine(Path.GetTempPath(), "meltalix-jpk-tests-" + Guid.NewGuid().ToString("N"));

@@ -25,6 +25,11 @@ namespace Meltalix.DB
 
         public Exception Error { get; private set; }
 
+        private const string BoolEqIntOperator =
+            "CREATE OR REPLACE FUNCTION bool_eq_int(boolean, integer) RETURNS boolean AS 'SELECT $1 = ($2 <> 0)' LANGUAGE sql IMMUTABLE; " +
+            "DO $$ BEGIN IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprleft = 'boolean'::regtype AND oprright = 'integer'::regtype) " +
+            "THEN CREATE OPERATOR = (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = bool_eq_int); END IF; END $$;";
+
         /// <summary>
         /// Pusta baza (bez żadnej z tabel modelu) dostaje tabele z mapowania zawsze; updateSchema
         /// dopisuje brakujące tabele i kolumny także w bazie, która już je ma. showSql wypisuje
@@ -52,6 +57,17 @@ namespace Meltalix.DB
                     if (update.Exceptions.Count > 0)
                     {
                         throw update.Exceptions[0];
+                    }
+
+                    if (((ISessionFactoryImplementor)factory).Dialect is NHibernate.Dialect.PostgreSQLDialect)
+                    {
+                        // Zapytania HQL programu porównują kolumny bool z liczbą (Aktywny=1), jak SQL Server.
+                        using (var session = factory.OpenSession())
+                        using (var cmd = session.Connection.CreateCommand())
+                        {
+                            cmd.CommandText = BoolEqIntOperator;
+                            cmd.ExecuteNonQuery();
+                        }
                     }
                 }
 
