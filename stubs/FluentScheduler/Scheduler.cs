@@ -97,14 +97,21 @@ namespace FluentScheduler
         public static event Action<JobExceptionInfo> JobException;
 
         private static readonly List<Timer> timers = new List<Timer>();
+        private static readonly int[] working = new int[1];
 
         /// <summary>
-        /// Starts a timer for every job of the registry.
+        /// Starts a timer for every job of the registry. A job still working when the process
+        /// ends does not hold the exit: .NET drops such threads, but Mono aborts them and waits,
+        /// and a job that catches the abort goes on (its waits need the thread pool, gone by then).
+        /// The handler reads the count it captured: Mono may run it in another application domain.
         /// </summary>
         public static void Initialize(Registry registry)
         {
             lock (timers)
             {
+                var jobs = working;
+                if (timers.Count == 0)
+                    AppDomain.CurrentDomain.ProcessExit += (s, e) => { if (jobs[0] > 0) Environment.Exit(Environment.ExitCode); };
                 foreach (var s in registry.Schedules)
                 {
                     if (s.Interval <= TimeSpan.Zero)
@@ -125,6 +132,7 @@ namespace FluentScheduler
             }
 
             var start = DateTime.Now;
+            Interlocked.Increment(ref working[0]);
             try
             {
                 JobStart?.Invoke(new JobStartInfo { Name = s.Name });
@@ -136,6 +144,7 @@ namespace FluentScheduler
             }
             finally
             {
+                Interlocked.Decrement(ref working[0]);
                 Interlocked.Decrement(ref running);
                 JobEnd?.Invoke(new JobEndInfo { Name = s.Name, Duration = DateTime.Now - start });
             }

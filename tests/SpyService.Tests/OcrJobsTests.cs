@@ -57,6 +57,90 @@ namespace SpyService.Tests
             Assert.Contains("Odblokowano kontrahenta", File.ReadAllText(Path.Combine(logs, $"GALME_{DateTime.Today:yyyy-MM-dd}.log")));
         }
 
+        static void GalmeLix(Kontrahenci k, string logs) =>
+            typeof(GalmeLix.OcrClientWork).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "-k", k.ID.ToString(), "-c", Db.Database, "-l", logs } });
+
+        /// <summary>
+        /// A scan saved as a picture: turned into a PDF (Magick.NET) and read by Tesseract.
+        /// </summary>
+        [Fact]
+        public void GalmeLixCzytaSkanZObrazu()
+        {
+            var k = fx.Klient("OBRAZ", false, ("Zakupy", "skan.png", Obraz("FV/123/2026")));
+
+            GalmeLix(k, Path.Combine(fx.Dir, "galme-logs"));
+
+            Assert.False(Directory.Exists(Path.Combine(k.FolderPath, "Zakupy", "Bledne")));
+            var f = Faktury(k).Single();
+            Assert.Contains("<NrFaktury>FV/123/2026</NrFaktury>", f.Xml);
+            Assert.Equal(Path.Combine(k.FolderPath, "Zakupy", "Przetworzone"), Path.GetDirectoryName(f.PdfName));
+        }
+
+        /// <summary>
+        /// Two pages between the sheets, the dates on the first only: the second page keeps the
+        /// first's due date, and the OCR results of both pages are kept.
+        /// </summary>
+        [Fact]
+        public void DwieStronyZachowujaTerminZPierwszej()
+        {
+            DateTime termin = DateTime.Today.AddDays(9);
+            var k = fx.Klient("DWIE", false, ("Zakupy", "skan_1.pdf", Karta("SKANSTART")), ("Zakupy", "skan_2.pdf", FakturaZTerminem("FV/88/2026", termin)),
+                ("Zakupy", "skan_3.pdf", DrugaStrona), ("Zakupy", "skan_4.pdf", Karta("SKANSTOP")));
+
+            GalmeLix(k, Path.Combine(fx.Dir, "galme-logs"));
+
+            var f = Faktury(k).Single();
+            Assert.Equal(termin.ToString("dd-MM-yyyy"), System.Text.RegularExpressions.Regex.Match(f.Xml, "<Termin>.*?<Name>(.*?)</Name>", System.Text.RegularExpressions.RegexOptions.Singleline).Groups[1].Value);
+            var teksty = Directory.GetFiles(Path.Combine(k.FolderPath, "OcrResults"), $"{f.ID}_*.txt").Select(File.ReadAllText).ToList();
+            Assert.Contains(teksty, t => t.Contains("FV/88/2026"));
+            Assert.Contains(teksty, t => t.Contains("Strona 2/2"));
+        }
+
+        /// <summary>
+        /// The service under mono-service, stopped with TERM while its job reads files: the
+        /// process ends within seconds and its lock file goes. The settings folder is the tests'
+        /// one, bound over the program-data folder in a mount namespace of its own (root).
+        /// </summary>
+        [Fact]
+        public void UslugaKonczySiePoZatrzymaniuWTrakcieZadania()
+        {
+            string login = "STOP" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var k = fx.Klient(login, false, Enumerable.Range(1, 4).Select(i => ("Zakupy", $"skan_{i}.pdf", Skan($"FV/9{i}/2026"))).ToArray());
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string log = Path.Combine(bin, "logs", $"{login}_{DateTime.Today:yyyy-MM-dd}.log");
+            string lockFile = Path.Combine(fx.Dir, "SpyService.lock");
+            var psi = new System.Diagnostics.ProcessStartInfo("unshare", $"-m --propagation private sh -c 'mkdir -p /usr/share/MELTALIX && mount --bind \"$0\" /usr/share/MELTALIX && exec mono-service --no-daemon -l:\"$1\" SpyService.exe' \"{Meltalix.Business.ContextApp.PROGRAM_DATA_DIR}\" \"{lockFile}\"")
+            {
+                UseShellExecute = false,
+                WorkingDirectory = bin,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            using (var service = System.Diagnostics.Process.Start(psi))
+            {
+                try
+                {
+                    // the first run of the job comes a minute after the start
+                    var until = DateTime.Now.AddMinutes(3);
+                    while (!(File.Exists(log) && File.ReadAllText(log).Contains("Przetwarzanie pliku")) && !service.HasExited && DateTime.Now < until)
+                        System.Threading.Thread.Sleep(500);
+                    Assert.False(service.HasExited, service.HasExited ? service.StandardError.ReadToEnd() : "");
+                    Assert.True(File.Exists(lockFile));
+                    Assert.Contains("Przetwarzanie pliku", File.ReadAllText(log));
+
+                    System.Diagnostics.Process.Start("kill", $"-TERM {service.Id}").WaitForExit();
+
+                    Assert.True(service.WaitForExit(10000), "SpyService działa nadal po TERM");
+                    Assert.False(File.Exists(lockFile));
+                }
+                finally
+                {
+                    if (!service.HasExited)
+                        service.Kill();
+                }
+            }
+        }
+
         /// <summary>
         /// The service's job over the databases in the settings: purchase and sales folders of a
         /// client that scans sales.

@@ -98,23 +98,73 @@ namespace SpyService.Tests
             doc.Save(path);
         }
 
+        /// <summary>
+        /// Lines top down, columns split by '|', in points from the page's top left corner.
+        /// </summary>
+        static void Linie(string[] lines, Action<string, int, int> draw)
+        {
+            for (int i = 0; i < lines.Length; i++)
+                foreach (var (col, x) in lines[i].Split('|').Select((c, j) => (c, 40 + 110 * j)))
+                    draw(col, x, 60 + 15 * i);
+        }
+
         static void Tekst(string path, params string[] lines)
         {
-            Pdf(path, g =>
-            {
-                for (int i = 0; i < lines.Length; i++)
-                    foreach (var (col, x) in lines[i].Split('|').Select((c, j) => (c, 40 + 110 * j)))
-                        g.DrawString(col, new XFont("DejaVu Sans", 9), XBrushes.Black, x, 60 + 15 * i);
-            });
+            Pdf(path, g => Linie(lines, (col, x, y) => g.DrawString(col, new XFont("DejaVu Sans", 9), XBrushes.Black, x, y)));
         }
 
         /// <summary>
-        /// A purchase invoice from ABC Usługi (NIP 525-406-15-16) to the client, 23% VAT.
+        /// A purchase invoice from ABC Usługi (NIP 525-406-15-16) to the client, 23% VAT, with the
+        /// given date line.
         /// </summary>
-        public static Action<string> Faktura(string nr) => path => Tekst(path,
-            "FAKTURA VAT nr " + nr, $"Data wystawienia: {DateTime.Today.AddDays(-5):dd.MM.yyyy}", "Sprzedawca:||Nabywca:",
+        static string[] FakturaLinie(string nr, string daty) => new[] {
+            "FAKTURA VAT nr " + nr, daty, "Sprzedawca:||Nabywca:",
             "ABC Usługi Sp. z o.o.||Klient Sp. z o.o.", "NIP: 525-406-15-16||NIP: 677-031-70-26", "",
-            "Lp|Nazwa|Netto|VAT %|Kwota VAT", "1|Usługa|1 000,00|23%|230,00", "Razem:||1 000,00||230,00", "Do zapłaty: 1 230,00 PLN");
+            "Lp|Nazwa|Netto|VAT %|Kwota VAT", "1|Usługa|1 000,00|23%|230,00", "Razem:||1 000,00||230,00", "Do zapłaty: 1 230,00 PLN" };
+
+        static string Wystawiona => $"Data wystawienia: {DateTime.Today.AddDays(-5):dd.MM.yyyy}";
+
+        public static Action<string> Faktura(string nr) => path => Tekst(path, FakturaLinie(nr, Wystawiona));
+
+        /// <summary>
+        /// Page 1 of a two-page invoice: issue date and due date on one line.
+        /// </summary>
+        public static Action<string> FakturaZTerminem(string nr, DateTime termin) => path => Tekst(path,
+            FakturaLinie(nr, $"{Wystawiona}   Termin płatności: {termin:dd.MM.yyyy}"));
+
+        /// <summary>
+        /// Page 2 of a two-page invoice: no dates.
+        /// </summary>
+        public static Action<string> DrugaStrona => path => Tekst(path, "Strona 2/2", "Uwagi: usługa wykonana zgodnie z umową.", "Wystawił: Jan Nowak");
+
+        /// <summary>
+        /// The invoice as a scanned picture: a PNG at 300 dpi, no text in it.
+        /// </summary>
+        public static Action<string> Obraz(string nr) => path =>
+        {
+            using (var bmp = new System.Drawing.Bitmap(2480, 3508))
+            {
+                bmp.SetResolution(300, 300);
+                using (var g = System.Drawing.Graphics.FromImage(bmp))
+                using (var font = new System.Drawing.Font("DejaVu Sans", 9))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    g.PageUnit = System.Drawing.GraphicsUnit.Point;
+                    Linie(FakturaLinie(nr, Wystawiona), (col, x, y) => g.DrawString(col, font, System.Drawing.Brushes.Black, x, y));
+                }
+                bmp.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+            }
+        };
+
+        /// <summary>
+        /// The picture of the invoice in a PDF, as a scanner saves it.
+        /// </summary>
+        public static Action<string> Skan(string nr) => path =>
+        {
+            Obraz(nr)(path + ".png");
+            Pdf(path, g => { using (var img = XImage.FromFile(path + ".png")) g.DrawImage(img, 0, 0, 595, 842); });
+            File.Delete(path + ".png");
+        };
 
         /// <summary>
         /// A separator sheet: the QR code of SKANSTART or SKANSTOP, as a scanned image.

@@ -286,6 +286,10 @@ namespace SpyService.Wrapper.Readers
 
                 DaneFaktury df = Savers.AddDaneFaktury(session, gen.Kontrahent, new_path, fileOcr.FakturaXml, fileOcr.PdfQuality, gen.IsSale, DaneFakturyType.SKAN, wprowadzajacy);
 
+                // The results of the earlier page go before the last page's.
+                if (multiFileOcr != null && multiFileOcr != fileOcr)
+                    fileOcr.Results.InsertRange(0, multiFileOcr.Results);
+
                 // The pending pages are cleared only after the save, so a failed merge leaves them
                 // to be joined to the next document.
                 fileToMerge.Clear();

@@ -81,8 +81,10 @@ namespace DalreFen.Analizers.Items
                 else if (bestTermin == null)
                 {
                     // No position is set here, unlike the other branches, because no candidate
-                    // line was chosen.
-                    Faktura.Termin.Name = Faktura.Data.Data;
+                    // line was chosen. A later page of a document keeps the due date an earlier
+                    // page read.
+                    if (Faktura.MultiPage == 0 || string.IsNullOrEmpty(Faktura.Termin.Name))
+                        Faktura.Termin.Name = Faktura.Data.Data;
                 }
                 else
                 {
