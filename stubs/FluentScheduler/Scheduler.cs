@@ -1,5 +1,6 @@
 // Stand-in for FluentScheduler: a Registry lists jobs with their interval, JobManager runs each
-// on a timer (first run one interval after Initialize) and reports start, end and exceptions.
+// on a timer (first run one interval after Initialize) and reports start, end and exceptions; a
+// job still working when the process ends does not hold the exit.
 using System;
 using System.Collections.Generic;
 using System.Threading;
