@@ -48,7 +48,9 @@ namespace Common.Insert
     {
         Calkowite = 0,
         Proporcjonalne = 1,
-        BezOdliczenia = 2
+        BezOdliczenia = 2,
+        Bezposrednio = Calkowite,
+        OdliczenieNormatywne = Proporcjonalne
     }
 
 

@@ -190,7 +190,7 @@ namespace Common.Insert
         {
             if (string.IsNullOrEmpty(user)) return true;
 
-            dynamic insDedatki = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E75FAF1E-827E-4971-A436-7921540C40DE")));
+            dynamic insDedatki = new Dodatki();
 
             // Szyfrujemy podane hasło w taki sam sposób w jaki szyfruje je InsERT
 
@@ -1477,7 +1477,7 @@ namespace Common.Insert
                     SqlParameter returnVal = new SqlParameter
                     {
                         ParameterName = "@wynik",
-                        DbType = DbType.Int32,
+                        DbType = System.Data.DbType.Int32,
                         Direction = ParameterDirection.Output
                     };
                     sql_cmd.Parameters.Add(returnVal);

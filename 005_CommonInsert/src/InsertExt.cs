@@ -4,7 +4,6 @@ using Common.Insert.Classes;
 using Common.Insert.DB.V173;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
-using Meltalix.Data.Core;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
 using Meltalix.DB;

@@ -1,5 +1,4 @@
 using Common.FK.Items;
-using Meltalix.Data.Items.Enums;
 
 namespace Common.Insert.Classes {
 	/// <summary>

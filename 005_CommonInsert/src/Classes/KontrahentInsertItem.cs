@@ -1,6 +1,5 @@
 using Common.FK.Items;
 using Meltalix.Data.Items;
-using Meltalix.Data.Items.Enums;
 
 namespace Common.Insert.Classes
 {

@@ -1,4 +1,3 @@
-using Meltalix.Data.Items.Enums;
 using System.Collections.Generic;
 
 namespace Common.Insert.Classes

@@ -1,4 +1,3 @@
-using Meltalix.Data.Items.Enums;
 
 namespace Common.Insert.Classes
 {

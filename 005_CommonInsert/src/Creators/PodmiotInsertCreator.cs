@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Common.Insert.DB.V173;
-using Meltalix.Data.Classes;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
 using Meltalix.Lang;

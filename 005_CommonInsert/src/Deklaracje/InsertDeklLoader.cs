@@ -358,7 +358,7 @@ namespace Common.Insert.Deklaracje
                 }
             }
 
-            p.DataRealizacji = (d.de_DataAktualizacji).ToString(ContextApp.DATE_FORMAT);
+            p.DataRealizacji = (d.de_DataAktualizacji).ToString(Meltalix.Business.ContextApp.DATE_FORMAT);
             p.DataDeklaracji = string.Format("{0}-{1}-01", p.Rok, p.Miesiac);
 
             p.NazwaBazy = program.Firma.NazwaProgramFK;
@@ -367,7 +367,7 @@ namespace Common.Insert.Deklaracje
             DateTime next_month = d.de_OkresDo.AddMonths(1);
             // AddMonths clamps the day, but the day is then fixed at 25, so month length never
             // matters. For example, an end date of 31 January gives 25 February.
-            p.DataZaplaty = new DateTime(next_month.Year, next_month.Month, 25).ToString(ContextApp.DATE_FORMAT);
+            p.DataZaplaty = new DateTime(next_month.Year, next_month.Month, 25).ToString(Meltalix.Business.ContextApp.DATE_FORMAT);
 
             if (d.de_DoZaplaty.HasValue)
                 p.KwotaDeklaracji = d.de_DoZaplaty.Value;

@@ -105,5 +105,27 @@ namespace Meltalix.DB
                 factory.ConnectionProvider.CloseConnection(conn);
             }
         }
+
+        /// <summary>
+        /// Czy na serwerze SQL Server z connString jest baza o nazwie database; false także wtedy,
+        /// gdy z serwerem nie da się połączyć.
+        /// </summary>
+        public static bool CheckIfDbExist(string connString, string database)
+        {
+            try
+            {
+                using (var con = new System.Data.SqlClient.SqlConnection(connString))
+                using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT COUNT(*) FROM sys.databases WHERE name = @name", con))
+                {
+                    cmd.Parameters.AddWithValue("@name", database ?? string.Empty);
+                    con.Open();
+                    return Convert.ToInt32(cmd.ExecuteScalar()) > 0;
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
     }
 }

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+
+namespace Common.Insert.DB.V173
+{
+    public partial class is__Instytucja
+    {
+        public int is_Id { get; set; }
+
+        public sl_UrzadSkarbowy sl_UrzadSkarbowy { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+
+namespace Common.Insert.DB.V173
+{
+    public partial class sl_Opis
+    {
+        public int sop_Id { get; set; }
+
+        public string sop_Opis { get; set; }
+    }
+}

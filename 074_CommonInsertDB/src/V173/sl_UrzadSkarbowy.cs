@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+
+namespace Common.Insert.DB.V173
+{
+    public partial class sl_UrzadSkarbowy
+    {
+        public int sus_Id { get; set; }
+
+        public string sus_Kod { get; set; }
+    }
+}
