@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 
 namespace Common.Insert.DB.V173
@@ -26,8 +25,10 @@ namespace Common.Insert.DB.V173
 
         public string adr_NazwaPelna { get; set; }
 
+        [Required]
         public string adr_Symbol { get; set; }
 
+        [Required]
         public string adr_Nazwa { get; set; }
 
         public string adr_NrEORI { get; set; }

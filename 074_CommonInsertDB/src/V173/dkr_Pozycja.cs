@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 
 namespace Common.Insert.DB.V173
@@ -8,6 +7,7 @@ namespace Common.Insert.DB.V173
     {
         public int dko_Id { get; set; }
 
+        [Required]
         public string dko_Konto { get; set; }
 
         public string dko_Opis { get; set; }

@@ -75,6 +75,7 @@ namespace Common.Insert.DB.V173
 
         public virtual ICollection<dkr_Pozycja> dkr_Pozycja { get; set; }
 
+        [Required]
         public string dkr_NrPelny { get; set; }
 
         public string dkr_Dekretowal { get; set; }

@@ -1,5 +1,3 @@
-using System;
-using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 
 namespace Common.Insert.DB.V173
@@ -10,6 +8,7 @@ namespace Common.Insert.DB.V173
 
         public string kh_PESEL { get; set; }
 
+        [Required]
         public string kh_Symbol { get; set; }
 
         public string kh_REGON { get; set; }

@@ -1,5 +1,3 @@
-using System;
-using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 
 namespace Common.Insert.DB.V173
@@ -8,6 +6,7 @@ namespace Common.Insert.DB.V173
     {
         public int kat_Id { get; set; }
 
+        [Required]
         public string kat_Nazwa { get; set; }
 
         public string kat_Podtytul { get; set; }

@@ -1,7 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel.DataAnnotations;
-
 namespace Common.Insert.DB.V173
 {
     public partial class vat_OznaczeniaJPKZakup

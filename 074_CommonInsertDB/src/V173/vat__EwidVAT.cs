@@ -13,6 +13,7 @@ namespace Common.Insert.DB.V173
             vat_OznaczeniaJPKZakup = new HashSet<vat_OznaczeniaJPKZakup>();
         }
 
+        [Required]
         public string ev_NrDokumentu { get; set; }
 
         public int ev_Id { get; set; }
