@@ -1,4 +1,3 @@
-using Common.Insert.DB;
 using Common.Insert.DB.V173;
 using Meltalix.Data.DeklItems;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using Common.Enums;
-using Common.Insert.DB;
 using Common.Insert.DB.V173;
 using Meltalix.Business;
 using Meltalix.Data.Interfaces;

@@ -35,6 +35,8 @@ namespace Common.Insert.DB.V173
             }
             foreach (var s in Rows<pd_WspolnikSkladka>())
                 s.pd_Wspolnik = Rows<pd_Wspolnik>().FirstOrDefault(x => x.pw_Id == s.pws_IdWspolnika);
+            foreach (var n in Rows<dekz__Naliczenie>())
+                n.dekz_Deklaracja = Rows<dekz_Deklaracja>().Where(x => x.dzd_IdNaliczenia == n.dzn_Id).ToList();
             foreach (var a in Rows<adr__Ewid>())
                 a.sl_Wojewodztwo = Rows<sl_Wojewodztwo>().FirstOrDefault(x => x.woj_Id == a.adr_IdWojewodztwo);
         }

@@ -44,5 +44,7 @@ namespace Common.Insert.DB.V173
         public GtTable<sl_UrzadSkarbowy> sl_UrzadSkarbowy { get; set; }
         public GtTable<sl_Wojewodztwo> sl_Wojewodztwo { get; set; }
         public GtTable<dekl_WersjaLatest> dekl_WersjaLatest { get; set; }
+        public GtTable<dekz__Naliczenie> dekz__Naliczenie { get; set; }
+        public GtTable<dekz_Deklaracja> dekz_Deklaracja { get; set; }
     }
 }
