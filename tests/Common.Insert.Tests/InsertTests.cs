@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using Common.Insert;
 using Common.Insert.Creators;
+using Common.Insert.Deklaracje;
 using Common.Insert.DB.V173;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
@@ -95,6 +96,37 @@ namespace Common.Insert.Tests
 
             Assert.False(creator.DodajPowiazania("6", "77"));
             Assert.Contains(Meltalix.Lang.MainLang.RegisterVatNoFound, ((ICreatorItem)creator).Error);
+        }
+
+        [Fact]
+        public void Pit36AmountsAreReadFromTheDeclarationFields()
+        {
+            using (var db = new Entities(conn))
+            {
+                db.dekl__Ewid.Add(new dekl__Ewid { de_Id = 3, de_idWzorca = 1, de_OkresOd = new DateTime(2024, 1, 1), de_OkresDo = new DateTime(2024, 12, 31) });
+                db.dekl_Pole.Add(new dekl_Pole { dp_Id = 1, dp_IdDeklaracji = 3, dp_NrPola = 53, dp_Wartosc = "120000.50" });
+                db.dekl_Pole.Add(new dekl_Pole { dp_Id = 2, dp_IdDeklaracji = 3, dp_NrPola = 54, dp_Wartosc = "20000.50" });
+                db.dekl_Pole.Add(new dekl_Pole { dp_Id = 3, dp_IdDeklaracji = 3, dp_NrPola = 209, dp_Wartosc = "1500" });
+                db.SaveChanges();
+            }
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            try
+            {
+                using (var db = new Entities(conn))
+                {
+                    var pit = db.dekl__Ewid.Single(x => x.de_Id == 3).GetPit36Dane(20);
+
+                    Assert.Equal(120000.50m, pit.Przychod);
+                    Assert.Equal(20000.50m, pit.Koszty);
+                    Assert.Equal(1500m, pit.DoZaplaty);
+                    Assert.Equal(0m, pit.DoZwrotu);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }
