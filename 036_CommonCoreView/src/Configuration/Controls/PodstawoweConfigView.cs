@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using Meltalix.Lang;
-using Common.Core.View.Properties;
 using Meltalix.DB;
 using Meltalix.DB.Model;
 
@@ -140,7 +139,7 @@ namespace Common.Core.View.Configuration.Controls
                 new EditorButton(ButtonPredefines.Combo)});
             this.biuroEdit.Properties.Columns.AddRange(new LookUpColumnInfo[] {
                 new LookUpColumnInfo("OptimaLogin", "OptimaLogin")});
-            this.biuroEdit.Properties.ContextImageOptions.Image = Resources._6;
+            this.biuroEdit.Properties.ContextImageOptions.Image = Properties.Resources._6;
             this.biuroEdit.Properties.DisplayMember = "OptimaLogin";
             this.biuroEdit.Properties.ImmediatePopup = true;
             this.biuroEdit.Properties.NullText = "Wybierz klienta....";

@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Common.Enums;
+using Common.UI;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using Meltalix.Business;
+using Meltalix.Business.Interfaces;
+using Meltalix.Business.Logic;
+using Meltalix.Business.Modules;
+
+namespace Meltalix
+{
+    /// <summary>
+    /// Okno główne programu: wstążka ze stroną modułów (jeden przycisk na moduł) i okna modułów
+    /// otwierane w nim (MDI).
+    /// </summary>
+    public class MainForm : RibbonForm
+    {
+        private RibbonControl ribbon;
+        private RibbonPage modulyPage;
+        private RibbonPageGroup modulyGroup;
+        private readonly BarManager barManager = new BarManager();
+
+        public ContextApp ContextApp { get; private set; }
+
+        public MainForm()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            ribbon = new RibbonControl { Name = "ribbon" };
+            modulyPage = new RibbonPage("Moduły") { Name = "modulyPage" };
+            modulyGroup = new RibbonPageGroup("Moduły") { Name = "modulyGroup", ShowCaptionButton = false };
+
+            modulyPage.Groups.Add(modulyGroup);
+            ribbon.Pages.Add(modulyPage);
+
+            Ribbon = ribbon;
+            IsMdiContainer = true;
+            Name = "MainForm";
+            Text = ContextApp.APPLICATION_NAME;
+            WindowState = FormWindowState.Maximized;
+            Controls.Add(ribbon);
+        }
+
+        /// <summary>
+        /// Po zalogowaniu: rejestruje moduły w ContextApp.MODULES_INFO (tylko te dla wersji
+        /// programu), po czym nadaje przyciskom dostęp z uprawnień użytkownika i licencji online.
+        /// </summary>
+        public void Init(ContextApp context_app)
+        {
+            ContextApp = context_app;
+            Text = ContextApp.APPLICATION_NAME + " - " + context_app.LoginUser.Name;
+
+            ContextApp.MODULES_INFO = new ModulesInfo();
+            RegisterModules(ContextApp.MODULES_INFO);
+
+            context_app.LicencjaOnline.Init();
+            SetModuleAccess();
+        }
+
+        /// <summary>
+        /// Dostęp do przycisków modułów z uprawnień (Rules) zalogowanego użytkownika, licencji
+        /// online i typu licencji.
+        /// </summary>
+        public void SetModuleAccess()
+        {
+            UserWrapper wrapper = new UserWrapper();
+            List<Business.Items.UserModuleInfo> user_modules = wrapper.GetUserModules(ModulesInfo.Modules, ContextApp.LoginUser.Rules, ContextApp);
+            wrapper.SetModuleAccess(user_modules, ContextApp.Licencja.TypLicencji);
+        }
+
+        /// <summary>
+        /// Moduły części, które są w kompilacji. Każda część z ekranami, która dołącza, dopisuje
+        /// tu swoje: Add(info, ModulesName.X, typeof(Modul), LicenseType.X, ProgramView.X, ...).
+        /// </summary>
+        private void RegisterModules(ModulesInfo info)
+        {
+        }
+
+        /// <summary>
+        /// Przycisk modułu na stronie modułów i wpis w rejestrze (ModulesInfo.Add pomija moduły
+        /// spoza widoków bieżącej wersji programu; ich przycisk zostaje wtedy ukryty).
+        /// </summary>
+        public Module Add(ModulesInfo info, string nazwa, Type modul, LicenseType license_type, params ProgramView[] program_views)
+        {
+            BarButtonItem button = new BarButtonItem(barManager, nazwa) { Name = "btn" + nazwa };
+            button.ItemClick += ModuleButton_ItemClick;
+
+            Module module = new Module(nazwa, button, modul, license_type, program_views);
+            info.Add(module);
+
+            if (ModulesInfo.Modules.Contains(module))
+            {
+                modulyGroup.ItemLinks.Add(button);
+            }
+
+            return module;
+        }
+
+        private void ModuleButton_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            Module module = ContextApp.MODULES_INFO.GetModule(e.Item.Name);
+            if (module == null)
+            {
+                return;
+            }
+
+            try
+            {
+                OpenModule(module);
+            }
+            catch (Exception ex)
+            {
+                ContextApp.AddLogEx(module.Nazwa, ex);
+                CommonDialogs.MessageBoxError(ex);
+            }
+        }
+
+        /// <summary>
+        /// Kolejność z IModuleLoader: Module, Context, HelpUrl, CreateMenu, InitMenuLang,
+        /// StartModule, a na zwróconym oknie (pokazanym w oknie głównym) AfterLoad i
+        /// LoadModuleFinish. Otwarte już okno modułu jest tylko aktywowane.
+        /// </summary>
+        public Form OpenModule(Module module)
+        {
+            foreach (Form child in MdiChildren)
+            {
+                if (child is IModuleLoader opened && opened.Module == module)
+                {
+                    child.Activate();
+                    return child;
+                }
+            }
+
+            IModuleLoader loader = (IModuleLoader)Activator.CreateInstance(module.InstancjaModulu);
+            loader.Module = module;
+            loader.Context = ContextApp;
+            loader.HelpUrl = ContextApp.HELP_LINK;
+            loader.CreateMenu(module.DisplayName);
+            loader.InitMenuLang();
+
+            Form form = loader.StartModule();
+            if (form == null)
+            {
+                return null;
+            }
+
+            form.MdiParent = this;
+            form.WindowState = FormWindowState.Maximized;
+            form.Show();
+
+            loader.AfterLoad();
+            loader.LoadModuleFinish();
+
+            return form;
+        }
+    }
+}
