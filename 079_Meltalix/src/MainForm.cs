@@ -84,7 +84,7 @@ namespace Meltalix
 
         /// <summary>
         /// Przycisk modułu na stronie modułów i wpis w rejestrze (ModulesInfo.Add pomija moduły
-        /// spoza widoków bieżącej wersji programu; ich przycisk zostaje wtedy ukryty).
+        /// spoza widoków bieżącej wersji programu; ich przycisk nie trafia wtedy na stronę).
         /// </summary>
         public Module Add(ModulesInfo info, string nazwa, Type modul, LicenseType license_type, params ProgramView[] program_views)
         {
