@@ -2,8 +2,7 @@ using Common.Enums;
 using Common.FK.Items;
 using Common.FK.Items.Interfaces;
 using Common.Functions;
-using Common.Settings.Items;
-using Common.Sage.DB;
+using DbCore = Common.Sage.DB.DbCore;
 using Common.Symfonia.Classes;
 using Telrivan.API.Items;
 using Meltalix.Data;
@@ -12,19 +11,14 @@ using Meltalix.Data.Items;
 using Meltalix.Data.ProgramFkItems;
 using Meltalix.DB;
 using Meltalix.Lang;
-using Meltalix.Settings;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Common.Symfonia.Sage;
 using Telrivan.API;
 using Meltalix.Business.Items;
-using Meltalix.Data.Items.Interfaces;
-using Meltalix.Data.ProgramFkItems.Items;
-using Common.Symfonia.UI;
 using System.Xml.Serialization;
 
 namespace Common.Symfonia
@@ -531,6 +525,18 @@ namespace Common.Symfonia
         public bool KontrahentKodExist(string kod)
         {
             return false;
+        }
+
+        public ExistResult KontrahentExistByNip(string nip)
+        {
+            // Reads knt.txt again, so contractors appended by AddKontrahent are found.
+            GetKontrahenci();
+            var k = KontrahenciList.FirstOrDefault(a => a.NIP.Replace("-", "").Equals(nip.Replace("-", "")));
+            if (k == null)
+            {
+                return new ExistResult(false);
+            }
+            return new ExistResult(true) { ItemId = k.ID };
         }
 
         public bool KontrahentExistByPESEL(string pesel)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Meltalix.Data.Items;
 using Meltalix.Data.Interfaces;
-using Meltalix.Data.DataModules;
 using Meltalix.Data.ProgramFkItems;
 
 namespace Common.Symfonia.Classes

@@ -366,7 +366,7 @@ namespace Common.Symfonia.Creators
                 DataWS = rVat.DataDokumentu,
                 Nip = rVat.Podmiot.NIP,
                 Typabc = pozycja.ABCD,
-                Stawka = (double)pozycja.IdStawka,
+                Stawka = Convert.ToDouble(pozycja.IdStawka),
                 Brutto = wPozycjaBrutto,
                 Netto = wPozycjaNetto,
                 Vat = wPozycjaVat,
