@@ -1,0 +1,101 @@
+// Stand-in for ADODB.Connection: a connection to one of the in-memory SQL databases that the
+// Optima stand-in keeps (one DataSet per database name, shared by every connection to it).
+// Execute runs INSERT statements (the way the databases are filled) and SELECTs.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace ADODB
+{
+    public class Connection
+    {
+        private static readonly Dictionary<string, DataSet> bazy = new Dictionary<string, DataSet>(StringComparer.OrdinalIgnoreCase);
+
+        public string ConnectionString { get; set; } = string.Empty;
+
+        public string DefaultDatabase { get; set; } = string.Empty;
+
+        public int State { get; private set; }
+
+        public Connection() { }
+
+        public Connection(string database)
+        {
+            DefaultDatabase = database;
+            State = 1;
+        }
+
+        public void Open(string connectionString = null, string userId = null, string password = null, int options = -1)
+        {
+            if (!string.IsNullOrEmpty(connectionString))
+            {
+                ConnectionString = connectionString;
+                Match m = Regex.Match(connectionString, @"(Initial Catalog|Database)\s*=\s*([^;]+)", RegexOptions.IgnoreCase);
+                if (m.Success)
+                    DefaultDatabase = m.Groups[2].Value.Trim();
+            }
+            State = 1;
+        }
+
+        public void Close()
+        {
+            State = 0;
+        }
+
+        /// <summary>The database of that name (created empty on first use).</summary>
+        public static DataSet Baza(string name)
+        {
+            lock (bazy)
+            {
+                if (!bazy.TryGetValue(name ?? string.Empty, out DataSet ds))
+                {
+                    ds = new DataSet(name ?? string.Empty) { CaseSensitive = false };
+                    bazy[name ?? string.Empty] = ds;
+                }
+                return ds;
+            }
+        }
+
+        /// <summary>Drops every database (a fresh host).</summary>
+        public static void UsunWszystkieBazy()
+        {
+            lock (bazy)
+                bazy.Clear();
+        }
+
+        /// <summary>The table (schema.name, brackets and database prefix allowed) of this connection's database.</summary>
+        public DataTable Tabela(string name)
+        {
+            SqlEngine.SplitName(name, out string db, out string table);
+            DataSet ds = Baza(string.IsNullOrEmpty(db) ? DefaultDatabase : db);
+            DataTable t = ds.Tables.Cast<DataTable>().FirstOrDefault(x => string.Equals(x.TableName, table, StringComparison.OrdinalIgnoreCase));
+            if (t == null)
+            {
+                t = new DataTable(table) { CaseSensitive = false };
+                ds.Tables.Add(t);
+            }
+            return t;
+        }
+
+        public Recordset Execute(string commandText, out object recordsAffected, int options = -1)
+        {
+            Recordset rs = Execute(commandText);
+            recordsAffected = rs.RecordCount;
+            return rs;
+        }
+
+        public Recordset Execute(string commandText)
+        {
+            var rs = new Recordset();
+            if (Regex.IsMatch(commandText, @"^\s*insert\s", RegexOptions.IgnoreCase))
+            {
+                rs.Load(SqlEngine.Insert(this, commandText));
+                return rs;
+            }
+            rs.Open(commandText, this);
+            return rs;
+        }
+    }
+}
