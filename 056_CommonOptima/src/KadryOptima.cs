@@ -11,12 +11,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Common.Optima;
 using MelnoRio;
-using IOP_KALB2Lib;
-using IOP_KASBOLib;
 using ADODB;
 namespace Common.Optima
 {
-    public class KadryOptima : Meltalix.Data.Items.KadryFkCore, IKadryFk
+    public partial class KadryOptima : Meltalix.Data.Items.KadryFkCore, IKadryFk
     {
         private OptimaClass Optima => (OptimaClass)ProgramFK;
         public KadryOptima(IProgramFKClass programFK) : base(programFK)

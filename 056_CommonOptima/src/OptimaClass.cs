@@ -8,13 +8,10 @@ using CDNKONFIGLib;
 using CDNKPRR;
 using CDNPrac;
 using CDNRVAT;
-using CDNSlow;
-using CDNTwrb1;
 using Common.Enums;
 using Common.FK.Items;
 using Common.Functions;
 using Common.Functions.Validators;
-using Common.Logic;
 using Common.OptimaConst;
 using Common.Optima.Classes;
 using Common.UI;
@@ -302,8 +299,8 @@ namespace Common.Optima
 				USER = user;
 				PASS = pass;
 				LOGIN_FIRM = firma;
-				ContextApp.LastLoginUser = user;
-				ContextApp.LastLoginPassword = pass;
+				Meltalix.Business.ContextApp.LastLoginUser = user;
+				Meltalix.Business.ContextApp.LastLoginPassword = pass;
 				err = string.Empty;
 				// Runs after IsLogged is set and the parameters are loaded. An exception thrown
 				// here still reaches the catch block, which reports the whole login as failed.
@@ -489,8 +486,8 @@ namespace Common.Optima
 				result = true;
 				USER = user;
 				PASS = pass;
-				ContextApp.LastLoginUser = user;
-				ContextApp.LastLoginPassword = pass;
+				Meltalix.Business.ContextApp.LastLoginUser = user;
+				Meltalix.Business.ContextApp.LastLoginPassword = pass;
 				IsLogged = true;
 			}
 			catch (COMException ex)

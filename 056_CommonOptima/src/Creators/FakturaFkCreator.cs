@@ -2,13 +2,9 @@ using ADODB;
 using MelnoRio;
 using CDNHeal;
 using CDNHeal2;
-using CDNTwrb1;
 using Common.Functions;
-using Common.Optima.Ext;
-using Telrivan.API.LanguageUDT.Details;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
-using Telrivan = Telrivan.API.LanguageUDT.Main;
 
 namespace Common.Optima.Creators
 {

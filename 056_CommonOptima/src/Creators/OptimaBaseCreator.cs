@@ -1,9 +1,7 @@
 using ADODB;
 using MelnoRio;
-using Telrivan.API.LanguageUDT.Details;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
-using Telrivan = Telrivan.API.LanguageUDT.Main;
 
 namespace Common.Optima.Creators
 {

@@ -1,12 +1,7 @@
 using ADODB;
-using Common.Optima.IOP;
-using Common.Optima.Videmo;
 using MelnoRio;
-using Telrivan.API.LanguageUDT.Details;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
-using KPODM = TELRIVAN.Optima.ODM;
-using Telrivan = Telrivan.API.LanguageUDT.Main;
 
 namespace Common.Optima.Creators
 {

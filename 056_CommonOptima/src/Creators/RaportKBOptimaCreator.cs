@@ -5,7 +5,6 @@ using Meltalix.Data;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
 using OP_KASBOLib;
-using ZestawienieObrotow;
 namespace Common.Optima.Creators
 {
     /// <summary>

@@ -21,7 +21,7 @@ namespace Common.Optima.Creators
     /// Builds one VAT register entry in Optima from a RejestrVatItem, either new or replacing the
     /// content of an existing one when Edit is set.
     /// </summary>
-    public class RejestrVatCretor : OptimaBaseCreator, ICreatorItem
+    public partial class RejestrVatCretor : OptimaBaseCreator, ICreatorItem
     {
         public RejestrVatCretor(IProgramFKClass program) : base(program)
         {
@@ -287,16 +287,16 @@ namespace Common.Optima.Creators
                     case StawkiVAT.Niepodlezy:
                         // When no rate name matches, FirstOrDefault yields null and reading .ID
                         // throws, which ends in the null return.
-                        id = Optima.NazwyStawekVat.FirstOrDefault(q => q.Nazwa.ToLower().Equals("np")).ID;
+                        id = Convert.ToInt32(Optima.NazwyStawekVat.FirstOrDefault(q => q.Nazwa.ToLower().Equals("np")).ID);
                         break;
                     case StawkiVAT.Zwolniona:
-                        id = Optima.NazwyStawekVat.FirstOrDefault(q => q.Nazwa.ToLower().Equals("zw")).ID;
+                        id = Convert.ToInt32(Optima.NazwyStawekVat.FirstOrDefault(q => q.Nazwa.ToLower().Equals("zw")).ID);
                         break;
                     default:
                         // For ordinary rates the enum's numeric value is the percentage, e.g. a
                         // symbol whose value is 23 matches a rate with Wartosc 23.
                         decimal stawka = Convert.ToDecimal((int)p.StawkaVatSymbol);
-                        id = Optima.NazwyStawekVat.FirstOrDefault(q => q.Wartosc == stawka).ID;
+                        id = Convert.ToInt32(Optima.NazwyStawekVat.FirstOrDefault(q => q.Wartosc == stawka).ID);
                         break;
                 }
                 return (CfgStawka)((OptimaClass)Program).Sesja.CreateObject("CDN.CfgStawki", "Kon_KonID='" + id.ToString() + "'");

@@ -79,6 +79,14 @@ namespace ADODB
             return t;
         }
 
+        /// <summary>A recordset over one row of a table (new rows not yet added included).</summary>
+        public static Recordset Wiersz(DataTable table, DataRow row)
+        {
+            var rs = new Recordset();
+            rs.Load(table, row);
+            return rs;
+        }
+
         public Recordset Execute(string commandText, out object recordsAffected, int options = -1)
         {
             Recordset rs = Execute(commandText);

@@ -25,23 +25,36 @@ namespace ADODB
             Load(SqlEngine.Select(cn, Convert.ToString(Source)));
         }
 
+        private DataRow single;
+
+        internal void Load(DataTable t, DataRow row)
+        {
+            table = t;
+            single = row;
+            position = 0;
+        }
+
         internal void Load(DataTable t)
         {
+            single = null;
             table = t;
             position = 0;
         }
 
         internal DataTable Table => table;
 
-        internal DataRow Current => position >= 0 && position < table.Rows.Count ? table.Rows[position] : null;
+        /// <summary>The current row (the Optima stand-in's objects are bound to it).</summary>
+        public DataRow AktualnyWiersz => Current;
 
-        public int RecordCount => table.Rows.Count;
+        internal DataRow Current => single != null ? (position == 0 ? single : null) : position >= 0 && position < table.Rows.Count ? table.Rows[position] : null;
 
-        public bool EOF => position >= table.Rows.Count;
+        public int RecordCount => single != null ? 1 : table.Rows.Count;
+
+        public bool EOF => position >= RecordCount;
 
         public bool BOF => position < 0 || table.Rows.Count == 0;
 
-        public void MoveNext() { if (position < table.Rows.Count) position++; }
+        public void MoveNext() { if (position < RecordCount) position++; }
 
         public void MoveFirst() { position = 0; }
 

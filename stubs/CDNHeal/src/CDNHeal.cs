@@ -1,0 +1,199 @@
+// Stand-in for the CDNHeal interop of the Optima host program (generated from the callers' use):
+// each object is a row of the company database kept by the ADODB stand-in; a property
+// reads/writes its column (table prefix + "_" + name unless named otherwise).
+using System;
+using System.Runtime.InteropServices;
+using CDNHeal;
+using MelnoRio;
+
+namespace CDNHeal
+{
+    public interface IKontrahent
+    {
+        int ID { get; }
+        dynamic KategoriaZak { get; set; }
+        dynamic Kategoria { get; set; }
+    }
+
+    [ProgId("CDN.Kontrahenci")]
+    public partial class KontrahentClass : ObiektSesji, IKontrahent, IPodmiot
+    {
+        public static readonly string Tabela = "CDN.Kontrahenci";
+        protected override string Klucz => "Knt_KntId";
+        public dynamic KategoriaZak { get => Ref("CDN.Kategorie", "Kat_KatID", "Knt_KatZakID"); set => SetRef("Knt_KatZakID", (object)value); }
+        public dynamic Kategoria { get => Ref("CDN.Kategorie", "Kat_KatID", "Knt_KatID"); set => SetRef("Knt_KatID", (object)value); }
+    }
+
+    public interface IPodmiot
+    {
+    }
+
+    public interface IKategoria
+    {
+    }
+    public interface Kategoria : IKategoria { }
+
+    [ProgId("CDN.Kategorie")]
+    public partial class KategoriaClass : ObiektSesji, Kategoria
+    {
+        public static readonly string Tabela = "CDN.Kategorie";
+        protected override string Klucz => "Kat_KatID";
+    }
+
+    public interface IWaluta
+    {
+        dynamic Nieaktualizowana { get; set; }
+        dynamic Symbol { get; set; }
+        int ID { get; }
+        dynamic CzySystemowa { get; set; }
+    }
+    public interface Waluta : IWaluta { }
+
+    [ProgId("CDN.Waluty")]
+    public partial class WalutaClass : ObiektSesji, Waluta
+    {
+        public static readonly string Tabela = "CDN.WalNazwy";
+        protected override string Klucz => "WNa_WNaID";
+        public dynamic Nieaktualizowana { get => Get("WNa_Nieaktualizowana"); set => Set("WNa_Nieaktualizowana", (object)value); }
+        public dynamic Symbol { get => Get("WNa_Symbol"); set => Set("WNa_Symbol", (object)value); }
+        public dynamic CzySystemowa { get => Get("WNa_CzySystemowa"); set => Set("WNa_CzySystemowa", (object)value); }
+    }
+
+    public interface IAdres
+    {
+        dynamic Ulica { get; set; }
+        dynamic NrDomu { get; set; }
+        dynamic NrLokalu { get; set; }
+        dynamic Miasto { get; set; }
+        dynamic KodPocztowyZKreska { get; set; }
+        dynamic Gmina { get; set; }
+        dynamic Powiat { get; set; }
+        dynamic Poczta { get; set; }
+        dynamic Wojewodztwo { get; set; }
+    }
+
+    public interface ICfgGrupa
+    {
+        dynamic Typ { get; set; }
+        dynamic Flaga { get; set; }
+        dynamic Nazwa { get; set; }
+    }
+
+    [ProgId("CDN.CfgGrupy")]
+    public partial class CfgGrupaClass : ObiektSesji, ICfgGrupa
+    {
+        public static readonly string Tabela = "CDN.CfgGrupy";
+        protected override string Klucz => "CGr_CGrID";
+        public dynamic Typ { get => Get("CGr_Typ"); set => Set("CGr_Typ", (object)value); }
+        public dynamic Flaga { get => Get("CGr_Flaga"); set => Set("CGr_Flaga", (object)value); }
+        public dynamic Nazwa { get => Get("CGr_Nazwa"); set => Set("CGr_Nazwa", (object)value); }
+    }
+
+    public interface IFormaPlatnosci
+    {
+        dynamic Nazwa { get; set; }
+    }
+    public interface FormaPlatnosci : IFormaPlatnosci { }
+
+    [ProgId("CDN.FormyPlatnosci")]
+    public partial class FormaPlatnosciClass : ObiektSesji, FormaPlatnosci
+    {
+        public static readonly string Tabela = "CDN.FormyPlatnosci";
+        protected override string Klucz => "FPl_FPlId";
+        public dynamic Nazwa { get => Get("FPl_Nazwa"); set => Set("FPl_Nazwa", (object)value); }
+    }
+
+    public interface IUrzad
+    {
+        dynamic Kod { get; set; }
+    }
+    public interface Urzad : IUrzad { }
+
+    [ProgId("CDN.Urzedy")]
+    public partial class UrzadClass : ObiektSesji, Urzad
+    {
+        public static readonly string Tabela = "CDN.Urzedy";
+        protected override string Klucz => "Urz_UrzId";
+        public dynamic Kod { get => Get("Urz_Kod"); set => Set("Urz_Kod", (object)value); }
+    }
+
+    public interface IDefinicjaDokumentu
+    {
+    }
+    public interface DefinicjaDokumentu : IDefinicjaDokumentu { }
+
+    [ProgId("CDN.DefinicjeDokumentow")]
+    public partial class DefinicjaDokumentuClass : ObiektSesji, DefinicjaDokumentu
+    {
+        public static readonly string Tabela = "CDN.DokDefinicje";
+        protected override string Klucz => "DDf_DDfID";
+    }
+
+    public interface INotaOdsetkowa
+    {
+        dynamic DataDok { get; set; }
+        dynamic FormaPlatnosci { get; set; }
+        dynamic NumerPelny { get; set; }
+        dynamic Termin { get; set; }
+        dynamic PlatnoscDokumentu { get; set; }
+        dynamic Podmiot { get; set; }
+        dynamic KwotaCalkowita { get; set; }
+        dynamic Elementy { get; set; }
+    }
+    public interface NotaOdsetkowa : INotaOdsetkowa { }
+
+    [ProgId("CDN.NotyOdsetkowe")]
+    public partial class NotaOdsetkowaClass : ObiektSesji, NotaOdsetkowa
+    {
+        public static readonly string Tabela = "CDN.NotyOdsNag";
+        protected override string Klucz => "NON_NONId";
+        public dynamic DataDok { get => Get("NON_DataDok"); set => Set("NON_DataDok", (object)value); }
+        public dynamic FormaPlatnosci { get => Ref("CDN.FormyPlatnosci", "FPl_FPlId", "NON_FPlId"); set => SetRef("NON_FPlId", (object)value); }
+        public dynamic NumerPelny { get => Get("NON_NumerPelny"); set => Set("NON_NumerPelny", (object)value); }
+        public dynamic Termin { get => Get("NON_Termin"); set => Set("NON_Termin", (object)value); }
+        public dynamic PlatnoscDokumentu { get => Get("NON_PlatnoscDokumentu"); set => Set("NON_PlatnoscDokumentu", (object)value); }
+        public dynamic Podmiot { get => Ref("CDN.Kontrahenci", "Knt_KntId", "NON_PodmiotID"); set => SetRef("NON_PodmiotID", (object)value); }
+        public dynamic KwotaCalkowita { get => Get("NON_KwotaCalkowita"); set => Set("NON_KwotaCalkowita", (object)value); }
+        public dynamic Elementy { get => Dzieci(typeof(global::CDNHeal.NotaOdsetkowaElementClass), "CDN.NotyOdsElem", "NOE_NONId"); set { } }
+    }
+
+    public interface INotaOdsetkowaElement
+    {
+        dynamic Numer { get; set; }
+        dynamic DataDo { get; set; }
+        dynamic DataOd { get; set; }
+        dynamic Zwloka { get; set; }
+        dynamic Podstawa { get; set; }
+        dynamic OdsetkiKwota { get; set; }
+        dynamic Opis { get; set; }
+        dynamic OdsetkiStopa { get; set; }
+    }
+
+    [ProgId("CDN.NotyOdsetkoweElementy")]
+    public partial class NotaOdsetkowaElementClass : ObiektSesji, INotaOdsetkowaElement
+    {
+        public static readonly string Tabela = "CDN.NotyOdsElem";
+        protected override string Klucz => "NOE_NOEId";
+        public dynamic Numer { get => Get("NOE_Numer"); set => Set("NOE_Numer", (object)value); }
+        public dynamic DataDo { get => Get("NOE_DataDo"); set => Set("NOE_DataDo", (object)value); }
+        public dynamic DataOd { get => Get("NOE_DataOd"); set => Set("NOE_DataOd", (object)value); }
+        public dynamic Zwloka { get => Get("NOE_Zwloka"); set => Set("NOE_Zwloka", (object)value); }
+        public dynamic Podstawa { get => Get("NOE_Podstawa"); set => Set("NOE_Podstawa", (object)value); }
+        public dynamic OdsetkiKwota { get => Get("NOE_OdsetkiKwota"); set => Set("NOE_OdsetkiKwota", (object)value); }
+        public dynamic Opis { get => Get("NOE_Opis"); set => Set("NOE_Opis", (object)value); }
+        public dynamic OdsetkiStopa { get => Get("NOE_OdsetkiStopa"); set => Set("NOE_OdsetkiStopa", (object)value); }
+    }
+
+    public interface IPlatnoscDokumentu
+    {
+    }
+    public interface PlatnoscDokumentu : IPlatnoscDokumentu { }
+
+    [ProgId("CDN.Platnosci")]
+    public partial class PlatnoscDokumentuClass : ObiektSesji, PlatnoscDokumentu
+    {
+        public static readonly string Tabela = "CDN.BnkZdarzenia";
+        protected override string Klucz => "BZd_BZdID";
+    }
+
+}

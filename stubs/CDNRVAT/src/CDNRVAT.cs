@@ -1,0 +1,141 @@
+// Stand-in for the CDNRVAT interop of the Optima host program (generated from the callers' use):
+// each object is a row of the company database kept by the ADODB stand-in; a property
+// reads/writes its column (table prefix + "_" + name unless named otherwise).
+using System;
+using System.Runtime.InteropServices;
+using CDNHeal;
+using MelnoRio;
+
+namespace CDNRVAT
+{
+    public interface IVAT
+    {
+        dynamic NumerPelny { get; set; }
+        dynamic DataDok { get; set; }
+        dynamic DataWys { get; set; }
+        int ID { get; }
+        dynamic Elementy { get; set; }
+        dynamic Podmiot { get; set; }
+        dynamic Nazwa1 { get; set; }
+        dynamic Nazwa2 { get; set; }
+        dynamic Typ { get; set; }
+        dynamic Kategoria { get; set; }
+        dynamic KategoriaOpis { get; set; }
+        dynamic Rejestr { get; set; }
+        dynamic Dokument { get; set; }
+        dynamic DataZap { get; set; }
+        dynamic DataOpe { get; set; }
+        dynamic DataObowiazkuPodatkowego { get; set; }
+        dynamic DataPrawaOdliczenia { get; set; }
+        dynamic JPK_FA { get; set; }
+        dynamic CzyZaplacono { get; set; }
+        dynamic RozliczacVAT { get; set; }
+        dynamic Wewnetrzna { get; set; }
+        dynamic RozliczacVATUE { get; set; }
+        dynamic MetodaKasowa { get; set; }
+        dynamic Rozliczono { get; set; }
+        dynamic Platnik { get; set; }
+        dynamic FormaPlatnosci { get; set; }
+        dynamic PlatnikRachunekNr { get; set; }
+        dynamic Korekta { get; set; }
+        dynamic KorektaDo { get; set; }
+        dynamic VanOrgID { get; set; }
+        dynamic Export { get; set; }
+        dynamic Termin { get; set; }
+        dynamic DeklRokMies { get; set; }
+        dynamic WalutaDoVAT { get; set; }
+        dynamic DataKurDoVAT { get; set; }
+        dynamic KodyJPK { get; set; }
+    }
+    public interface VAT : IVAT { }
+
+    [ProgId("CDN.RejestryVAT")]
+    public partial class VATClass : ObiektSesji, VAT
+    {
+        public static readonly string Tabela = "CDN.VatNag";
+        protected override string Klucz => "VaN_VaNID";
+        public dynamic NumerPelny { get => Get("VaN_NumerPelny"); set => Set("VaN_NumerPelny", (object)value); }
+        public dynamic DataDok { get => Get("VaN_DataDok"); set => Set("VaN_DataDok", (object)value); }
+        public dynamic DataWys { get => Get("VaN_DataWys"); set => Set("VaN_DataWys", (object)value); }
+        public dynamic Elementy { get => Dzieci(typeof(global::CDNRVAT.VATElementClass), "CDN.VatTab", "VaT_VaNID"); set { } }
+        public dynamic Podmiot { get => Ref("CDN.Kontrahenci", "Knt_KntId", "VaN_PodID"); set => SetRef("VaN_PodID", (object)value); }
+        public dynamic Nazwa1 { get => Get("VaN_Nazwa1"); set => Set("VaN_Nazwa1", (object)value); }
+        public dynamic Nazwa2 { get => Get("VaN_Nazwa2"); set => Set("VaN_Nazwa2", (object)value); }
+        public dynamic Typ { get => Get("VaN_Typ"); set => Set("VaN_Typ", (object)value); }
+        public dynamic Kategoria { get => Ref("CDN.Kategorie", "Kat_KatID", "VaN_KatID"); set => SetRef("VaN_KatID", (object)value); }
+        public dynamic KategoriaOpis { get => Get("VaN_KategoriaOpis"); set => Set("VaN_KategoriaOpis", (object)value); }
+        public dynamic Rejestr { get => Get("VaN_Rejestr"); set => Set("VaN_Rejestr", (object)value); }
+        public dynamic Dokument { get => Get("VaN_Dokument"); set => Set("VaN_Dokument", (object)value); }
+        public dynamic DataZap { get => Get("VaN_DataZap"); set => Set("VaN_DataZap", (object)value); }
+        public dynamic DataOpe { get => Get("VaN_DataOpe"); set => Set("VaN_DataOpe", (object)value); }
+        public dynamic DataObowiazkuPodatkowego { get => Get("VaN_DataObowiazkuPodatkowego"); set => Set("VaN_DataObowiazkuPodatkowego", (object)value); }
+        public dynamic DataPrawaOdliczenia { get => Get("VaN_DataPrawaOdliczenia"); set => Set("VaN_DataPrawaOdliczenia", (object)value); }
+        public dynamic JPK_FA { get => Get("VaN_JPK_FA"); set => Set("VaN_JPK_FA", (object)value); }
+        public dynamic CzyZaplacono { get => Get("VaN_CzyZaplacono"); set => Set("VaN_CzyZaplacono", (object)value); }
+        public dynamic RozliczacVAT { get => Get("VaN_RozliczacVAT"); set => Set("VaN_RozliczacVAT", (object)value); }
+        public dynamic Wewnetrzna { get => Get("VaN_Wewnetrzna"); set => Set("VaN_Wewnetrzna", (object)value); }
+        public dynamic RozliczacVATUE { get => Get("VaN_RozliczacVATUE"); set => Set("VaN_RozliczacVATUE", (object)value); }
+        public dynamic MetodaKasowa { get => Get("VaN_MetodaKasowa"); set => Set("VaN_MetodaKasowa", (object)value); }
+        public dynamic Rozliczono { get => Get("VaN_Rozliczono"); set => Set("VaN_Rozliczono", (object)value); }
+        public dynamic Platnik { get => Ref("CDN.Kontrahenci", "Knt_KntId", "VaN_PlatnikID"); set => SetRef("VaN_PlatnikID", (object)value); }
+        public dynamic FormaPlatnosci { get => Ref("CDN.FormyPlatnosci", "FPl_FPlId", "VaN_FPlID"); set => SetRef("VaN_FPlID", (object)value); }
+        public dynamic PlatnikRachunekNr { get => Get("VaN_PlatnikRachunekNr"); set => Set("VaN_PlatnikRachunekNr", (object)value); }
+        public dynamic Korekta { get => Get("VaN_Korekta"); set => Set("VaN_Korekta", (object)value); }
+        public dynamic KorektaDo { get => Get("VaN_KorektaDo"); set => Set("VaN_KorektaDo", (object)value); }
+        public dynamic VanOrgID { get => Get("VaN_VanOrgID"); set => Set("VaN_VanOrgID", (object)value); }
+        public dynamic Export { get => Get("VaN_Export"); set => Set("VaN_Export", (object)value); }
+        public dynamic Termin { get => Get("VaN_Termin"); set => Set("VaN_Termin", (object)value); }
+        public dynamic DeklRokMies { get => Get("VaN_DeklRokMies"); set => Set("VaN_DeklRokMies", (object)value); }
+        public dynamic WalutaDoVAT { get => Get("VaN_WalutaDoVAT"); set => Set("VaN_WalutaDoVAT", (object)value); }
+        public dynamic DataKurDoVAT { get => Get("VaN_DataKurDoVAT"); set => Set("VaN_DataKurDoVAT", (object)value); }
+        public dynamic KodyJPK { get => Dzieci(typeof(global::CDNRVAT.DokKodJPKClass), "CDN.DokKodyJPKV7", "DKV7_ParentID"); set { } }
+    }
+
+    public interface IDokKodJPK
+    {
+        dynamic KV7ID { get; set; }
+    }
+
+    [ProgId("CDN.DokKodyJPKV7")]
+    public partial class DokKodJPKClass : ObiektSesji, IDokKodJPK
+    {
+        public static readonly string Tabela = "CDN.DokKodyJPKV7";
+        protected override string Klucz => "DKV7_DKV7ID";
+        public dynamic KV7ID { get => Get("DKV7_KV7ID"); set => Set("DKV7_KV7ID", (object)value); }
+    }
+
+    public interface IVATElement
+    {
+        dynamic StawkaObj { get; set; }
+        dynamic Netto { get; set; }
+        dynamic VAT { get; set; }
+        dynamic Brutto { get; set; }
+        dynamic Kategoria { get; set; }
+        dynamic KatOpis { get; set; }
+        dynamic Kategoria2 { get; set; }
+        dynamic Kat2Opis { get; set; }
+        dynamic RodzajZakupu { get; set; }
+        dynamic Odliczenia { get; set; }
+        dynamic KolumnaKPR { get; set; }
+    }
+    public interface VATElement : IVATElement { }
+
+    [ProgId("CDN.RejestryVATElementy")]
+    public partial class VATElementClass : ObiektSesji, VATElement
+    {
+        public static readonly string Tabela = "CDN.VatTab";
+        protected override string Klucz => "VaT_VaTID";
+        public dynamic StawkaObj { get => Ref("CDN.CfgStawki", "Kon_KonID", "VaT_StawkaID"); set => SetRef("VaT_StawkaID", (object)value); }
+        public dynamic Netto { get => Get("VaT_Netto"); set => Set("VaT_Netto", (object)value); }
+        public dynamic VAT { get => Get("VaT_VAT"); set => Set("VaT_VAT", (object)value); }
+        public dynamic Brutto { get => Get("VaT_Brutto"); set => Set("VaT_Brutto", (object)value); }
+        public dynamic Kategoria { get => Ref("CDN.Kategorie", "Kat_KatID", "VaT_KatID"); set => SetRef("VaT_KatID", (object)value); }
+        public dynamic KatOpis { get => Get("VaT_KatOpis"); set => Set("VaT_KatOpis", (object)value); }
+        public dynamic Kategoria2 { get => Ref("CDN.Kategorie", "Kat_KatID", "VaT_KatID2"); set => SetRef("VaT_KatID2", (object)value); }
+        public dynamic Kat2Opis { get => Get("VaT_Kat2Opis"); set => Set("VaT_Kat2Opis", (object)value); }
+        public dynamic RodzajZakupu { get => Get("VaT_RodzajZakupu"); set => Set("VaT_RodzajZakupu", (object)value); }
+        public dynamic Odliczenia { get => Get("VaT_Odliczenia"); set => Set("VaT_Odliczenia", (object)value); }
+        public dynamic KolumnaKPR { get => Get("VaT_KolumnaKPR"); set => Set("VaT_KolumnaKPR", (object)value); }
+    }
+
+}

@@ -1,0 +1,59 @@
+// Stand-in for the OP_KASBOLib interop of the Optima host program (generated from the callers' use):
+// each object is a row of the company database kept by the ADODB stand-in; a property
+// reads/writes its column (table prefix + "_" + name unless named otherwise).
+using System;
+using System.Runtime.InteropServices;
+using CDNHeal;
+using MelnoRio;
+
+namespace OP_KASBOLib
+{
+    public interface IZdarzenieKB
+    {
+        dynamic Kwota { get; set; }
+        dynamic RozliczeniaKB { get; set; }
+    }
+    public interface ZdarzenieKB : IZdarzenieKB { }
+
+    [ProgId("CDN.ZdarzeniaKB")]
+    public partial class ZdarzenieKBClass : ObiektSesji, ZdarzenieKB, IDokumentKB
+    {
+        public static readonly string Tabela = "CDN.BnkZdarzenia";
+        protected override string Klucz => "BZd_BZdID";
+        public dynamic Kwota { get => Get("BZd_Kwota"); set => Set("BZd_Kwota", (object)value); }
+        public dynamic RozliczeniaKB { get => Dzieci(typeof(global::OP_KASBOLib.RozliczenieKBClass), "CDN.BnkRozRelacje", "BRR_DokumentID"); set { } }
+    }
+
+    public interface IZapisKB
+    {
+        dynamic NumerPelny { get; set; }
+        dynamic NumerObcy { get; set; }
+    }
+    public interface ZapisKB : IZapisKB { }
+
+    [ProgId("CDN.ZapisyKB")]
+    public partial class ZapisKBClass : ObiektSesji, ZapisKB, IDokumentKB
+    {
+        public static readonly string Tabela = "CDN.BnkZapisy";
+        protected override string Klucz => "BZp_BZpID";
+        public dynamic NumerPelny { get => Get("BZp_NumerPelny"); set => Set("BZp_NumerPelny", (object)value); }
+        public dynamic NumerObcy { get => Get("BZp_NumerObcy"); set => Set("BZp_NumerObcy", (object)value); }
+    }
+
+    public interface IDokumentKB
+    {
+    }
+
+    public interface IRozliczenieKB
+    {
+        void UstawDokumentyKB(IDokumentKB dokument1, IDokumentKB dokument2, int kierunek);
+    }
+
+    [ProgId("CDN.RozliczeniaKB")]
+    public partial class RozliczenieKBClass : ObiektSesji, IRozliczenieKB
+    {
+        public static readonly string Tabela = "CDN.BnkRozRelacje";
+        protected override string Klucz => "BRR_BRRID";
+    }
+
+}
