@@ -9,7 +9,7 @@ namespace Common.Optima.Creators
     /// Exposes the base creator through ICreatorItem by passing every member straight to the base
     /// class.
     /// </summary>
-    public class PodmiotOptimaCreator : OptimaBaseCreator, ICreatorItem
+    public partial class PodmiotOptimaCreator : OptimaBaseCreator, ICreatorItem
     {
         public PodmiotOptimaCreator(IProgramFKClass program) : base(program)
         {

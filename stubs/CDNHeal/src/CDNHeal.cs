@@ -13,6 +13,25 @@ namespace CDNHeal
         int ID { get; }
         dynamic KategoriaZak { get; set; }
         dynamic Kategoria { get; set; }
+        dynamic Akronim { get; set; }
+        dynamic Nazwa1 { get; set; }
+        dynamic Nazwa2 { get; set; }
+        dynamic Nip { get; set; }
+        dynamic Pesel { get; set; }
+        dynamic Regon { get; set; }
+        dynamic Email { get; set; }
+        dynamic Telefon { get; set; }
+        dynamic Ulica { get; set; }
+        dynamic NrDomu { get; set; }
+        dynamic NrLokalu { get; set; }
+        dynamic KodPocztowy { get; set; }
+        dynamic Miasto { get; set; }
+        dynamic Poczta { get; set; }
+        dynamic Gmina { get; set; }
+        dynamic Powiat { get; set; }
+        dynamic Wojewodztwo { get; set; }
+        dynamic Kraj { get; set; }
+        dynamic Nieaktywny { get; set; }
     }
 
     [ProgId("CDN.Kontrahenci")]
@@ -22,6 +41,25 @@ namespace CDNHeal
         protected override string Klucz => "Knt_KntId";
         public dynamic KategoriaZak { get => Ref("CDN.Kategorie", "Kat_KatID", "Knt_KatZakID"); set => SetRef("Knt_KatZakID", (object)value); }
         public dynamic Kategoria { get => Ref("CDN.Kategorie", "Kat_KatID", "Knt_KatID"); set => SetRef("Knt_KatID", (object)value); }
+        public dynamic Akronim { get => Get("Knt_Kod"); set => Set("Knt_Kod", (object)value); }
+        public dynamic Nazwa1 { get => Get("Knt_Nazwa1"); set => Set("Knt_Nazwa1", (object)value); }
+        public dynamic Nazwa2 { get => Get("Knt_Nazwa2"); set => Set("Knt_Nazwa2", (object)value); }
+        public dynamic Nip { get => Get("Knt_Nip"); set => Set("Knt_Nip", (object)value); }
+        public dynamic Pesel { get => Get("Knt_Pesel"); set => Set("Knt_Pesel", (object)value); }
+        public dynamic Regon { get => Get("Knt_Regon"); set => Set("Knt_Regon", (object)value); }
+        public dynamic Email { get => Get("Knt_Email"); set => Set("Knt_Email", (object)value); }
+        public dynamic Telefon { get => Get("Knt_Telefon"); set => Set("Knt_Telefon", (object)value); }
+        public dynamic Ulica { get => Get("Knt_Ulica"); set => Set("Knt_Ulica", (object)value); }
+        public dynamic NrDomu { get => Get("Knt_NrDomu"); set => Set("Knt_NrDomu", (object)value); }
+        public dynamic NrLokalu { get => Get("Knt_NrLokalu"); set => Set("Knt_NrLokalu", (object)value); }
+        public dynamic KodPocztowy { get => Get("Knt_KodPocztowy"); set => Set("Knt_KodPocztowy", (object)value); }
+        public dynamic Miasto { get => Get("Knt_Miasto"); set => Set("Knt_Miasto", (object)value); }
+        public dynamic Poczta { get => Get("Knt_Poczta"); set => Set("Knt_Poczta", (object)value); }
+        public dynamic Gmina { get => Get("Knt_Gmina"); set => Set("Knt_Gmina", (object)value); }
+        public dynamic Powiat { get => Get("Knt_Powiat"); set => Set("Knt_Powiat", (object)value); }
+        public dynamic Wojewodztwo { get => Get("Knt_Wojewodztwo"); set => Set("Knt_Wojewodztwo", (object)value); }
+        public dynamic Kraj { get => Get("Knt_Kraj"); set => Set("Knt_Kraj", (object)value); }
+        public dynamic Nieaktywny { get => Get("Knt_Nieaktywny"); set => Set("Knt_Nieaktywny", (object)value); }
     }
 
     public interface IPodmiot
