@@ -33,7 +33,6 @@ using Optima.Common.Logic.Wydruki;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -917,11 +916,10 @@ namespace Common.Optima
 			{
 				return;
 			}
-			OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter();
 			DataTable dataTable = new DataTable();
 			// Copies the ADODB recordset into a DataTable so that the rows can be mapped with
-			// LINQ.
-			oleDbDataAdapter.Fill(dataTable, optimaValue);
+			// LINQ (field by field: Mono has no OleDb to do it).
+			OptimaExt.Fill(dataTable, optimaValue);
 
 			List<KontrahentItem> list = (from rw in dataTable.AsEnumerable()
 										 select new KontrahentItem

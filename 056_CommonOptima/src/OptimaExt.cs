@@ -15,6 +15,27 @@ namespace Common.Optima
     public static class OptimaExt
     {
         /// <summary>
+        /// Copies the recordset's rows, from the current one on, into the table (its columns are
+        /// the recordset's fields), as OleDbDataAdapter.Fill does.
+        /// </summary>
+        public static void Fill(System.Data.DataTable table, ADODB.Recordset rs)
+        {
+            for (int f = 0; f < rs.Fields.Count; f++)
+            {
+                if (!table.Columns.Contains(rs.Fields[f].Name))
+                    table.Columns.Add(rs.Fields[f].Name, typeof(object));
+            }
+            while (!rs.EOF)
+            {
+                var row = table.NewRow();
+                for (int f = 0; f < rs.Fields.Count; f++)
+                    row[rs.Fields[f].Name] = rs.Fields[f].Value ?? DBNull.Value;
+                table.Rows.Add(row);
+                rs.MoveNext();
+            }
+        }
+
+        /// <summary>
         /// Builds a VAT register entry from an OCR'd invoice. Optional dates left empty stay null;
         /// an empty issue date falls back to the invoice date. The entry is always marked paid, not
         /// a correction, and included in the audit file.
