@@ -26,7 +26,8 @@ namespace Common.Optima.Creators
                 MelnoRio.ICollection kontrahenci = (MelnoRio.ICollection)sesja.CreateObject("CDN.Kontrahenci", null);
                 IKontrahent k = (IKontrahent)kontrahenci.AddNew(null);
                 k.Akronim = knt.Akronim;
-                k.Nazwa1 = knt.Nazwa1;
+                // Nazwa1/Nazwa2 are set by UstawNazwe; a name given only as Nazwa goes whole.
+                k.Nazwa1 = string.IsNullOrEmpty(knt.Nazwa1) ? knt.Nazwa : knt.Nazwa1;
                 k.Nazwa2 = knt.Nazwa2;
                 k.Nip = knt.NIP;
                 k.Pesel = knt.PESEL;

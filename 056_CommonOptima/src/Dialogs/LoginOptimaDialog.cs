@@ -58,7 +58,12 @@ namespace Common.Optima.Dialogs
         protected override void LoadForm()
         {
             base.LoadForm();
-            if (user_pass)
+            // Init reads the company list (FirmyAll) that login checks the company against.
+            if (Context != null)
+            {
+                optima.Init(Context);
+            }
+            if (user_pass || optima.FirmyAll == null)
             {
                 return;
             }
@@ -102,10 +107,6 @@ namespace Common.Optima.Dialogs
             {
                 CommonDialogs.MessageBoxError(optima.Error);
                 return;
-            }
-            if (Context != null)
-            {
-                optima.Init(Context);
             }
             Program = optima;
             DialogResult = DialogResult.OK;

@@ -191,12 +191,23 @@ namespace CDNHeal
                 return o;
             }
 
+            /// <summary>Removes the object's row (at once; new objects are dropped before Save).</summary>
+            public void Delete(object obiekt)
+            {
+                var o = (ObiektSesji)obiekt;
+                nowe.Remove(o);
+                if (!o.nowy && o.wiersz.RowState != DataRowState.Detached)
+                    o.wiersz.Delete();
+                tabela.AcceptChanges();
+            }
+
             public System.Collections.IEnumerator GetEnumerator()
             {
                 foreach (DataRow r in Wiersze.ToList())
                     yield return rodzic.Sesja.Bind(typ, tabela, r, InitializeType.itLoad);
-                foreach (object o in nowe.ToList())
-                    yield return o;
+                foreach (ObiektSesji o in nowe.ToList())
+                    if (o.nowy)
+                        yield return o;
             }
         }
     }
