@@ -127,20 +127,6 @@ namespace CDNHeal
         public dynamic Nazwa { get => Get("CGr_Nazwa"); set => Set("CGr_Nazwa", (object)value); }
     }
 
-    public interface IFormaPlatnosci
-    {
-        dynamic Nazwa { get; set; }
-    }
-    public interface FormaPlatnosci : IFormaPlatnosci { }
-
-    [ProgId("CDN.FormyPlatnosci")]
-    public partial class FormaPlatnosciClass : ObiektSesji, FormaPlatnosci
-    {
-        public static readonly string Tabela = "CDN.FormyPlatnosci";
-        protected override string Klucz => "FPl_FPlId";
-        public dynamic Nazwa { get => Get("FPl_Nazwa"); set => Set("FPl_Nazwa", (object)value); }
-    }
-
     public interface IUrzad
     {
         dynamic Kod { get; set; }
@@ -220,18 +206,6 @@ namespace CDNHeal
         public dynamic OdsetkiKwota { get => Get("NOE_OdsetkiKwota"); set => Set("NOE_OdsetkiKwota", (object)value); }
         public dynamic Opis { get => Get("NOE_Opis"); set => Set("NOE_Opis", (object)value); }
         public dynamic OdsetkiStopa { get => Get("NOE_OdsetkiStopa"); set => Set("NOE_OdsetkiStopa", (object)value); }
-    }
-
-    public interface IPlatnoscDokumentu
-    {
-    }
-    public interface PlatnoscDokumentu : IPlatnoscDokumentu { }
-
-    [ProgId("CDN.Platnosci")]
-    public partial class PlatnoscDokumentuClass : ObiektSesji, PlatnoscDokumentu
-    {
-        public static readonly string Tabela = "CDN.BnkZdarzenia";
-        protected override string Klucz => "BZd_BZdID";
     }
 
 }

@@ -8,6 +8,32 @@ using MelnoRio;
 
 namespace OP_KASBOLib
 {
+    public interface IFormaPlatnosci
+    {
+        dynamic Nazwa { get; set; }
+    }
+    public interface FormaPlatnosci : IFormaPlatnosci { }
+
+    [ProgId("CDN.FormyPlatnosci")]
+    public partial class FormaPlatnosciClass : ObiektSesji, FormaPlatnosci
+    {
+        public static readonly string Tabela = "CDN.FormyPlatnosci";
+        protected override string Klucz => "FPl_FPlId";
+        public dynamic Nazwa { get => Get("FPl_Nazwa"); set => Set("FPl_Nazwa", (object)value); }
+    }
+
+    public interface IPlatnoscDokumentu
+    {
+    }
+    public interface PlatnoscDokumentu : IPlatnoscDokumentu { }
+
+    [ProgId("CDN.Platnosci")]
+    public partial class PlatnoscDokumentuClass : ObiektSesji, PlatnoscDokumentu
+    {
+        public static readonly string Tabela = "CDN.BnkZdarzenia";
+        protected override string Klucz => "BZd_BZdID";
+    }
+
     public interface IZdarzenieKB
     {
         dynamic Kwota { get; set; }
