@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 namespace Common.Optima.Tests
@@ -28,6 +29,19 @@ namespace Common.Optima.Tests
             Assert.Equal(new[] { "SPRZEDAŻ" }, optima.RejestrySprzedazy);
             Assert.Equal("PLN", optima.WalutaDomyslna.Nazwa);
             Assert.Single(optima.KontrahenciList);
+        }
+
+        [Fact]
+        public void ZalogujOperatora_ThenZmienFirme_AsLoginUserPassDoes()
+        {
+            var optima = new OptimaClass();
+
+            Assert.True(optima.Zaloguj(OptimaFixture.Operator, OptimaFixture.Haslo, null), optima.Error?.ToString());
+            optima.Init(fx.Context);
+            Assert.True(optima.ZmienFirme(OptimaFixture.Firma, true), optima.Error?.ToString());
+
+            Assert.Equal(OptimaFixture.Firma, optima.NazwaFirmy);
+            Assert.Equal(new[] { "ALFA" }, optima.KontrahenciList.Select(k => k.Akronim));
         }
     }
 }
