@@ -8,13 +8,10 @@ using CDNKONFIGLib;
 using CDNKPRR;
 using CDNPrac;
 using CDNRVAT;
-using CDNSlow;
-using CDNTwrb1;
 using Common.Enums;
 using Common.FK.Items;
 using Common.Functions;
 using Common.Functions.Validators;
-using Common.Logic;
 using Common.OptimaConst;
 using Common.Optima.Classes;
 using Common.UI;
@@ -36,7 +33,6 @@ using Optima.Common.Logic.Wydruki;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -302,8 +298,8 @@ namespace Common.Optima
 				USER = user;
 				PASS = pass;
 				LOGIN_FIRM = firma;
-				ContextApp.LastLoginUser = user;
-				ContextApp.LastLoginPassword = pass;
+				Meltalix.Business.ContextApp.LastLoginUser = user;
+				Meltalix.Business.ContextApp.LastLoginPassword = pass;
 				err = string.Empty;
 				// Runs after IsLogged is set and the parameters are loaded. An exception thrown
 				// here still reaches the catch block, which reports the whole login as failed.
@@ -489,8 +485,8 @@ namespace Common.Optima
 				result = true;
 				USER = user;
 				PASS = pass;
-				ContextApp.LastLoginUser = user;
-				ContextApp.LastLoginPassword = pass;
+				Meltalix.Business.ContextApp.LastLoginUser = user;
+				Meltalix.Business.ContextApp.LastLoginPassword = pass;
 				IsLogged = true;
 			}
 			catch (COMException ex)
@@ -920,11 +916,10 @@ namespace Common.Optima
 			{
 				return;
 			}
-			OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter();
 			DataTable dataTable = new DataTable();
 			// Copies the ADODB recordset into a DataTable so that the rows can be mapped with
-			// LINQ.
-			oleDbDataAdapter.Fill(dataTable, optimaValue);
+			// LINQ (field by field: Mono has no OleDb to do it).
+			OptimaExt.Fill(dataTable, optimaValue);
 
 			List<KontrahentItem> list = (from rw in dataTable.AsEnumerable()
 										 select new KontrahentItem

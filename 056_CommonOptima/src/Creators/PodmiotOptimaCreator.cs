@@ -1,12 +1,7 @@
 using ADODB;
-using Common.Optima.IOP;
-using Common.Optima.Videmo;
 using MelnoRio;
-using Telrivan.API.LanguageUDT.Details;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
-using KPODM = TELRIVAN.Optima.ODM;
-using Telrivan = Telrivan.API.LanguageUDT.Main;
 
 namespace Common.Optima.Creators
 {
@@ -14,7 +9,7 @@ namespace Common.Optima.Creators
     /// Exposes the base creator through ICreatorItem by passing every member straight to the base
     /// class.
     /// </summary>
-    public class PodmiotOptimaCreator : OptimaBaseCreator, ICreatorItem
+    public partial class PodmiotOptimaCreator : OptimaBaseCreator, ICreatorItem
     {
         public PodmiotOptimaCreator(IProgramFKClass program) : base(program)
         {
