@@ -36,16 +36,6 @@ namespace Common.Optima.Tests
                 {
                     cmd.ExecuteNonQuery();
                 }
-                // The product's HQL compares boolean columns with 1 (Aktywny=1, as SQL Server's
-                // bit allows); PostgreSQL needs this operator to accept it.
-                using (var cmd = new NpgsqlCommand(
-                    "CREATE FUNCTION bool_eq_int(boolean, integer) RETURNS boolean AS 'SELECT $1 = ($2 <> 0)' LANGUAGE sql IMMUTABLE; " +
-                    "CREATE OPERATOR = (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = bool_eq_int); " +
-                    "CREATE FUNCTION bool_ne_int(boolean, integer) RETURNS boolean AS 'SELECT $1 <> ($2 <> 0)' LANGUAGE sql IMMUTABLE; " +
-                    "CREATE OPERATOR <> (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = bool_ne_int);", conn))
-                {
-                    cmd.ExecuteNonQuery();
-                }
             }
             var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
             ContextApp.PROGRAM_DATA_DIR = Path.Combine(Path.GetTempPath(), "meltalix-optima-tests-" + Guid.NewGuid().ToString("N"));
