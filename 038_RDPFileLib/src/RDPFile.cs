@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using System.Threading;
 using System.Xml;
 using System.Collections.Generic;
 using System.IO;

@@ -1,8 +1,4 @@
 using System;
-using System.IO;
-using System.Windows.Forms;
-using DVCCommunicationServer;
-using System.Xml;
 using System.Xml.Serialization;
 
 namespace RDPFileLib

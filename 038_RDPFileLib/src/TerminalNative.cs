@@ -1,8 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
-using System.Dynamic;
-using System.Security.Cryptography.X509Certificates;
 
 namespace RDPFileLib
 {

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Antidatum;
+using Antidatum.Events;
 using Common.Enums;
 using Common.UI;
 using DevExpress.XtraBars;
@@ -24,6 +26,9 @@ namespace Meltalix
         private readonly BarManager barManager = new BarManager();
 
         public ContextApp ContextApp { get; private set; }
+
+        /// <summary>Strażnik bezczynności, uruchamiany w Init.</summary>
+        public AntidatumMain Antidatum { get; private set; }
 
         public MainForm()
         {
@@ -49,7 +54,8 @@ namespace Meltalix
 
         /// <summary>
         /// Po zalogowaniu: rejestruje moduły w ContextApp.MODULES_INFO (tylko te dla wersji
-        /// programu), po czym nadaje przyciskom dostęp z uprawnień użytkownika i licencji online.
+        /// programu), po czym nadaje przyciskom dostęp z uprawnień użytkownika i licencji online;
+        /// na koniec uruchamia strażnika bezczynności (Antidatum).
         /// </summary>
         public void Init(ContextApp context_app)
         {
@@ -61,6 +67,28 @@ namespace Meltalix
 
             context_app.LicencjaOnline.Init();
             SetModuleAccess();
+
+            Antidatum = new AntidatumMain();
+            Antidatum.NoActionEvent += Antidatum_NoActionEvent;
+            Antidatum.Init(typeof(InfoDialog));
+        }
+
+        /// <summary>
+        /// Brak aktywności i brak zgody na dalszą pracę: program się zamyka (zdarzenie przychodzi
+        /// z wątku zegara strażnika). Po zamknięciu okna Main kończy sesję bazy.
+        /// </summary>
+        private void Antidatum_NoActionEvent(object sender, NoActionEvent e)
+        {
+            if (e.CloseApp)
+            {
+                BeginInvoke(new Action(Close));
+            }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Antidatum?.Distroy();
+            base.OnFormClosed(e);
         }
 
         /// <summary>
