@@ -1,4 +1,3 @@
-using Common.Core.Business;
 using Common.Core.View.Dialogs;
 using Common.Enums;
 using Common.Functions;
@@ -24,7 +23,7 @@ namespace Meltalix.Utils.Senders
             {
                 // Candidate templates are narrowed to the requested kind, and their placeholders
                 // are filled from values before the user picks one.
-                List<Szablony> temp = session.Query<Szablony>().Where(r => r.Typ.ToUpper() == "E-mail").ToList();
+                List<Szablony> temp = session.Query<Szablony>().Where(r => r.Typ.ToUpper() == "E-MAIL").ToList();
                 temp = SearchSzablon(rodzaj, temp);
                 List<SmsDaneClass> sms = new List<SmsDaneClass>();
                 foreach (Szablony s in temp)

@@ -1,4 +1,3 @@
-using Common.Core.Business;
 using Meltalix.Data;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;

@@ -16,7 +16,7 @@ namespace Meltalix.Business.ExternalApi
         public ENadawcaApi(String user, String pass)
         {
             // The context flag selects the test host instead of the production host for all calls.
-            this.url = ContextApp.E_NADAWCA_TEST ? "https://en-testwebapi.poczta-polska.pl" : "https://e-nadawca.poczta-polska.pl";
+            this.url = ContextApp.E_NADAWCA_TEST ? global::Meltalix.Business.Properties.Settings.Default.Meltalix_Business_ExternalApi_ENadawcaApiTest : global::Meltalix.Business.Properties.Settings.Default.Meltalix_Business_ExternalApi_ENadawcaApi;
             api = new ElektronicznyNadawca();
             var networkCredential = new NetworkCredential
             {

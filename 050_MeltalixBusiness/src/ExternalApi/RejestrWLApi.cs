@@ -9,7 +9,7 @@ namespace Meltalix.Business.ExternalApi
 {
     public class RejestrWLApi: RestApiCore
     {
-        private readonly string url = "https://wl-api.mf.gov.pl";
+        private readonly string url = global::Meltalix.Business.Properties.Settings.Default.Meltalix_Business_ExternalApi_RejestrWLApi;
 
         public RejestrWLApi():base()
         {

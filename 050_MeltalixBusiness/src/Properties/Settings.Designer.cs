@@ -83,5 +83,35 @@ namespace Meltalix.Business.Properties {
                 return ((string)(this["Meltalix_Business_RESTApi_NBPRestApi"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://wl-api.mf.gov.pl")]
+        public string Meltalix_Business_ExternalApi_RejestrWLApi {
+            get {
+                return ((string)(this["Meltalix_Business_ExternalApi_RejestrWLApi"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://e-nadawca.poczta-polska.pl")]
+        public string Meltalix_Business_ExternalApi_ENadawcaApi {
+            get {
+                return ((string)(this["Meltalix_Business_ExternalApi_ENadawcaApi"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://en-testwebapi.poczta-polska.pl")]
+        public string Meltalix_Business_ExternalApi_ENadawcaApiTest {
+            get {
+                return ((string)(this["Meltalix_Business_ExternalApi_ENadawcaApiTest"]));
+            }
+        }
     }
 }
