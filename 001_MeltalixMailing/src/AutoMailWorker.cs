@@ -205,7 +205,7 @@ namespace Meltalix.Mailing
                 {
                     // Each recipient gets its own send, and a failure for one address is logged
                     // without stopping the others.
-                    SendPodsumowanieAktAllMail(headTo, bodyTo, to.Value);
+                    SendPodsumowanieAktAllMail(headTo, bodyTo, to.Key);
                 }
 
             }
@@ -396,7 +396,7 @@ namespace Meltalix.Mailing
 
         private void SendAktywnoscKadry()
         {
-            // errorMsg is passed by ref to every inbox call and shared across clients.
+            // errorMsg receives the out value of every inbox call and is shared across clients.
             string errorMsg = null;
 
             try
@@ -438,7 +438,7 @@ namespace Meltalix.Mailing
 
                     // One API call per client, keyed by NIP, returning only payroll-type messages
                     // from startRange onward.
-                    var inboxList = apiMob.Service.getInboxListEx(session, ContextApp.API_KEY, k.NIP, startRange, ref errorMsg).Where(x => x.type == ZdarzeniaApiTypy.Kadrowe).ToArray();
+                    var inboxList = apiMob.Service.getInboxListEx(session, ContextApp.API_KEY, k.NIP, startRange, out errorMsg).Where(x => x.type == ZdarzeniaApiTypy.Kadrowe).ToArray();
 
                     //jego klienci
 
@@ -537,7 +537,7 @@ namespace Meltalix.Mailing
                     }
 
                     // Only accounting-type messages since yesterday 00:00 are kept.
-                    var inboxList = apiMob.Service.getInboxListEx(session, ContextApp.API_KEY, k.NIP, startRange, ref errorMsg).Where(x => x.type == ZdarzeniaApiTypy.Ksiegowe).ToArray();
+                    var inboxList = apiMob.Service.getInboxListEx(session, ContextApp.API_KEY, k.NIP, startRange, out errorMsg).Where(x => x.type == ZdarzeniaApiTypy.Ksiegowe).ToArray();
 
                     //jego klienci
                     foreach (var ibItem in inboxList)

@@ -14,5 +14,10 @@ namespace SpyService
         public static bool WORKING { get; set; }
 
         public static SpyServiceSetting SpyServiceSetting { get; set; }
+
+        /// <summary>
+        /// Both jobs open the database through the one DbCore factory, so they run one at a time.
+        /// </summary>
+        public static readonly object DB_LOCK = new object();
     }
 }

@@ -30,7 +30,8 @@ namespace SpyService
         /// </summary>
         public void Execute()
         {
-            RunByConfig();
+            lock (Constants.DB_LOCK)
+                RunByConfig();
         }
 
         public void RunByConfig()

@@ -1,0 +1,114 @@
+using Common.Enums;
+using Common.Functions;
+using Common.Settings;
+using Meltalix.Business;
+using Meltalix.Data.Items;
+using Meltalix.DB;
+using Meltalix.DB.Model;
+using Newtonsoft.Json;
+using Npgsql;
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Xunit;
+
+namespace Meltalix.Mailing.Tests
+{
+    public class AutoMailWorkerTests
+    {
+        static readonly string ConnectionString = Environment.GetEnvironmentVariable("MELTALIX_MAILING_TEST_DB")
+            ?? "Host=127.0.0.1;Port=5432;Database=meltalix_mailing_test;Username=meltalix;Password=meltalix";
+
+        /// <summary>
+        /// The worker with the combined activity report on: the counts and documents per hour of
+        /// yesterday come from the invoices the user approved or corrected, and the mail goes to
+        /// the listed user through the SMTP listener.
+        /// </summary>
+        [Fact]
+        public void RaportAktywnosciZbiorczyLiczonyZBazy()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            using (var conn = new NpgsqlConnection(ConnectionString))
+            {
+                conn.Open();
+                new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn).ExecuteNonQuery();
+            }
+            var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
+            ContextApp.PROGRAM_DATA_DIR = Path.Combine(Path.GetTempPath(), "meltalix-mailing-tests-" + Guid.NewGuid().ToString("N"));
+            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
+            settings.Settings.Server = csb.Host + ":" + csb.Port;
+            settings.Settings.Database = csb.Database;
+            settings.Settings.UserID = csb.Username;
+            settings.Settings.Password = csb.Password.Encrypt();
+            settings.Save();
+            Directory.CreateDirectory(Path.Combine(ContextApp.START_APP_PATH, "MailTemp"));
+            File.WriteAllText(Path.Combine(ContextApp.START_APP_PATH, "MailTemp", "PodsAktywnosciAll.html"), "<p>[_IMIE_NAZWISKO_]</p><table>[_DANE_]</table>");
+            var smtp = new SmtpListener();
+
+            var context = new ContextApp(null);
+            context.InitDbSession(ApplicationSettings.GetConnectionItems(context.Settings.Settings)[0]);
+            var s = context.DbSession;
+            var anna = new Users { Name = "anna", ImieNazwisko = "Anna Nowak", Email = "anna@biuro.test" };
+            var szef = new Users { Name = "szef", ImieNazwisko = "Jan Szef", Email = "szef@biuro.test" };
+            var wczoraj = DateTime.Today.AddDays(-1).AddHours(10);
+            int idWorker;
+            using (var t = s.BeginTransaction())
+            {
+                s.Save(anna);
+                s.Save(szef);
+                var k = new Kontrahenci { Nazwa = "Klient Sp. z o.o.", NIP = "6770317026", OptimaLogin = "KLIENT", Aktywny = true, Users = anna };
+                s.Save(k);
+                // two scans in one hour, one corrected earlier in 10 minutes, one EVA invoice in one hour,
+                // one scan approved by another user, one approved before the month
+                void Faktura(string kto, DateTime kiedy, int ms, DaneFakturyType typ, int? poprawil) => s.Save(new DaneFaktury
+                {
+                    Kontrahent = k, Zatwierdzil = kto, DataZatwierdzenia = kiedy, CzasWprowadzenia = ms, DaneFakturyType = typ, Poprawil = poprawil
+                });
+                Faktura("anna", wczoraj, 1800000, DaneFakturyType.Meltalix, null);
+                Faktura("anna", wczoraj, 1800000, DaneFakturyType.Meltalix, null);
+                Faktura("anna", wczoraj, 600000, DaneFakturyType.Meltalix, szef.ID);
+                Faktura("anna", wczoraj, 3600000, DaneFakturyType.EVA, null);
+                Faktura("szef", wczoraj, 600000, DaneFakturyType.Meltalix, null);
+                Faktura("anna", DateTime.Today.AddMonths(-2), 600000, DaneFakturyType.Meltalix, null);
+                var w = new WorkerData { Name = "AutoMail", Active = true, Freq = 1, AssemblyName = "Meltalix.Mailing", ClassName = "Meltalix.Mailing.AutoMailWorker", AddDate = DateTime.Now, UserAdd = "test", EditUser = "test" };
+                s.Save(w);
+                idWorker = w.ID;
+                t.Commit();
+            }
+            // the worker reads what was saved, as in a fresh session of the service
+            s.Clear();
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.MailSystemSetting, JsonConvert.SerializeObject(new MailSytemItem
+            {
+                AktywnoscKlientaAllCheck = true,
+                AktywnoscAllSendMailList = szef.ID.ToString(),
+                MailSetting = new Mailer.MailSetting { Server = "127.0.0.1", Port = smtp.Port, User = "powiadomienia@biuro.test" }
+            }), s);
+
+            var worker = new AutoMailWorker();
+            worker.Init(context, s, true, idWorker, "AutoMail", null);
+            var res = worker.Start();
+            smtp.Stop();
+
+            Assert.True(res.Success);
+            var msg = smtp.Messages.Single();
+            Assert.Equal("szef@biuro.test", msg.To.Mailboxes.Select(m => m.Address).Distinct().Single());
+            Assert.Equal("Powiadomienia Meltalix - raport aktywności zbiorczy", msg.Subject);
+            string html = msg.HtmlBody;
+            // yesterday, this week, this month
+            Assert.Contains("<td>Ilość faktur zatwierdzonych (Meltalix)</td><td>Anna Nowak</td><td>2.00</td><td>2.00</td><td>2.00</td>", html);
+            Assert.Contains("<td>Ilość faktur zatwierdzonych (Tryb asystencki)</td><td>Anna Nowak</td><td>1.00</td>", html);
+            Assert.Contains("<td>SUMA</td><td>Anna Nowak</td><td>4.00</td>", html);
+            Assert.Contains("<td>Wydajność (Meltalix)</td><td>Anna Nowak</td><td>2.00</td>", html);
+            Assert.Contains("<td>Wydajność (Tryb asystencki)</td><td>Anna Nowak</td><td>6.00</td>", html);
+            Assert.Contains("<td>Wydajność (Eva)</td><td>Anna Nowak</td><td>1.00</td>", html);
+            Assert.Contains("<td>Średnia wydajność</td><td>Anna Nowak</td><td>3.00</td>", html);
+            // the other user has no clients of their own, so only Anna is in the report
+            Assert.DoesNotContain("Jan Szef</td><td>", html);
+            using (var s2 = DbCore.GetCurrentSession())
+                Assert.NotNull(s2.Get<WorkerData>(idWorker).LastRun);
+            context.CloseDb();
+        }
+    }
+}
