@@ -43,8 +43,6 @@ namespace Meltalix.Mailing.Tests
             settings.Settings.UserID = csb.Username;
             settings.Settings.Password = csb.Password.Encrypt();
             settings.Save();
-            Directory.CreateDirectory(Path.Combine(ContextApp.START_APP_PATH, "MailTemp"));
-            File.WriteAllText(Path.Combine(ContextApp.START_APP_PATH, "MailTemp", "PodsAktywnosciAll.html"), "<p>[_IMIE_NAZWISKO_]</p><table>[_DANE_]</table>");
             var smtp = new SmtpListener();
 
             var context = new ContextApp(null);

@@ -52,8 +52,6 @@ namespace SpyService.Tests
         [Fact]
         public void WorkerJobUruchamiaAutoMailWorker()
         {
-            Directory.CreateDirectory(Path.Combine(Meltalix.Business.ContextApp.START_APP_PATH, "MailTemp"));
-            File.WriteAllText(Path.Combine(Meltalix.Business.ContextApp.START_APP_PATH, "MailTemp", "Nieobecnosci.html"), "<p>[_IMIE_NAZWISKO_], [_DZIEN_]</p><table>[_DANE_]</table>");
             var smtp = new SmtpListener();
             var kierownik = new Users { Name = "kierownik", ImieNazwisko = "Ewa Kierownik", Email = "ewa@biuro.test" };
             var pracownik = new Users { Name = "piotr", ImieNazwisko = "Piotr Chory" };
