@@ -1,5 +1,3 @@
-using Common.FK.Items;
-
 namespace Common.FK.Core.WydrukParams
 {
     /// <summary>

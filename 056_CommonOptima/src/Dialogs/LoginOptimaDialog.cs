@@ -16,13 +16,16 @@ namespace Common.Optima.Dialogs
     public class LoginOptimaDialog : BaseOkCancelDialog
     {
         private readonly bool user_pass;
-        private readonly OptimaClass optima = new OptimaClass();
+        protected readonly OptimaClass optima = new OptimaClass();
         private TextEdit operatorEdit;
         private TextEdit hasloEdit;
         private ComboBoxEdit firmaCombo;
         private string domyslnaFirma;
 
         public IProgramFKClass Program { get; private set; }
+
+        /// <summary>The modules the company login asks for (null: the program's defaults).</summary>
+        protected ModuleClass Moduly { get; set; }
 
         public bool ShowBackground { get; set; } = true;
 
@@ -101,7 +104,7 @@ namespace Common.Optima.Dialogs
             }
             else
             {
-                ok = optima.Zaloguj(string.Empty, firmaCombo.Text, operatorEdit.Text, hasloEdit.Text, false, null, out string err);
+                ok = optima.Zaloguj(string.Empty, firmaCombo.Text, operatorEdit.Text, hasloEdit.Text, false, Moduly, out string err);
             }
             if (!ok)
             {
