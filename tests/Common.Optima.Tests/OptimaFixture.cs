@@ -17,7 +17,9 @@ namespace Common.Optima.Tests
     /// </summary>
     public class OptimaFixture : IDisposable
     {
-        public static readonly string ConnectionString = Environment.GetEnvironmentVariable("MELTALIX_OPTIMA_TEST_DB")
+        public static readonly string ConnectionString = Environment.GetEnvironmentVariable(
+            // Common.FK.Core.Tests links this file and runs beside these tests: its own database.
+            typeof(OptimaFixture).Assembly.GetName().Name == "Common.FK.Core.Tests" ? "MELTALIX_FKCORE_TEST_DB" : "MELTALIX_OPTIMA_TEST_DB")
             ?? "Host=127.0.0.1;Port=5432;Database=meltalix_optima_test;Username=meltalix;Password=meltalix";
 
         public const string Firma = "FIRMA_TEST";
