@@ -34,7 +34,7 @@ namespace Common.Analizer
         private BIRSearchService gus;
         private DanePodmiotu klientDaneGus;
 
-        public string AnalizerName => Tools.DescriptionAttr(AnalizeType.TPAnalizer);
+        public string AnalizerName => Common.Functions.Tools.DescriptionAttr(AnalizeType.TPAnalizer);
         public AnalizeType AnalizeType => AnalizeType.TPAnalizer;
 
         //Metoda wywalana na poczatku

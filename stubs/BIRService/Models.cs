@@ -13,6 +13,8 @@ namespace BIRService.Models
         /// Contact and address details; null when the registry gave none.
         /// </summary>
         public DaneSzczegolowe Dane { get; set; }
+        public TypOsobyGus TypOsoby { get; set; }
+        public string NrNieruchomosci { get; set; }
     }
 
     public class DaneSzczegolowe
@@ -26,5 +28,17 @@ namespace BIRService.Models
         public string KodPocztowyKreska { get; set; }
         public string Telefon { get; set; }
         public string Email { get; set; }
+        public string Imie { get; set; }
+        public string Nazwisko { get; set; }
+        public string KodPocztowy { get; set; }
+    }
+
+    /// <summary>
+    /// Kind of the registered entity: a natural person (business activity) or a legal person.
+    /// </summary>
+    public enum TypOsobyGus
+    {
+        OsobaFizyczna,
+        OsobaPrawna
     }
 }

@@ -289,6 +289,12 @@ namespace Meltalix.Business.CRBR_v4 {
         PESEL,
         
         PierwszeImie,
+
+        ImieNazwiskoNowe_ImieI = PierwszeImie,
+
+        ImieNazwiskoNowe_Nazwisko = Nazwisko,
+
+        ImieNazwiskoNowe_Pesel = PESEL,
     }
 
     [System.Serializable]

@@ -113,5 +113,15 @@ namespace Meltalix.Business.Properties {
                 return ((string)(this["Meltalix_Business_ExternalApi_ENadawcaApiTest"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://bramka-crbr.mf.gov.pl/uslugiBiznesowe/uslugiESB/AP/ApiPrzegladoweCRBR/2022/12/01")]
+        public string Meltalix_Business_CRBR_v4_ApiPrzegladoweCRBR {
+            get {
+                return ((string)(this["Meltalix_Business_CRBR_v4_ApiPrzegladoweCRBR"]));
+            }
+        }
     }
 }

@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Linq;
+using Common.Enums;
+using Meltalix.DB;
+using Meltalix.DB.Model;
+using NHibernate;
+using Xunit;
+
+namespace Common.Analizer.Tests
+{
+    public class JpkAnalizeTests : IDisposable
+    {
+        internal static readonly string ConnectionString = Environment.GetEnvironmentVariable("MELTALIX_ANALIZER_TEST_DB")
+            ?? "Host=127.0.0.1;Port=5432;Database=meltalix_analizer_test;Username=meltalix;Password=meltalix";
+
+        private readonly DbCore db = new DbCore();
+        private readonly string catalog = Path.Combine(Path.GetTempPath(), "jpk-" + Guid.NewGuid().ToString("N"));
+
+        public JpkAnalizeTests()
+        {
+            Assert.True(db.CreateDbFactory(ConnectionString, true, false), db.Error?.ToString());
+        }
+
+        public void Dispose()
+        {
+            db.Close();
+            if (Directory.Exists(catalog))
+                Directory.Delete(catalog, true);
+        }
+
+        internal static string JpkV7M(int rok, int miesiac, string wiersze)
+        {
+            return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n" +
+                "<JPK xmlns=\"http://crd.gov.pl/wzor/2021/12/27/11148/\">" +
+                "<Naglowek><KodFormularza kodSystemowy=\"JPK_V7M (2)\" wersjaSchemy=\"1-0E\">JPK_VAT</KodFormularza><WariantFormularza>2</WariantFormularza>" +
+                "<DataWytworzeniaJPK>" + rok + "-" + miesiac.ToString("00") + "-20T10:00:00</DataWytworzeniaJPK><NazwaSystemu>test</NazwaSystemu>" +
+                "<CelZlozenia poz=\"P_7\">1</CelZlozenia><KodUrzedu>1471</KodUrzedu><Rok>" + rok + "</Rok><Miesiac>" + miesiac + "</Miesiac></Naglowek>" +
+                "<Ewidencja>" + wiersze + "</Ewidencja></JPK>";
+        }
+
+        internal static Kontrahenci KlientZPlikiem(string catalog, string nip, string jpk)
+        {
+            string login = "K" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Directory.CreateDirectory(Path.Combine(catalog, login));
+            File.WriteAllText(Path.Combine(catalog, login, "jpk_v7m.xml"), jpk);
+            using (var s = DbCore.GetCurrentSession())
+            {
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.JpkPLikCatalog, catalog, s);
+                using (var tr = s.BeginTransaction())
+                {
+                    var knt = new Kontrahenci { Nazwa = "Klient " + login, OptimaLogin = login, NIP = nip };
+                    s.Save(knt);
+                    tr.Commit();
+                    return knt;
+                }
+            }
+        }
+
+        [Fact]
+        public void JpkFile_LoadedAnalysedAndResultsSaved()
+        {
+            var jpk = JpkV7M(2024, 3,
+                "<SprzedazWiersz><LpSprzedazy>1</LpSprzedazy><KodKrajuNadaniaTIN>PL</KodKrajuNadaniaTIN><NrKontrahenta>5260250274</NrKontrahenta><NazwaKontrahenta>Alfa sp. z o.o.</NazwaKontrahenta>" +
+                "<DowodSprzedazy>FV/1/03/2024</DowodSprzedazy><DataWystawienia>2024-03-05</DataWystawienia><GTU_12>1</GTU_12><K_19>100.00</K_19><K_20>23.00</K_20></SprzedazWiersz>" +
+                "<SprzedazWiersz><LpSprzedazy>2</LpSprzedazy><NrKontrahenta>7740001454</NrKontrahenta><NazwaKontrahenta>Beta SA</NazwaKontrahenta>" +
+                "<DowodSprzedazy>FV/9/11/2023</DowodSprzedazy><DataWystawienia>2024-03-06</DataWystawienia><DataSprzedazy>2023-11-30</DataSprzedazy><K_19>200.00</K_19><K_20>46.00</K_20></SprzedazWiersz>" +
+                "<ZakupWiersz><LpZakupu>1</LpZakupu><NrDostawcy>5270103391</NrDostawcy><NazwaDostawcy>Gamma</NazwaDostawcy><DowodZakupu>Z/3/2024</DowodZakupu><DataZakupu>2024-03-02</DataZakupu><K_42>50.00</K_42><K_43>11.50</K_43></ZakupWiersz>");
+            var knt = KlientZPlikiem(catalog, "1234563218", jpk);
+
+            using (var s = DbCore.GetCurrentSession())
+            {
+                var loader = new JpkLoader(s);
+                loader.Load(knt.OptimaLogin, DateTime.Now.AddDays(-1), new DateTime(2024, 3, 1));
+                var item = Assert.Single(loader.JpkItems);
+                Assert.Equal(3, item.Items.Count);
+                Assert.Equal(123m, item.Items[0].Brutto);
+                Assert.Equal("GTU_12", item.Items[0].KodyJpk);
+
+                var analizer = new MainAnalizer<DateAnalizer>().GetInstance();
+                analizer.Init(s, s.Get<Kontrahenci>(knt.ID));
+                analizer.DoAnalize(new AnalizParams(), item);
+                var wynik = Assert.Single(analizer.ResultsItems);
+                Assert.Equal("FV/9/11/2023", wynik.NrFaktury);
+                Assert.Contains("30-11-2023", wynik.Message);
+
+                new AnalizeModuleController(s).SaveAnalizeResults(item.JpkFile, analizer.ResultsItems, analizer.AnalizeType);
+            }
+
+            using (var s = DbCore.GetCurrentSession())
+            {
+                var plik = s.Query<JpkFile>().Single(x => x.Klient.ID == knt.ID);
+                Assert.Equal(2024, plik.Rok);
+                var zapisane = new AnalizeModuleController(s).GetAnalizeResults(plik);
+                Assert.Equal("FV/9/11/2023", Assert.Single(zapisane[AnalizeType.DatySprzedazy]).NrFaktury);
+            }
+        }
+    }
+}
