@@ -6,8 +6,6 @@ using Common.CRM.Langs;
 using Meltalix.Business;
 using Meltalix.Business.Worker;
 using Meltalix.DB.Model;
-using Meltalix.DB.Model.Filters;
-using Meltalix.Logic.Contexts;
 using Newtonsoft.Json.Linq;
 using System;
 

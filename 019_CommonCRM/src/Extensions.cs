@@ -7,6 +7,7 @@ using Common.CRM.Items;
 using System.Drawing;
 using System.IO;
 using Common.CRM.Properties;
+using Resources = Common.CRM.Properties.Resources;
 
 namespace Common.CRM
 {

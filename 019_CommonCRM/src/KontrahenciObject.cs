@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Common.UI;
 using Meltalix.Business;
 using Meltalix.DB;
-using Common.FK.Core.Utils;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
 using Meltalix.DB.Model;

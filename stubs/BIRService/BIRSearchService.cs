@@ -3,6 +3,8 @@
 // BIRServiceUrl (app.config appSettings, or the environment variable BIR_SERVICE_URL) with
 //   GET {url}/podmiot?nip={nip}    header "sid": the API key
 // and reads the company as the XML of BIRService.Models.DanePodmiotu; 404 means no such company.
+//   GET {url}/pkd?regon={regon}    header "sid": the API key
+// gives the company's PKD codes as the XML of BIRService.Models.PkdPodmiotu.
 using System;
 using System.Configuration;
 using System.IO;
@@ -15,6 +17,7 @@ namespace BIRService
     public class BIRSearchService
     {
         private static readonly XmlSerializer serializer = new XmlSerializer(typeof(DanePodmiotu));
+        private static readonly XmlSerializer pkdSerializer = new XmlSerializer(typeof(PkdPodmiotu));
 
         public BIRSearchService(string apiKey, bool produkcja)
         {
@@ -51,6 +54,23 @@ namespace BIRService
             catch (WebException ex) when ((ex.Response as HttpWebResponse)?.StatusCode == HttpStatusCode.NotFound)
             {
                 return null;
+            }
+        }
+
+        /// <summary>
+        /// PKD codes of the company with the REGON.
+        /// </summary>
+        public PkdPodmiotu GetPkdPodmiotu(string regon)
+        {
+            if (string.IsNullOrEmpty(Url))
+                throw new InvalidOperationException("BIRServiceUrl is not set");
+
+            var request = (HttpWebRequest)WebRequest.Create(Url.TrimEnd('/') + "/pkd?regon=" + Uri.EscapeDataString(regon ?? string.Empty));
+            request.Headers["sid"] = ApiKey ?? string.Empty;
+            using (var response = request.GetResponse())
+            using (var stream = response.GetResponseStream())
+            {
+                return (PkdPodmiotu)pkdSerializer.Deserialize(stream);
             }
         }
     }

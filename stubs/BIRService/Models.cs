@@ -8,6 +8,7 @@ namespace BIRService.Models
         public string Powiat { get; set; }
         public string Gmina { get; set; }
         public string Miejscowosc { get; set; }
+        public string Regon { get; set; }
 
         /// <summary>
         /// Contact and address details; null when the registry gave none.
@@ -26,5 +27,34 @@ namespace BIRService.Models
         public string KodPocztowyKreska { get; set; }
         public string Telefon { get; set; }
         public string Email { get; set; }
+        public string Poczta { get; set; }
+        public string StronaWWW { get; set; }
+        /// <summary>
+        /// Entry date in the register as the registry writes it (yyyy-MM-dd); empty when none.
+        /// </summary>
+        public string DataWpisuDoRejEwid { get; set; }
+        /// <summary>
+        /// DateTime.MinValue when the registry gave no date.
+        /// </summary>
+        public System.DateTime DataPowstania { get; set; }
+        public System.DateTime DataRozpoczeciaDzial { get; set; }
+    }
+
+    /// <summary>
+    /// PKD codes of a company.
+    /// </summary>
+    public class PkdPodmiotu
+    {
+        public System.Collections.Generic.List<PkdItem> PKD { get; set; } = new System.Collections.Generic.List<PkdItem>();
+    }
+
+    public class PkdItem
+    {
+        public string Kod { get; set; }
+        public string Nazwa { get; set; }
+        /// <summary>
+        /// 1 for the main (prevailing) activity, else 0.
+        /// </summary>
+        public int Przewazajace { get; set; }
     }
 }

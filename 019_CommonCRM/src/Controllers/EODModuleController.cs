@@ -10,7 +10,7 @@ using Meltalix.Business;
 using Meltalix.Business.Logic;
 using Meltalix.DB;
 using Meltalix.DB.Model;
-using Meltalix.Utils;
+using Meltalix.Business.Wrappers;
 using NHibernate;
 
 namespace Common.CRM.Controllers

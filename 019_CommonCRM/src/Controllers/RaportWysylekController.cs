@@ -1,25 +1,20 @@
 using Common.Enums;
 using Common.Functions;
 using Meltalix.Business;
-using Meltalix.Business.Loader;
 using System.Collections.Generic;
 using Meltalix.DB;
 using System.Linq;
 using System;
 using Meltalix.Data.Interfaces;
 using Meltalix.DB.Model;
-using Meltalix.DB.Items;
 using Meltalix.Logic;
 using Common.CRM.Items;
 using Meltalix.DB.Extensions;
 using Common.FK.Core;
 using Common.Core.Items;
-using Common.FK.Core.SettlementWrappers;
 using Meltalix.Business.Logic;
 using Common.CRM.Interfaces;
 using NHibernate;
-using Meltalix.DB.Model.Loaders.Generic;
-using Meltalix.DB.Model.Loaders;
 
 namespace Common.CRM.Controllers
 {

@@ -1,7 +1,6 @@
 using System;
 using Common.Enums;
 using Meltalix.Data.Interfaces;
-using Meltalix.DB.Items;
 using Meltalix.DB.Model;
 using Meltalix.Business;
 

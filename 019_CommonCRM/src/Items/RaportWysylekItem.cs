@@ -6,7 +6,7 @@ namespace Common.CRM.Items
     /// One client row of a sending report. Each BoolDeklFlag holds the state of one declaration
     /// type.
     /// </summary>
-    public class RaportWysylekItem
+    public partial class RaportWysylekItem
     {
 
         public string FirmaNazwa { get; set; } = string.Empty;
