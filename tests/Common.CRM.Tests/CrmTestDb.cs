@@ -5,6 +5,9 @@ using Npgsql;
 using System;
 using System.IO;
 
+// all tests share one scratch database
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Common.CRM.Tests
 {
     /// <summary>
