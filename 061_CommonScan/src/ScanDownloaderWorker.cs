@@ -52,7 +52,7 @@ namespace Common.Scan
             {
                 ScanDownloaderHelper s = new ScanDownloaderHelper(k, context);
                 s.DownlaodEvent += ScanDownloader_DownlaodEvent;
-                s.Download();
+                s.Download(null, null);
             }
             catch (Exception e)
             {

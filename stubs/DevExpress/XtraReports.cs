@@ -14,6 +14,12 @@ namespace DevExpress.XtraReports.UI
         public string DataMember { get; set; }
         public string DisplayName { get; set; }
         public string Name { get; set; }
+
+        /// <summary>Writes the pages the preview shows into a PDF file (one picture per page).</summary>
+        public void ExportToPdf(string path)
+        {
+            new ReportPrintTool(this).ExportToPdf(path);
+        }
     }
 
     /// <summary>Previews or prints one report.</summary>
@@ -34,6 +40,31 @@ namespace DevExpress.XtraReports.UI
         public void Print()
         {
             Link().Print();
+        }
+
+        internal void ExportToPdf(string path)
+        {
+            var link = Link();
+            using (var doc = new PdfSharp.Pdf.PdfDocument())
+            {
+                foreach (var page in link.Pages)
+                {
+                    var pdfPage = doc.AddPage();
+                    pdfPage.Width = PdfSharp.Drawing.XUnit.FromInch(page.Width / 100.0);
+                    pdfPage.Height = PdfSharp.Drawing.XUnit.FromInch(page.Height / 100.0);
+                    using (var ms = new System.IO.MemoryStream())
+                    {
+                        page.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                        ms.Position = 0;
+                        using (var img = PdfSharp.Drawing.XImage.FromStream(ms))
+                        using (var gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(pdfPage))
+                        {
+                            gfx.DrawImage(img, 0, 0, pdfPage.Width.Point, pdfPage.Height.Point);
+                        }
+                    }
+                }
+                doc.Save(path);
+            }
         }
 
         private PrintableComponentLink Link()

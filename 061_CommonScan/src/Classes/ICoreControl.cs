@@ -8,11 +8,9 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Remoting.Metadata;
 using System.Windows.Forms;
-using Common.Scan.Forms;
 using Common.Core;
 using Common.Enums;
 using DalreFen.WyciagBnk;
-using Ksef.Logic.Data.ObjectStructure;
 using NHibernate.Hql.Ast;
 
 namespace Common.Scan.Classes

@@ -3,7 +3,6 @@ using Common.Core.Interfaces;
 using Common.Core.Items;
 using Common.Enums;
 using Common.Functions;
-using Common.Scan.Documents;
 using Common.Scan.Items;
 using Common.Scan.Langs;
 using KSeF.Logic;
