@@ -33,10 +33,8 @@ namespace Common.Scan.Helpers
 
 		private static string GetFooter(BankImport import)
 		{
-			// The closing and available balances are always written with D, whatever the sign of
-			// the closing balance.
-			string wynik = string.Empty + string.Format(":62F:D{0:yyMMdd}{1}{2}\n", import.PeriodTo, import.Currency, import.SaldoKoncowe);
-			wynik += string.Format(":64:D{0:yyMMdd}{1}{2}\n", import.PeriodTo, import.Currency, import.SaldoKoncowe);
+			string wynik = string.Empty + string.Format(":62F:{0}{1:yyMMdd}{2}{3}\n", import.SaldoKoncowe < 0 ? "D" : "C", import.PeriodTo, import.Currency, import.SaldoKoncowe);
+			wynik += string.Format(":64:{0}{1:yyMMdd}{2}{3}\n", import.SaldoKoncowe < 0 ? "D" : "C", import.PeriodTo, import.Currency, import.SaldoKoncowe);
 			return wynik;
 		}
 
