@@ -3,6 +3,7 @@ using NHibernate.Cfg;
 using NHibernate.Cfg.MappingSchema;
 using Platnik.DB;
 using System;
+using Common.Enums;
 
 namespace Platnik.DB
 {
@@ -37,6 +38,34 @@ namespace Platnik.DB
             {
                 sessionFactory.Close();
             }
+        }
+
+        /// <summary>
+        /// Builds the factory over the Płatnik database: Access through the Jet dialect and driver
+        /// (MdbDialect), SQL Server through its own; the mapping comes from this assembly's
+        /// attributes. The schema is Płatnik's and is not created here.
+        /// </summary>
+        public void CreateFactory(string connString, DbType dbType)
+        {
+            var cfg = new Configuration();
+            if (dbType == DbType.MsAccess)
+            {
+                cfg.SetProperty(NHibernate.Cfg.Environment.Dialect, typeof(MdbDialect).AssemblyQualifiedName);
+                cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionDriver, typeof(NHibernate.JetDriver.JetDriver).AssemblyQualifiedName);
+            }
+            else
+            {
+                cfg.SetProperty(NHibernate.Cfg.Environment.Dialect, typeof(NHibernate.Dialect.MsSql2008Dialect).AssemblyQualifiedName);
+                cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionDriver, typeof(NHibernate.Driver.SqlClientDriver).AssemblyQualifiedName);
+            }
+
+            cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionString, connString);
+            using (var hbm = NHibernate.Mapping.Attributes.HbmSerializer.Default.Serialize(typeof(MainDB).Assembly))
+            {
+                cfg.AddInputStream(hbm);
+            }
+
+            sessionFactory = cfg.BuildSessionFactory();
         }
 
         public static string GetConnString(string server, string dbName, bool winAuth, string user, string pass)
