@@ -57,7 +57,7 @@ namespace Zeus.Utils.Helpers
         {
             // The client's own template wins; otherwise the first main template of this type is
             // used. With neither, it throws.
-            var szablon = pk.Klient.SzablonSMS ?? session.Query<ZeusSzablonWiadomosci>().FirstOrDefault(x => x.TypSzablonu == MesssageTemplateType.SMS && x.GlownySzablon);
+            var szablon = pk.Klient.SzablonSMS ?? session.Query<ZeusSzablonWiadomosci>().FirstOrDefault(x => x.TypSzablonu == TypSzablonu.SMS && x.GlownySzablon);
 
             if (szablon == null)
                 throw new Exception("Brak szablonu SMS");
@@ -72,7 +72,7 @@ namespace Zeus.Utils.Helpers
 
         public static MessageItems GetMessageTextFromSzablonEmail(ISession session, PlikKedu pk)
         {
-            var szablon = pk.Klient.SzablonEmail ?? session.Query<ZeusSzablonWiadomosci>().FirstOrDefault(x => x.TypSzablonu == MesssageTemplateType.EMAIL && x.GlownySzablon);
+            var szablon = pk.Klient.SzablonEmail ?? session.Query<ZeusSzablonWiadomosci>().FirstOrDefault(x => x.TypSzablonu == TypSzablonu.Email && x.GlownySzablon);
 
             if (szablon == null)
                 throw new Exception("Brak szablonu e-mail");

@@ -2,7 +2,6 @@ using Common.SimpleLogger;
 using Mailer;
 using Meltalix.Business;
 using Meltalix.DB;
-using Platnik.DB.Model;
 using Quartz;
 using System;
 using System.Threading.Tasks;

@@ -17,7 +17,6 @@ using Zeus.Logic;
 using Zeus.Logic.Items;
 using Zeus.Utils.UI;
 using Kontrahenci = Meltalix.DB.Model.Kontrahenci;
-using PlatnikKlient = Platnik.DB.Entities.Klient;
 
 namespace Zeus.Utils.Workers
 {
