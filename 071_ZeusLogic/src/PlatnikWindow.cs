@@ -40,7 +40,7 @@ namespace Zeus.Logic
             var dir = ZleceniaPath;
             var name = DateTime.Now.ToString("yyyyMMddHHmmssfff") + "_" + Guid.NewGuid().ToString("N");
             var tmp = Path.Combine(dir, name + ".tmp");
-            File.WriteAllText(tmp, string.Join("\t", pola), Encoding.UTF8);
+            File.WriteAllText(tmp, string.Join("\t", pola), new UTF8Encoding(false));
             File.Move(tmp, Path.Combine(dir, name + ".zlec"));
             return name;
         }

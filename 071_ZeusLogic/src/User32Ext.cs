@@ -23,15 +23,15 @@ namespace Zeus.Logic
         }
 
         /// <summary>
-        /// Presses the button with the given caption in Płatnik's open question dialog.
+        /// Presses the button with the given caption in Płatnik's open question dialog; false when
+        /// Płatnik did not take the press within ten seconds.
         /// </summary>
         public static bool DialogWindow(string buttonCaption)
         {
             if (!PlatnikFunctions.IsPlatnikRun())
                 return false;
 
-            PlatnikWindow.Wyslij("PRZYCISK", buttonCaption);
-            return true;
+            return PlatnikWindow.WyslijICzekaj(10, "PRZYCISK", buttonCaption) != null;
         }
     }
 }

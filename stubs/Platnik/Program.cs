@@ -57,9 +57,16 @@ namespace PlatnikStandIn
 
                         if (pola[0] == "PRZYCISK")
                         {
-                            if (zamykanie && pola.Length > 1 && pola[1] == "&Tak")
-                                return 0;
+                            // The question "close Płatnik?" answered: on "&Tak" Płatnik is gone
+                            // (no pid file) before the press is confirmed.
+                            bool zamknij = zamykanie && pola.Length > 1 && pola[1] == "&Tak";
                             zamykanie = false;
+                            if (zamknij)
+                                File.Delete(pid);
+                            File.WriteAllText(name + ".tmp", "OK\n", new UTF8Encoding(false));
+                            File.Move(name + ".tmp", name + ".wynik");
+                            if (zamknij)
+                                return 0;
                             continue;
                         }
 
@@ -73,10 +80,10 @@ namespace PlatnikStandIn
                         }
                         catch (Exception ex)
                         {
-                            wynik = "BLAD\n" + ex.Message;
+                            wynik = "BLAD\n" + ex.Message + (ex.InnerException != null ? " - " + ex.InnerException.Message : string.Empty);
                         }
 
-                        File.WriteAllText(name + ".tmp", wynik, Encoding.UTF8);
+                        File.WriteAllText(name + ".tmp", wynik, new UTF8Encoding(false));
                         File.Move(name + ".tmp", name + ".wynik");
                     }
 
@@ -200,7 +207,11 @@ namespace PlatnikStandIn
                 Platnik.DB.Entities.Platnik p;
                 if (ident == null)
                 {
-                    p = new Platnik.DB.Entities.Platnik { NAZWASKR = Skroc(nazwa, 31), STATUSWR = '0', STATUSPT = 'N', DATA_UTW = DateTime.Now };
+                    p = new Platnik.DB.Entities.Platnik
+                    {
+                        NAZWASKR = Skroc(nazwa, 31), STATUSWR = '0', STATUSPT = 'N', DATA_UTW = DateTime.Now,
+                        ZKPRCHR = ' ', CECHA_PLATNIKA = ' ', STATUS_AKTYWNOSCI = 'A', STATUS_POTW_W_ZUS = ' ', STATUS_WER_AUT = ' '
+                    };
                     s.Save(p);
                     s.Save(new PlatnIdent { Platnik = p, Nip = nip, Regon = V("*[local-name()='II']/*[local-name()='p2']"), Nazwaskr = Skroc(nazwa, 31), StatusDane = "K" });
                     nowi++;

@@ -1,0 +1,109 @@
+using Common.Enums;
+using Meltalix.DB.Model;
+using NHibernate.Linq;
+using Platnik.DB;
+using Platnik.DB.Entities;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Xunit;
+using Zeus.Logic;
+using Zeus.Utils.UI;
+using Zeus.Utils.Workers;
+
+namespace Zeus.Utils.Tests
+{
+    [Collection("Zeus")]
+    public class ZeusJobsTests
+    {
+        private readonly ZeusFixture fx;
+
+        public ZeusJobsTests(ZeusFixture fx)
+        {
+            this.fx = fx;
+        }
+
+        internal static string Kedu(params (string nip, string nazwa, string kwota)[] platnicy)
+        {
+            var dra = platnicy.Select((p, i) =>
+                $"<ZUSDRA id_bloku=\"{i + 1}\"><I><p1><p1>1</p1></p1><p2><p1>01</p1><p2>2026-11</p2></p2></I>" +
+                $"<II><p1>{p.nip}</p1><p2>012345678</p2><p6>{p.nazwa}</p6></II><IX><p2>{p.kwota}</p2></IX></ZUSDRA>");
+            return "<?xml version=\"1.0\" encoding=\"UTF-8\"?><KEDU xmlns=\"http://www.zus.pl/2024/KEDU_5_5\" wersja_schematu=\"1\">" + string.Concat(dra) + "</KEDU>";
+        }
+
+        /// <summary>
+        /// Starts the installed Płatnik (so its database exists) and registers a payer in it, as
+        /// the office would in Płatnik.
+        /// </summary>
+        internal Platnik.DB.Entities.Platnik DodajPlatnika(string nip, string nazwa)
+        {
+            if (!PlatnikFunctions.IsPlatnikRun())
+                Process.Start(new ProcessStartInfo(Path.Combine(fx.PlatnikDir, "P2Start.exe")) { UseShellExecute = false }).WaitForExit();
+            var db = new MainDB();
+            db.CreateFactory("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fx.MdbFile + ";", DbType.MsAccess);
+            using (var s = db.GetCurrentSession())
+            using (var t = s.BeginTransaction())
+            {
+                var p = new Platnik.DB.Entities.Platnik { NAZWASKR = nazwa, STATUSWR = '0', STATUSPT = 'N', ZKPRCHR = ' ', CECHA_PLATNIKA = ' ', STATUS_AKTYWNOSCI = 'A', STATUS_POTW_W_ZUS = ' ', STATUS_WER_AUT = ' ' };
+                s.Save(p);
+                s.Save(new PlatnIdent { Platnik = p, Nip = nip, Nazwaskr = nazwa, StatusDane = "K" });
+                t.Commit();
+                db.Close();
+                return p;
+            }
+        }
+
+        internal KlientPlatnik DodajKlienta(Platnik.DB.Entities.Platnik p, string nip, string email, string telefon)
+        {
+            var s = fx.Context.DbSession;
+            using (var t = s.BeginTransaction())
+            {
+                var k = new Kontrahenci { Nazwa = p.NAZWASKR, NIP = nip, Aktywny = true, ZeusEnable = true, Email = email, Telefon = telefon, ZeusWysylajEmail = true, ZeusWysylajSMS = true };
+                s.Save(k);
+                var kp = new KlientPlatnik { Klient = k, NIP = nip, PlatnikId = p.ID, PlatnikSkrot = p.NAZWASKR };
+                s.Save(kp);
+                t.Commit();
+                return kp;
+            }
+        }
+
+        /// <summary>
+        /// The KEDU folder holds a file of two payers (one known to Płatnik, one new) and a
+        /// malformed file: the worker starts Płatnik, imports the good file, makes and verifies the
+        /// set of the client's payer, closes Płatnik, and reports the malformed file.
+        /// </summary>
+        [Fact]
+        public void ImportKeduTworzyZestawWPlatniku()
+        {
+            var alfa = DodajPlatnika("5261040828", "ALFA");
+            var kp = DodajKlienta(alfa, "5261040828", "alfa@klient.test", "500100200");
+            File.WriteAllText(Path.Combine(fx.KeduDir, "alfa.xml"), Kedu(("5261040828", "ALFA SP Z OO", "1234.56"), ("7010002137", "BETA JAN KOWALSKI", "980.00")));
+            File.WriteAllText(Path.Combine(fx.KeduDir, "zly.xml"), "<KEDU><ZUSDRA><I>");
+
+            var log = new List<string>();
+            var worker = new ImportKeduWorker { ImportOptions = new ImportKeduOptions(), RunPlatnikQuestion = false };
+            worker.ZeusEvent += (o, e) => log.Add(e.Msg);
+            worker.Init(fx.Context);
+            worker.DoWork(null);
+
+            Assert.Contains(log, m => m.StartsWith("Błąd wczytywania pliku"));
+            Assert.True(log.Contains("Zaimportowano zestaw LISTOPAD 2026 klienta ALFA"), string.Join("\n", log));
+            var pk = fx.Context.DbSession.Query<PlikKedu>().Single(x => x.Klient.ID == kp.ID);
+            fx.Context.DbSession.Refresh(pk);
+            Assert.Equal(KeduStatusDb.Importowany, pk.KeduStatus);
+            Assert.False(File.Exists(pk.SciezkaPliku));
+            Assert.True(File.Exists(Path.Combine(fx.KeduDir, "zly.xml")));
+
+            var pc = new PlatnikClass(fx.Context.DbSession);
+            var zestaw = pc.GetZestawById(pk.ZestawPlatnikId.Value);
+            Assert.Equal(alfa.ID, zestaw.Platnik.ID);
+            Assert.Equal("P", zestaw.StatusKontroli);
+            Assert.Equal(1234.56m, pc.GetKwotaDRA(zestaw.Id));
+            Assert.Contains(pc.Platnicy, p => p.NIP == "7010002137" && p.NazwaSkr == "BETA JAN KOWALSKI");
+            Assert.False(PlatnikFunctions.IsPlatnikRun());
+        }
+    }
+}
