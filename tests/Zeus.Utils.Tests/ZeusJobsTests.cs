@@ -105,5 +105,62 @@ namespace Zeus.Utils.Tests
             Assert.Contains(pc.Platnicy, p => p.NIP == "7010002137" && p.NazwaSkr == "BETA JAN KOWALSKI");
             Assert.False(PlatnikFunctions.IsPlatnikRun());
         }
-    }
+    
+        /// <summary>
+        /// A set due for sending: the worker sends it through Płatnik, reads the amount of its DRA
+        /// and notifies the client by e-mail and SMS from the main templates.
+        /// </summary>
+        [Fact]
+        public void WysylkaZestawuZPowiadomieniem()
+        {
+            var gamma = DodajPlatnika("1132853869", "GAMMA");
+            var kp = DodajKlienta(gamma, "1132853869", "gamma@klient.test", "600100200");
+            File.WriteAllText(Path.Combine(fx.KeduDir, "gamma.xml"), Kedu(("1132853869", "GAMMA SP J", "2500.10")));
+            var import = new ImportKeduWorker { ImportOptions = new ImportKeduOptions() };
+            import.Init(fx.Context);
+            import.DoWork(null);
+            var s = fx.Context.DbSession;
+            var pk = s.Query<PlikKedu>().Single(x => x.Klient.ID == kp.ID);
+            using (var t = s.BeginTransaction())
+            {
+                pk.KeduStatus = KeduStatusDb.KeduStatusBelongToSend;
+                pk.TerminRozpoczeciaWysylki = DateTime.Now.AddMinutes(-1);
+                s.Update(pk);
+                if (!s.Query<ZeusSzablonWiadomosci>().Any())
+                {
+                    s.Save(new ZeusSzablonWiadomosci { TypSzablonu = TypSzablonu.SMS, GlownySzablon = true, Tresc = "ZUS {Okres}: {Kwota} zl" });
+                    s.Save(new ZeusSzablonWiadomosci { TypSzablonu = TypSzablonu.Email, GlownySzablon = true, Temat = "Składki ZUS", Tresc = "{NazwaKlienta}\ndo zapłaty {Kwota} zł za {Okres}, rachunek {RachunekZUS}" });
+                }
+                t.Commit();
+            }
+
+            var smtp = new SmtpListener();
+            using (var sms = new LocalHttpStandIn((path, body) => Tuple.Create(200, "text/plain", "OK:1:0.16")))
+            {
+                System.Environment.SetEnvironmentVariable("SMSAPI_ENDPOINT", sms.Url + "sms.do");
+                fx.Context.MailSetting = new Mailer.MailSetting { Server = "127.0.0.1", Port = smtp.Port, User = "zeus@biuro.test" };
+                fx.Context.SmsApiParams = new Meltalix.Data.Items.SmsApiParams { Username = "biuro", Password = "tajne", From = "Biuro" };
+                var worker = new WyslijZestawyWorker();
+                worker.Init(fx.Context);
+                worker.DoWork(null);
+                smtp.Stop();
+
+                s.Refresh(pk);
+                Assert.Equal(KeduStatusDb.Wyslany, pk.KeduStatus);
+                Assert.Equal(250010, pk.KwotaDRA);
+                Assert.True(pk.WyslanoEmail);
+                Assert.True(pk.WyslanoSMS);
+                var form = System.Web.HttpUtility.ParseQueryString(sms.Requests.Single().Substring("/sms.do ".Length));
+                Assert.Equal("600100200", form["to"]);
+                Assert.Equal("ZUS Listopad 2026: 2 500,10 zl", form["message"]);
+                var msg = smtp.Messages.Single();
+                Assert.Equal("gamma@klient.test", msg.To.Mailboxes.Single().Address);
+                Assert.Equal("Składki ZUS", msg.Subject);
+                Assert.Contains("do zapłaty 2 500,10 zł za Listopad 2026", msg.HtmlBody ?? msg.TextBody);
+            }
+
+            Assert.True(new PlatnikClass(s).IsZestawSend(pk.ZestawPlatnikId.Value));
+            Assert.False(PlatnikFunctions.IsPlatnikRun());
+        }
+}
 }
