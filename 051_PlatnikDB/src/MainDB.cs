@@ -1,6 +1,5 @@
 using NHibernate;
 using NHibernate.Cfg;
-using NHibernate.Cfg.MappingSchema;
 using Platnik.DB;
 using System;
 using Common.Enums;

@@ -1,6 +1,3 @@
-using NHibernate.Dialect;
-using NHibernate.Dialect.Function;
-using NHibernate.Driver;
 using NHibernate.JetDriver;
 using NHibernate.SqlCommand;
 

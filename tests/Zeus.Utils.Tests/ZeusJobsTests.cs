@@ -162,5 +162,40 @@ namespace Zeus.Utils.Tests
             Assert.True(new PlatnikClass(s).IsZestawSend(pk.ZestawPlatnikId.Value));
             Assert.False(PlatnikFunctions.IsPlatnikRun());
         }
+
+        /// <summary>
+        /// The module's list for a period: a set made in Płatnik for the client's payer, whose
+        /// record the office no longer has, is read back from Płatnik into a new record.
+        /// </summary>
+        [Fact]
+        public void ListaModuluZPlatnika()
+        {
+            var delta = DodajPlatnika("9542751668", "DELTA");
+            var kp = DodajKlienta(delta, "9542751668", "delta@klient.test", "");
+            File.WriteAllText(Path.Combine(fx.KeduDir, "delta.xml"), Kedu(("9542751668", "DELTA SA", "77.00")));
+            var import = new ImportKeduWorker { ImportOptions = new ImportKeduOptions() };
+            import.Init(fx.Context);
+            import.DoWork(null);
+            var s = fx.Context.DbSession;
+            var stary = s.Query<PlikKedu>().Single(x => x.Klient.ID == kp.ID);
+            int zestawId = stary.ZestawPlatnikId.Value;
+            using (var t = s.BeginTransaction())
+            {
+                kp.PlikiKedu.Remove(stary);
+                s.Delete(stary);
+                t.Commit();
+            }
+
+            var source = new System.Windows.Forms.BindingSource();
+            var controller = new ZeusModuleController(fx.Context, source);
+            controller.LoadDataSource(new DateTime(2026, 11, 1), null);
+
+            var item = ((List<Zeus.Utils.Items.ZeusResultItem>)source.DataSource).Single(x => x.Klient.ID == kp.ID);
+            Assert.Equal(zestawId, item.PlikKedu.ZestawPlatnikId);
+            Assert.Equal("202611", item.PlikKedu.Okres);
+            Assert.Equal(KeduStatusDb.Importowany, item.PlikKedu.KeduStatus);
+            Assert.False(item.IsKorekta);
+            Assert.Contains(controller.PlatnikClass.Platnicy, p => p.PlatnikId == delta.ID && p.NIP == "9542751668");
+        }
 }
 }

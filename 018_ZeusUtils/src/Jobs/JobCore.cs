@@ -12,6 +12,8 @@ using Common.Enums;
 using SMSApi;
 using NHibernate.Criterion;
 using Meltalix.DB.Model;
+using NHibernate.Linq;
+using System.Linq;
 using IO = System.IO;
 
 namespace Zeus.Utils.Jobs
@@ -49,6 +51,10 @@ namespace Zeus.Utils.Jobs
                 ctx.LoadLicencja();
                 AppLoader.Load(ctx, false);
                 AppLoader.LoadProgramFkTyp();
+                // The workers act for a user: the one last logged into the program.
+                var user = ctx.DbSession.Query<Users>().FirstOrDefault(u => u.Name == ContextApp.LastLoginUser);
+                if (user != null)
+                    ctx.InitLoginUser(user);
 
                 LogFile.AddLog2("Połączono z bazą danych [" + ctx.Settings.Settings.Database + "]");
 
