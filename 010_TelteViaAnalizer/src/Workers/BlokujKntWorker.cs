@@ -9,17 +9,10 @@ using Meltalix.Data.Interfaces;
 using Meltalix.DB;
 using Meltalix.DB.Model;
 using NHibernate;
-using Common.SMS;
 using Common.Functions;
 using TelteVia.Analizer.Events;
 using TelteVia.Analizer.Items;
 using TelteVia.Analizer.Helpers;
-using Meltalix.DB.Repository.Comparers;
-using Common.Enums.Configuration;
-using Common.Core.ConfigurationValue;
-using Common.CRM.View.Controls;
-using Common.Schedule.Sys;
-using Common.WData.View.Class;
 
 namespace TelteVia.Analizer.Workers
 {

@@ -1,4 +1,3 @@
-using Common.CRM.View.Controls;
 using Common.Enums;
 using Common.FK.Core;
 using Common.FK.Core.WydrukParams;

@@ -3,7 +3,6 @@ using NHibernate;
 using TelteVia.Analizer.Items;
 using Meltalix.Data.Interfaces;
 using Meltalix.Business;
-using Common.SMS;
 using Meltalix.DB.Model;
 using Meltalix.DB;
 using Common.Functions;

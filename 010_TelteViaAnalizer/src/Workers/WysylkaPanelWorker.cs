@@ -54,7 +54,7 @@ namespace TelteVia.Analizer.Workers
                     string file = FileFunctions.GetBase64Doc(new FileInfo(i.Value));
                     // Date values are sent as yyyy-MM-dd. When no printout is generated, the
                     // attachment list is empty and nothing is uploaded.
-                    soap.Service.accountingInvoicesInsertOrUpdate(soap.GetSessionKey(), ContextApp.API_KEY, p.NIP, i.Key.NumerFvat, i.Key.DataWystawienia.ToString(dtFormat), i.Key.TerminPlatnosci.ToString(dtFormat), ExtApiMeltalix.Decimal2Str(i.Key.KwotaNetto), ExtApiMeltalix.Decimal2Str(i.Key.KwotaVat), ExtApiMeltalix.Decimal2Str(i.Key.KwotaBrutto), string.Empty, file, ref resp);
+                    soap.Service.accountingInvoicesInsertOrUpdate(soap.GetSessionKey(), ContextApp.API_KEY, p.NIP, i.Key.NumerFvat, i.Key.DataWystawienia.ToString(dtFormat), i.Key.TerminPlatnosci.ToString(dtFormat), ExtApiMeltalix.Decimal2Str(i.Key.KwotaNetto), ExtApiMeltalix.Decimal2Str(i.Key.KwotaVat), ExtApiMeltalix.Decimal2Str(i.Key.KwotaBrutto), string.Empty, file, out resp);
                 }
             }
             catch(Exception ex)
