@@ -1,8 +1,9 @@
 // Stand-in for ADODB: the SQL the callers send, run over the in-memory tables (DataTable).
 // SELECT [TOP n] columns|*|count(*) FROM table [alias] [INNER|LEFT [OUTER] JOIN table [alias] ON a = b [AND ...]]
 // [WHERE filter] [ORDER BY ...]; INSERT INTO table (columns) VALUES (values). The WHERE filter is
-// handed to DataTable.Select, whose syntax (=, <>, AND, OR, LIKE, IN, quoted strings) it shares;
-// what that syntax lacks (REPLACE, ...) fails, as a query the server refuses would.
+// handed to DataTable.Select, whose syntax (=, <>, AND, OR, LIKE, IN, quoted strings) it shares,
+// with REPLACE(column, 'a', 'b') and convert(datetime, 'yyyy-MM-dd', n) done first; what that
+// syntax lacks otherwise fails, as a query the server refuses would.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -107,10 +108,29 @@ namespace ADODB
             DataTable source = From(cn, m.Groups["from"].Value);
             string where = m.Groups["where"].Success ? StripAliases(m.Groups["where"].Value) : string.Empty;
             string order = m.Groups["order"].Success ? StripAliases(m.Groups["order"].Value) : string.Empty;
+            where = SqlFunctions(source, where);
             DataRow[] rows = source.Select(where, order);
             if (m.Groups["top"].Success)
                 rows = rows.Take(int.Parse(m.Groups["top"].Value)).ToArray();
             return Project(source, rows, m.Groups["cols"].Value);
+        }
+
+        /// <summary>
+        /// convert(datetime, 'yyyy-MM-dd', n) becomes a date literal; REPLACE(column, 'a', 'b') a
+        /// column of the (copied) source holding the replaced text.
+        /// </summary>
+        private static string SqlFunctions(DataTable source, string where)
+        {
+            where = Regex.Replace(where, @"convert\s*\(\s*datetime\s*,\s*'([^']*)'\s*,\s*\d+\s*\)", "#$1#", RegexOptions.IgnoreCase);
+            return Regex.Replace(where, @"replace\s*\(\s*\[?(\w+)\]?\s*,\s*'((?:[^']|'')*)'\s*,\s*'((?:[^']|'')*)'\s*\)", m =>
+            {
+                string col = m.Groups[1].Value, a = m.Groups[2].Value.Replace("''", "'"), b = m.Groups[3].Value.Replace("''", "'");
+                string name = "__replace" + source.Columns.Count;
+                source.Columns.Add(name, typeof(string));
+                foreach (DataRow r in source.Rows)
+                    r[name] = source.Columns.Contains(col) && !r.IsNull(col) ? Convert.ToString(r[col], CultureInfo.InvariantCulture).Replace(a, b) : (object)DBNull.Value;
+                return name;
+            }, RegexOptions.IgnoreCase);
         }
 
         private static DataTable From(Connection cn, string from)
