@@ -1,6 +1,5 @@
 using Meltalix.Business;
 using Meltalix.Data.Interfaces;
-using Mail = Mailer.Model.Mail;
 
 namespace Common.Synchronizacja.Classes
 {

@@ -39,7 +39,7 @@ namespace Common.Synchronizacja.Classes
                 }
                 // The service fills msg by ref, but its value is not passed back to the caller.
                 string msg = string.Empty;
-                int intResult = Convert.ToInt32(service.Service.updateCustomerVAT(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, rok, mies, dane["vat_nalezny"].ToString(), dane["z_przeniesienia"].ToString(), dane["vat_naliczony"].ToString(), dane["do_przeniesienia"].ToString(), dane["do_zwrotu"].ToString(), dane["podatek_vat"].ToString(), data_zap, Typ, notes, Convert.ToInt32(zaplacone).ToString(), xml, sign_xml, ref msg));
+                int intResult = Convert.ToInt32(service.Service.updateCustomerVAT(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, rok, mies, dane["vat_nalezny"].ToString(), dane["z_przeniesienia"].ToString(), dane["vat_naliczony"].ToString(), dane["do_przeniesienia"].ToString(), dane["do_zwrotu"].ToString(), dane["podatek_vat"].ToString(), data_zap, Typ, notes, Convert.ToInt32(zaplacone).ToString(), xml, sign_xml, out msg));
                 err = string.Empty;
                 return intResult;
             }
@@ -59,7 +59,7 @@ namespace Common.Synchronizacja.Classes
             {
                 string Typ = "30";
                 string msg = string.Empty;
-                int intResult = Convert.ToInt32(service.Service.updateCustomerVAT(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, rok, mies, dane["vat_nalezny"].ToString(), dane["z_przeniesienia"].ToString(), dane["vat_naliczony"].ToString(), dane["do_przeniesienia"].ToString(), dane["do_zwrotu"].ToString(), dane["Kwota"].ToString(), data_zap, Typ, notes, Convert.ToInt32(zaplacone).ToString(), xml, sign_xml, ref msg));
+                int intResult = Convert.ToInt32(service.Service.updateCustomerVAT(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, rok, mies, dane["vat_nalezny"].ToString(), dane["z_przeniesienia"].ToString(), dane["vat_naliczony"].ToString(), dane["do_przeniesienia"].ToString(), dane["do_zwrotu"].ToString(), dane["Kwota"].ToString(), data_zap, Typ, notes, Convert.ToInt32(zaplacone).ToString(), xml, sign_xml, out msg));
                 err = string.Empty;
                 return intResult;
             }
@@ -79,7 +79,7 @@ namespace Common.Synchronizacja.Classes
             try
             {
                 string msg = string.Empty;
-                int intResult = Convert.ToInt32(service.Service.updateCustomerZUS(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, rok, mies, "0", "0", "0", suma_skladek.ToString(), data_zap, forma_plat, nr_deklaracji, deklaracja, "", notes, Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, ref msg));
+                int intResult = Convert.ToInt32(service.Service.updateCustomerZUS(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, rok, mies, "0", "0", "0", suma_skladek.ToString(), data_zap, forma_plat, nr_deklaracji, deklaracja, "", notes, Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, out msg));
                 err = string.Empty;
                 return intResult;
             }
@@ -98,7 +98,7 @@ namespace Common.Synchronizacja.Classes
             try
             {
                 string msg = string.Empty;
-                int intResult = Convert.ToInt32(service.Service.updateCustomerCIT(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, rok, mies, dane["przychod"].ToString(), dane["koszty"].ToString(), dane["dochod"].ToString(), dane["podatek"].ToString(), dzien_platn, typ, "", Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, ref msg));
+                int intResult = Convert.ToInt32(service.Service.updateCustomerCIT(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, rok, mies, dane["przychod"].ToString(), dane["koszty"].ToString(), dane["dochod"].ToString(), dane["podatek"].ToString(), dzien_platn, typ, "", Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, out msg));
                 err = string.Empty;
                 return intResult;
             }
@@ -117,7 +117,7 @@ namespace Common.Synchronizacja.Classes
             try
             {
                 string msg = string.Empty;
-                int intResult = Convert.ToInt32(service.Service.updateCustomerEmployeePIT(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, rok, mies, podatek.ToString(), data_plat, "10", notes, Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, ref msg));
+                int intResult = Convert.ToInt32(service.Service.updateCustomerEmployeePIT(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, rok, mies, podatek.ToString(), data_plat, "10", notes, Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, out msg));
                 err = string.Empty;
                 return intResult;
             }
@@ -139,7 +139,7 @@ namespace Common.Synchronizacja.Classes
                 string msg = string.Empty;
                 string typ = "10";
                 if (liniowy) typ = "20";
-                int intResult = Convert.ToInt32(service.Service.updateCustomerYearlyPIT(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, nip_pesel_osoby, rok, dane["przychod"].ToString(), dane["koszty"].ToString(), dane["dochod"].ToString(), dane["podatek"].ToString(), dane["zaliczki"].ToString(), dane["do_zaplaty"].ToString(), dane["do_zwrotu"].ToString(), data_plat, typ, notes, Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, ref msg));
+                int intResult = Convert.ToInt32(service.Service.updateCustomerYearlyPIT(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, nip_pesel_osoby, rok, dane["przychod"].ToString(), dane["koszty"].ToString(), dane["dochod"].ToString(), dane["podatek"].ToString(), dane["zaliczki"].ToString(), dane["do_zaplaty"].ToString(), dane["do_zwrotu"].ToString(), data_plat, typ, notes, Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, out msg));
                 err = string.Empty;
                 return intResult;
             }
@@ -174,7 +174,7 @@ namespace Common.Synchronizacja.Classes
                     if (kwartal)
                         typ = "40";
                 }
-                int intResult = Convert.ToInt32(service.Service.updateCustomerPIT(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, ident_wlasc, rok, mies, dane["przychod"].ToString(), dane["koszty"].ToString(), dane["dochod"].ToString(), dane["Kwota"].ToString(), data_plat, typ, notes, Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, ref msg));
+                int intResult = Convert.ToInt32(service.Service.updateCustomerPIT(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, ident_wlasc, rok, mies, dane["przychod"].ToString(), dane["koszty"].ToString(), dane["dochod"].ToString(), dane["Kwota"].ToString(), data_plat, typ, notes, Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, out msg));
                 err = string.Empty;
                 return intResult;
             }
@@ -193,7 +193,7 @@ namespace Common.Synchronizacja.Classes
             try
             {
                 string msg = string.Empty;
-                int intResult = Convert.ToInt32(service.Service.updateCustomerPersonZUS(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, ident_wlasc, rok, mies, "0", "0", "0", suma_skladek.ToString(), data_plat, forma_plat, nr_dek, deklaracja, "", "", Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, ref msg));
+                int intResult = Convert.ToInt32(service.Service.updateCustomerPersonZUS(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, ident_wlasc, rok, mies, "0", "0", "0", suma_skladek.ToString(), data_plat, forma_plat, nr_dek, deklaracja, "", "", Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, out msg));
                 err = string.Empty;
                 return intResult;
             }
@@ -211,7 +211,7 @@ namespace Common.Synchronizacja.Classes
                 string msg = string.Empty;
                 // The type code is the integer value of the Pit28 enum member.
                 TypyDeklaracjiMeltalixSoap declType = TypyDeklaracjiMeltalixSoap.Pit28;
-                int intResult = Convert.ToInt32(service.Service.updateCustomerPIT(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, ident_wlasc, rok, mies, dane["przychod"].ToString(), dane["koszty"].ToString(), dane["dochod"].ToString(), dane["Kwota"].ToString(), data_plat, ((int)declType).ToString(), notes, Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, ref msg));
+                int intResult = Convert.ToInt32(service.Service.updateCustomerPIT(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, ident_wlasc, rok, mies, dane["przychod"].ToString(), dane["koszty"].ToString(), dane["dochod"].ToString(), dane["Kwota"].ToString(), data_plat, ((int)declType).ToString(), notes, Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, out msg));
                 err = string.Empty;
                 return intResult;
             }
@@ -228,7 +228,7 @@ namespace Common.Synchronizacja.Classes
             {
                 string msg = string.Empty;
                 // The calculation date is formatted with the current culture's short date pattern.
-                int intResult = Convert.ToInt32(service.Service.updateCustomerPPK(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, rok, mies, kwota.ToString(), data_plat, dataObliczenia.ToShortDateString(), "PPK", notes, Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, ref msg));
+                int intResult = Convert.ToInt32(service.Service.updateCustomerPPK(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, rok, mies, kwota.ToString(), data_plat, dataObliczenia.ToShortDateString(), "PPK", notes, Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, out msg));
                 err = string.Empty;
                 return intResult;
             }

@@ -259,12 +259,12 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                         break;
                 }
             }
-            p.DataRealizacji = d.de_DataAktualizacji.ToString(ContextApp.DATE_FORMAT);
+            p.DataRealizacji = d.de_DataAktualizacji.ToString(Meltalix.Business.ContextApp.DATE_FORMAT);
             p.DataDeklaracji = String.Format("{0}-{1}-01", p.Rok, p.Miesiac);
             p.NazwaBazy = this.program.Firma.NazwaProgramFK;
             // The due date is the 25th of the month after the period end: for example, a period
             // ending 31 March gives 25 April.
-            p.DataZaplaty = new DateTime(d.de_OkresDo.AddMonths(1).Year, d.de_OkresDo.AddMonths(1).Month, 25).ToString(ContextApp.DATE_FORMAT);
+            p.DataZaplaty = new DateTime(d.de_OkresDo.AddMonths(1).Year, d.de_OkresDo.AddMonths(1).Month, 25).ToString(Meltalix.Business.ContextApp.DATE_FORMAT);
             if (d.de_DoZaplaty.HasValue)
                 p.AddElement("Kwota", d.de_DoZaplaty.Value);
             else

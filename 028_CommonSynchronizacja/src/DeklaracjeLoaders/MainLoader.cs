@@ -1,5 +1,4 @@
 using Common.Enums;
-using Common.Synchronizacja.Program;
 using Meltalix.Business;
 using Meltalix.Data.Interfaces;
 using Meltalix.Logic.Core;

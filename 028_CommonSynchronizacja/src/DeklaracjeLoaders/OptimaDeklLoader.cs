@@ -75,11 +75,9 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
 
                 switch (dekl.TypDeklar)
                 {
-                    // CIT is stored with Typ ZUS and a PIT template, so anything filtering by Typ
-                    // sees it as ZUS.
                     case TypDeklarEnum.TDkl_CIT:
                         podatek.Elementy = deklaracjeDane.GetCITDane(dekl);
-                        podatek.Typ = TypDeklaracji.ZUS;
+                        podatek.Typ = TypDeklaracji.CIT;
                         podatek.RodzajSzablonu = RodzajSzablonu.Optima_PIT;
                         podatek.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Globalny;
                         add = true;
@@ -261,18 +259,18 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
             {
                 // Falls back to the class's Date when DataDok cannot be read through the
                 // interface; this needs d to actually be a DeklaracjaClass.
-                p.DataRealizacji = d.DataDok.ToString(ContextApp.DATE_FORMAT);
+                p.DataRealizacji = d.DataDok.ToString(Meltalix.Business.ContextApp.DATE_FORMAT);
             }
             catch
             {
                 var dl = (DeklaracjaClass)d;
-                p.DataRealizacji = dl.Date.ToString(ContextApp.DATE_FORMAT);
+                p.DataRealizacji = dl.Date.ToString(Meltalix.Business.ContextApp.DATE_FORMAT);
             }
             // Month is not padded, so March 2017 gives "2017-3-01".
             p.DataDeklaracji = string.Format("{0}-{1}-01", p.Rok, p.Miesiac);
             p.NazwaBazy = program.Firma.NazwaProgramFK;
             p.IdDek = d.ID;
-            p.DataZaplaty = d.Termin.ToString(ContextApp.DATE_FORMAT);
+            p.DataZaplaty = d.Termin.ToString(Meltalix.Business.ContextApp.DATE_FORMAT);
             p.Zaplacono = false;
             // Seeds the "Kwota" element with zero so it exists even with no cash events; each
             // event is then added through AddElement.

@@ -34,7 +34,7 @@ namespace Common.Synchronizacja.Helpers
             if (string.IsNullOrEmpty(title))
                 title = "Podatki do zapłaty";
 
-            MailClient.SendEmailDefualtClient(p.Kontakt, title, msg);
+            Mailer.MailClient.SendEmailDefualtClient(p.Kontakt, title, msg);
         }
 
         public void SendSms(ContactSendItem p, string msg)

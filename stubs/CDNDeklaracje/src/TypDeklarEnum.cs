@@ -28,6 +28,19 @@ namespace CDNDeklaracje
         PPE = 17,
         PPEKor = 18,
         PPK = 19,
-        ZusDRA = 20
+        ZusDRA = 20,
+        // the kinds under the names 028 uses
+        TDkl_VAT7 = VAT7,
+        TDkl_Vat9M = Vat9M,
+        TDkl_PIT5 = PIT5,
+        TDkl_PIT5L = PIT5L,
+        TDkl_PIT36 = PIT36,
+        TDkl_PIT36L = PIT36L,
+        TDkl_CIT = CIT,
+        TDkl_PPE = PPE,
+        TDkl_VAT = 21,
+        TDkl_PPO = 22,
+        TDkl_IFT2R = 23,
+        TDkl_ZUS = 24
     }
 }

@@ -24,6 +24,7 @@ namespace OP_KASBOLib
 
     public interface IPlatnoscDokumentu
     {
+        dynamic ZdarzeniaKB { get; }
     }
     public interface PlatnoscDokumentu : IPlatnoscDokumentu { }
 
@@ -32,6 +33,7 @@ namespace OP_KASBOLib
     {
         public static readonly string Tabela = "CDN.BnkZdarzenia";
         protected override string Klucz => "BZd_BZdID";
+        public dynamic ZdarzeniaKB => Dzieci(typeof(global::OP_KASBOLib.ZdarzenieKBClass), "CDN.BnkZdarzenia", "BZd_PlatnoscID");
     }
 
     public interface IZdarzenieKB
@@ -46,7 +48,7 @@ namespace OP_KASBOLib
     {
         public static readonly string Tabela = "CDN.BnkZdarzenia";
         protected override string Klucz => "BZd_BZdID";
-        public dynamic Kwota { get => Get("BZd_Kwota"); set => Set("BZd_Kwota", (object)value); }
+        public dynamic Kwota { get => GetDecimal("BZd_Kwota"); set => Set("BZd_Kwota", (object)value); }
         public dynamic RozliczeniaKB { get => Dzieci(typeof(global::OP_KASBOLib.RozliczenieKBClass), "CDN.BnkRozRelacje", "BRR_DokumentID"); set { } }
     }
 

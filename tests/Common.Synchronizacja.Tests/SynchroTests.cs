@@ -1,0 +1,146 @@
+using ADODB;
+using Common.Enums;
+using Common.Functions;
+using Common.Optima.Tests;
+using Common.Settings;
+using Meltalix.Business;
+using Meltalix.Business.ExternalApi;
+using Meltalix.DB;
+using Meltalix.DB.Model;
+using Npgsql;
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Common.Synchronizacja.Tests
+{
+    /// <summary>
+    /// Declarations of an Optima company (the host stand-in) loaded and uploaded to the web platform
+    /// (its SOAP stand-in) by AutoSynchroWorker, run as a WorkerData row by SpyService's runner.
+    /// </summary>
+    public class SynchroTests : IDisposable
+    {
+        static readonly NpgsqlConnectionStringBuilder Db = Polaczenie();
+
+        static NpgsqlConnectionStringBuilder Polaczenie()
+        {
+            string env = Environment.GetEnvironmentVariable("MELTALIX_SYNCHRO_TEST_DB");
+            var b = new NpgsqlConnectionStringBuilder(env ?? Environment.GetEnvironmentVariable("MELTALIX_TEST_DB") ?? "Host=127.0.0.1;Port=5432;Username=meltalix;Password=meltalix");
+            if (env == null)
+                b.Database = "meltalix_synchro_test";
+            return b;
+        }
+
+        readonly PlatformaStandIn platforma = new PlatformaStandIn();
+        readonly string okres = DateTime.Now.AddMonths(-1).ToString("yyyyMM");
+
+        public SynchroTests()
+        {
+            using (var conn = new NpgsqlConnection(Db.ConnectionString))
+            {
+                conn.Open();
+                new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn).ExecuteNonQuery();
+            }
+            ContextApp.PROGRAM_DATA_DIR = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "Common.Synchronizacja.Tests", Guid.NewGuid().ToString("N"))).FullName;
+            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
+            settings.Settings.Server = Db.Host + ":" + Db.Port;
+            settings.Settings.Database = Db.Database;
+            settings.Settings.UserID = Db.Username;
+            settings.Settings.Password = Db.Password.Encrypt();
+            settings.Save();
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
+            // the platform's address: the setting of 050's SOAP client
+            var ustawienia = typeof(SOAPMeltalix).Assembly.GetType("Meltalix.Business.Properties.Settings");
+            var domyslne = (System.Configuration.ApplicationSettingsBase)ustawienia.GetProperty("Default").GetValue(null);
+            domyslne["Meltalix_Business_MeltalixService_MeltalixService"] = platforma.Url;
+            Polacz();
+            OptimaFixture.FillHost();
+        }
+
+        static void Polacz()
+        {
+            Assert.True(new DbCore().CreateDbFactory($"Server={Db.Host}:{Db.Port};Database={Db.Database};User ID={Db.Username};Password={Db.Password}", false, false));
+        }
+
+        public void Dispose()
+        {
+            platforma.Dispose();
+        }
+
+        static void Zapisz(params object[] obiekty)
+        {
+            using (var s = DbCore.GetCurrentSession())
+            using (var t = s.BeginTransaction())
+            {
+                foreach (var o in obiekty)
+                    s.Save(o);
+                t.Commit();
+            }
+        }
+
+        /// <summary>A declaration of the company with its form fields and payment events.</summary>
+        void Deklaracja(int id, int typ, string symbol, decimal kwota, (string pole, string wartosc)[] pola, params decimal[] zdarzenia)
+        {
+            var db = new Connection(OptimaFixture.Baza);
+            int rok = int.Parse(okres.Substring(0, 4)), mies = int.Parse(okres.Substring(4));
+            db.Execute($"INSERT INTO CDN.DeklNag (DkN_DkNID, DkN_RokMiesiac, DkN_TypDeklar, DkN_Symbol, DkN_NumerPelny, DkN_Wersja, DkN_Zatwierdzony, DkN_KwotaCalkowita, DkN_Rok, DkN_Miesiac, DkN_DataDok, DkN_Termin) "
+                + $"VALUES ({id}, '{okres}', {typ}, '{symbol}', '{symbol}/{id}/{okres}', 22, 1, '{kwota.ToString(System.Globalization.CultureInfo.InvariantCulture)}', {rok}, {mies}, '{rok}-{mies:00}-20', '{rok}-{mies:00}-25')");
+            foreach (var (pole, wartosc) in pola)
+                db.Execute($"INSERT INTO CDN.DeklPola (DkP_DkNID, DkP_Nazwa, DkP_Wartosc) VALUES ({id}, '{pole}', '{wartosc}')");
+            foreach (var z in zdarzenia)
+                db.Execute($"INSERT INTO CDN.BnkZdarzenia (BZd_BZdID, BZd_DeklID, BZd_Kwota) VALUES ({id * 100 + Array.IndexOf(zdarzenia, z) + 1}, {id}, '{z.ToString(System.Globalization.CultureInfo.InvariantCulture)}')");
+        }
+
+        WorkerData Zadanie(string klasa)
+        {
+            var w = new WorkerData { Name = klasa, Active = true, Freq = 1, FreqType = FreqType.Dzien, RunWeekend = true, AssemblyName = "Common.Synchronizacja", ClassName = "Common.Synchronizacja." + klasa, AddDate = DateTime.Now, UserAdd = "test", EditUser = "test", UserFk = OptimaFixture.Operator, PassFk = Converters.Encrypt(OptimaFixture.Haslo) };
+            Zapisz(w);
+            return w;
+        }
+
+        static WorkerData Odczytaj(WorkerData w)
+        {
+            using (var s = DbCore.GetCurrentSession())
+            {
+                var r = s.Get<WorkerData>(w.ID);
+                NHibernate.NHibernateUtil.Initialize(r.WorkerHistory);
+                return r;
+            }
+        }
+
+        /// <summary>
+        /// Last month's VAT-7 of the client's Optima company goes to the platform with its amounts,
+        /// and the client's schedule records the upload.
+        /// </summary>
+        [Fact]
+        public void AutoSynchroWorker_WysylaDeklaracjeVat7NaPlatforme()
+        {
+            var knt = new Kontrahenci { Nazwa = "Alfa S.A.", NIP = "7010002137", OptimaLogin = OptimaFixture.Firma, Aktywny = true };
+            Zapisz(knt);
+            Deklaracja(1, 1, "VAT-7", 1150m, new[] { ("Okres", "1"), ("SprzedazVatRazem", "2300"), ("VatOdliczonyRazem", "1150"), ("VatDoZaplaty", "1150") });
+            var w = Zadanie("AutoSynchroWorker");
+
+            new SpyService.WorkerJob().Execute();
+            Polacz();
+
+            var wysylka = Assert.Single(platforma.Wysylki);
+            Assert.Equal("updateCustomerVAT", wysylka.Key);
+            Assert.Equal("5260001246", wysylka.Value["company_nip"].Replace("PL", "").Replace("-", "").Replace(" ", ""));
+            Assert.Equal(okres.Substring(0, 4), wysylka.Value["year"]);
+            Assert.Equal("2300", wysylka.Value["vat_due"]);
+            Assert.Equal("1150", wysylka.Value["vat"]);
+            Assert.Equal("10", wysylka.Value["type"]);
+            var r = Odczytaj(w);
+            Assert.NotNull(r.LastRun);
+            Assert.False(r.WorkerHistory.Single().IsError);
+            using (var s = DbCore.GetCurrentSession())
+            {
+                var kg = s.Query<KlientGrafik>().Single(q => q.Kontrahent.ID == knt.ID && q.Okres == okres);
+                Assert.True(kg.SendWWWOnline);
+            }
+        }
+    }
+}
