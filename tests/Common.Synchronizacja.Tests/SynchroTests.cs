@@ -142,5 +142,25 @@ namespace Common.Synchronizacja.Tests
                 Assert.True(kg.SendWWWOnline);
             }
         }
+    
+        /// <summary>
+        /// A CIT-8 of the company goes to the platform as a CIT upload with its income and tax (not
+        /// as a ZUS DRA), the payment events making up a zero declared amount.
+        /// </summary>
+        [Fact]
+        public void AutoSynchroWorker_WysylaCit8JakoCit()
+        {
+            Zapisz(new Kontrahenci { Nazwa = "Alfa S.A.", NIP = "7010002137", OptimaLogin = OptimaFixture.Firma, Aktywny = true });
+            Deklaracja(2, 16, "CIT-8", 0m, new[] { ("Przychody", "50000"), ("KosztyUzyskania", "30000"), ("DochodCalkowity", "20000"), ("DoZaplaty", "3800") }, 3000m, 800m);
+            Zadanie("AutoSynchroWorker");
+
+            new SpyService.WorkerJob().Execute();
+            Polacz();
+
+            var wysylka = Assert.Single(platforma.Wysylki);
+            Assert.Equal("updateCustomerCIT", wysylka.Key);
+            Assert.Equal("50000", wysylka.Value["income"]);
+            Assert.Equal("3800", wysylka.Value["tax"]);
+        }
     }
 }
