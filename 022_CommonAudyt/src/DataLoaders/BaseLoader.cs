@@ -155,7 +155,7 @@ namespace Common.Audyt.DataLoaders
                         {
                             Baza = ((OptimaClass)Program).NazwaFirmy,
                             Nazwa = tmp_nazwa,
-                            Plik = System.IO.File.ReadAllBytes(rr.FileName),
+                            Plik = System.IO.File.ReadAllBytes(rr.Message),
                             Rodzaj = rodzaj,
                             Sprawdzil = context.LoginUser.Name,
                             DataWydruku = System.DateTime.Today,

@@ -5,7 +5,6 @@ using Common.Insert.DB.V173;
 using Meltalix.Business;
 using Meltalix.Data.Interfaces;
 using Meltalix.DB.Model;
-using Meltalix.Functions;
 using System;
 using System.Windows.Forms;
 

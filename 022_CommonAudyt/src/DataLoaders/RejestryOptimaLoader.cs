@@ -8,7 +8,6 @@ using Common.UI;
 using Meltalix.Business;
 using Meltalix.Data.Interfaces;
 using Meltalix.DB.Model;
-using Meltalix.Functions;
 using Meltalix.Lang;
 using NHibernate.SqlCommand;
 using System.Collections;

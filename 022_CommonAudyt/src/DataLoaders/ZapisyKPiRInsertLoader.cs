@@ -4,7 +4,6 @@ using Common.Insert;
 using Meltalix.Business;
 using Meltalix.Data.Interfaces;
 using Meltalix.DB.Model;
-using Meltalix.Functions;
 using System;
 using System.Linq;
 using System.Windows.Forms;

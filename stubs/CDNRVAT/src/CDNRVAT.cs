@@ -46,6 +46,11 @@ namespace CDNRVAT
         dynamic WalutaDoVAT { get; set; }
         dynamic DataKurDoVAT { get; set; }
         dynamic KodyJPK { get; set; }
+        dynamic NipE { get; set; }
+        dynamic IdentKsieg { get; set; }
+        dynamic RazemNetto { get; }
+        dynamic RazemVAT { get; }
+        dynamic RazemBrutto { get; }
     }
     public interface VAT : IVAT { }
 
@@ -55,7 +60,7 @@ namespace CDNRVAT
         public static readonly string Tabela = "CDN.VatNag";
         protected override string Klucz => "VaN_VaNID";
         public dynamic NumerPelny { get => Get("VaN_NumerPelny"); set => Set("VaN_NumerPelny", (object)value); }
-        public dynamic DataDok { get => Get("VaN_DataDok"); set => Set("VaN_DataDok", (object)value); }
+        public dynamic DataDok { get => GetDate("VaN_DataDok"); set => Set("VaN_DataDok", (object)value); }
         public dynamic DataWys { get => Get("VaN_DataWys"); set => Set("VaN_DataWys", (object)value); }
         public dynamic Elementy { get => Dzieci(typeof(global::CDNRVAT.VATElementClass), "CDN.VatTab", "VaT_VaNID"); set { } }
         public dynamic Podmiot { get => Ref("CDN.Kontrahenci", "Knt_KntId", "VaN_PodID"); set => SetRef("VaN_PodID", (object)value); }
@@ -67,7 +72,7 @@ namespace CDNRVAT
         public dynamic Rejestr { get => Get("VaN_Rejestr"); set => Set("VaN_Rejestr", (object)value); }
         public dynamic Dokument { get => Get("VaN_Dokument"); set => Set("VaN_Dokument", (object)value); }
         public dynamic DataZap { get => Get("VaN_DataZap"); set => Set("VaN_DataZap", (object)value); }
-        public dynamic DataOpe { get => Get("VaN_DataOpe"); set => Set("VaN_DataOpe", (object)value); }
+        public dynamic DataOpe { get => GetDate("VaN_DataOpe"); set => Set("VaN_DataOpe", (object)value); }
         public dynamic DataObowiazkuPodatkowego { get => Get("VaN_DataObowiazkuPodatkowego"); set => Set("VaN_DataObowiazkuPodatkowego", (object)value); }
         public dynamic DataPrawaOdliczenia { get => Get("VaN_DataPrawaOdliczenia"); set => Set("VaN_DataPrawaOdliczenia", (object)value); }
         public dynamic JPK_FA { get => Get("VaN_JPK_FA"); set => Set("VaN_JPK_FA", (object)value); }
@@ -85,7 +90,7 @@ namespace CDNRVAT
         public dynamic VanOrgID { get => Get("VaN_VanOrgID"); set => Set("VaN_VanOrgID", (object)value); }
         public dynamic Export { get => Get("VaN_Export"); set => Set("VaN_Export", (object)value); }
         public dynamic Termin { get => Get("VaN_Termin"); set => Set("VaN_Termin", (object)value); }
-        public dynamic DeklRokMies { get => Get("VaN_DeklRokMies"); set => Set("VaN_DeklRokMies", (object)value); }
+        public dynamic DeklRokMies { get => GetInt("VaN_DeklRokMies"); set => Set("VaN_DeklRokMies", (object)value); }
         public dynamic WalutaDoVAT { get => Get("VaN_WalutaDoVAT"); set => Set("VaN_WalutaDoVAT", (object)value); }
         public dynamic DataKurDoVAT { get => Get("VaN_DataKurDoVAT"); set => Set("VaN_DataKurDoVAT", (object)value); }
         public dynamic KodyJPK { get => Dzieci(typeof(global::CDNRVAT.DokKodJPKClass), "CDN.DokKodyJPKV7", "DKV7_ParentID"); set { } }
@@ -138,4 +143,25 @@ namespace CDNRVAT
         public dynamic KolumnaKPR { get => Get("VaT_KolumnaKPR"); set => Set("VaT_KolumnaKPR", (object)value); }
     }
 
+
+    /// <summary>The document's contractor NIP and ledger id (its columns); the totals add up its VAT elements.</summary>
+    public partial class VATClass
+    {
+        public dynamic NipE { get => GetString("VaN_NipE"); set => Set("VaN_NipE", (object)value); }
+        public dynamic IdentKsieg { get => GetString("VaN_IdentKsieg"); set => Set("VaN_IdentKsieg", (object)value); }
+        public dynamic RazemNetto => Suma(e => e.Netto);
+        public dynamic RazemVAT => Suma(e => e.VAT);
+        public dynamic RazemBrutto => Suma(e => e.Brutto);
+
+        private decimal Suma(Func<VATElementClass, object> kwota)
+        {
+            decimal suma = 0m;
+            foreach (VATElementClass e in Elementy)
+            {
+                object k = kwota(e);
+                suma += k == null ? 0m : Convert.ToDecimal(k, System.Globalization.CultureInfo.InvariantCulture);
+            }
+            return suma;
+        }
+    }
 }
