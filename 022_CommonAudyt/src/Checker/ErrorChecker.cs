@@ -39,7 +39,7 @@ namespace Common.Audyt.Checker
             }
 
             // Czy treść dokumentu zawiera numer faktury
-            bool b = txt.ToUpper().Replace(" ", "").IndexOf(nr_dok.ToUpper()) > -1;
+            bool b = txt.ToUpper().Replace(" ", "").IndexOf(nr_dok.ToUpper().Replace(" ", "")) > -1;
             if (!b)
             {
                 ErrorMsg.Add(AudytTypBledu.NumerFaktury.DescriptionAttr());

@@ -98,6 +98,16 @@ namespace ADODB
             return string.Concat(parts);
         }
 
+        /// <summary>
+        /// CONVERT(datetime, 'dd-MM-yyyy') (a server with the Polish date format) becomes the date
+        /// 'yyyy-MM-dd', and x BETWEEN a AND b becomes (x >= a AND x <= b), which the row filter runs.
+        /// </summary>
+        private static string Daty(string where)
+        {
+            where = Regex.Replace(where, @"convert\s*\(\s*datetime\s*,\s*'(\d{2})-(\d{2})-(\d{4})'\s*\)", "'$3-$2-$1'", RegexOptions.IgnoreCase);
+            return Regex.Replace(where, @"([\w\[\]\.]+)\s+between\s+('[^']*')\s+and\s+('[^']*')", "($1 >= $2 and $1 <= $3)", RegexOptions.IgnoreCase);
+        }
+
         public static DataTable Select(Connection cn, string sql)
         {
             Match m = Regex.Match(sql.Trim().TrimEnd(';').Trim(),
@@ -105,7 +115,7 @@ namespace ADODB
             if (!m.Success)
                 throw new InvalidOperationException("Niepoprawne zapytanie: " + sql);
             DataTable source = From(cn, m.Groups["from"].Value);
-            string where = m.Groups["where"].Success ? StripAliases(m.Groups["where"].Value) : string.Empty;
+            string where = m.Groups["where"].Success ? Daty(StripAliases(m.Groups["where"].Value)) : string.Empty;
             string order = m.Groups["order"].Success ? StripAliases(m.Groups["order"].Value) : string.Empty;
             DataRow[] rows = source.Select(where, order);
             if (m.Groups["top"].Success)

@@ -209,3 +209,12 @@ namespace CDNHeal
     }
 
 }
+
+namespace CDNHeal
+{
+    /// <summary>The contractor's full name: its name lines joined.</summary>
+    public partial class KontrahentClass
+    {
+        public dynamic NazwaPelna => string.Join(" ", System.Linq.Enumerable.Where(new[] { GetString("Knt_Nazwa1"), GetString("Knt_Nazwa2"), GetString("Knt_Nazwa3") }, n => n.Length > 0));
+    }
+}
