@@ -162,5 +162,37 @@ namespace Common.Synchronizacja.Tests
             Assert.Equal("50000", wysylka.Value["income"]);
             Assert.Equal("3800", wysylka.Value["tax"]);
         }
+    
+        /// <summary>
+        /// The SMS notice goes through the SMSApi client (its endpoint a stand-in on 127.0.0.1) with
+        /// the office's SMSApi account from the configuration; a refusal comes back as an error.
+        /// </summary>
+        [Fact]
+        public void MessageSender_WysylaSmsPrzezSmsApi()
+        {
+            using (var s = DbCore.GetCurrentSession())
+            {
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiLogin, "biuro", s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiPass, Converters.Encrypt("sekret"), s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiSenderName, "Biuro", s);
+            }
+            string odpowiedz = "OK";
+            using (var sms = new Meltalix.Business.Tests.LocalHttpStandIn((path, body) => Tuple.Create(200, "text/plain", odpowiedz)))
+            {
+                Environment.SetEnvironmentVariable("SMSAPI_ENDPOINT", sms.Url);
+                var sender = new Helpers.MessageSender();
+                var kontakt = new Classes.ContactSendItem { Kontakt = "600100200" };
+
+                sender.SendSms(kontakt, "VAT-7 do zapłaty: 1150 zł");
+                odpowiedz = "ERROR: 101";
+                var ex = Assert.Throws<Exception>(() => sender.SendSms(kontakt, "druga"));
+
+                Assert.Equal("ERROR: 101", ex.Message);
+                var wyslane = System.Web.HttpUtility.ParseQueryString(sms.Requests[0].Substring(sms.Requests[0].IndexOf(' ') + 1));
+                Assert.Equal("biuro", wyslane["username"]);
+                Assert.Equal("600100200", wyslane["to"]);
+                Assert.Equal("VAT-7 do zapłaty: 1150 zł", wyslane["message"]);
+            }
+        }
     }
 }
