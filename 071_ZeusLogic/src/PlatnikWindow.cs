@@ -48,7 +48,7 @@ namespace Zeus.Logic
         /// <summary>
         /// Waits for the answer up to the given seconds; null when none came.
         /// </summary>
-        public static Odpowiedz Czekaj(string name, int sekundy)
+        private static Odpowiedz Czekaj(string name, int sekundy)
         {
             var file = Path.Combine(ZleceniaPath, name + ".wynik");
             var koniec = DateTime.Now.AddSeconds(sekundy);

@@ -21,7 +21,7 @@ namespace H.Hooks
     /// </summary>
     public abstract class Hook : IMessageFilter, IDisposable
     {
-        public bool IsStarted { get; private set; }
+        private bool IsStarted;
 
         public void Start()
         {
