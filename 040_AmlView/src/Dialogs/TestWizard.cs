@@ -6,7 +6,6 @@ using Common.UI.Dialogs;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWizard;
 using System.Windows.Forms;
-using Aml.Controller.CRM;
 using Common.Enums;
 using Aml.Items;
 using Aml.View.Controls;
