@@ -6,14 +6,14 @@ namespace Aml
     {
         /// <summary>
         /// Czy kod typu podmiotu (słownik Podmioty.xml) oznacza osobę prawną lub jednostkę
-        /// organizacyjną, a nie osobę fizyczną (OF) lub osobę fizyczną prowadzącą działalność (OFD).
+        /// organizacyjną, a nie osobę fizyczną (OF) lub osobę fizyczną prowadzącą działalność (OD).
         /// </summary>
         public static bool IsOsobaPrawda(this string kod)
         {
             if (String.IsNullOrEmpty(kod))
                 return false;
 
-            return kod != "OF" && kod != "OFD";
+            return kod != "OF" && kod != "OD";
         }
     }
 }

@@ -108,6 +108,21 @@ namespace Meltalix
         /// </summary>
         private void RegisterModules(ModulesInfo info)
         {
+            Add(info, ModulesName.AML_PODMIOTY, typeof(Aml.View.Modules.PodmiotyModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.AML_TRANSAKCJE, typeof(Aml.View.Modules.TransakcjeModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.AML_SZKOLENIA_DLA_PRAC, typeof(Aml.View.Modules.SzkoleniaDlaPracModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.AML_TESTY_SPR_WIEDZE, typeof(Aml.View.Modules.TestSprawdzWiedzeModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.AML_PROCEDURY, typeof(Aml.View.Modules.ProceduryWewGiifModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.AML_CERTYFIKATY, typeof(Aml.View.Modules.CertsGiifModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.AML_SERWIS_GIIF_WWW, typeof(Aml.View.Modules.SerwisWwwGiifModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.RODO_MATERIALY_SZKOLENIOWE, typeof(Aml.View.Modules.SzkoleniaRodoModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.RODO_TESTY_SPR_WIEDZE, typeof(Aml.View.Modules.TestSprawdzWiedzeRodoModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.RODO_PROCEDURY, typeof(Aml.View.Modules.ProceduryWewRodoModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.RODO_CERTYFIKATY, typeof(Aml.View.Modules.CertsRodoModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.RODO_ADMIN_DANYCH_OSOB, typeof(Aml.View.Modules.AdminsDanychOsobModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.RODO_REJESTR_NARUSZEN, typeof(Aml.View.Modules.RejestrNaruszenModule), LicenseType.Basic, ProgramView.All);
+            Add(info, Meltalix.Lang.MainLang.KursyWalut, typeof(Aml.View.Modules.KursyWalutWorker), LicenseType.Basic, ProgramView.All);
+            Add(info, Meltalix.Lang.MainLang.PrzelicznikWalut, typeof(Aml.View.Modules.PrzelicznikWalutWorker), LicenseType.Basic, ProgramView.All);
         }
 
         /// <summary>

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using Meltalix.Lang;
 using Meltalix.Business;
-using Meltalix.Business.Common;
-using Meltalix.Business.View;
 using Meltalix.Business.Items;
 using DevExpress.XtraEditors;
 using Aml.Items;

@@ -162,7 +162,7 @@ namespace Aml.View.Controls
             {
                 AddError("Usupełnij listę osób");
             }
-            else if (osobaUpowaznionaAmlBindingSource.Count > 1 && typ2.IsOsobaPrawda())
+            else if (osobaUpowaznionaAmlBindingSource.Count > 1 && !typ2.IsOsobaPrawda())
             {
                 AddError("Osoba fizyczna może mieć tylko jedną osobe na liście");
             }

@@ -9,5 +9,7 @@ namespace Meltalix.Business.ExternalApiResults
     {
         public decimal Kurs { get; set; }
         public DateTime Data { get; set; }
+        public string NrTabeli { get; set; }
+        public string Waluta { get; set; }
     }
 }

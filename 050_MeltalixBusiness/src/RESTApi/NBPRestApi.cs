@@ -33,6 +33,7 @@ namespace Meltalix.Business.RESTApi
             // A result of 0 only survives if the loop ends without reading a rate, and every such
             // path throws. A caller therefore never receives kurs 0 from this method.
             decimal kurs = 0;
+            RootObject objects = null;
             bool status = true;
             // The check below runs before each request, so data, data−1 … data−10 are tried (11
             // requests at most). After the 11th 404 the counter reaches −1 and the method throws.
@@ -64,7 +65,7 @@ namespace Meltalix.Business.RESTApi
                     throw new Exception($"Serwer zwrócił bład.\nStatus: {platnikResponse.StatusCode.ToString()}\n Tresć: {platnikResponse.ErrorMessage}\n{platnikResponse.StatusDescription}");
                 }
 
-                RootObject objects = JsonConvert.DeserializeObject<RootObject>(platnikResponse.Content);
+                objects = JsonConvert.DeserializeObject<RootObject>(platnikResponse.Content);
 
                 // Only the first entry is read, since one date is requested. The value arrives as
                 // a double and is converted to decimal here.
@@ -78,7 +79,9 @@ namespace Meltalix.Business.RESTApi
             return new NBPApiResult
             {
                 Data = data,
-                Kurs = kurs
+                Kurs = kurs,
+                NrTabeli = objects.Rates[0].No,
+                Waluta = objects.Currency
             };
         }
 
