@@ -880,6 +880,20 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!File.Exists(xmlFile)) return;
             using (var stream = File.OpenRead(xmlFile)) RestoreLayout(stream);
         }
+
+        /// <summary>Writes the shown rows' display texts of the visible columns (captions first) as CSV.</summary>
+        public void ExportToCsv(string filePath)
+        {
+            Func<string, string> q = t => t != null && (t.Contains(",") || t.Contains("\"") || t.Contains("\n")) ? "\"" + t.Replace("\"", "\"\"") + "\"" : t;
+            var columns = VisibleColumns;
+            var lines = new List<string> { string.Join(",", columns.Select(c => q(c.GetCaption()))) };
+            for (int i = 0; i < RowCount; i++)
+            {
+                int handle = HandleOfIndex(i);
+                lines.Add(string.Join(",", columns.Select(c => q(GetRowCellDisplayText(handle, c)))));
+            }
+            File.WriteAllLines(filePath, lines, System.Text.Encoding.UTF8);
+        }
     }
 
     /// <summary>The filter of a view: its criteria and its columns' filters.</summary>
