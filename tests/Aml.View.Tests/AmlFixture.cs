@@ -113,6 +113,20 @@ namespace Aml.View.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Clicks a button of the module window's ribbon.</summary>
+        public static void ClickRibbon(Form module, string text)
+        {
+            ((ToolStrip)((DevExpress.XtraBars.Ribbon.RibbonForm)module).Ribbon).Items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick();
+        }
+
+        /// <summary>The error shown beside a field of a dialog (its DXErrorProvider).</summary>
+        public static string FieldError(Form dialog, string field)
+        {
+            var provider = (ErrorProvider)typeof(Common.UI.Dialogs.BaseDialog)
+                .GetField("m_ErrorProvider", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+            return provider.GetError(Find(dialog, field));
+        }
+
         /// <summary>
         /// Runs work on an STA thread; onIdle is called with each open form whenever the thread's
         /// message loop is idle (modal loops included).
@@ -124,11 +138,23 @@ namespace Aml.View.Tests
             {
                 EventHandler idle = (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    try
                     {
-                        if (f.Visible && onIdle(f))
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                         {
-                            return;
+                            if (f.Visible && onIdle(f))
+                            {
+                                return;
+                            }
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        // A failing step ends the run: its error is the test's, open windows close.
+                        error = error ?? ex;
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                        {
+                            f.Close();
                         }
                     }
                 };
