@@ -17,8 +17,8 @@ namespace Aml.View.Tests
     {
         /// <summary>
         /// Podmioty from the menu, Dodaj: a legal person with its NIP and one authorised person
-        /// (added through the persons list's own dialog) is stored as an AML subject and shown in
-        /// the module's list.
+        /// and its bank account (each added through its list's own dialog) is stored as an AML
+        /// subject and shown in the module's list.
         /// </summary>
         [Fact]
         public void PodmiotZOsobaUpowaznionaZapisanyWRejestrze()
@@ -67,6 +67,20 @@ namespace Aml.View.Tests
                 if (f is PodmiotDialog && krok == 2 && ((OsobyUpowaznioneView)AmlFixture.Find(f, "osobyView")).Osoby.Count == 1)
                 {
                     krok = 3;
+                    AmlFixture.Click(AmlFixture.Find(f, "kontaView"), "addButton");
+                    return true;
+                }
+                if (f is KontoAmlDialog && krok == 3)
+                {
+                    krok = 4;
+                    AmlFixture.Find(f, "numerEdit").Text = "61 1090 1014 0000 0712 1981 2874";
+                    AmlFixture.Find(f, "opisEdit").Text = "Rachunek główny";
+                    AmlFixture.Click(f, "okButton");
+                    return true;
+                }
+                if (f is PodmiotDialog && krok == 4 && ((KontaView)AmlFixture.Find(f, "kontaView")).Konta.Count == 1)
+                {
+                    krok = 5;
                     AmlFixture.Click(f, "okButton");
                     return true;
                 }
@@ -74,12 +88,14 @@ namespace Aml.View.Tests
             });
 
             Assert.Empty(komunikaty);
-            Assert.Equal(3, krok);
+            Assert.Equal(5, krok);
             Assert.Equal(1, wierszy);
             Assert.Equal("Kantor Wymiany Sp. z o.o.|5260250274|OP|1|Warszawa",
                 AmlFixture.QueryScalar("SELECT nazwa || '|' || nip || '|' || typpodmiotuaml || '|' || typpodmiotu || '|' || miejscowosc FROM kontrahenci"));
             Assert.Equal("Jan Kowalski 44051401359 PL DO ABA300000 Kantor Wymiany Sp. z o.o.",
                 AmlFixture.QueryScalar("SELECT concat_ws(' ', o.imie, o.nazwisko, o.pesel, o.obywatelstwo, o.rodzdokumentutozs, o.numerdokumentutozs, k.nazwa) FROM osobyupowaznioneaml o JOIN kontrahenci k ON k.id = o.klientid"));
+            Assert.Equal("61 1090 1014 0000 0712 1981 2874|Rachunek główny|t|Kantor Wymiany Sp. z o.o.",
+                AmlFixture.QueryScalar("SELECT concat_ws('|', a.numer, a.opis, a.iban, k.nazwa) FROM kontaaml a JOIN kontrahenci k ON k.id = a.klientid"));
         }
 
         /// <summary>

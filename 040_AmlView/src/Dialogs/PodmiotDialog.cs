@@ -14,7 +14,8 @@ using Meltalix.DB.Model;
 namespace Aml.View.Dialogs
 {
     /// <summary>
-    /// Podmiot rejestru AML: typ podmiotu, dane identyfikacyjne i adres, osoby upoważnione.
+    /// Podmiot rejestru AML: typ podmiotu, dane identyfikacyjne i adres, osoby upoważnione,
+    /// rachunki bankowe.
     /// Nowy podmiot zapisywany jest jako TypPodmiotuDB.PodmiotAml; zapis do bazy przy OK.
     /// </summary>
     public class PodmiotDialog : BaseOkCancelDialog, IPodmioDialog
@@ -32,6 +33,7 @@ namespace Aml.View.Dialogs
         private TextEdit miejscowoscEdit;
         private TextEdit krajEdit;
         private OsobyUpowaznioneView osobyView;
+        private KontaView kontaView;
 
         public Kontrahenci Podmiot { get; private set; }
 
@@ -49,6 +51,7 @@ namespace Aml.View.Dialogs
             base.LoadForm();
             typPodmiotuEdit.Properties.DataSource = RepositoryHelper.LoadRepository("Podmioty.xml");
             osobyView.Init(Context, this, edit ? Podmiot.OsobyUpowaznioneAml.ToList() : new System.Collections.Generic.List<OsobaUpowaznionaAml>());
+            kontaView.Init(Context, edit ? Podmiot.KontaAml.ToList() : new System.Collections.Generic.List<KontoAml>());
             if (!edit)
                 return;
 
@@ -75,7 +78,8 @@ namespace Aml.View.Dialogs
             if (!String.IsNullOrEmpty(nipEdit.Text) && !NipValidator.IsValidNIP(nipEdit.Text))
                 m_ErrorProvider.SetError(nipEdit, "NIP jest nieprawidłowy");
             bool osobyOk = osobyView.IsValid(typPodmiotuEdit.EditValue);
-            return !m_ErrorProvider.HasErrors && osobyOk;
+            bool kontaOk = kontaView.IsValid();
+            return !m_ErrorProvider.HasErrors && osobyOk && kontaOk;
         }
 
         protected override void OnOkClick()
@@ -108,6 +112,7 @@ namespace Aml.View.Dialogs
                     Podmiot.EditDate = DateTime.Now;
                     Context.DbSession.SaveOrUpdate(Podmiot);
                     osobyView.Save(Podmiot);
+                    kontaView.Save(Podmiot);
                     tx.Commit();
                 }
                 DialogResult = DialogResult.OK;
@@ -136,9 +141,10 @@ namespace Aml.View.Dialogs
             miejscowoscEdit = DialogLayout.AddRow(table, "Miejscowość:", new TextEdit { Name = "miejscowoscEdit" });
             krajEdit = DialogLayout.AddRow(table, "Kraj:", new TextEdit { Name = "krajEdit" });
             osobyView = DialogLayout.AddRow(table, "Osoby upoważnione:", new OsobyUpowaznioneView { Name = "osobyView" }, 220);
+            kontaView = DialogLayout.AddRow(table, "Rachunki bankowe:", new KontaView { Name = "kontaView" }, 160);
             Name = "PodmiotDialog";
             Text = "Podmiot AML";
-            ClientSize = new System.Drawing.Size(680, 640);
+            ClientSize = new System.Drawing.Size(680, 820);
         }
     }
 }
