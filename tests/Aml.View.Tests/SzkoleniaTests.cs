@@ -218,5 +218,38 @@ namespace Aml.View.Tests
             Assert.Equal(1, wierszy);
             Assert.Equal("anna|3", AmlFixture.QueryScalar("SELECT u.name || '|' || a.rodotype FROM rodoadmins a JOIN users u ON u.id = a.userid"));
         }
+        /// <summary>
+        /// Procedury wewnętrzne AML from the menu: the documents kept in AmlDocs\GIIF beside the
+        /// program are listed.
+        /// </summary>
+        [Fact]
+        public void ProceduryWewnetrzneListujaDokumenty()
+        {
+            AmlFixture.PrepareDatabase();
+            string folder = System.IO.Path.Combine(ContextApp.START_APP_PATH, "AmlDocs", "GIIF");
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "procedura_aml.txt"), "Procedura wewnętrzna AML");
+            List<string> pliki = null;
+            string katalog = null;
+            AmlFixture.RunUi(() =>
+            {
+                var main = AmlFixture.StartMain(out var ctx);
+                AmlFixture.OpenModule(main, ModulesName.AML_PROCEDURY);
+                main.Close();
+            }, f =>
+            {
+                if (f is FilesViewerDialog dlg)
+                {
+                    pliki = dlg.Pliki.Select(p => p.Nazwa + " " + p.Rozmiar).ToList();
+                    katalog = AmlFixture.Find(f, "folderLabel").Text;
+                    f.Close();
+                    return true;
+                }
+                return false;
+            });
+
+            Assert.Equal(folder, katalog);
+            Assert.Equal(new[] { "procedura_aml.txt 25" }, pliki);
+        }
     }
 }
