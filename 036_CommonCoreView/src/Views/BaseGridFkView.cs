@@ -76,6 +76,14 @@ namespace Common.Core.View.Views
             CreateButtonItem("Eksportuj do CSV", export_group, 20, new ItemClickEventHandler(ExportExcel_ItemClick));
         }
 
+        /// <summary>
+        /// Pokazuje lub ukrywa panel filtrów pod listą; lista zajmuje wtedy jego miejsce.
+        /// </summary>
+        protected void ShowFilterPanel(bool show)
+        {
+            groupControl1.Visible = show;
+        }
+
         private void MainView_RowClick(object sender, RowClickEventArgs e)
         {
             // Dwuklik na wierszu danych
