@@ -16,7 +16,7 @@ using Sharp = PdfSharp.Pdf;
 namespace DevExpress.Pdf
 {
     /// <summary>Opens or creates one document, changes it and writes it out.</summary>
-    public class PdfDocumentProcessor : IDisposable
+    public partial class PdfDocumentProcessor : IDisposable
     {
         /// <summary>Bytes of the loaded file: pages are copied out of a second, import-mode copy.</summary>
         private byte[] source;
