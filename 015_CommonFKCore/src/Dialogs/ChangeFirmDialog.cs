@@ -20,7 +20,7 @@ namespace Common.FK.Core.Dialogs
         private readonly IProgramFKClass program;
 
         /// <summary>
-        /// true: lista firm obejmuje także firmy EVA (FirmyAll)
+        /// true: lista klientów z EVA (FirmyEva), false: wszyscy aktywni klienci biura (Firmy)
         /// </summary>
         private readonly bool eva;
 
@@ -63,7 +63,7 @@ namespace Common.FK.Core.Dialogs
         {
             base.LoadForm();
 
-            List<string> firmy = eva ? program.FirmyAll : program.Firmy;
+            List<string> firmy = eva ? program.FirmyEva : program.Firmy;
             firmaEdit.Properties.Items.Clear();
             if (firmy != null)
             {
@@ -92,7 +92,7 @@ namespace Common.FK.Core.Dialogs
         {
             if (!program.ZmienFirme(firmaEdit.Text, true))
             {
-                CommonDialogs.MessageBoxError(MainLang.error_login_to_company);
+                CommonDialogs.MessageBoxError(string.Format(MainLang.error_login_to_company, firmaEdit.Text));
                 return;
             }
             DialogResult = DialogResult.OK;
