@@ -119,6 +119,11 @@ namespace DevExpress.XtraPdfViewer
 
         public void CloseDocument()
         {
+            // The boxes let go of their pictures first: a paint still queued for them must not reach a disposed one.
+            foreach (PictureBox box in pages.Controls)
+            {
+                box.Image = null;
+            }
             pages.Controls.Clear();
             foreach (var image in images)
             {

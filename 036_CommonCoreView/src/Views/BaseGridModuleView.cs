@@ -147,10 +147,10 @@ namespace Common.Core.View.Views
         /// </summary>
         protected void ShowFilterPanel(bool show)
         {
-            layoutControlItem1.Visibility = show ? LayoutVisibility.Always : LayoutVisibility.Never;
-
             int bottom = show ? layoutControlItem1.Location.Y : layoutControlItem1.Location.Y + layoutControlItem1.Size.Height;
             layoutControlItem2.Size = new Size(layoutControlItem2.Size.Width, bottom - layoutControlItem2.Location.Y);
+
+            layoutControlItem1.Visibility = show ? LayoutVisibility.Always : LayoutVisibility.Never;
         }
 
         /// <summary>
