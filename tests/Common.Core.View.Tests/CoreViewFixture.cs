@@ -11,6 +11,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
+// The screens run one at a time: WinForms under Mono takes one UI thread at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Common.Core.View.Tests
 {
     /// <summary>
