@@ -384,6 +384,10 @@ namespace Common.FK.Core
 
         public string HelpUrl { get; set; } = string.Empty;
 
+        public LoginParams(ContextApp context) : this(context, false)
+        {
+        }
+
         public LoginParams(ContextApp context, bool isEva)
         {
             Context = context;

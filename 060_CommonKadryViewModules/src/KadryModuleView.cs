@@ -6,18 +6,14 @@ using Common.Kadry.Items;
 using Common.Kadry.Options;
 using Common.FK.Core.Dialogs;
 using DevExpress.XtraBars;
-using Meltalix.Business.Implementations;
 using Meltalix.Data.Items;
-using Meltalix.Data.Managers;
 using Meltalix.DB.Model;
-using Meltalix.Security;
 using System.ComponentModel;
 using Common.Core.Items;
 using Common.Core.View.Dialogs;
 using Common.FK.Items;
 using Common.Kadry.Langs;
 using Common.Kadry.View.Dialogs;
-using Meltalix.Utility;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon;
 using Common.Kadry.View.Implementations;
@@ -28,8 +24,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.Collections.Generic;
 using System.Linq;
 using Common.Enums;
-using Common.Core.View.Misc;
-using Meltalix.DB.Interfaces;
 using System.Windows.Forms;
 
 namespace Common.Kadry.View.Modules
