@@ -105,7 +105,7 @@ namespace Zeus.View.Configurations
             this.certDodatkoweOknoCheck.Properties.BeginInit();
             this.platnikHasloEdit.Properties.BeginInit();
             this.bazaBiuraPlatnikEdit.Properties.BeginInit();
-            this.platnikItemBindingSource.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.platnikItemBindingSource)).BeginInit();
             this.pinEdit.Properties.BeginInit();
             this.keduFolderEdit.Properties.BeginInit();
             this.zeusEnableCheck.Properties.BeginInit();
@@ -611,7 +611,7 @@ namespace Zeus.View.Configurations
             this.certDodatkoweOknoCheck.Properties.EndInit();
             this.platnikHasloEdit.Properties.EndInit();
             this.bazaBiuraPlatnikEdit.Properties.EndInit();
-            this.platnikItemBindingSource.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.platnikItemBindingSource)).EndInit();
             this.pinEdit.Properties.EndInit();
             this.keduFolderEdit.Properties.EndInit();
             this.zeusEnableCheck.Properties.EndInit();

@@ -220,7 +220,7 @@ namespace Zeus.View.Modules
 
             if(miesiacCheck.Checked)
             {
-                zeusModule.LoadDataSource(miesiacEdit.DateTime);
+                zeusModule.LoadDataSource(miesiacEdit.DateTime, null);
             }
             else if(okresCheck.Checked)
             {
