@@ -108,6 +108,9 @@ namespace Meltalix
         /// </summary>
         private void RegisterModules(ModulesInfo info)
         {
+            Add(info, ModulesName.KADRY, typeof(Common.Kadry.View.Modules.KadryModuleView), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.ZEUS, typeof(Zeus.View.Modules.ZeusModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.ZEUS_KEDU_DO_IMPORTU, typeof(Zeus.View.Modules.PlikiKeduModule), LicenseType.Basic, ProgramView.All);
         }
 
         /// <summary>
