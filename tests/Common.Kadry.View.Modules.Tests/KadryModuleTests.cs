@@ -1,0 +1,242 @@
+using ADODB;
+using Common.Core.View.Dialogs;
+using Common.Enums;
+using Common.Functions;
+using Common.Kadry.View.Modules;
+using Common.Optima.Dialogs;
+using Common.Optima.Tests;
+using Common.Settings;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
+using Meltalix;
+using Meltalix.Business;
+using Meltalix.Business.Items;
+using Meltalix.Data.Items;
+using Meltalix.DB.Model;
+using Npgsql;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Common.Kadry.View.Modules.Tests
+{
+    /// <summary>
+    /// The HR screen opened from the desktop program's menu (behind the licence: the office's online
+    /// licence grants HR): it logs into Optima (the stand-in) with the HR module, lists the client's
+    /// employees and sends the checked ones to the web platform (the SOAP stand-in).
+    /// </summary>
+    public class KadryModuleTests : IDisposable
+    {
+        private static readonly string ConnectionString = Environment.GetEnvironmentVariable("MELTALIX_KADRY_TEST_DB")
+            ?? "Host=127.0.0.1;Port=5432;Database=meltalix_kadry_test;Username=meltalix;Password=meltalix";
+
+        private readonly PlatformaHrStandIn platforma = new PlatformaHrStandIn();
+
+        /// <summary>
+        /// One STA thread for every test: under Mono the window message context belongs to the
+        /// first thread that made a window, so a dialog's background work reports back there.
+        /// </summary>
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> WatekOkien = StartWatekOkien();
+
+        private static System.Collections.Concurrent.BlockingCollection<Action> StartWatekOkien()
+        {
+            var kolejka = new System.Collections.Concurrent.BlockingCollection<Action>();
+            var watek = new Thread(() =>
+            {
+                foreach (var praca in kolejka.GetConsumingEnumerable())
+                    praca();
+            }) { IsBackground = true };
+            watek.SetApartmentState(ApartmentState.STA);
+            watek.Start();
+            return kolejka;
+        }
+
+        public KadryModuleTests()
+        {
+            using (var conn = new NpgsqlConnection(ConnectionString))
+            {
+                conn.Open();
+                new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn).ExecuteNonQuery();
+            }
+            var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
+            ContextApp.PROGRAM_DATA_DIR = Path.Combine(Path.GetTempPath(), "meltalix-kadry-tests-" + Guid.NewGuid().ToString("N"));
+            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
+            settings.Settings.Server = csb.Host + ":" + csb.Port;
+            settings.Settings.Database = csb.Database;
+            settings.Settings.UserID = csb.Username;
+            settings.Settings.Password = csb.Password.Encrypt();
+            settings.Save();
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
+            var ustawienia = typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings");
+            var domyslne = (System.Configuration.ApplicationSettingsBase)ustawienia.GetProperty("Default").GetValue(null);
+            domyslne["Meltalix_Business_MeltalixService_MeltalixService"] = platforma.Url;
+
+            OptimaFixture.FillHost();
+            var db = new Connection(OptimaFixture.Baza);
+            db.Execute("INSERT INTO CDN.Pracidx (PRI_PraId, PRI_Kod, PRI_Nazwisko, PRI_Imie1, PRI_Pesel, PRI_Typ) VALUES (1, 'KOWALSKI', 'Kowalski', 'Jan', '80010112345', 1)");
+            db.Execute("INSERT INTO CDN.Pracidx (PRI_PraId, PRI_Kod, PRI_Nazwisko, PRI_Imie1, PRI_Pesel, PRI_Typ) VALUES (2, 'NOWAK', 'Nowak', 'Anna', '85020254321', 1)");
+            db.Execute("INSERT INTO CDN.Pracidx (PRI_PraId, PRI_Kod, PRI_Nazwisko, PRI_Imie1, PRI_Pesel, PRI_Typ) VALUES (3, 'WLASC', 'Zielinski', 'Piotr', '70030398765', 2)");
+        }
+
+        public void Dispose()
+        {
+            platforma.Dispose();
+        }
+
+        private class Przebieg
+        {
+            public List<string> Pracownicy = new List<string>();
+            public string Zalogowano;
+            public string Dziennik;
+            public bool BledyWDzienniku;
+            public List<string> Komunikaty = new List<string>();
+        }
+
+        /// <summary>
+        /// Opens the HR module from the main window's menu button, logs into Optima through the
+        /// login dialog, checks all employees and clicks "Wyślij listę pracowników".
+        /// </summary>
+        private Przebieg OtworzIWyslij()
+        {
+            var wynik = new Przebieg();
+            string widziane = string.Empty;
+            Exception error = null;
+            var gotowe = new ManualResetEventSlim();
+            WatekOkien.Add(() =>
+            {
+                ProgressWithLogDialog dziennik = null;
+                EventHandler idle = (s, e) =>
+                {
+                    widziane = string.Join(", ", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + (x.Visible ? "" : "(ukryte)")));
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.Visible)
+                            continue;
+                        if (f.Name == "KomunikatForm")
+                        {
+                            wynik.Komunikaty.Add(f.Controls.Find("komunikatLabel", true).Single().Text);
+                            ((Button)f.Controls.Find("okButton", true).Single()).PerformClick();
+                            return;
+                        }
+                        if (f is OptimaLoginModDlg dlg && dlg.DialogResult == DialogResult.None)
+                        {
+                            ((CheckBox)dlg.Controls.Find("kadryCheck", true).Single()).Checked = true;
+                            dlg.Controls.Find("operatorEdit", true).Single().Text = OptimaFixture.Operator;
+                            dlg.Controls.Find("hasloEdit", true).Single().Text = OptimaFixture.Haslo;
+                            ((Button)dlg.Controls.Find("okButton", true).Single()).PerformClick();
+                            return;
+                        }
+                        if (f is ProgressWithLogDialog p)
+                        {
+                            dziennik = p;
+                            var zamknij = p.Controls.Find("closeButton", true).FirstOrDefault();
+                            if (zamknij != null && zamknij.Enabled)
+                            {
+                                wynik.Dziennik = p.Log;
+                                wynik.BledyWDzienniku = p.HasErrors;
+                                p.Close();
+                            }
+                            return;
+                        }
+                    }
+                };
+                Application.Idle += idle;
+                // Idle comes only after messages; the timer's ticks keep the user looking while a
+                // dialog waits for its background work.
+                var zegar = new System.Windows.Forms.Timer { Interval = 200 };
+                zegar.Tick += idle;
+                zegar.Start();
+                try
+                {
+                    var main = new MainForm();
+                    var ctx = new ContextApp(main);
+                    ctx.InitDbSession();
+                    ctx.LoadLicencja();
+                    ctx.LicencjaOnline = new OnlineLicense { KadryAccess = true };
+                    var rule = new Rules
+                    {
+                        Name = "Kadrowa",
+                        Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.KADRY, ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString()
+                    };
+                    var user = new Users { Name = "ewa", Rules = rule, Password = "tajne".ToMd5() };
+                    using (var tr = ctx.DbSession.BeginTransaction())
+                    {
+                        ctx.DbSession.Save(rule);
+                        ctx.DbSession.Save(user);
+                        ctx.DbSession.Save(new Kontrahenci { Nazwa = "Biuro Testowe Sp. z o.o.", NIP = "5260001246", OptimaLogin = OptimaFixture.Firma, Aktywny = true });
+                        tr.Commit();
+                    }
+                    ctx.InitLoginUser(user);
+                    main.Init(ctx);
+                    main.Show();
+                    Application.DoEvents();
+
+                    var przycisk = ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == ModulesName.KADRY);
+                    przycisk.PerformClick();
+                    for (int i = 0; i < 50 && !(main.MdiChildren.FirstOrDefault() is KadryModuleView k && k.Controls.Find("mainGrid", true).Any()); i++)
+                        Application.DoEvents();
+                    var modul = (KadryModuleView)main.MdiChildren.Single();
+                    var grid = (GridControl)modul.Controls.Find("mainGrid", true).Single();
+                    var zrodlo = (BindingSource)grid.DataSource;
+                    wynik.Pracownicy = zrodlo.List.Cast<PracownikItem>().Select(x => x.ImieNazwisko).ToList();
+                    var manager = (BarManager)typeof(KadryModuleView).BaseType.BaseType.BaseType
+                        .GetField("ribbonBarManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(modul);
+                    wynik.Zalogowano = manager.Items.Cast<BarItem>().OfType<BarStaticItem>().Select(x => x.Caption).FirstOrDefault(x => x.StartsWith("Zalogowano"))
+                        ?? ((BarStaticItem)typeof(KadryModuleView).GetField("loginLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(modul)).Caption;
+
+                    var widok = grid.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
+                    widok.SelectAll();
+                    manager.Items.Cast<BarItem>().Single(x => x.Caption == Langs.Kadry.WyslijListePracownikow).PerformClick();
+                    main.Close();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                finally
+                {
+                    zegar.Stop();
+                    Application.Idle -= idle;
+                }
+                gotowe.Set();
+            });
+            Assert.True(gotowe.Wait(120000), "UI thread did not finish; open: " + widziane);
+            if (error != null)
+                throw new Exception("UI thread failed", error);
+            return wynik;
+        }
+
+        [Fact]
+        public void ModulKadryPokazujePracownikowIWysylaIchListe()
+        {
+            var w = OtworzIWyslij();
+
+            Assert.Empty(w.Komunikaty);
+            Assert.Equal(new[] { "Jan Kowalski", "Anna Nowak" }, w.Pracownicy);
+            Assert.Equal("Zalogowano do: [" + OptimaFixture.Firma + "]", w.Zalogowano);
+            Assert.False(w.BledyWDzienniku, w.Dziennik);
+            var wyslane = platforma.Wysylki.Where(x => x.Key == "hrEmployeeInsertOrUpdate").Select(x => x.Value).ToList();
+            Assert.Equal(new[] { "KOWALSKI", "NOWAK" }, wyslane.Select(x => x["acronym"]));
+            Assert.All(wyslane, x => Assert.Equal("5260001246", x["company_nip"]));
+            Assert.Equal("Anna", wyslane[1]["firstname"]);
+            Assert.Equal("Nowak", wyslane[1]["lastname"]);
+        }
+
+        [Fact]
+        public void OdrzuconyPracownikWidniejeWDziennikuJakoBlad()
+        {
+            platforma.Odrzucane.Add("KOWALSKI");
+
+            var w = OtworzIWyslij();
+
+            Assert.True(w.BledyWDzienniku);
+            Assert.Contains("BŁĄD: Jan Kowalski: Pracownik KOWALSKI odrzucony: brak daty zatrudnienia", w.Dziennik);
+            Assert.Equal(new[] { "NOWAK" }, platforma.Wysylki.Select(x => x.Value["acronym"]));
+        }
+    }
+}
