@@ -1,0 +1,225 @@
+using Common.Enums;
+using Common.Functions;
+using Common.Settings;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
+using Meltalix;
+using Meltalix.Business;
+using Meltalix.Business.Items;
+using Meltalix.Data.Items;
+using Meltalix.DB;
+using Meltalix.DB.Model;
+using NHibernate.Linq;
+using Npgsql;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using Zeus.Utils;
+using Zeus.View.Modules;
+
+namespace Zeus.View.Tests
+{
+    /// <summary>
+    /// The ZeUS screens opened from the desktop program's menu (the online licence grants ZeUS):
+    /// the list of KEDU files to import, where the user deletes one; without the Płatnik database
+    /// settings the ZeUS window refuses to open with the configuration message.
+    /// </summary>
+    public class ZeusModuleTests
+    {
+        private static readonly string ConnectionString = Environment.GetEnvironmentVariable("MELTALIX_ZEUS_VIEW_TEST_DB")
+            ?? "Host=127.0.0.1;Port=5432;Database=meltalix_zeus_view_test;Username=meltalix;Password=meltalix";
+
+        /// <summary>
+        /// One STA thread for every test: under Mono the window message context belongs to the
+        /// first thread that made a window.
+        /// </summary>
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> WatekOkien = StartWatekOkien();
+
+        private static System.Collections.Concurrent.BlockingCollection<Action> StartWatekOkien()
+        {
+            var kolejka = new System.Collections.Concurrent.BlockingCollection<Action>();
+            var watek = new Thread(() =>
+            {
+                foreach (var praca in kolejka.GetConsumingEnumerable())
+                    praca();
+            }) { IsBackground = true };
+            watek.SetApartmentState(ApartmentState.STA);
+            watek.Start();
+            return kolejka;
+        }
+
+        private readonly string katalog;
+
+        public ZeusModuleTests()
+        {
+            using (var conn = new NpgsqlConnection(ConnectionString))
+            {
+                conn.Open();
+                new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn).ExecuteNonQuery();
+            }
+            var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
+            katalog = Path.Combine(Path.GetTempPath(), "meltalix-zeus-view-tests-" + Guid.NewGuid().ToString("N"));
+            ContextApp.PROGRAM_DATA_DIR = Path.Combine(katalog, "data");
+            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
+            settings.Settings.Server = csb.Host + ":" + csb.Port;
+            settings.Settings.Database = csb.Database;
+            settings.Settings.UserID = csb.Username;
+            settings.Settings.Password = csb.Password.Encrypt();
+            settings.Save();
+        }
+
+        /// <summary>
+        /// Builds the main window behind the licence with a user allowed to the ZeUS modules, runs
+        /// przygotuj (database rows), clicks the menu button named modul and then graj on the opened
+        /// window; message boxes are answered with odpowiedz and their texts kept.
+        /// </summary>
+        private List<string> Uruchom(Action<ContextApp> przygotuj, string modul, Action<Form> graj, DialogResult odpowiedz, out Form otwarte)
+        {
+            var komunikaty = new List<string>();
+            Exception error = null;
+            Form okno = null;
+            var gotowe = new ManualResetEventSlim();
+            WatekOkien.Add(() =>
+            {
+                EventHandler idle = (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.Visible && f.Name == "KomunikatForm")
+                        {
+                            komunikaty.Add(f.Controls.Find("komunikatLabel", true).Single().Text);
+                            var tak = f.Controls.Find(odpowiedz == DialogResult.Yes ? "takButton" : "nieButton", true).FirstOrDefault();
+                            ((Button)(tak ?? f.Controls.Find("okButton", true).Single())).PerformClick();
+                            return;
+                        }
+                    }
+                };
+                Application.Idle += idle;
+                var zegar = new System.Windows.Forms.Timer { Interval = 200 };
+                zegar.Tick += idle;
+                zegar.Start();
+                try
+                {
+                    var main = new MainForm();
+                    var ctx = new ContextApp(main);
+                    ctx.InitDbSession();
+                    ctx.LoadLicencja();
+                    ctx.LicencjaOnline = new OnlineLicense { ZeusAccess = true };
+                    var rule = new Rules
+                    {
+                        Name = "Zus",
+                        Authority = new List<UserModuleInfo>
+                        {
+                            new UserModuleInfo { Name = ModulesName.ZEUS, ModuleAccess = ModuleAccess.Uprawniony },
+                            new UserModuleInfo { Name = ModulesName.ZEUS_KEDU_DO_IMPORTU, ModuleAccess = ModuleAccess.Uprawniony }
+                        }.SerializeToString()
+                    };
+                    var user = new Users { Name = "ola", Rules = rule, Password = "tajne".ToMd5() };
+                    using (var tr = ctx.DbSession.BeginTransaction())
+                    {
+                        ctx.DbSession.Save(rule);
+                        ctx.DbSession.Save(user);
+                        tr.Commit();
+                    }
+                    przygotuj(ctx);
+                    ctx.InitLoginUser(user);
+                    main.Init(ctx);
+                    main.Show();
+                    Application.DoEvents();
+
+                    ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == modul).PerformClick();
+                    Application.DoEvents();
+                    okno = main.MdiChildren.SingleOrDefault();
+                    if (okno != null)
+                        graj(okno);
+                    main.Close();
+                    ctx.CloseDb();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                finally
+                {
+                    zegar.Stop();
+                    Application.Idle -= idle;
+                }
+                gotowe.Set();
+            });
+            Assert.True(gotowe.Wait(120000), "UI thread did not finish");
+            if (error != null)
+                throw new Exception("UI thread failed", error);
+            otwarte = okno;
+            return komunikaty;
+        }
+
+        private void UstawPlatnika(ContextApp ctx)
+        {
+            string mdb = Path.Combine(katalog, "Platnik.mdb");
+            Directory.CreateDirectory(katalog);
+            File.WriteAllText(mdb, ConnectionString);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.TYP_PLATNIK_DB, (int)DbType.MsAccess, ctx.DbSession);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.TABLE_CONNECTION_OBJECT, new SqlConnectionVars(DbType.MsAccess) { Server = mdb }.GetConnJson(), ctx.DbSession);
+        }
+
+        private static BarItem Przycisk(Form okno, string nazwa)
+        {
+            var manager = (BarManager)typeof(Common.Core.View.Views.BaseModuleView)
+                .GetField("ribbonBarManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(okno);
+            return manager.Items.Cast<BarItem>().Single(x => x.Caption == nazwa);
+        }
+
+        [Fact]
+        public void KeduDoImportuUsuwaZaznaczonyPlik()
+        {
+            List<string> przed = null, po = null;
+            var komunikaty = Uruchom(ctx =>
+            {
+                UstawPlatnika(ctx);
+                using (var tr = ctx.DbSession.BeginTransaction())
+                {
+                    var k = new Kontrahenci { Nazwa = "ALFA", NIP = "5261040828", Aktywny = true, ZeusEnable = true };
+                    ctx.DbSession.Save(k);
+                    var kp = new KlientPlatnik { Klient = k, NIP = "5261040828", PlatnikId = 1, PlatnikSkrot = "ALFA" };
+                    ctx.DbSession.Save(kp);
+                    ctx.DbSession.Save(new PlikKedu { Klient = kp, SciezkaPliku = "/kedu/alfa_10.xml", DataDodania = DateTime.Now, DataImportu = DateTime.Now, KeduStatus = (KeduStatusDb)(int)KeduStatus.NowyPlik, Okres = "202610" });
+                    ctx.DbSession.Save(new PlikKedu { Klient = kp, SciezkaPliku = "/kedu/alfa_11.xml", DataDodania = DateTime.Now, DataImportu = DateTime.Now, KeduStatus = (KeduStatusDb)(int)KeduStatus.NowyPlik, Okres = "202611" });
+                    tr.Commit();
+                }
+            }, ModulesName.ZEUS_KEDU_DO_IMPORTU, okno =>
+            {
+                var grid = (GridControl)okno.Controls.Find("mainGrid", true).Single();
+                var widok = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                przed = Enumerable.Range(0, widok.RowCount).Select(i => ((PlikKedu)widok.GetRow(i)).SciezkaPliku).ToList();
+                int wiersz = przed.IndexOf("/kedu/alfa_10.xml");
+                widok.SelectRow(wiersz);
+                Przycisk(okno, "Usuń plik").PerformClick();
+                po = Enumerable.Range(0, widok.RowCount).Select(i => ((PlikKedu)widok.GetRow(i)).SciezkaPliku).ToList();
+            }, DialogResult.Yes, out Form otwarte);
+
+            Assert.IsType<PlikiKeduModule>(otwarte);
+            Assert.Equal(new[] { "/kedu/alfa_10.xml", "/kedu/alfa_11.xml" }, przed.OrderBy(x => x));
+            Assert.Equal(new[] { "Czy chcesz usunąc zaznaczone wpisy?\nZaznaczonych wspisów:1", "Dane zostały usunięte" }, komunikaty);
+            Assert.Equal(new[] { "/kedu/alfa_11.xml" }, po);
+            using (var conn = new NpgsqlConnection(ConnectionString))
+            {
+                conn.Open();
+                Assert.Equal(1L, Convert.ToInt64(new NpgsqlCommand("select count(*) from PlikiKedu", conn).ExecuteScalar()));
+            }
+        }
+
+        [Fact]
+        public void ZeusBezKonfiguracjiPlatnikaNieOtwieraOkna()
+        {
+            var komunikaty = Uruchom(ctx => { }, ModulesName.ZEUS, okno => { }, DialogResult.OK, out Form otwarte);
+
+            Assert.Null(otwarte);
+            Assert.Equal(new[] { "Brak konfiguracji SQL Platnika w bazie " + new NpgsqlConnectionStringBuilder(ConnectionString).Database }, komunikaty);
+        }
+    }
+}
