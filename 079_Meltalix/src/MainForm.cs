@@ -123,6 +123,9 @@ namespace Meltalix
             Add(info, ModulesName.RODO_REJESTR_NARUSZEN, typeof(Aml.View.Modules.RejestrNaruszenModule), LicenseType.Basic, ProgramView.All);
             Add(info, Meltalix.Lang.MainLang.KursyWalut, typeof(Aml.View.Modules.KursyWalutWorker), LicenseType.Basic, ProgramView.All);
             Add(info, Meltalix.Lang.MainLang.PrzelicznikWalut, typeof(Aml.View.Modules.PrzelicznikWalutWorker), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.KADRY, typeof(Common.Kadry.View.Modules.KadryModuleView), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.ZEUS, typeof(Zeus.View.Modules.ZeusModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.ZEUS_KEDU_DO_IMPORTU, typeof(Zeus.View.Modules.PlikiKeduModule), LicenseType.Basic, ProgramView.All);
         }
 
         /// <summary>
