@@ -1,4 +1,3 @@
-using Meltalix.Data.Items;
 
 namespace Common.Migrations.Symfonia
 {

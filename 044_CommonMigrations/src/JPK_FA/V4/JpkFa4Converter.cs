@@ -144,7 +144,7 @@ namespace Common.Migrations.JPK_FA.V4
 
       // Rows sharing a rate are summed into one line per rate. For example, rows of 100 and 50 at
       // 8 percent become one line with net 150 and VAT 12.
-      var itemsFind = r.Pozycje.FirstOrDefault(x => x.IDStawkaVat == stawka.ID);
+      var itemsFind = r.Pozycje.FirstOrDefault(x => x.IDStawkaVat == (stawka != null ? System.Convert.ToInt32(stawka.ID) : -1));
 
       // Pozycja istnieje to tylko dodajemy wartość
       if (itemsFind != null)
@@ -165,7 +165,7 @@ namespace Common.Migrations.JPK_FA.V4
 
         if (stawka != null)
         {
-          pozycja.IDStawkaVat = stawka.ID;
+          pozycja.IDStawkaVat = System.Convert.ToInt32(stawka.ID);
         }
         pozycja.Brutto = netto + vat;
 

@@ -334,7 +334,7 @@ namespace Common.Migrations.RvatConverters.Insert2Optima
                 var sv = program.NazwyStawekVat.FirstOrDefault(a => a.Nazwa.TrimEnd('%', ' ') == stawka_vat_optima);
                 if (sv != null)
                 {
-                    p.IDStawkaVat = sv.ID;
+                    p.IDStawkaVat = Convert.ToInt32(sv.ID);
                 }
 
                 p.Brutto = Converters.StringToDecimal(csvAcc.GetField<string>(4));

@@ -78,7 +78,7 @@ namespace Common.Migrations.RvatConverters.JPK2Optima
             var tmp = program.NazwyStawekVat.FirstOrDefault(a => a.Wartosc == stawka_vat);
             if(tmp != null)
             {
-                p.IDStawkaVat = tmp.ID; 
+                p.IDStawkaVat = System.Convert.ToInt32(tmp.ID); 
             }
             // Gross is always derived here, never read from the file. For example, net 100.00 plus
             // VAT 23.00 gives gross 123.00.

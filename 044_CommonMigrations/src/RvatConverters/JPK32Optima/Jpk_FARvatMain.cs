@@ -1,13 +1,12 @@
 using Common.Enums;
-using Common.Functions;
 using Common.Migrations.Classes;
 using Common.Migrations.Interfaces;
 using Common.Migrations.JPK_FA;
 using Common.Migrations.JPK_FA.V3;
 using Common.Migrations.JPK_FA.V4;
 using Meltalix.Data.Interfaces;
+using Meltalix.Data.Items;
 using Meltalix.Data.ProgramFkItems;
-using Meltalix.Lang;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -137,7 +136,7 @@ namespace Common.Migrations.RvatConverters.JPK32Optima
       StawkaVat stawka = program.NazwyStawekVat.FirstOrDefault(a => a.Wartosc == stawka_vat);
 
       if (stawka != null)
-        pozycja.IDStawkaVat = stawka.ID;
+        pozycja.IDStawkaVat = Convert.ToInt32(stawka.ID);
 
       pozycja.Brutto = netto + vat;
 

@@ -173,7 +173,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
                 var stawka_vat = program.NazwyStawekVat.FirstOrDefault(a => a.Wartosc == tmpstawkaVat);
                 if (stawka_vat != null)
                 {
-                    pp.IDStawkaVat = stawka_vat.ID;
+                    pp.IDStawkaVat = Convert.ToInt32(stawka_vat.ID);
                 }
                 var netto = p.KwotaNetto;
                 var vat = p.KwotaVat;
@@ -198,7 +198,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
                     default:
                         break;
                 }
-                rejestr.AddPozycja(netto, vat, netto + vat, stawka_vat.ID, optimaStawkaVat);
+                rejestr.AddPozycja(netto, vat, netto + vat, Convert.ToInt32(stawka_vat.ID), optimaStawkaVat);
             }
         }
 

@@ -204,7 +204,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
 
         if (stawkaZw != null)
         {
-          pozycja.IDStawkaVat = stawkaZw.ID;
+          pozycja.IDStawkaVat = Convert.ToInt32(stawkaZw.ID);
         }
 
         decimal net = rvat.NettoZw.StringToDecimal();
@@ -220,7 +220,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
 
         if (stawka23 != null)
         {
-          pozycja.IDStawkaVat = stawka23.ID;
+          pozycja.IDStawkaVat = Convert.ToInt32(stawka23.ID);
         }
 
         decimal net = rvat.Netto23.StringToDecimal();
@@ -239,7 +239,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
 
         if (stawka8 != null)
         {
-          pozycja.IDStawkaVat = stawka8.ID;
+          pozycja.IDStawkaVat = Convert.ToInt32(stawka8.ID);
         }
 
         decimal net = rvat.Netto8.StringToDecimal();
@@ -256,7 +256,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
 
         if (stawka5 != null)
         {
-          pozycja.IDStawkaVat = stawka5.ID;
+          pozycja.IDStawkaVat = Convert.ToInt32(stawka5.ID);
         }
 
         decimal net = rvat.Netto5.StringToDecimal();
@@ -273,7 +273,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
 
         if (stawka0 != null)
         {
-          pozycja.IDStawkaVat = stawka0.ID;
+          pozycja.IDStawkaVat = Convert.ToInt32(stawka0.ID);
         }
 
         decimal net = rvat.Netto0.StringToDecimal();

@@ -74,7 +74,7 @@ namespace Common.Migrations.RvatConverters.Symfonia2Optima
                         break;
                 }
 
-                r.AddPozycja(netto, vat, brutto, stawka_symfonia.ID,stawka);
+                r.AddPozycja(netto, vat, brutto, System.Convert.ToInt32(stawka_symfonia.ID),stawka);
             }
         }
     }

@@ -2,7 +2,6 @@ using Common.Enums;
 using Common.Migrations.Helpers;
 using Common.Migrations.Symfonia;
 using Meltalix.Data.Interfaces;
-using Meltalix.Data.Items;
 using Meltalix.Data.ProgramFkItems;
 using System;
 

@@ -3,7 +3,6 @@ using Common.Migrations.Classes;
 using Common.Migrations.Helpers;
 using Common.Migrations.Symfonia;
 using Meltalix.Data.Interfaces;
-using Meltalix.Data.Items;
 using Meltalix.Data.ProgramFkItems;
 using System;
 
