@@ -164,7 +164,9 @@ namespace CDNHeal
             return new Podrzedne(this, typ, Sesja.Connection.Tabela(tabela), fk);
         }
 
-        private class Podrzedne : MelnoRio.ICollection
+        // Public: callers reach AddNew/Delete through dynamic (vat.KodyJPK.AddNew), which binds only
+        // to members of an accessible type.
+        public class Podrzedne : MelnoRio.ICollection
         {
             private readonly ObiektSesji rodzic;
             private readonly Type typ;
