@@ -7,16 +7,12 @@ using Meltalix.Business;
 using Meltalix.Lang;
 using Meltalix.Business.Comma;
 
-using Common.NotificationWindow;
 using Common.Optima;
 using Common.Optima.Creators;
-using Meltalix.Data.Gus;
 using Meltalix.Business.Items;
 
 using Common.Functions;
-using Common.Functions.CommandResults;
 using Common.UI.Dialogs;
-using Common.Core.View.Models;
 using Common.Core.View;
 using Common.UI;
 using System.Linq;
@@ -136,7 +132,7 @@ namespace Common.Migrations.View.Dialogs
 
                 // A document is created only when its contractor exists or was just added;
                 // otherwise it is skipped, and the reason comes from AddPodmiot's own log entry.
-                if(AddPodmiot(source[i].Kontrahent))
+                if(AddPodmiot((KontrahentItem)source[i].Kontrahent))
                 {
 						// A failed document is logged and the loop moves on, so one bad record
 						// does not stop the rest of the import.
@@ -168,7 +164,7 @@ namespace Common.Migrations.View.Dialogs
         private void Saver_SaveFileOkEvent(SaveFileOkEvent e)
         {
             var comma = new CommaItem(source);
-            comma.SaveToFile(e.FileName);     
+            comma.SaveToFile(e.FileName, true);     
         }
 
         /// <summary>

@@ -164,7 +164,7 @@ namespace Common.Migrations.View.Dialogs
                     // A domestic contractor that can neither be found nor created skips the whole
                     // entry, so no document is created for it and only the contractor error is
                     // logged.
-                    if (!AddPodmiot(source[i].Kontrahent))
+                    if (!AddPodmiot((KontrahentItem)source[i].Kontrahent))
                         continue;
                 }
 

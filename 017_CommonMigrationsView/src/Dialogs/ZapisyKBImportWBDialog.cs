@@ -6,7 +6,6 @@ namespace Common.Migrations.View.Dialogs
     using Common.Functions;
     using Common.Optima;
     using Common.Optima.Creators;
-    using Meltalix.Business.Controls;
     using Meltalix.Data.Items;
     using Meltalix.DB.Model;
     using Meltalix.Lang;
