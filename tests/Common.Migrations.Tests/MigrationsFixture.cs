@@ -13,13 +13,17 @@ namespace Common.Migrations.Tests
     /// <summary>
     /// Empties the scratch product database and opens it the way the program does (ContextApp,
     /// InitDbSession). FillHost puts a fresh Optima host in place (operator, company, registers,
-    /// VAT rates named as Optima lists them, payment method, currency), entered with the host
+    /// VAT rates named as Optima lists them, payment methods, JPK_V7 codes, currency), entered with the host
     /// database's own INSERTs; Zalogowany logs into it.
     /// </summary>
     public class MigrationsFixture : IDisposable
     {
-        public static readonly string ConnectionString = Environment.GetEnvironmentVariable("MELTALIX_MIGRATIONS_TEST_DB")
-            ?? "Host=127.0.0.1;Port=5432;Database=meltalix_migrations_test;Username=meltalix;Password=meltalix";
+        public static readonly string ConnectionString = Environment.GetEnvironmentVariable(
+            // Common.Migrations.View.Tests links this file and runs beside these tests: its own database.
+            typeof(MigrationsFixture).Assembly.GetName().Name == "Common.Migrations.View.Tests" ? "MELTALIX_MIGRATIONSVIEW_TEST_DB" : "MELTALIX_MIGRATIONS_TEST_DB")
+            ?? (typeof(MigrationsFixture).Assembly.GetName().Name == "Common.Migrations.View.Tests"
+                ? "Host=127.0.0.1;Port=5432;Database=meltalix_migrationsview_test;Username=meltalix;Password=meltalix"
+                : "Host=127.0.0.1;Port=5432;Database=meltalix_migrations_test;Username=meltalix;Password=meltalix");
 
         public const string Firma = "FIRMA_MIGRACJE";
         public const string Baza = "CDN_FIRMA_MIGRACJE";
@@ -66,6 +70,8 @@ namespace Common.Migrations.Tests
             db.Execute("INSERT INTO CDN.CfgStawki (Kon_KonID, Kon_Symbol, Kon_Stawka, Kon_KodKraju) VALUES (14, '0.00 %', '0.00', 'PL')");
             db.Execute("INSERT INTO CDN.FormyPlatnosci (FPl_FPlId, FPl_Nazwa) VALUES (1, 'przelew')");
             db.Execute("INSERT INTO CDN.FormyPlatnosci (FPl_FPlId, FPl_Nazwa) VALUES (2, 'gotówka')");
+            db.Execute("INSERT INTO CDN.KodyJPKV7 (KV7_KV7ID, KV7_Kod, KV7_Opis, KV7_Rodzaj, KV7_Typ, KV7_ZjeID) VALUES (21, 'MPP', 'Mechanizm podzielonej płatności', 2, 0, 0)");
+            db.Execute("INSERT INTO CDN.KodyJPKV7 (KV7_KV7ID, KV7_Kod, KV7_Opis, KV7_Rodzaj, KV7_Typ, KV7_ZjeID) VALUES (22, 'GTU_01', 'Napoje alkoholowe', 1, 1, 0)");
             db.Execute("INSERT INTO CDN.WalNazwy (WNa_WNaID, WNa_Symbol, WNa_Nieaktualizowana, WNa_CzySystemowa) VALUES (1, 'PLN', 0, 1)");
         }
 
