@@ -123,6 +123,7 @@ namespace DevExpress.XtraBars
         public Image LargeImage { get; set; }
         public int ImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
+        public System.Windows.Forms.Padding Padding { get; set; }
     }
 
     /// <summary>A command of a bar, ribbon group, status bar or popup menu.</summary>
