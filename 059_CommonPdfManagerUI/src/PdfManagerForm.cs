@@ -192,7 +192,7 @@ namespace Common.PdfManager.UI {
             src_item.TmpPageNr = count + 1;
             src_item.PdfGroupGuid = dst_item.PdfGroupGuid;
             pdfItemBindingSource.RemoveAt(sourceRow);
-            pdfItemBindingSource.Insert(targetRow + 1,src_item);
+            pdfItemBindingSource.Insert(sourceRow < targetRow ? targetRow : targetRow + 1,src_item);
           
 
             RenumeringPages();

@@ -75,7 +75,7 @@ namespace DevExpress.XtraBars.Ribbon
         /// <summary>The item that folds the ribbon away (not put on the strip here).</summary>
         public BarButtonItem ExpandCollapseItem { get; } = new BarButtonItem();
         /// <summary>The ribbon's search box (not put on the strip here).</summary>
-        public BarEditItem SearchEditItem { get; } = new BarEditItem();
+        public BarEditItem SearchEditItem { get; } = new BarEditItem { Edit = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit() };
         public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
         public RibbonPageCategoriesOptions OptionsPageCategories { get; } = new RibbonPageCategoriesOptions();
         public int MaxItemId { get; set; }
