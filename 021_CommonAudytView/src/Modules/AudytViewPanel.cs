@@ -335,7 +335,7 @@ namespace Common.Audyt.View.Modules
                 this.zapisyView.CloseLayout();
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // F5 refreshes only the VAT and KPiR tabs; the file list refreshes through the ribbon
             // button. The key is still passed on to the base handler.
