@@ -518,7 +518,7 @@ namespace Common.Repository.Modules
             // 
             // repositoryItemBindingSource
             // 
-            this.repositoryItemBindingSource.DataSource = typeof(Common.Repository.Modules.RepositoryItem);
+            this.repositoryItemBindingSource.DataSource = typeof(Common.Repository.RepositoryItem);
             // 
             // colID
             // 

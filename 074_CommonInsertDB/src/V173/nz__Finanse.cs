@@ -38,7 +38,7 @@ namespace Common.Insert.DB.V173
 
         public DateTime nzf_Data { get; set; }
 
-        public DateTime nzf_TerminPlatnosci { get; set; }
+        public DateTime? nzf_TerminPlatnosci { get; set; }
 
         public decimal nzf_WartoscPierwotna { get; set; }
 

@@ -68,7 +68,7 @@ namespace Common.Insert.DB.V173
 
         public DateTime? ev_MiesiacOdliczVAT { get; set; }
 
-        public DateTime ev_TerminPlatnosci { get; set; }
+        public DateTime? ev_TerminPlatnosci { get; set; }
 
         public DateTime ev_KorektaVATDataPlatnosci { get; set; }
 
@@ -76,7 +76,7 @@ namespace Common.Insert.DB.V173
 
         public DateTime ev_DataPlatnosciRR { get; set; }
 
-        public DateTime ev_DataZakDostawy { get; set; }
+        public DateTime? ev_DataZakDostawy { get; set; }
 
         public DateTime ev_KorektaVATTerminKorekty { get; set; }
 

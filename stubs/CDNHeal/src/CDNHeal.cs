@@ -68,6 +68,7 @@ namespace CDNHeal
 
     public interface IKategoria
     {
+        dynamic KodOgolny { get; set; }
     }
     public interface Kategoria : IKategoria { }
 
@@ -76,6 +77,7 @@ namespace CDNHeal
     {
         public static readonly string Tabela = "CDN.Kategorie";
         protected override string Klucz => "Kat_KatID";
+        public dynamic KodOgolny { get => GetString("Kat_KodOgolny"); set => Set("Kat_KodOgolny", (object)value); }
     }
 
     public interface IWaluta

@@ -8,7 +8,7 @@ using MelnoRio;
 
 namespace CDNRVAT
 {
-    public interface IVAT
+    public partial interface IVAT
     {
         dynamic NumerPelny { get; set; }
         dynamic DataDok { get; set; }
@@ -109,7 +109,7 @@ namespace CDNRVAT
         public dynamic KV7ID { get => Get("DKV7_KV7ID"); set => Set("DKV7_KV7ID", (object)value); }
     }
 
-    public interface IVATElement
+    public partial interface IVATElement
     {
         dynamic StawkaObj { get; set; }
         dynamic Netto { get; set; }
@@ -163,5 +163,35 @@ namespace CDNRVAT
             }
             return suma;
         }
+    }
+
+    /// <summary>The document's description, VAT period (year*100+month), kind (0 purchase, 1 sale) and its elements' amounts in PLN, rate symbol and category code (the repository reads them).</summary>
+    public partial interface IVAT
+    {
+        dynamic Opis { get; set; }
+        dynamic RokMies { get; set; }
+        dynamic Rodzaj { get; set; }
+    }
+    public partial class VATClass
+    {
+        public dynamic Opis { get => GetString("VaN_Opis"); set => Set("VaN_Opis", (object)value); }
+        public dynamic RokMies { get => GetInt("VaN_RokMies"); set => Set("VaN_RokMies", (object)value); }
+        public dynamic Rodzaj { get => GetInt("VaN_Rodzaj"); set => Set("VaN_Rodzaj", (object)value); }
+    }
+    public partial interface IVATElement
+    {
+        dynamic NettoSys { get; }
+        dynamic VATSys { get; }
+        dynamic BruttoSys { get; }
+        dynamic StawkaSymbol { get; set; }
+        dynamic KategoriaKod { get; }
+    }
+    public partial class VATElementClass
+    {
+        public dynamic NettoSys => GetDecimal("VaT_Netto");
+        public dynamic VATSys => GetDecimal("VaT_VAT");
+        public dynamic BruttoSys => GetDecimal("VaT_Brutto");
+        public dynamic StawkaSymbol { get => GetString("VaT_StawkaSymbol"); set => Set("VaT_StawkaSymbol", (object)value); }
+        public dynamic KategoriaKod => Kategoria == null ? string.Empty : (string)((IKategoria)Kategoria).KodOgolny;
     }
 }
