@@ -155,7 +155,7 @@ namespace Common.Konektor.View.Dialogs
       switch (this.typ)
       {
         case TypTransakcji.SPRZEDAZ:
-          this.rejestrVatListEdit.Properties.Items.AddRange((object) program.RejestrySprzedazy);
+          this.rejestrVatListEdit.Properties.Items.AddRange(program.RejestrySprzedazy);
           // The default register is preselected only if a register with exactly this name exists.
           // Otherwise the combo stays empty and NazwaRejestru returns whatever text the user
           // picks.
@@ -172,7 +172,7 @@ namespace Common.Konektor.View.Dialogs
         case TypTransakcji.ZAKUP:
         // Purchases and costs share the same registers, categories and deduction list.
         case TypTransakcji.KOSZTY:
-          this.rejestrVatListEdit.Properties.Items.AddRange((object) program.RejestryZakup);
+          this.rejestrVatListEdit.Properties.Items.AddRange(program.RejestryZakup);
           this.kategoriaEdit.Properties.DataSource = (object) program.KategorieListZakup;
           this.odliczeniaEdit.Properties.DataSource = (object) program.OdliczeniaVAT;
           this.odliczeniaEdit.EditValue = (object) 1;
@@ -184,7 +184,7 @@ namespace Common.Konektor.View.Dialogs
       // Lets the category lookup resolve rows before the dialog is shown, so Kategoria can return
       // the bound object.
       this.kategoriaEdit.ForceInitialize();
-      this.formaPlatnosciEdit.Properties.Items.AddRange((object) program.FormyPlatnosci);
+      this.formaPlatnosciEdit.Properties.Items.AddRange(program.FormyPlatnosci);
       this.odliczeniaEdit.Properties.ForceInitialize();
       this.odliczeniaEdit.EditValue = (object) "Tak";
     }
