@@ -31,6 +31,7 @@ namespace Common.Insert
         ZakupPaliwBezOdl = 2,
         [Display(Name = "Zakup pojazdu z 60% odliczeniem")]
         ZakupPojazdu60Odl = 3,
+        Brak = NieDotyczy,
     }
 
     public enum PrzypadekSzczegolnyPit

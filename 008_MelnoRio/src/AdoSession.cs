@@ -17,7 +17,7 @@ namespace MelnoRio
     /// field Tabela and is bound to one row through IInitializeRS. Save writes every object the
     /// session handed out (new rows are added, changed ones are already in their table).
     /// </summary>
-    public class AdoSession : ISession
+    public class AdoSession : ISession, IAdoSession
     {
         private readonly List<ISaveable> obiekty = new List<ISaveable>();
 
@@ -153,5 +153,12 @@ namespace MelnoRio
             foreach (DataRow r in table.Rows.Cast<DataRow>().ToList())
                 yield return sesja.Bind(type, table, r, InitializeType.itLoad);
         }
+    }
+
+    /// <summary>A session as the callers that cast to it use it: objects by ProgId, save of what was changed.</summary>
+    public interface IAdoSession
+    {
+        object CreateObject(string progId, object where = null);
+        void Save();
     }
 }

@@ -177,7 +177,7 @@ namespace Common.Konektor.View.Dialogs
                     // string early.
                     OP_KASBOLib.FormaPlatnosci formaPlatnosci = (OP_KASBOLib.FormaPlatnosci)(object)((MelnoRio.IAdoSession)sesjaRejestr).CreateObject("CDN.FormyPlatnosci", "FPl_Nazwa='" + (forma_platnosci ?? string.Empty).Replace("'", "''") + "'");
                     CDNRVAT.VAT rejestrVat = (CDNRVAT.VAT)(object)rejestry.AddNew(null);
-                    CDNHeal.IKontrahent kontrahentRejestru = optima.GetKontrahent(nipToFind, withThrow: true);
+                    CDNHeal.IKontrahent kontrahentRejestru = optima.GetKontrahent(nipToFind, with_error: true);
                     if (kontrahentRejestru != null)
                     {
                         ((CDNRVAT.IVAT)rejestrVat).Podmiot = (CDNHeal.IPodmiot)kontrahentRejestru;
@@ -348,7 +348,7 @@ namespace Common.Konektor.View.Dialogs
             ((CDNRVAT.IVATElement)Element).Netto = netto;
             if (vat != null)
             {
-                ((CDNRVAT.IVATElement)Element).StawkaObj = optima.GetStawkaVat(vat.ID);
+                ((CDNRVAT.IVATElement)Element).StawkaObj = optima.GetStawkaVat(Convert.ToInt32(vat.ID));
             }
             // A VAT amount of 0 means none was given, so an explicit zero VAT cannot be set this
             // way.

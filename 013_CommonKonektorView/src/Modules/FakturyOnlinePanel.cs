@@ -20,17 +20,20 @@ using Common.FK.Core;
 using Common.FK.Core.Dialogs;
 using Common.FK.Items;
 using Common.Functions;
+using Validators = Common.Functions.Validators;
 using Common.Insert;
 using Common.Insert.Classes;
 using Common.InsertNexo;
 using Common.Konektor.Creators;
 using Common.Konektor.Interfaces;
-using Common.Konektor.Items;
 using Common.Konektor.View.Dialogs;
 using Common.Optima;
 using Common.PDF;
 using Common.Symfonia;
 using Common.Symfonia.Classes;
+using KontoItem = Common.Symfonia.Classes.KontoItem;
+using KontoItemType = Common.Symfonia.Classes.KontoItemType;
+using StronaKonta = Common.Symfonia.Classes.StronaKonta;
 using Common.Types;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
@@ -418,7 +421,7 @@ namespace Common.Konektor.View.Modules {
             foreach (var p in f.PozycjeVatOnline) {
                 PozycjaRejestruItem poz = new PozycjaRejestruItem {
                     Brutto = p.WartoscBrutto.Value,
-                    IDStawkaVat = program.StawkaVatBySymbol(p.StawkaVat.Value).ID,
+                    IDStawkaVat = Convert.ToInt32(program.StawkaVatBySymbol(p.StawkaVat.Value).ID),
                     Netto = p.WartoscNetto.Value,
                     VAT = p.WartoscVat.Value
                 };

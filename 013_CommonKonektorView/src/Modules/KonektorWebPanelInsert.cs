@@ -228,7 +228,7 @@ namespace Common.Konektor.View.Modules
                                                    false, f.Faktura.DataDok, null, null, f.Faktura.DataDok, f.Faktura.DataDok,
                                                    f.Faktura.DataDok, false, false, rodzaj,
                                                    (Common.Insert.SposobOdliczenia)odliczenia,
-                                                   Common.Insert.PrzypadekSzczegolny.Brak, pr, ref error, ref id))
+                                                   Common.Insert.PrzypadekSzczegolny.Brak, pr, out error, out id))
                         {
                             // The processed flag is saved only after the register entry was added,
                             // so a failed entry is offered again on the next import.

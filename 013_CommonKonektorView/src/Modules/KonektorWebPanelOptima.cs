@@ -268,7 +268,7 @@ namespace Common.Konektor.View.Modules
                                     item.Brutto = vat.RazemBrutto;
                                 }
                                 item.DaneFaktury.PrzetworzonoPlik = true;
-                                item.DaneFaktury.IdDokumentu = vat.ID;
+                                item.DaneFaktury.IdDokProgramFK = vat.ID.ToString();
                                 item.Netto = vat.RazemNetto;
                                 item.VAT = vat.RazemVAT;
                                 item.Brutto = vat.RazemBrutto;

@@ -6,6 +6,7 @@ namespace Common.Enova.Logic.Classes
     public enum PlatnoscRodzaj
     {
         Zobowiazanie,
-        Naleznosc
+        Naleznosc,
+        GOTOWKA
     }
 }

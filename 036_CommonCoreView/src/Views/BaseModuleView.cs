@@ -166,7 +166,7 @@ namespace Common.Core.View.Views
             return this;
         }
 
-        protected BarButtonItem CreateButtonItem(string caption, RibbonPageGroup g, int image_index, ItemClickEventHandler ev,bool begin_group=false,int width=0,int position=-1)
+        protected BarButtonItem CreateButtonItem(string caption, RibbonPageGroup g, int image_index, ItemClickEventHandler ev = null,bool begin_group=false,int width=0,int position=-1)
         {
             BarButtonItem btn = new BarButtonItem(ribbonBarManager, caption);
             // position -1 appends the button. Any other value is an index into the group's links

@@ -32,6 +32,9 @@ namespace CDNHeal
         dynamic Wojewodztwo { get; set; }
         dynamic Kraj { get; set; }
         dynamic Nieaktywny { get; set; }
+        dynamic Medialny { get; set; }
+        INumerNIP NumerNIP { get; }
+        dynamic Adres { get; }
     }
 
     [ProgId("CDN.Kontrahenci")]
@@ -218,5 +221,71 @@ namespace CDNHeal
     public partial class KontrahentClass
     {
         public dynamic NazwaPelna => string.Join(" ", System.Linq.Enumerable.Where(new[] { GetString("Knt_Nazwa1"), GetString("Knt_Nazwa2"), GetString("Knt_Nazwa3") }, n => n.Length > 0));
+    }
+
+    /// <summary>The contractors of a session's database as a collection (AddNew gives a new one, saved with the session).</summary>
+    public interface Kontrahenci : MelnoRio.IAdoCollection { }
+
+    public class KontrahenciClass : MelnoRio.Kolekcja, Kontrahenci
+    {
+        public KontrahenciClass(MelnoRio.AdoSession sesja, System.Type type, System.Data.DataTable table) : base(sesja, type, table) { }
+    }
+
+    /// <summary>The contractor's NIP: SprawdzNIP gives 1 for a valid Polish NIP (check digit), else 0; UstawNIP stores it with its country.</summary>
+    public interface INumerNIP
+    {
+        int SprawdzNIP(string kraj, string nip);
+        void UstawNIP(string kraj, string nip, int flaga);
+    }
+
+    public partial class KontrahentClass
+    {
+        public static readonly System.Type TypKolekcji = typeof(KontrahenciClass);
+        public dynamic Medialny { get => Get("Knt_Medialny"); set => Set("Knt_Medialny", (object)value); }
+        public INumerNIP NumerNIP => new NumerNIPKontrahenta(this);
+        public dynamic Adres => new AdresKontrahenta(this);
+
+        private class NumerNIPKontrahenta : INumerNIP
+        {
+            private readonly KontrahentClass k;
+            public NumerNIPKontrahenta(KontrahentClass k) { this.k = k; }
+
+            public int SprawdzNIP(string kraj, string nip)
+            {
+                if (!string.IsNullOrEmpty(kraj) && kraj != "PL")
+                    return 1;
+                string n = (nip ?? string.Empty).Replace("-", "").Replace(" ", "");
+                if (n.Length != 10 || !System.Linq.Enumerable.All(n, char.IsDigit))
+                    return 0;
+                int[] wagi = { 6, 5, 7, 2, 3, 4, 5, 6, 7 };
+                int suma = 0;
+                for (int i = 0; i < 9; i++)
+                    suma += wagi[i] * (n[i] - '0');
+                return suma % 11 == n[9] - '0' ? 1 : 0;
+            }
+
+            public void UstawNIP(string kraj, string nip, int flaga)
+            {
+                k.Nip = nip;
+                k.Set("Knt_NipKraj", kraj);
+            }
+        }
+
+        /// <summary>The contractor's address: its own columns.</summary>
+        public class AdresKontrahenta : IAdres
+        {
+            private readonly KontrahentClass k;
+            public AdresKontrahenta(KontrahentClass k) { this.k = k; }
+            public dynamic Ulica { get => k.Ulica; set => k.Ulica = value; }
+            public dynamic NrDomu { get => k.NrDomu; set => k.NrDomu = value; }
+            public dynamic NrLokalu { get => k.NrLokalu; set => k.NrLokalu = value; }
+            public dynamic Miasto { get => k.Miasto; set => k.Miasto = value; }
+            public dynamic KodPocztowy { get => k.KodPocztowy; set => k.KodPocztowy = value; }
+            public dynamic KodPocztowyZKreska { get => k.KodPocztowy; set => k.KodPocztowy = value; }
+            public dynamic Gmina { get => k.Gmina; set => k.Gmina = value; }
+            public dynamic Powiat { get => k.Powiat; set => k.Powiat = value; }
+            public dynamic Poczta { get => k.Poczta; set => k.Poczta = value; }
+            public dynamic Wojewodztwo { get => k.Wojewodztwo; set => k.Wojewodztwo = value; }
+        }
     }
 }
