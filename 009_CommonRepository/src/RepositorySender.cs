@@ -113,8 +113,8 @@ namespace Common.Repository
             }
             string id = item.IDWeb;
 
-            // id is passed by ref and holds item.IDWeb going in; the returned string is stored as
-            // the new online ID.
+            // id is passed by ref and holds item.IDWeb going in; the service hands the document's
+            // online ID back in it (the call's own return value is the service time).
             string response = soap_meltalix.Service.sendDocumentRepository(
                 session_key,
                 ContextApp.API_KEY,  
@@ -151,9 +151,9 @@ namespace Common.Repository
                 positions.ToArray(),
                 item.PdfBase64
                 );
-            item.IDWeb = response;
+            item.IDWeb = id;
             item.IsSend = true;
-            return response;           
+            return id;           
         }
         /// <summary>
         /// Zapisuje wys³an¹ repozytoriumy do bazy w celu unikniêcia powiela dokumentów
