@@ -108,7 +108,7 @@ namespace Meltalix
         /// </summary>
         private void RegisterModules(ModulesInfo info)
         {
-            Add(info, ModulesName.REPOZUTORIUM, typeof(Common.Repository.Modules.RepositoryView), LicenseType.Basic, ProgramView.Optima, ProgramView.Insert);
+            Add(info, ModulesName.REPOZUTORIUM, typeof(Common.Repository.Modules.RepositoryView), LicenseType.Basic, ProgramView.Wszyscy);
         }
 
         /// <summary>

@@ -106,7 +106,9 @@ namespace ADODB
         private static string Daty(string where)
         {
             where = Regex.Replace(where, @"convert\s*\(\s*datetime\s*,\s*'(\d{2})-(\d{2})-(\d{4})'\s*\)", "'$3-$2-$1'", RegexOptions.IgnoreCase);
-            return Regex.Replace(where, @"([\w\[\]\.]+)\s+between\s+('[^']*')\s+and\s+('[^']*')", "($1 >= $2 and $1 <= $3)", RegexOptions.IgnoreCase);
+            // CONVERT(datetime, 'yyyy-MM-dd', style) as a BETWEEN bound too (the date literal SqlFunctions makes of it).
+            where = Regex.Replace(where, @"convert\s*\(\s*datetime\s*,\s*'([^']*)'\s*,\s*\d+\s*\)", "#$1#", RegexOptions.IgnoreCase);
+            return Regex.Replace(where, @"([\w\[\]\.]+)\s+between\s+('[^']*'|#[^#]*#)\s+and\s+('[^']*'|#[^#]*#)", "($1 >= $2 and $1 <= $3)", RegexOptions.IgnoreCase);
         }
 
         public static DataTable Select(Connection cn, string sql)

@@ -89,7 +89,7 @@ namespace CDNRVAT
         public dynamic KorektaDo { get => Get("VaN_KorektaDo"); set => Set("VaN_KorektaDo", (object)value); }
         public dynamic VanOrgID { get => Get("VaN_VanOrgID"); set => Set("VaN_VanOrgID", (object)value); }
         public dynamic Export { get => Get("VaN_Export"); set => Set("VaN_Export", (object)value); }
-        public dynamic Termin { get => Get("VaN_Termin"); set => Set("VaN_Termin", (object)value); }
+        public dynamic Termin { get => GetDate("VaN_Termin"); set => Set("VaN_Termin", (object)value); }
         public dynamic DeklRokMies { get => GetInt("VaN_DeklRokMies"); set => Set("VaN_DeklRokMies", (object)value); }
         public dynamic WalutaDoVAT { get => Get("VaN_WalutaDoVAT"); set => Set("VaN_WalutaDoVAT", (object)value); }
         public dynamic DataKurDoVAT { get => Get("VaN_DataKurDoVAT"); set => Set("VaN_DataKurDoVAT", (object)value); }

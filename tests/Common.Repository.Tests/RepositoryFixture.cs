@@ -1,0 +1,150 @@
+using ADODB;
+using Common.Functions;
+using Common.Settings;
+using Meltalix.Business;
+using Npgsql;
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Common.Repository.Tests
+{
+    /// <summary>
+    /// Empties the scratch product database and writes the program's settings into a fresh
+    /// program-data folder; fills a fresh Optima host (operator, company, rates, one contractor)
+    /// with the host database's own INSERTs; runs screen code on an STA thread whose idle handler
+    /// plays the user.
+    /// </summary>
+    public static class RepositoryFixture
+    {
+        public static readonly string ConnectionString = Environment.GetEnvironmentVariable("MELTALIX_REPOSITORY_TEST_DB")
+            ?? "Host=127.0.0.1;Port=5432;Database=meltalix_repository_test;Username=meltalix;Password=meltalix";
+
+        public const string Firma = "FIRMA_TEST";
+        public const string Baza = "CDN_FIRMA_TEST";
+        public const string Operator = "ADMIN";
+        public const string Haslo = "tajne";
+
+        public static void PrepareDatabase()
+        {
+            using (var conn = new NpgsqlConnection(ConnectionString))
+            {
+                conn.Open();
+                using (var cmd = new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn))
+                {
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
+            ContextApp.PROGRAM_DATA_DIR = Path.Combine(Path.GetTempPath(), "meltalix-repository-tests-" + Guid.NewGuid().ToString("N"));
+            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
+            settings.Settings.Server = csb.Host + ":" + csb.Port;
+            settings.Settings.Database = csb.Database;
+            settings.Settings.UserID = csb.Username;
+            settings.Settings.Password = csb.Password.Encrypt();
+            settings.Save();
+        }
+
+        public static Connection FillHost()
+        {
+            Connection.UsunWszystkieBazy();
+            var knf = new Connection("CDN_KNF_Konfiguracja");
+            knf.Execute($"INSERT INTO CDN.Bazy (Baz_Nazwa, Baz_NazwaBazy, Baz_Nieaktywna) VALUES ('{Firma}', '{Baza}', 0)");
+            knf.Execute($"INSERT INTO CDN.Operatorzy (Ope_Kod, Ope_Haslo, Ope_Nieaktywny) VALUES ('{Operator}', '{Haslo}', 0)");
+            var db = new Connection(Baza);
+            db.Execute("INSERT INTO CDN.Konfiguracja (Kfg_Nazwa, Kfg_Wartosc) VALUES ('F_PieczatkaNazwa_1', 'Biuro Testowe Sp. z o.o.')");
+            db.Execute("INSERT INTO CDN.Konfiguracja (Kfg_Nazwa, Kfg_Wartosc) VALUES ('FirmaNIP', 'PL 526-000-12-46')");
+            db.Execute("INSERT INTO CDN.CfgGrupy (CGr_CGrID, CGr_Nazwa, CGr_Typ, CGr_Flaga) VALUES (2, 'SPRZEDAŻ', 2, 0)");
+            db.Execute("INSERT INTO CDN.CfgStawki (Kon_KonID, Kon_Symbol, Kon_Stawka, Kon_KodKraju) VALUES (1, '23%', '23.00', 'PL')");
+            db.Execute("INSERT INTO CDN.FormyPlatnosci (FPl_FPlId, FPl_Nazwa) VALUES (1, 'przelew')");
+            db.Execute("INSERT INTO CDN.WalNazwy (WNa_WNaID, WNa_Symbol, WNa_Nieaktualizowana, WNa_CzySystemowa) VALUES (1, 'PLN', 0, 1)");
+            db.Execute("INSERT INTO CDN.Kategorie (Kat_KatID, Kat_KodSzczegol, Kat_KodOgolny, Kat_Opis, Kat_Typ, Kat_Nieaktywna) VALUES (2, 'USŁUGI', 'SPRZEDAŻ', 'Sprzedaż usług', 2, 0)");
+            db.Execute("INSERT INTO CDN.Kontrahenci (Knt_KntId, Knt_Kod, Knt_Nazwa1, Knt_Nip, Knt_Pesel, Knt_Email, Knt_TelefonSms, Knt_KatID, Knt_KatZakID, Knt_Nieaktywny, Knt_Miasto, Knt_Ulica, Knt_KodPocztowy) VALUES (1, 'ALFA', 'Alfa S.A.', '7010002137', '', 'biuro@alfa.pl', '', 2, 2, 0, 'Kraków', 'Długa', '30-001')");
+            return db;
+        }
+
+        /// <summary>A sales VAT document of the contractor with one 23% element.</summary>
+        public static void DodajFakture(Connection db, int id, string numer, DateTime data, decimal netto)
+        {
+            string d = data.ToString("yyyy-MM-dd");
+            string n = netto.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            string v = Math.Round(netto * 0.23m, 2).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            string b = Math.Round(netto * 1.23m, 2).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            db.Execute($"INSERT INTO CDN.VatNag (VaN_VaNID, VaN_Typ, VaN_Rejestr, VaN_Dokument, VaN_NumerPelny, VaN_DataWys, VaN_DataDok, VaN_DataOpe, VaN_Termin, VaN_PodID, VaN_KatID, VaN_NipE, VaN_FPlID, VaN_Korekta, VaN_RozliczacVAT, VaN_RokMies, VaN_Rodzaj, VaN_Opis) "
+                + $"VALUES ({id}, 2, 'SPRZEDAŻ', '{numer}', '{numer}', '{d}', '{d}', '{d}', '{d}', 1, 2, '7010002137', 1, 0, 1, {data.Year * 100 + data.Month}, 1, 'Usługi {numer}')");
+            db.Execute($"INSERT INTO CDN.VatTab (VaT_VaTID, VaT_VaNID, VaT_Netto, VaT_VAT, VaT_Brutto, VaT_StawkaSymbol, VaT_KatID, VaT_KatOpis, VaT_RodzajZakupu) VALUES ({id * 10}, {id}, {n}, {v}, {b}, '23.00 %', 2, 'Sprzedaż usług', 1)");
+        }
+
+        public static string QueryScalar(string sql)
+        {
+            using (var conn = new NpgsqlConnection(ConnectionString))
+            {
+                conn.Open();
+                using (var cmd = new NpgsqlCommand(sql, conn))
+                {
+                    return Convert.ToString(cmd.ExecuteScalar());
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs work on an STA thread; onIdle is called with each open form whenever the thread's
+        /// message loop is idle (modal loops included).
+        /// </summary>
+        public static void RunUi(Action work, Func<Form, bool> onIdle)
+        {
+            Exception error = null;
+            var ui = new Thread(() =>
+            {
+                EventHandler idle = (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.Visible && onIdle(f))
+                        {
+                            return;
+                        }
+                    }
+                };
+                Application.Idle += idle;
+                try
+                {
+                    work();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                finally
+                {
+                    Application.Idle -= idle;
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            if (!ui.Join(120000))
+            {
+                throw new TimeoutException("UI thread did not finish");
+            }
+            if (error != null)
+            {
+                throw new Exception("UI thread failed", error);
+            }
+        }
+
+        public static Control Find(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Text of the message box (CommonDialogs) and closes it with OK.</summary>
+        public static string CloseMessage(Form f)
+        {
+            string text = Find(f, "komunikatLabel").Text;
+            ((Button)Find(f, "okButton")).PerformClick();
+            return text;
+        }
+    }
+}

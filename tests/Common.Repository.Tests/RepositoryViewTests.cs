@@ -1,0 +1,181 @@
+using Common.Enums;
+using Common.Functions;
+using Common.Optima.Dialogs;
+using Common.Repository.Dialogs;
+using Common.Repository.Modules;
+using DevExpress.XtraGrid.Views.Grid;
+using Meltalix;
+using Meltalix.Business;
+using Meltalix.Business.Items;
+using Meltalix.DB.Model;
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Common.Repository.Tests
+{
+    public class RepositoryViewTests
+    {
+        /// <summary>What the user saw: messages, the send dialog's lines and the grid's rows.</summary>
+        private class Przebieg
+        {
+            public List<string> Komunikaty = new List<string>();
+            public List<string> Wysylka;
+            public List<RepositoryItem> Wiersze;
+            public bool Zalogowano;
+        }
+
+        /// <summary>
+        /// The desktop program behind the licence with a user allowed to use Repozytorium: the
+        /// module's button opens its window, the Optima login dialog is filled in, the month's
+        /// documents are listed, then the user ticks rows (wybierz) and presses "Wyślij dokumenty".
+        /// </summary>
+        private static Przebieg Uruchom(RepositoryServiceStandIn service, Action<GridView> wybierz)
+        {
+            var settings = (ApplicationSettingsBase)typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["Meltalix_Business_MeltalixService_MeltalixService"] = service.Url;
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
+            var wynik = new Przebieg();
+            RepositoryFixture.RunUi(() =>
+            {
+                var main = new MainForm();
+                var ctx = new ContextApp(main);
+                ctx.InitDbSession();
+                ctx.LoadLicencja();
+                var rule = new Rules
+                {
+                    Name = "Ksiegowa",
+                    Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.REPOZUTORIUM, ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString()
+                };
+                var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
+                var klient = new Kontrahenci { OptimaLogin = RepositoryFixture.Firma, NIP = "5260001246", Aktywny = true };
+                using (var tr = ctx.DbSession.BeginTransaction())
+                {
+                    ctx.DbSession.Save(rule);
+                    ctx.DbSession.Save(user);
+                    ctx.DbSession.Save(klient);
+                    tr.Commit();
+                }
+                ctx.InitLoginUser(user);
+                ctx.LicencjaOnline.RepositoryAccess = true;
+                main.Init(ctx);
+                main.Show();
+                Application.DoEvents();
+
+                ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == ModulesName.REPOZUTORIUM).PerformClick();
+                Application.DoEvents();
+                var view = (RepositoryView)main.MdiChildren.Single();
+                var mainView = (GridView)typeof(RepositoryView).BaseType.GetField("mainView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                wynik.Zalogowano = mainView.DataRowCount > 0;
+                wybierz(mainView);
+                Przycisk(view, "Wyślij dokumenty").PerformClick();
+                Application.DoEvents();
+                wynik.Wiersze = Enumerable.Range(0, mainView.DataRowCount).Select(h => (RepositoryItem)mainView.GetRow(h)).ToList();
+                main.Close();
+            }, f =>
+            {
+                if (f is LoginOptimaDialog && f.Tag == null)
+                {
+                    f.Tag = "wypełniony";
+                    RepositoryFixture.Find(f, "operatorEdit").Text = RepositoryFixture.Operator;
+                    RepositoryFixture.Find(f, "hasloEdit").Text = RepositoryFixture.Haslo;
+                    ((Button)RepositoryFixture.Find(f, "okButton")).PerformClick();
+                    return true;
+                }
+                if (f is SendDialog send && RepositoryFixture.Find(f, "closeButton").Enabled)
+                {
+                    wynik.Wysylka = send.Log.ToList();
+                    ((Button)RepositoryFixture.Find(f, "closeButton")).PerformClick();
+                    return true;
+                }
+                if (f.Name == "KomunikatForm")
+                {
+                    wynik.Komunikaty.Add(RepositoryFixture.CloseMessage(f));
+                    return true;
+                }
+                return false;
+            });
+            return wynik;
+        }
+
+        private static ToolStripItem Przycisk(Form view, string text)
+        {
+            var ribbon = (ToolStrip)view.GetType().GetProperty("Ribbon").GetValue(view);
+            return Wszystkie(ribbon.Items).First(i => i.Text == text);
+        }
+
+        private static IEnumerable<ToolStripItem> Wszystkie(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem i in items)
+            {
+                yield return i;
+                if (i is ToolStripDropDownItem dd)
+                {
+                    foreach (var j in Wszystkie(dd.DropDownItems))
+                        yield return j;
+                }
+            }
+        }
+
+        private static DateTime Miesiac => DateTime.Today.AddMonths(-1);
+
+        /// <summary>
+        /// Two sales documents of last month (and one of the month before, not listed) are sent
+        /// to the repository service: each arrives with its number, contractor and amounts, the
+        /// service's id is stored in the send log, the rows show as sent, the client is notified.
+        /// </summary>
+        [Fact]
+        public void SendsTwoDocumentsOfTheMonthAndMarksThemSent()
+        {
+            RepositoryFixture.PrepareDatabase();
+            var db = RepositoryFixture.FillHost();
+            var m = Miesiac;
+            RepositoryFixture.DodajFakture(db, 1, "FS 1/" + m.Month, new DateTime(m.Year, m.Month, 5), 100m);
+            RepositoryFixture.DodajFakture(db, 2, "FS 2/" + m.Month, new DateTime(m.Year, m.Month, 20), 250m);
+            var wczesniej = m.AddMonths(-1);
+            RepositoryFixture.DodajFakture(db, 3, "FS 9/" + wczesniej.Month, new DateTime(wczesniej.Year, wczesniej.Month, 10), 40m);
+            using (var service = new RepositoryServiceStandIn())
+            {
+                var wynik = Uruchom(service, v => v.SelectAll());
+
+                Assert.True(wynik.Zalogowano, string.Join("|", wynik.Komunikaty));
+                Assert.Empty(wynik.Komunikaty);
+                Assert.Equal(new[] { "FS 1/" + m.Month, "FS 2/" + m.Month }, service.Dokumenty.Select(d => d["doc_number"]).OrderBy(x => x));
+                var pierwszy = service.Dokumenty.Single(d => d["doc_number"] == "FS 1/" + m.Month);
+                Assert.Equal("7010002137", pierwszy["nip"]);
+                Assert.Equal("5260001246", pierwszy["owner_nip"]);
+                Assert.Equal("123.00", pierwszy["total_gross"]);
+                Assert.Equal("SPRZEDAZ", pierwszy["category_name"]);
+                Assert.Contains(wynik.Wysylka, l => l.Contains("FS 2/" + m.Month) && l.Contains("R-"));
+                Assert.All(wynik.Wiersze, r => Assert.True(r.IsSend));
+                Assert.Equal(2, wynik.Wiersze.Count);
+                Assert.Equal("R-1,R-2", RepositoryFixture.QueryScalar("SELECT string_agg(id_online, ',' ORDER BY id_online) FROM repositorylog"));
+            }
+        }
+
+        /// <summary>"Wyślij dokumenty" with no row ticked: the screen asks for a row, nothing is sent.</summary>
+        [Fact]
+        public void SendWithoutSelectedRowIsRefused()
+        {
+            RepositoryFixture.PrepareDatabase();
+            var db = RepositoryFixture.FillHost();
+            var m = Miesiac;
+            RepositoryFixture.DodajFakture(db, 1, "FS 1/" + m.Month, new DateTime(m.Year, m.Month, 5), 100m);
+            using (var service = new RepositoryServiceStandIn())
+            {
+                var wynik = Uruchom(service, v => v.ClearSelection());
+
+                Assert.Equal(new[] { Meltalix.Lang.MainLang.select_row_at_least_one }, wynik.Komunikaty);
+                Assert.Null(wynik.Wysylka);
+                Assert.Empty(service.Dokumenty);
+                Assert.Equal("0", RepositoryFixture.QueryScalar("SELECT count(*) FROM repositorylog"));
+            }
+        }
+    }
+}
