@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Common.Enums;
 using Meltalix.Business;
-using Meltalix.Business.Items;
 using Meltalix.DB.Model;
 using Meltalix.Data.Interfaces;
-using Common.Insert;
 using Common.Optima;
 using NHibernate.Linq;
 

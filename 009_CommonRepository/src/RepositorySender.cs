@@ -5,7 +5,6 @@ using Meltalix.Business;
 using Meltalix.Business.ExternalApi;
 using Meltalix.DB.Model;
 using Common.Functions;
-using NHibernate.Linq;
 
 namespace Common.Repository
 {

@@ -109,6 +109,7 @@ namespace Meltalix
         private void RegisterModules(ModulesInfo info)
         {
             Add(info, ModulesName.REPOZUTORIUM, typeof(Common.Repository.Modules.RepositoryView), LicenseType.Basic, ProgramView.Wszyscy);
+            Add(info, "Faktury online", typeof(Common.Konektor.View.Modules.FakturyOnlinePanel), LicenseType.Basic, ProgramView.Wszyscy);
         }
 
         /// <summary>

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Common.Optima;
 using Meltalix.Business;
-using Meltalix.Data;
 using Meltalix.DB.Model;
 using Common.Enums;
 using Meltalix.Data.Items;
 using Common.Insert.DB.V173;
 using Common.Insert;
-using NHibernate.Linq;
 
 namespace Common.Repository.Workers
 {

@@ -1,8 +1,6 @@
-using ADODB;
 using MelnoRio;
 using CDNHeal;
 using CDNRVAT;
-using Common.Functions;
 using Common.Optima;
 using Meltalix.Data.Interfaces;
 using Meltalix.DB.Model;

@@ -12,7 +12,6 @@ using Common.UI;
 using Common.UI.Dialogs;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Meltalix.Business;
 using Meltalix.Data.Items;
 
 namespace Common.Konektor.View.Dialogs

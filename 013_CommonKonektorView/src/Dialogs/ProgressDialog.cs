@@ -1,7 +1,5 @@
-using Common.Konektor.View.Properties;
 using Common.UI;
 using Common.UI.Dialogs;
-using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
 using System.Data;

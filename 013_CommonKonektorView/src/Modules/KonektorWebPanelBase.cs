@@ -11,7 +11,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using Meltalix.Business.MeltalixLite;
 using Meltalix.DB.Model;
-using NHibernate.Linq;
 
 namespace Common.Konektor.View.Modules
 {

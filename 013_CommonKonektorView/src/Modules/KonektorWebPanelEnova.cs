@@ -5,7 +5,6 @@ using Common.FK.Core;
 using Common.Konektor.Classes;
 using Common.Konektor.View.Dialogs;
 using Common.UI;
-using DevExpress.XtraGrid.Columns;
 using Meltalix.Business.MeltalixLite;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
@@ -15,7 +14,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Security.AccessControl;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 
 namespace Common.Konektor.View.Modules
 {

@@ -1,4 +1,3 @@
-using Common.Enova.Dialogs;
 using Common.Enova.Logic.Classes;
 using Common.FK.Core;
 using Common.Insert;
@@ -7,7 +6,6 @@ using Common.Insert.Dialogs;
 using Common.Konektor.Classes;
 using Common.Konektor.View.Dialogs;
 using Common.UI;
-using DevExpress.XtraGrid.Views.Base;
 using Meltalix.Business.MeltalixLite;
 using Meltalix.Data.Items;
 using NHibernate;
@@ -16,7 +14,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 
 namespace Common.Konektor.View.Modules
 {

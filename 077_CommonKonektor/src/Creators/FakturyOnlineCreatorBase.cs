@@ -6,7 +6,6 @@ using Common.Konektor.Interfaces;
 using Meltalix.Business;
 using Meltalix.Business.ExternalApi;
 using Meltalix.DB.Model;
-using NHibernate.Linq;
 
 namespace Common.Konektor.Creators
 {
