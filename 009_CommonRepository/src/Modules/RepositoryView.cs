@@ -135,7 +135,7 @@ namespace Common.Repository.Modules
             // The grid is emptied before logging out so no rows from the closed session remain.
             repositoryItemBindingSource.Clear();
             program.Wyloguj();
-            loginLabel.Caption = MainLang.ZalogowanoDoKlienta;
+            loginLabel.Caption = MainLang.ZalogujDoProgramuFk;
             EnableDisableControls(true);
         }
 

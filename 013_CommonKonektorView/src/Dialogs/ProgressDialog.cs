@@ -289,9 +289,8 @@ namespace Common.Konektor.View.Dialogs
                     try
                     {
                         ((MelnoRio.IAdoSession)sesjaRejestr).Save();
-                        // Logged after a successful save. The message is the same doc_exist text
-                        // used for skipped duplicates.
-                        AddKonsolaText(string.Format(Meltalix.Lang.MainLang.doc_exist, nrDokumentu));
+                        // Logged after a successful save.
+                        AddKonsolaText(Langs.Konektor.DodanoFakture + " " + nrDokumentu);
                     }
                     catch (System.Runtime.InteropServices.COMException comEx)
                     {
