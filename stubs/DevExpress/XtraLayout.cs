@@ -28,7 +28,7 @@ namespace DevExpress.XtraLayout
         AutoSizeInLayoutControl
     }
 
-    public class LayoutControl : Panel, ISupportInitialize
+    public class LayoutControl : Panel, ISupportInitialize, DevExpress.XtraEditors.IStyleController
     {
         /// <summary>Space between the panel's edge and the root group's items.</summary>
         private const int RootPadding = 10;

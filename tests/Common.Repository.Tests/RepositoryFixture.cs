@@ -19,8 +19,11 @@ namespace Common.Repository.Tests
     /// </summary>
     public static class RepositoryFixture
     {
-        public static readonly string ConnectionString = Environment.GetEnvironmentVariable("MELTALIX_REPOSITORY_TEST_DB")
-            ?? "Host=127.0.0.1;Port=5432;Database=meltalix_repository_test;Username=meltalix;Password=meltalix";
+        // Common.Konektor.View.Tests links this file and runs beside these tests: its own database.
+        private static readonly bool konektor = typeof(RepositoryFixture).Assembly.GetName().Name == "Common.Konektor.View.Tests";
+
+        public static readonly string ConnectionString = Environment.GetEnvironmentVariable(konektor ? "MELTALIX_KONEKTOR_TEST_DB" : "MELTALIX_REPOSITORY_TEST_DB")
+            ?? "Host=127.0.0.1;Port=5432;Database=" + (konektor ? "meltalix_konektor_test" : "meltalix_repository_test") + ";Username=meltalix;Password=meltalix";
 
         public const string Firma = "FIRMA_TEST";
         public const string Baza = "CDN_FIRMA_TEST";

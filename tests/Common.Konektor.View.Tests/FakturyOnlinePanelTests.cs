@@ -1,0 +1,186 @@
+using ADODB;
+using Common.Enums;
+using Common.Functions;
+using Common.Konektor.View.Dialogs;
+using Common.Konektor.View.Modules;
+using Common.Repository.Tests;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Meltalix;
+using Meltalix.Business;
+using Meltalix.Business.Items;
+using Meltalix.DB.Model;
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Common.Konektor.View.Tests
+{
+    public class FakturyOnlinePanelTests
+    {
+        private const string NipKlienta = "5260001246";
+
+        /// <summary>What the user saw: messages, the import log, the rows of the grid.</summary>
+        private class Przebieg
+        {
+            public List<string> Komunikaty = new List<string>();
+            public string Log;
+            public bool OknoImportuZostalo;
+            public List<FakturyOnline> Wiersze;
+        }
+
+        private static DateTime Miesiac => DateTime.Today.AddMonths(-1);
+
+        private static FakturyOnlineStandIn Serwis()
+        {
+            var s = new FakturyOnlineStandIn();
+            var m = Miesiac;
+            var f1 = new FakturyOnlineStandIn.Faktura { Id = "W-11", Numer = "FV 1/" + m.Month, Wystawiona = new DateTime(m.Year, m.Month, 3).ToString("yyyy-MM-dd"), Nip = "7010002137", Nazwa = "Alfa S.A.", Ulica = "Długa", Miasto = "Kraków", Kod = "30-001", Netto = "100.00", Vat = "23.00", Brutto = "123.00", NipFirmy = NipKlienta };
+            f1.Pozycje.Add(new FakturyOnlineStandIn.Pozycja { Nazwa = "Usługa księgowa", Netto = "100.00", Vat = "23.00", Brutto = "123.00", Stawka = "23" });
+            var f2 = new FakturyOnlineStandIn.Faktura { Id = "W-12", Numer = "FV 2/" + m.Month, Wystawiona = new DateTime(m.Year, m.Month, 17).ToString("yyyy-MM-dd"), Nip = "5250007738", Nazwa = "Beta sp. z o.o.", Ulica = "Krótka", Miasto = "Gdańsk", Kod = "80-001", Netto = "200.00", Vat = "46.00", Brutto = "246.00", NipFirmy = NipKlienta };
+            f2.Pozycje.Add(new FakturyOnlineStandIn.Pozycja { Nazwa = "Doradztwo", Netto = "200.00", Vat = "46.00", Brutto = "246.00", Stawka = "23" });
+            s.Faktury.Add(f1);
+            s.Faktury.Add(f2);
+            return s;
+        }
+
+        /// <summary>
+        /// The desktop program behind the licence, a user allowed to use "Faktury online": the
+        /// module's button opens its window, the Optima login is filled in, the month's invoices are
+        /// downloaded and listed, then "Dodaj do FK" with the import options (payment form
+        /// formaPlatnosci, the sales category) imports them.
+        /// </summary>
+        private static Przebieg Uruchom(FakturyOnlineStandIn service, string formaPlatnosci)
+        {
+            var settings = (ApplicationSettingsBase)typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["Meltalix_Business_MeltalixService_MeltalixService"] = service.Url;
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
+            var wynik = new Przebieg();
+            RepositoryFixture.RunUi(() =>
+            {
+                var main = new MainForm();
+                var ctx = new ContextApp(main);
+                ctx.InitDbSession();
+                ctx.LoadLicencja();
+                var rule = new Rules
+                {
+                    Name = "Ksiegowa",
+                    Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = "Faktury online", ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString()
+                };
+                var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
+                var klient = new Kontrahenci { OptimaLogin = RepositoryFixture.Firma, NIP = NipKlienta, Aktywny = true };
+                using (var tr = ctx.DbSession.BeginTransaction())
+                {
+                    ctx.DbSession.Save(rule);
+                    ctx.DbSession.Save(user);
+                    ctx.DbSession.Save(klient);
+                    tr.Commit();
+                }
+                ctx.InitLoginUser(user);
+                main.Init(ctx);
+                main.Show();
+                Application.DoEvents();
+
+                ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == "Faktury online").PerformClick();
+                Application.DoEvents();
+                var view = (FakturyOnlinePanel)main.MdiChildren.Single();
+                var mainView = (GridView)typeof(Common.Core.View.Views.BaseGridFkView).GetField("mainView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                Przycisk(view, Langs.Konektor.DodajDoFk).PerformClick();
+                Application.DoEvents();
+                wynik.Wiersze = Enumerable.Range(0, mainView.DataRowCount).Select(h => (FakturyOnline)mainView.GetRow(h)).ToList();
+                main.Close();
+            }, f =>
+            {
+                if (f.GetType().Name == "OptimaLoginModDlg" && f.Tag == null)
+                {
+                    f.Tag = "wypełniony";
+                    RepositoryFixture.Find(f, "operatorEdit").Text = RepositoryFixture.Operator;
+                    RepositoryFixture.Find(f, "hasloEdit").Text = RepositoryFixture.Haslo;
+                    ((Button)RepositoryFixture.Find(f, "okButton")).PerformClick();
+                    return true;
+                }
+                if (f is ImportWebDialog)
+                {
+                    if (f.Tag == null)
+                    {
+                        f.Tag = "wypełniony";
+                        ((ComboBoxEdit)RepositoryFixture.Find(f, "rejestrVatListEdit")).Text = "SPRZEDAŻ";
+                        ((ComboBoxEdit)RepositoryFixture.Find(f, "formaPlatnosciEdit")).Text = formaPlatnosci;
+                        ((GridLookUpEdit)RepositoryFixture.Find(f, "kategoriaEdit")).EditValue = 2;
+                        ((Button)RepositoryFixture.Find(f, "okButton")).PerformClick();
+                    }
+                    else
+                    {
+                        // Still open after OK: the user gives up.
+                        wynik.OknoImportuZostalo = true;
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                    return true;
+                }
+                if (f.GetType().Name == "ProgressWithLogDialog")
+                {
+                    var close = RepositoryFixture.Find(f, "closeButton");
+                    if (close.Enabled)
+                    {
+                        wynik.Log = (string)f.GetType().GetProperty("Log").GetValue(f);
+                        f.Close();
+                    }
+                    return true;
+                }
+                if (f.Name == "KomunikatForm")
+                {
+                    wynik.Komunikaty.Add(RepositoryFixture.CloseMessage(f));
+                    return true;
+                }
+                return false;
+            });
+            return wynik;
+        }
+
+        private static ToolStripItem Przycisk(Form view, string text)
+        {
+            var ribbon = (ToolStrip)view.GetType().GetProperty("Ribbon").GetValue(view);
+            return Wszystkie(ribbon.Items).First(i => i.Text == text);
+        }
+
+        private static IEnumerable<ToolStripItem> Wszystkie(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem i in items)
+            {
+                yield return i;
+                if (i is ToolStripDropDownItem dd)
+                {
+                    foreach (var j in Wszystkie(dd.DropDownItems))
+                        yield return j;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The month's invoices are downloaded from the service and listed; import options without
+        /// a payment form: the options window stays open, nothing is imported into Optima.
+        /// </summary>
+        [Fact]
+        public void ImportWithoutPaymentFormIsRefused()
+        {
+            RepositoryFixture.PrepareDatabase();
+            Connection db = RepositoryFixture.FillHost();
+            using (var service = Serwis())
+            {
+                var wynik = Uruchom(service, "");
+
+                Assert.True(wynik.OknoImportuZostalo);
+                Assert.Null(wynik.Log);
+                Assert.Equal(2, wynik.Wiersze.Count);
+                Assert.All(wynik.Wiersze, w => Assert.Equal(FakturyOnlineFlag.NOWA, w.FakturyOnlineFlag));
+                Assert.Equal(0, db.Execute("select * from CDN.VatNag").RecordCount);
+            }
+        }
+    }
+}
