@@ -128,7 +128,8 @@ namespace Meltalix.Tests
 
             Assert.Empty(komunikaty);
 
-            Assert.Equal(new[] { "Okno modułu", "Bez uprawnień" }, ModulesInfo.Modules.Select(m => m.Nazwa));
+            // The parts' own modules (RegisterModules) come first; the two added here follow them.
+            Assert.Equal(new[] { "Okno modułu", "Bez uprawnień" }, ModulesInfo.Modules.Select(m => m.Nazwa).Reverse().Take(2).Reverse());
             Assert.DoesNotContain(strip, i => i.Text == "Bez uprawnień");
             var module_view = Assert.IsType<BaseModuleView>(opened);
             Assert.Same(allowed, module_view.Module);
