@@ -5,7 +5,6 @@ using Meltalix.Business;
 using Meltalix.Business.ExternalApi;
 using Meltalix.DB.Model;
 using Common.Functions;
-using NHibernate.Linq;
 
 namespace Common.Repository
 {
@@ -113,8 +112,8 @@ namespace Common.Repository
             }
             string id = item.IDWeb;
 
-            // id is passed by ref and holds item.IDWeb going in; the returned string is stored as
-            // the new online ID.
+            // id is passed by ref and holds item.IDWeb going in; the service hands the document's
+            // online ID back in it (the call's own return value is the service time).
             string response = soap_meltalix.Service.sendDocumentRepository(
                 session_key,
                 ContextApp.API_KEY,  
@@ -151,9 +150,9 @@ namespace Common.Repository
                 positions.ToArray(),
                 item.PdfBase64
                 );
-            item.IDWeb = response;
+            item.IDWeb = id;
             item.IsSend = true;
-            return response;           
+            return id;           
         }
         /// <summary>
         /// Zapisuje wys³an¹ repozytoriumy do bazy w celu unikniêcia powiela dokumentów

@@ -126,6 +126,8 @@ namespace Meltalix
             Add(info, ModulesName.KADRY, typeof(Common.Kadry.View.Modules.KadryModuleView), LicenseType.Basic, ProgramView.All);
             Add(info, ModulesName.ZEUS, typeof(Zeus.View.Modules.ZeusModule), LicenseType.Basic, ProgramView.All);
             Add(info, ModulesName.ZEUS_KEDU_DO_IMPORTU, typeof(Zeus.View.Modules.PlikiKeduModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.REPOZUTORIUM, typeof(Common.Repository.Modules.RepositoryView), LicenseType.Basic, ProgramView.Wszyscy);
+            Add(info, "Faktury online", typeof(Common.Konektor.View.Modules.FakturyOnlinePanel), LicenseType.Basic, ProgramView.Wszyscy);
         }
 
         /// <summary>

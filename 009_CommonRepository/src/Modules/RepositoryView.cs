@@ -3,15 +3,12 @@ using Common.Enums;
 using Common.FK.Core;
 using Common.FK.Core.Dialogs;
 using Common.Repository.Dialogs;
-using Common.Repository.Langs;
 using Common.UI;
-using Common.UI.Dialogs;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using Meltalix.Business;
 using Meltalix.Lang;
@@ -138,7 +135,7 @@ namespace Common.Repository.Modules
             // The grid is emptied before logging out so no rows from the closed session remain.
             repositoryItemBindingSource.Clear();
             program.Wyloguj();
-            loginLabel.Caption = MainLang.ZalogowanoDoKlienta;
+            loginLabel.Caption = MainLang.ZalogujDoProgramuFk;
             EnableDisableControls(true);
         }
 
@@ -518,7 +515,7 @@ namespace Common.Repository.Modules
             // 
             // repositoryItemBindingSource
             // 
-            this.repositoryItemBindingSource.DataSource = typeof(Common.Repository.Modules.RepositoryItem);
+            this.repositoryItemBindingSource.DataSource = typeof(Common.Repository.RepositoryItem);
             // 
             // colID
             // 

@@ -1,7 +1,5 @@
-using Common.Konektor.View.Properties;
 using Common.UI;
 using Common.UI.Dialogs;
-using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -177,7 +175,7 @@ namespace Common.Konektor.View.Dialogs
                     // string early.
                     OP_KASBOLib.FormaPlatnosci formaPlatnosci = (OP_KASBOLib.FormaPlatnosci)(object)((MelnoRio.IAdoSession)sesjaRejestr).CreateObject("CDN.FormyPlatnosci", "FPl_Nazwa='" + (forma_platnosci ?? string.Empty).Replace("'", "''") + "'");
                     CDNRVAT.VAT rejestrVat = (CDNRVAT.VAT)(object)rejestry.AddNew(null);
-                    CDNHeal.IKontrahent kontrahentRejestru = optima.GetKontrahent(nipToFind, withThrow: true);
+                    CDNHeal.IKontrahent kontrahentRejestru = optima.GetKontrahent(nipToFind, with_error: true);
                     if (kontrahentRejestru != null)
                     {
                         ((CDNRVAT.IVAT)rejestrVat).Podmiot = (CDNHeal.IPodmiot)kontrahentRejestru;
@@ -291,9 +289,8 @@ namespace Common.Konektor.View.Dialogs
                     try
                     {
                         ((MelnoRio.IAdoSession)sesjaRejestr).Save();
-                        // Logged after a successful save. The message is the same doc_exist text
-                        // used for skipped duplicates.
-                        AddKonsolaText(string.Format(Meltalix.Lang.MainLang.doc_exist, nrDokumentu));
+                        // Logged after a successful save.
+                        AddKonsolaText(Langs.Konektor.DodanoFakture + " " + nrDokumentu);
                     }
                     catch (System.Runtime.InteropServices.COMException comEx)
                     {
@@ -348,7 +345,7 @@ namespace Common.Konektor.View.Dialogs
             ((CDNRVAT.IVATElement)Element).Netto = netto;
             if (vat != null)
             {
-                ((CDNRVAT.IVATElement)Element).StawkaObj = optima.GetStawkaVat(vat.ID);
+                ((CDNRVAT.IVATElement)Element).StawkaObj = optima.GetStawkaVat(Convert.ToInt32(vat.ID));
             }
             // A VAT amount of 0 means none was given, so an explicit zero VAT cannot be set this
             // way.

@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using Common.Core.Items;
 using Common.Core.View.Dialogs;
 using Common.Core.View.Views;
-using Common.Enova;
 using Common.Enova.Logic;
 using Common.Enova.Logic.Classes;
 using Common.Enums;
@@ -20,28 +19,28 @@ using Common.FK.Core;
 using Common.FK.Core.Dialogs;
 using Common.FK.Items;
 using Common.Functions;
+using Validators = Common.Functions.Validators;
 using Common.Insert;
 using Common.Insert.Classes;
-using Common.InsertNexo;
 using Common.Konektor.Creators;
 using Common.Konektor.Interfaces;
-using Common.Konektor.Items;
 using Common.Konektor.View.Dialogs;
 using Common.Optima;
 using Common.PDF;
 using Common.Symfonia;
 using Common.Symfonia.Classes;
+using KontoItem = Common.Symfonia.Classes.KontoItem;
+using KontoItemType = Common.Symfonia.Classes.KontoItemType;
+using StronaKonta = Common.Symfonia.Classes.StronaKonta;
 using Common.Types;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using Meltalix.Business;
@@ -52,8 +51,6 @@ using Meltalix.Data.ProgramFkItems;
 using Meltalix.DB;
 using Meltalix.DB.Model;
 using Meltalix.Lang;
-using Meltalix.Utils;
-using NHibernate.Linq;
 using Common.UI;
 
 namespace Common.Konektor.View.Modules {
@@ -418,7 +415,7 @@ namespace Common.Konektor.View.Modules {
             foreach (var p in f.PozycjeVatOnline) {
                 PozycjaRejestruItem poz = new PozycjaRejestruItem {
                     Brutto = p.WartoscBrutto.Value,
-                    IDStawkaVat = program.StawkaVatBySymbol(p.StawkaVat.Value).ID,
+                    IDStawkaVat = Convert.ToInt32(program.StawkaVatBySymbol(p.StawkaVat.Value).ID),
                     Netto = p.WartoscNetto.Value,
                     VAT = p.WartoscVat.Value
                 };
