@@ -16,7 +16,6 @@ namespace Common.Scan.View.Inputs {
   using System.Collections.Generic;
   using System.Linq;
   using System.Windows.Forms;
-  using Meltalix.FK.View.Dialogs;
   using Meltalix.Business;
   using Common.Insert.DB;
   using UI;

@@ -1,5 +1,3 @@
-using Common.Scaning.Functions;
-using Meltalix.DB.Model;
 
 namespace Common.Scan.View.Modules
 {

@@ -1,9 +1,7 @@
 using Common.Core.View.Dialogs;
 using Common.Core.View.Views;
 using Common.Insert;
-using Common.PDF.CorrectorPDF;
 using Common.Scan.Classes;
-using Common.Scan.CommonDialog;
 using Common.Scan.Helpers;
 using Common.Scan.Langs;
 using Common.Scan.View.Dialogs;
@@ -18,11 +16,9 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DalreFen.DaneFaktury;
-using Meltalix.Business.NHibernateApp;
 using Meltalix.Business.Wrappers;
 using Meltalix.DB;
 using Meltalix.DB.Model;
-using Meltalix.FK.Core.Items;
 using Meltalix.Lang;
 using Meltalix.Utils;
 using NHibernate;
@@ -34,11 +30,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Meltalix.Business;
 using Common.Insert.DB;
-using Meltalix.Business.Security;
 using Common.Core;
 using Common.CRM.Helpers;
 using Common.FK.Items;
-using Common.Insert.DB.Controls;
 using Meltalix.Data;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
@@ -47,7 +41,6 @@ using Meltalix.Data.Items;
 
 namespace Common.Scan.View.Modules
 {
-    using Common.Core.View.Items;
     using Common.Enums;
     using Common.MojeBiuro;
     using Common.Symfonia;

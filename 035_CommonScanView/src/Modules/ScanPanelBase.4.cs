@@ -1,7 +1,6 @@
 namespace Common.Scan.View.Modules
 {
 	using Common.Core;
-	using Common.Core.Commands;
 	using Common.Core.View.Dialogs;
 	using Common.Core.View.Views;
 	using Common.Enums;

@@ -3,7 +3,6 @@ using Common.Core.Items;
 using Common.Core.View.Dialogs;
 using Common.Core.View.Views;
 using Common.Core.WindowsService;
-using Common.Core.XtraGridHelpers;
 using Common.Enums;
 using Common.FK.Core.Dialogs;
 using Common.Functions;
@@ -34,14 +33,10 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Meltalix.FK.View.Models;
-using Common.Core.View.Dialogs.DcitionaryImportDialog;
-using MojeBiuro.MojeBiuroProxy;
 using Common.CRM.View.Dialogs;
 using Meltalix.Utils;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
-using Common.Core.XtraGridHelpers.Editors;
 using KSeF.Logic;
 
 namespace Common.Scan.View.Modules {
@@ -498,13 +493,13 @@ namespace Common.Scan.View.Modules {
                     crOr = null;
                     break;
                 case 1:
-                    crStatus = new BinaryOperator("DaneFaktury.Status", (int)Meltalix.DB.Model.Enums.PrzetwarzanieStatus.Zaczytany, BinaryOperatorType.Equal);
+                    crStatus = new BinaryOperator("DaneFaktury.Status", (int)DaneFakturyStatus.Nowy, BinaryOperatorType.Equal);
                     break;
                 case 2:
-                    crStatus = new BinaryOperator("DaneFaktury.Status", (int)Meltalix.DB.Model.Enums.PrzetwarzanieStatus.Zatwierdzony, BinaryOperatorType.Equal);
+                    crStatus = new BinaryOperator("DaneFaktury.Status", (int)DaneFakturyStatus.Zatwierdzony, BinaryOperatorType.Equal);
                     break;
                 case 3:
-                    crStatus = new BinaryOperator("DaneFaktury.Status", (int)Meltalix.DB.Model.Enums.PrzetwarzanieStatus.BledneDane, BinaryOperatorType.Equal);
+                    crStatus = new BinaryOperator("DaneFaktury.Status", (int)DaneFakturyStatus.DokumentNieczytelny, BinaryOperatorType.Equal);
                     break;
                 default:
                     crStatus = null;
@@ -516,10 +511,10 @@ namespace Common.Scan.View.Modules {
             // type filter.
             switch(this.typDocEdit.SelectedIndex) {
                 case 1:
-                    crType = new BinaryOperator("DaneFaktury.TypeDoc", (int)Meltalix.DB.Model.Enums.TypDokumentu.Zakup, BinaryOperatorType.Equal);
+                    crType = new BinaryOperator("DaneFaktury.TypeDoc", (int)TypRejestruView.Wychodzi, BinaryOperatorType.Equal);
                     break;
                 case 2:
-                    crType = new BinaryOperator("DaneFaktury.TypeDoc", (int)Meltalix.DB.Model.Enums.TypDokumentu.Sprzedaz, BinaryOperatorType.Equal);
+                    crType = new BinaryOperator("DaneFaktury.TypeDoc", (int)TypRejestruView.Przychodzi, BinaryOperatorType.Equal);
                     break;
                 default:
                     crType = null;

@@ -3,17 +3,12 @@ using Common.Core.View.Views;
 using Common.Enova.Dialogs;
 using Common.Enova.Logic;
 using Common.Enova.Logic.Classes;
-using Common.Enova.Logic.Utils;
 using Common.Enums;
-using Common.Scaning.Reklama;
 using Common.Scan;
 using Common.Settings;
 using Meltalix.Business;
-using Meltalix.Business.Utility;
 using Meltalix.DB.Model;
 using Meltalix.Data.ProgramFkItems;
-using Meltalix.Xpo;
-using Meltalix.XpoInterfaces.Database.CoreObjects;
 using System.Windows.Forms;
 
 namespace Common.Scan.View.Modules

@@ -6,11 +6,8 @@ using Common.MojeBiuro.Dialogs;
 using Common.Scan;
 using Common.Settings;
 using Meltalix.Business;
-using Meltalix.Business.Utility;
 using Meltalix.DB.Model;
 using Meltalix.Data.ProgramFkItems;
-using Meltalix.Xpo;
-using Meltalix.XpoInterfaces.Database.CoreObjects;
 using System.Windows.Forms;
 
 namespace Common.Scan.View.Modules

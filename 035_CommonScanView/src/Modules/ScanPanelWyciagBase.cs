@@ -32,7 +32,6 @@ namespace Common.Scan.View.Modules {
     using Common.Scan.Helpers;
     using Meltalix.Data.Items;
     using Common.FK.Core;
-    using Common.Core.View.Huds;
     using Common.Functions;
     using SpyService.Wrapper;
     using Common.Scaning;

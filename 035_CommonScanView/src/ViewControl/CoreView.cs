@@ -1,11 +1,9 @@
 using Common.Enums;
 using Common.FK.Items;
 using Common.Functions;
-using Common.Functions.Items;
 using Common.Scan.Events;
 using Common.Scan.Items;
 using Common.Scan.View.Inputs;
-using Common.Settings.Items;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
@@ -24,7 +22,6 @@ using Meltalix.Data.Items;
 using Meltalix.Lang;
 using DalreFen.DaneFaktury;
 using System.IO;
-using Telrivan.API.Enums;
 using SpyService.Wrapper.Items;
 
 namespace Common.Scan.View.ViewControl

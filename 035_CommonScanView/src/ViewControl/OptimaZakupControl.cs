@@ -45,7 +45,7 @@ namespace Common.Scan.View.ViewControl
             }
         }
 
-        public OptimaZakupControl(Common.FK.Items.FkViewParams p) : base(p)
+        public OptimaZakupControl(Common.Scan.FkViewParams p) : base(p)
         {
             InitializeComponent();
             // In KPiRD the KPR column is fixed, so the user is not offered a choice.

@@ -51,6 +51,10 @@ namespace CDNRVAT
         dynamic RazemNetto { get; }
         dynamic RazemVAT { get; }
         dynamic RazemBrutto { get; }
+        dynamic Atrybuty { get; }
+        dynamic AtrybutyJPKVAT { get; }
+        dynamic AtrybutyJPKFA { get; }
+        dynamic KodyJPKV7 { get; }
     }
     public interface VAT : IVAT { }
 
@@ -101,9 +105,29 @@ namespace CDNRVAT
         dynamic KV7ID { get; set; }
     }
 
-    [ProgId("CDN.DokKodyJPKV7")]
-    public partial class DokKodJPKClass : ObiektSesji, IDokKodJPK
+    /// <summary>A JPK_V7 code of the document, with the code's text from CDN.KodyJPKV7.</summary>
+    public interface DokKodyJPKV7 : IDokKodJPK
     {
+        dynamic Kod { get; }
+    }
+
+    [ProgId("CDN.DokKodyJPKV7")]
+    public partial class DokKodJPKClass : ObiektSesji, DokKodyJPKV7
+    {
+        public dynamic Kod
+        {
+            get
+            {
+                var kody = Sesja.Connection.Tabela("CDN.KodyJPKV7");
+                if (!kody.Columns.Contains("KV7_KV7ID") || !kody.Columns.Contains("KV7_Kod"))
+                    return string.Empty;
+                int id = GetInt("DKV7_KV7ID");
+                foreach (System.Data.DataRow r in kody.Rows)
+                    if (r.RowState != System.Data.DataRowState.Deleted && !r.IsNull("KV7_KV7ID") && Convert.ToInt32(r["KV7_KV7ID"]) == id)
+                        return Convert.ToString(r["KV7_Kod"]);
+                return string.Empty;
+            }
+        }
         public static readonly string Tabela = "CDN.DokKodyJPKV7";
         protected override string Klucz => "DKV7_DKV7ID";
         public dynamic KV7ID { get => Get("DKV7_KV7ID"); set => Set("DKV7_KV7ID", (object)value); }
@@ -163,5 +187,33 @@ namespace CDNRVAT
             }
             return suma;
         }
+    }
+
+    /// <summary>The document's attributes (CDN.DokAtrybuty): the plain ones, the JPK_VAT ones (TypJPK 1) and the JPK_FA ones (TypJPK 2), each group under its own link column.</summary>
+    public partial class VATClass
+    {
+        public dynamic Atrybuty => Dzieci(typeof(global::CDNRVAT.AtrybutVATClass), "CDN.DokAtrybuty", "DAt_VaNID");
+        public dynamic AtrybutyJPKVAT => Dzieci(typeof(global::CDNRVAT.AtrybutVATClass), "CDN.DokAtrybuty", "DAt_JPKVAT_VaNID");
+        public dynamic AtrybutyJPKFA => Dzieci(typeof(global::CDNRVAT.AtrybutVATClass), "CDN.DokAtrybuty", "DAt_JPKFA_VaNID");
+        public dynamic KodyJPKV7 => KodyJPK;
+    }
+
+    public interface AtrybutVAT
+    {
+        dynamic DeAID { get; set; }
+        dynamic WartoscTxt { get; set; }
+        dynamic Wartosc { get; }
+        dynamic TypJPK { get; set; }
+    }
+
+    [ProgId("CDN.DokAtrybuty")]
+    public partial class AtrybutVATClass : ObiektSesji, AtrybutVAT
+    {
+        public static readonly string Tabela = "CDN.DokAtrybuty";
+        protected override string Klucz => "DAt_DAtID";
+        public dynamic DeAID { get => GetInt("DAt_DeAID"); set => Set("DAt_DeAID", (object)value); }
+        public dynamic WartoscTxt { get => GetString("DAt_WartoscTxt"); set => Set("DAt_WartoscTxt", (object)value); }
+        public dynamic Wartosc => GetString("DAt_WartoscTxt");
+        public dynamic TypJPK { get => GetInt("DAt_TypJPK"); set => Set("DAt_TypJPK", (object)value); }
     }
 }

@@ -148,7 +148,7 @@ namespace Common.Scan.View.ViewControl.Enova {
         protected Common.Scan.View.Inputs.KodyJpkInput kodyJpkInput;
         private Common.Scan.View.Inputs.KontrahentInput kontrahentInput;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem37;
-        public BaseEnovaControl(Meltalix.Data.ErpParams.FkViewParams p) : base(p) {
+        public BaseEnovaControl(Common.Scan.FkViewParams p) : base(p) {
             InitializeComponent();
             Init();
         }

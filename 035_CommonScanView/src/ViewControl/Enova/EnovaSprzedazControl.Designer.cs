@@ -4,7 +4,6 @@ namespace Common.Scan.View.ViewControl.Enova
     using Common.Scan.View.ViewControl;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using Common.View;
 
     public class EnovaSprzedazControl : BaseEnovaControl
     {

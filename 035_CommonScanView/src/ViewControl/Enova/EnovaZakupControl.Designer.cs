@@ -7,7 +7,6 @@ namespace Common.Scan.View.ViewControl.Enova
     using System.Windows.Forms;
     using Common.Scan;
     using Common.Scan.View.ViewControl;
-    using Common.View;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Mask;
 

@@ -4,7 +4,6 @@ using Common.FK.Items;
 using Common.Insert.Classes;
 using Common.Insert.DB.V173;
 using Common.Scan.Classes;
-using Common.Scan.View.ViewControl.Insert.Korekta;
 using Common.UI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;

@@ -1,25 +1,16 @@
-using AutoArchiwizacja.Core;
 using Common.Enums;
 using Common.Functions;
-using Common.Functions.Extends;
-using Common.Functions.IO;
 using Common.Insert;
-using Common.Insert.AkcjePoSchowaniu;
-using Common.Insert.API;
 using Common.Insert.Classes;
 using Common.Scan.Classes;
-using Common.Scan.Enums;
 using Common.Scan.Events;
 using Common.Scan.Items;
-using Common.Scan.Menage;
 using Common.Scan.View.Dialogs;
-using Common.Scan.View.Obslugujacy;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using EnovaMenu;
 using Meltalix.Business;
 using Meltalix.Data.ProgramFkItems;
 using DalreFen.DaneFaktury;
@@ -30,7 +21,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using XLSX.Items;
 
 namespace Common.Scan.View.ViewControl.Insert
 {

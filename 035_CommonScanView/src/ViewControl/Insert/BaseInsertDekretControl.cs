@@ -25,7 +25,6 @@ using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
 using Meltalix.Lang;
 using Meltalix.Utils;
-using Meltalix.Utils.Converters;
 using DalreFen.DaneFaktury;
 
 namespace Common.Scan.View.ViewControl.Insert

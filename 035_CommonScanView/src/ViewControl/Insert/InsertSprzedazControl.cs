@@ -9,7 +9,6 @@ namespace Common.Scan.View.ViewControl.Insert
 	using DevExpress.XtraEditors.Repository;
 	using DevExpress.XtraLayout.Utils;
 	using DalreFen.DaneFaktury;
-	using Meltalix.Data.Core;
 	using Meltalix.Data.Interfaces;
 	using Meltalix.Data.Items;
 	using System.Collections.Generic;

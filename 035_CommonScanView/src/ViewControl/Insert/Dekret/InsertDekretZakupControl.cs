@@ -3,8 +3,6 @@ using Common.Functions;
 using Common.Insert;
 using Common.Insert.Creators;
 using Common.Insert.DB.V173;
-using Common.Scan.ViewClasses.Params;
-using Common.Scan.ViewHelpers;
 using Common.Insert.Classes;
 using DevExpress.XtraGrid.Views.Grid;
 using DalreFen.DaneFaktury;

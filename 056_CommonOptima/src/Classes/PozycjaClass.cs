@@ -1,0 +1,80 @@
+using DalreFen.DaneFaktury.HelperItems;
+using Meltalix.Data.Items;
+using System;
+using System.Linq;
+
+namespace Common.Optima.Classes
+{
+    /// <summary>
+    /// Pozycja rejestru VAT Optimy na ekranie weryfikacji: kategorie, stawka (ID ze słownika CDN.CfgStawki),
+    /// kwoty, rodzaj, odliczenia i kolumna KPiR.
+    /// </summary>
+    public class PozycjaClass : ICloneable
+    {
+        private readonly OptimaClass optima;
+        private decimal? kwotaBrutto;
+
+        public PozycjaClass(OptimaClass optima)
+        {
+            this.optima = optima;
+        }
+
+        public string Kategoria { get; set; }
+
+        public string KategoriaOpis { get; set; }
+
+        public string Kategoria2 { get; set; }
+
+        public string KategoriaOpis2 { get; set; }
+
+        /// <summary>
+        /// ID stawki VAT Optimy (Kon_KonID).
+        /// </summary>
+        public object IdStawka { get; set; }
+
+        /// <summary>
+        /// Stawka z listy stawek Optimy o ID równym IdStawka; null, gdy jej nie ma.
+        /// </summary>
+        public StawkaVat StawkaVat
+        {
+            get
+            {
+                if (IdStawka == null || optima?.NazwyStawekVat == null)
+                    return null;
+                int id = Convert.ToInt32(IdStawka);
+                return optima.NazwyStawekVat.FirstOrDefault(s => Convert.ToInt32(s.ID) == id);
+            }
+        }
+
+        public decimal KwotaNetto { get; set; }
+
+        public decimal KwotaVat { get; set; }
+
+        /// <summary>
+        /// Wpisana kwota brutto, a bez niej netto + VAT.
+        /// </summary>
+        public decimal KwotaBrutto
+        {
+            get => kwotaBrutto ?? KwotaNetto + KwotaVat;
+            set => kwotaBrutto = value;
+        }
+
+        public int RodzajID { get; set; }
+
+        public int OdliczeniaID { get; set; }
+
+        public int KolumnaID { get; set; }
+
+        public bool Podzielono { get; set; }
+
+        /// <summary>
+        /// Miejsce pozycji na skanie.
+        /// </summary>
+        public PositionItem PositionItem { get; set; }
+
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
+    }
+}
