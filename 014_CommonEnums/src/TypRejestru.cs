@@ -27,6 +27,8 @@ namespace Common.Enums
         // Faktobot adds these to the Sprzedaz count when the client has FaktobotLiczSprzedaz set.
         SprzedazAll = 3,
         // MojeBiuro register of purchases kept outside the VAT register.
-        NiezarejestrowaneZzakupu = 4
+        NiezarejestrowaneZzakupu = 4,
+        // A register other than the purchase and sales ones.
+        InnyRejestr = 5
     }
 }

@@ -1,3 +1,4 @@
+using DalreFen.DaneFaktury;
 using DalreFen.DaneFaktury.HelperItems;
 using Meltalix.Data.Items;
 using System;
@@ -66,6 +67,38 @@ namespace Common.Optima.Classes
         public int KolumnaID { get; set; }
 
         public bool Podzielono { get; set; }
+
+        /// <summary>
+        /// Pozycja objęta odwrotnym obciążeniem.
+        /// </summary>
+        public bool OdwrotneObciazenie { get; set; }
+
+        /// <summary>
+        /// Stawka pozycji w zapisie skanu: po nazwie stawki Optimy (ZW, NP, OO), inaczej po jej wartości.
+        /// </summary>
+        public StawkaVatMob StawkaVatMob
+        {
+            get
+            {
+                var stawka = StawkaVat;
+                if (stawka == null)
+                    return StawkaVatMob.Item0;
+                switch ((stawka.Nazwa ?? string.Empty).Trim().ToUpperInvariant())
+                {
+                    case "ZW": return StawkaVatMob.zw;
+                    case "NP": return StawkaVatMob.np;
+                    case "OO": return StawkaVatMob.oo;
+                }
+                switch ((int)stawka.Wartosc)
+                {
+                    case 23: return StawkaVatMob.Item23;
+                    case 8: return StawkaVatMob.Item8;
+                    case 7: return StawkaVatMob.Item7;
+                    case 5: return StawkaVatMob.Item5;
+                    default: return StawkaVatMob.Item0;
+                }
+            }
+        }
 
         /// <summary>
         /// Miejsce pozycji na skanie.

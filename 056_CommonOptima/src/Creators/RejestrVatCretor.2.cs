@@ -10,7 +10,7 @@ namespace Common.Optima.Creators
         /// Marks the entry with the given JPK_V7 codes (one row per code, by its id); the entry's
         /// own codes already there stay.
         /// </summary>
-        private void AddKodyJpkVAT(VAT vat, List<KodJPKVatItem> kody)
+        public static void AddKodyJpkVAT(VAT vat, List<KodJPKVatItem> kody)
         {
             if (kody == null)
             {

@@ -32,6 +32,13 @@ namespace CDNHeal
         dynamic Wojewodztwo { get; set; }
         dynamic Kraj { get; set; }
         dynamic Nieaktywny { get; set; }
+        dynamic RachunekNr { get; set; }
+        dynamic SplitPay { get; set; }
+        dynamic MetodaKasowaSpr { get; set; }
+        dynamic MetodaKasowaZak { get; set; }
+        dynamic Export { get; set; }
+        dynamic Medialny { get; set; }
+        dynamic PodatekVAT { get; set; }
     }
 
     [ProgId("CDN.Kontrahenci")]
@@ -60,6 +67,13 @@ namespace CDNHeal
         public dynamic Wojewodztwo { get => Get("Knt_Wojewodztwo"); set => Set("Knt_Wojewodztwo", (object)value); }
         public dynamic Kraj { get => Get("Knt_Kraj"); set => Set("Knt_Kraj", (object)value); }
         public dynamic Nieaktywny { get => Get("Knt_Nieaktywny"); set => Set("Knt_Nieaktywny", (object)value); }
+        public dynamic RachunekNr { get => GetString("Knt_RachunekNr"); set => Set("Knt_RachunekNr", (object)value); }
+        public dynamic SplitPay { get => GetInt("Knt_SplitPay"); set => Set("Knt_SplitPay", (object)value); }
+        public dynamic MetodaKasowaSpr { get => GetInt("Knt_MetodaKasowaSpr"); set => Set("Knt_MetodaKasowaSpr", (object)value); }
+        public dynamic MetodaKasowaZak { get => GetInt("Knt_MetodaKasowaZak"); set => Set("Knt_MetodaKasowaZak", (object)value); }
+        public dynamic Export { get => GetInt("Knt_Export"); set => Set("Knt_Export", (object)value); }
+        public dynamic Medialny { get => GetInt("Knt_Medialny"); set => Set("Knt_Medialny", (object)value); }
+        public dynamic PodatekVAT { get => GetInt("Knt_PodatekVAT"); set => Set("Knt_PodatekVAT", (object)value); }
     }
 
     public interface IPodmiot
@@ -68,6 +82,15 @@ namespace CDNHeal
 
     public interface IKategoria
     {
+        int ID { get; }
+        dynamic Kod { get; set; }
+        dynamic Opis { get; set; }
+        dynamic RodzajZakupu { get; set; }
+        dynamic StawkaVat { get; set; }
+        dynamic PodzielOdliczenia { get; set; }
+        dynamic PodzielOdliczeniaProcent { get; set; }
+        dynamic Odliczenia { get; set; }
+        dynamic KolumnaKPIR { get; set; }
     }
     public interface Kategoria : IKategoria { }
 
@@ -76,6 +99,14 @@ namespace CDNHeal
     {
         public static readonly string Tabela = "CDN.Kategorie";
         protected override string Klucz => "Kat_KatID";
+        public dynamic Kod { get => GetString("Kat_KodSzczegol"); set => Set("Kat_KodSzczegol", (object)value); }
+        public dynamic Opis { get => GetString("Kat_Opis"); set => Set("Kat_Opis", (object)value); }
+        public dynamic RodzajZakupu { get => GetInt("Kat_RodzajZakupu"); set => Set("Kat_RodzajZakupu", (object)value); }
+        public dynamic StawkaVat { get => GetString("Kat_Stawka"); set => Set("Kat_Stawka", (object)value); }
+        public dynamic PodzielOdliczenia { get => GetInt("Kat_PodzielOdliczenia"); set => Set("Kat_PodzielOdliczenia", (object)value); }
+        public dynamic PodzielOdliczeniaProcent { get => GetDecimal("Kat_PodzielOdliczeniaProcent"); set => Set("Kat_PodzielOdliczeniaProcent", (object)value); }
+        public dynamic Odliczenia { get => GetInt("Kat_Odliczenia"); set => Set("Kat_Odliczenia", (object)value); }
+        public dynamic KolumnaKPIR { get => GetInt("Kat_KolumnaKPR"); set => Set("Kat_KolumnaKPR", (object)value); }
     }
 
     public interface IWaluta

@@ -55,6 +55,14 @@ namespace CDNRVAT
         dynamic AtrybutyJPKVAT { get; }
         dynamic AtrybutyJPKFA { get; }
         dynamic KodyJPKV7 { get; }
+        dynamic SplitPay { get; set; }
+        dynamic TrybNettoVAT { get; set; }
+        dynamic DeklRokVAT { get; }
+        dynamic DeklMiesiacVAT { get; }
+        dynamic Waluta { get; }
+        dynamic KprID { get; set; }
+        void GenerujFSW(VAT zrodlo, string rejestr, string numer, int opcje);
+        void GenerujFZW(VAT zrodlo, string rejestr, string numer);
     }
     public interface VAT : IVAT { }
 
@@ -95,7 +103,21 @@ namespace CDNRVAT
         public dynamic Export { get => Get("VaN_Export"); set => Set("VaN_Export", (object)value); }
         public dynamic Termin { get => Get("VaN_Termin"); set => Set("VaN_Termin", (object)value); }
         public dynamic DeklRokMies { get => GetInt("VaN_DeklRokMies"); set => Set("VaN_DeklRokMies", (object)value); }
-        public dynamic WalutaDoVAT { get => Get("VaN_WalutaDoVAT"); set => Set("VaN_WalutaDoVAT", (object)value); }
+        public dynamic WalutaDoVAT
+        {
+            get => Get("VaN_WalutaDoVAT");
+            set
+            {
+                // A currency object links the entry to it (VaN_WNaID) and keeps its symbol.
+                if (value is global::CDNHeal.Waluta w)
+                {
+                    SetRef("VaN_WNaID", w);
+                    Set("VaN_WalutaDoVAT", (object)w.Symbol);
+                }
+                else
+                    Set("VaN_WalutaDoVAT", (object)value);
+            }
+        }
         public dynamic DataKurDoVAT { get => Get("VaN_DataKurDoVAT"); set => Set("VaN_DataKurDoVAT", (object)value); }
         public dynamic KodyJPK { get => Dzieci(typeof(global::CDNRVAT.DokKodJPKClass), "CDN.DokKodyJPKV7", "DKV7_ParentID"); set { } }
     }
@@ -146,6 +168,7 @@ namespace CDNRVAT
         dynamic RodzajZakupu { get; set; }
         dynamic Odliczenia { get; set; }
         dynamic KolumnaKPR { get; set; }
+        dynamic NettoSys { get; }
     }
     public interface VATElement : IVATElement { }
 
@@ -165,6 +188,8 @@ namespace CDNRVAT
         public dynamic RodzajZakupu { get => Get("VaT_RodzajZakupu"); set => Set("VaT_RodzajZakupu", (object)value); }
         public dynamic Odliczenia { get => Get("VaT_Odliczenia"); set => Set("VaT_Odliczenia", (object)value); }
         public dynamic KolumnaKPR { get => Get("VaT_KolumnaKPR"); set => Set("VaT_KolumnaKPR", (object)value); }
+        /// <summary>Net amount in the system currency: the stand-in keeps amounts in one currency, so it is Netto.</summary>
+        public dynamic NettoSys => GetDecimal("VaT_Netto");
     }
 
 
@@ -196,6 +221,33 @@ namespace CDNRVAT
         public dynamic AtrybutyJPKVAT => Dzieci(typeof(global::CDNRVAT.AtrybutVATClass), "CDN.DokAtrybuty", "DAt_JPKVAT_VaNID");
         public dynamic AtrybutyJPKFA => Dzieci(typeof(global::CDNRVAT.AtrybutVATClass), "CDN.DokAtrybuty", "DAt_JPKFA_VaNID");
         public dynamic KodyJPKV7 => KodyJPK;
+        public dynamic SplitPay { get => GetInt("VaN_SplitPay"); set => Set("VaN_SplitPay", (object)value); }
+        public dynamic TrybNettoVAT { get => GetInt("VaN_TrybNettoVAT"); set => Set("VaN_TrybNettoVAT", (object)value); }
+        /// <summary>Year and month of the declaration period, from VaN_DeklRokMies (yyyymm).</summary>
+        public dynamic DeklRokVAT => GetInt("VaN_DeklRokMies") / 100;
+        public dynamic DeklMiesiacVAT => GetInt("VaN_DeklRokMies") % 100;
+        public dynamic Waluta => Ref("CDN.Waluty", "WNa_WNaID", "VaN_WNaID");
+        public dynamic KprID { get => GetInt("VaN_KpRID"); set => Set("VaN_KpRID", (object)value); }
+
+        /// <summary>Makes this entry the internal sales document (FSW) of the purchase zrodlo: its register and number, marked internal and linked to the source.</summary>
+        public void GenerujFSW(VAT zrodlo, string rejestr, string numer, int opcje)
+        {
+            Generuj(zrodlo, rejestr, numer);
+        }
+
+        /// <summary>Makes this entry the internal purchase document (FZW) of zrodlo.</summary>
+        public void GenerujFZW(VAT zrodlo, string rejestr, string numer)
+        {
+            Generuj(zrodlo, rejestr, numer);
+        }
+
+        private void Generuj(VAT zrodlo, string rejestr, string numer)
+        {
+            Set("VaN_Rejestr", rejestr);
+            Set("VaN_Dokument", numer);
+            Set("VaN_Wewnetrzna", 1);
+            SetRef("VaN_VanOrgID", zrodlo);
+        }
     }
 
     public interface AtrybutVAT

@@ -377,7 +377,7 @@ namespace Common.Scan.View.ViewControl.Enova {
                 }
                 return OnNewDocument();
             } catch (Exception ex) {
-                ErrorsLog.AddErrorLog(ex);
+                Common.Core.ErrorsLog.AddErrorLog(ex);
                 CommonDialogs.MessageBoxError(ex);
                 return false;
             }

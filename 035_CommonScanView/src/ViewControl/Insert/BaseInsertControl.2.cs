@@ -4,6 +4,7 @@ using Common.FK.Items;
 using Common.Insert.Classes;
 using Common.Insert.DB.V173;
 using Common.Scan.Classes;
+using Common.Scan.View.ViewControl.Insert.Korekta;
 using Common.UI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -215,7 +216,7 @@ namespace Common.Scan.View.ViewControl.Insert
             }
             catch (Exception ex)
             {
-                ErrorsLog.AddErrorLog(ex);
+                Common.Core.ErrorsLog.AddErrorLog(ex);
                 CommonDialogs.MessageBoxError(ex);
                 return false;
             }

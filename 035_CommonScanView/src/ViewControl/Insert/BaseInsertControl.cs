@@ -24,7 +24,7 @@ using System.Windows.Forms;
 
 namespace Common.Scan.View.ViewControl.Insert
 {
-    public partial class BaseInsertControl : Common.Scan.View.ViewControl.Insert.CoreView, ICoreControl
+    public partial class BaseInsertControl : CoreView, ICoreControl
     {
         public string DefaultRejestr { get; set; } = string.Empty;
 
