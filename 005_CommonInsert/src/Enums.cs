@@ -11,7 +11,10 @@ namespace Common.Insert
         KPiR = 1,
         RyczaltOdPrzychodowEwidencjonowanych = 2,
         KsiegaHandlowa = 3,
-        UproszczonaEwidencjaPrzychodowiKosztow = 4
+        UproszczonaEwidencjaPrzychodowiKosztow = 4,
+        // Accounting office modes (the screens hide the bookkeeping-kind field for them).
+        FirmaRachunkowa = 5,
+        FirmaRachunkowaRynki = 6
     }
 
 
@@ -31,6 +34,17 @@ namespace Common.Insert
         ZakupPaliwBezOdl = 2,
         [Display(Name = "Zakup pojazdu z 60% odliczeniem")]
         ZakupPojazdu60Odl = 3,
+        // Names the purchase screens use for the same cases (same numbers; the decree screen
+        // handles each pair the same way: split the 8/23 lines, add an NPO line, split at 60%).
+        [Display(Name = "Nie dotyczy")] brak = NieDotyczy,
+        [Display(Name = "Zakup pojazdu z 50% odliczeniem")] SamochodOsobowy = ZakupPojazdu50Odl,
+        [Display(Name = "Zakup pojazdu z 50% odliczeniem")] samochod = ZakupPojazdu50Odl,
+        [Display(Name = "Eksploatacja pojazdu z 50% odliczeniem")] PaliwoSamochodOsobowy = EksploatacjaPojazdu50Odl,
+        [Display(Name = "Eksploatacja pojazdu z 50% odliczeniem")] branzaTurystyczna = EksploatacjaPojazdu50Odl,
+        [Display(Name = "Zakup paliwa nie podlegający odliczeniu")] BezOdliczenia = ZakupPaliwBezOdl,
+        [Display(Name = "Zakup paliwa nie podlegający odliczeniu")] zwolnione = ZakupPaliwBezOdl,
+        [Display(Name = "Zakup pojazdu z 60% odliczeniem")] Odliczenie60 = ZakupPojazdu60Odl,
+        [Display(Name = "Zakup pojazdu z 60% odliczeniem")] wewnatrzwspolnotowe = ZakupPojazdu60Odl
     }
 
     public enum PrzypadekSzczegolnyPit
@@ -65,7 +79,9 @@ namespace Common.Insert.Classes
     public enum StronaKonta
     {
         Wn,
-        Ma
+        Ma,
+        // Name the screens use for the same side.
+        Winien = Wn
     }
 
     public enum CelKomunikacjiEppInsert
@@ -84,6 +100,10 @@ namespace Common.Insert.Classes
         Netto = 0,
         Vat = 1,
         VatStawka = 2,
-        Brutto = 3
+        Brutto = 3,
+        // Names the decree screens use for the same amounts: receivables (gross), goods/services (net), VAT of one rate.
+        Naleznosci = Brutto,
+        Towary = Netto,
+        DodatkowyTowary = VatStawka
     }
 }

@@ -1,5 +1,7 @@
 using Common.UI;
 using Meltalix.Business;
+using Meltalix.Business.Wrappers;
+using Meltalix.DB.Model;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -14,6 +16,36 @@ namespace Common.Scaning
     /// </summary>
     public class MainScanning
     {
+        private readonly Kontrahenci klient;
+        private readonly ContextApp context;
+
+        public MainScanning(Kontrahenci klient, ContextApp context)
+        {
+            this.klient = klient;
+            this.context = context;
+        }
+
+        /// <summary>
+        /// Skanuje do katalogu tymczasowego i wczytuje skany do katalogu zakupów klienta (wielostronicowe:
+        /// jeden dokument z wielu stron, inaczej dokument na stronę); zwraca ścieżki wczytanych plików.
+        /// </summary>
+        public List<string> Scan(bool wieleStron)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "skan_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                var pliki = ScanToDir(dir, context, wieleStron);
+                if (pliki.Count == 0)
+                    return new List<string>();
+                return ClientFileWrapper.DoCopyFiles2(context, klient, pliki.ToArray(), string.Empty, wieleStron, "pl", context.LoginUser.ID, false, false, false);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
         public static List<string> ScanToDir(string dir, ContextApp context, bool wieleStron = false)
         {
             var pliki = new List<string>();

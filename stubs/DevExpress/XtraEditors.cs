@@ -1687,7 +1687,8 @@ namespace DevExpress.XtraEditors
     {
         Near,
         Center,
-        Far
+        Far,
+        Left = Near
     }
 
     /// <summary>Radio buttons for the items of its settings; EditValue is the value of the chosen item.</summary>

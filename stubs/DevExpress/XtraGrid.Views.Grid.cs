@@ -61,6 +61,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
         public event FooterCellCustomDrawEventHandler CustomDrawFooterCell;
+        /// <summary>Group footers are not drawn by the stand-in, so this is never raised.</summary>
+        public event FooterCellCustomDrawEventHandler CustomDrawRowFooterCell;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event MasterRowEmptyEventHandler MasterRowEmpty;
         public event MasterRowCanExpandEventHandler MasterRowCanExpand;
@@ -587,6 +589,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public string DisplayText { get; set; }
         public bool Handled { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        /// <summary>The cell's drawing info (its DisplayText is the args' own).</summary>
+        public FooterCellCustomDrawEventArgs Info => this;
     }
 
     public delegate void FooterCellCustomDrawEventHandler(object sender, FooterCellCustomDrawEventArgs e);

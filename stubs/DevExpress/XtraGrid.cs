@@ -26,6 +26,10 @@ namespace DevExpress.XtraGrid
         private object dataSource;
         private bool rebinding;
 
+        public void BeginInit() => ((System.ComponentModel.ISupportInitialize)this).BeginInit();
+
+        public void EndInit() => ((System.ComponentModel.ISupportInitialize)this).EndInit();
+
         public GridControl()
         {
             AutoGenerateColumns = false;

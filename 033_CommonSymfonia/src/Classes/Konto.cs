@@ -3,9 +3,13 @@ namespace Common.Symfonia.Classes
     /// <summary>
     /// Kind of amount that an account line posts.
     /// </summary>
-    public enum KontoItemType { Netto, Vat, Brutto}
+    public enum KontoItemType { Netto, Vat, Brutto,
+        // The contractor's side of the decree takes the gross amount.
+        Kontrahent = Brutto }
     /// <summary>
     /// Side of the account entry, either Wn or Ma.
     /// </summary>
-    public enum StronaKonta { Wn, Ma }
+    public enum StronaKonta { Wn, Ma,
+        // Name the screens use for the same side.
+        Winien = Wn }
 }

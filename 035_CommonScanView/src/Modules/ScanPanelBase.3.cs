@@ -444,7 +444,7 @@ namespace Common.Scan.View.Modules
             mainView.SelectAll();
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Ctrl+A selects all rows. Ctrl+L toggles the "not to be booked" flag on the selected
             // rows.

@@ -339,7 +339,7 @@ namespace Common.Scan.View.Modules
 			// 
 			// scanDataClassBindingSource
 			// 
-			this.scanDataClassBindingSource.DataSource = typeof(Common.Scan.View.ScanDataClass);
+			this.scanDataClassBindingSource.DataSource = typeof(Common.Scan.ScanDataClass);
 			// 
 			// colStatus
 			// 

@@ -383,7 +383,7 @@ namespace Common.Scan.View.Modules {
                     FileInfo fi = new FileInfo(path);
                     try {
                         // The chosen date is sent as yyyy-MM-dd, for example 2024-03-05.
-                        soap.Service.sendCustomerScan(soap.GetSessionKey(), ContextApp.API_KEY, NIP_Firmy, FileFunctions.GetBase64Doc(fi), fi.Name, secondDate.ToString("yyyy-MM-dd"), ref result);
+                        soap.Service.sendCustomerScan(soap.GetSessionKey(), ContextApp.API_KEY, NIP_Firmy, FileFunctions.GetBase64Doc(fi), fi.Name, secondDate.ToString("yyyy-MM-dd"), out result);
                     }
                     catch(Exception ex) {
                         results += string.Format(MainLang.error_file_send_serwer, path, ex.Message);
@@ -523,7 +523,7 @@ namespace Common.Scan.View.Modules {
 
             // When the EOD check is on, only rows whose StatusEOD is above Niezdefiniowany are
             // shown. Otherwise this criterion is null and adds nothing to the filter.
-            var eodCrit = eodCheck.Checked ? (CriteriaOperator)new OperandProperty("DaneFaktury.StatusEOD") > (int)AkceptacjaStatus.Niezdefiniowany : null;
+            var eodCrit = eodCheck.Checked ? (CriteriaOperator)new OperandProperty("DaneFaktury.StatusEOD") > (int)Meltalix.DB.EODStatus.Niezdefiniowany : null;
 
             // The filter is cleared only when every part is null. GroupOperator drops null
             // operands, so the combined filter holds only the criteria that were set. Adding a
@@ -584,7 +584,7 @@ namespace Common.Scan.View.Modules {
             // In correction mode, the read-only notice is shown only once for the life of this
             // panel.
             if(correction_mode && !alert_correction_show) {
-                CommonDialogs.MessageBoxInfo(MainLang.attention, MainLang.program_read_only);
+                CommonDialogs.InformationMessage(MainLang.program_read_only, MainLang.attention);
                 alert_correction_show = true;
             }
             Cursor.Current = Cursors.WaitCursor;

@@ -757,7 +757,7 @@ public class ScanPanelWyciagAccount : BaseGridFkView
     /// <summary>
     /// Ctrl+A and F12 are handled here, then still passed to the base class.
     /// </summary>
-    protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+    protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
     {
         if (keyData == (Keys.Control | Keys.A))
             SelectAll();
@@ -1204,7 +1204,7 @@ public class ScanPanelWyciagAccount : BaseGridFkView
         // pictureEdit1
         // 
         pictureEdit1.Cursor = System.Windows.Forms.Cursors.Default;
-        pictureEdit1.EditValue = Resources.i_16x16_1;
+        pictureEdit1.EditValue = Common.Scan.View.Properties.Resources.i_16x16_1;
         pictureEdit1.Location = new System.Drawing.Point(7, 43);
         pictureEdit1.Name = "pictureEdit1";
         pictureEdit1.Properties.AllowFocused = false;
@@ -1336,7 +1336,7 @@ public class ScanPanelWyciagAccount : BaseGridFkView
         // 
         // filtrujButton
         // 
-        filtrujButton.ImageOptions.Image = Resources.Narzedzia_Statystyki_Filtruj;
+        filtrujButton.ImageOptions.Image = Common.Scan.View.Properties.Resources.Narzedzia_Statystyki_Filtruj;
         filtrujButton.Location = new System.Drawing.Point(954, 7);
         filtrujButton.Name = "filtrujButton";
         filtrujButton.Size = new System.Drawing.Size(147, 22);

@@ -776,7 +776,7 @@ namespace Common.Scan.View.Modules {
         /// Ctrl+A selects all rows and F12 reloads. Both keys are still passed on to the base
         /// class.
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData) {
             if (keyData == (Keys.Control | Keys.A)) {
                 this.SelectAll();
             } else if (keyData == Keys.F12) {

@@ -256,7 +256,7 @@ namespace Common.Scan.View.ViewControl.Symfonia
                     return false;
                 return OnNewDocument();
             } catch (Exception ex) {
-                ErrorsLog.AddErrorLog(ex);
+                Common.Core.ErrorsLog.AddErrorLog(ex);
                 CommonDialogs.MessageBoxError(ex);
                 return false;
             }
@@ -306,7 +306,7 @@ namespace Common.Scan.View.ViewControl.Symfonia
                 Edit = false,
                 Konta = kontoItemBindingSource.List.Cast<KontoItem>().ToList(),
                 NumerDokumentu = nrFvatEdit.Text,
-                Podmiot = kontrahentInput1.SelectedKnt,
+                Podmiot = (KontrahentItem)kontrahentInput1.SelectedKnt,
                 Tresc = trescEdit.Text,
                 Typ = typ_rejestru,
                 NrEwidencji = nrew,
@@ -767,9 +767,9 @@ namespace Common.Scan.View.ViewControl.Symfonia
                     else
                         data = dataKursuDateEdit1.DateTime;
 
-                    // GetKurs may change data and tabelaKursu through ref. The date it returns is
+                    // GetKurs may change data (ref) and sets tabelaKursu (out). The date it returns is
                     // shown, and the table goes into the saved entry.
-                    var kurs = Sage.GetKurs( waluta, ref data ,ref tabelaKursu);
+                    var kurs = Sage.GetKurs( waluta, ref data ,out tabelaKursu);
                     // A rate of 0 means none was found for the date. It is reported and still
                     // written to the field.
                     if(kurs==0)

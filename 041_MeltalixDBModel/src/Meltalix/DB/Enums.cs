@@ -27,6 +27,10 @@ namespace Meltalix.DB
         DoWprowadzeniaPrzezOperatora = 220,
         [Description("Gotowe do importu")]
         GotoweDoImportu = 230,
+        // Name the scan screen's EOD filter uses for the state before the workflow (documents
+        // above it are in the EOD workflow).
+        [Description("Nowy")]
+        Niezdefiniowany = Nowy,
     }
 
     public enum EODZrodlo
