@@ -59,6 +59,15 @@ namespace Common.Scan.View.Inputs
             SelectItemsByKod(kody?.Select(k => k.Kod).ToList());
         }
 
+        /// <summary>
+        /// Pole tylko do odczytu: zaznaczenia nie można zmieniać.
+        /// </summary>
+        public bool ReadOnly
+        {
+            get => !kodyList.Enabled;
+            set => kodyList.Enabled = !value;
+        }
+
         public List<KodJPKVatItem> SelectedKodyJpk => kodyList.CheckedItems.Cast<KodJPKVatItem>().ToList();
     }
 }

@@ -193,10 +193,10 @@ public partial class CoreView : XtraUserControl
         /// <param name="editors"></param>
         /// <param name="grids"></param>
         protected void SetReadOnly2(LayoutControlGroup[] groups,
-            List<SimpleButton> buttons,
-            List<GroupControl> groups_control,
-            List<LookUpEdit> editors,
-            List<GridView> grids)
+            List<SimpleButton> buttons = null,
+            List<GroupControl> groups_control = null,
+            List<LookUpEdit> editors = null,
+            List<GridView> grids = null)
         {
             // Every list is optional; a null argument is treated as empty so callers can pass only
             // the parts they have.

@@ -31,6 +31,16 @@ namespace Common.Scan.View.ViewControl.Insert.Korekta
                 TerminPlatnosci = termin.DateTime;
         }
 
+        /// <summary>
+        /// Blokuje pola korekty.
+        /// </summary>
+        public void SetReadOnly()
+        {
+            terminPlatnosciEdit.Enabled = false;
+            dataZaplatyEdit.Enabled = false;
+            terminKorektyEdit.Enabled = false;
+        }
+
         public DateTime TerminPlatnosci
         {
             get => terminPlatnosciEdit.DateTime;
