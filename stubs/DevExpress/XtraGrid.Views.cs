@@ -769,7 +769,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 SetValue(grid.Rows[rowIndex].DataBoundItem, column.FieldName, value);
             }
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(handle, column, value));
+            RowUpdated?.Invoke(this, new RowObjectEventArgs(handle, grid.Rows[rowIndex].DataBoundItem));
         }
+
+        /// <summary>Raised after an edited cell's value was written to its row.</summary>
+        public event RowObjectEventHandler RowUpdated;
 
         internal override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
@@ -1038,6 +1042,20 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class RowObjectEventArgs : EventArgs
+    {
+        public RowObjectEventArgs(int rowHandle, object row)
+        {
+            RowHandle = rowHandle;
+            Row = row;
+        }
+
+        public int RowHandle { get; }
+        public object Row { get; }
+    }
+
+    public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
 
     public class SelectionChangedEventArgs : EventArgs
     {

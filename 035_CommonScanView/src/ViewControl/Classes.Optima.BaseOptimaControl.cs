@@ -6,6 +6,7 @@ using Common.Optima.Classes;
 using Common.Optima.Creators;
 using Common.Optima.Dialogs;
 using Common.Scan.Classes;
+using Common.Scan.View.Dialogs;
 using Common.UI;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraEditors;

@@ -68,7 +68,7 @@ namespace Common.Scan.Helpers
 		/// Passing null for dates fetches the whole invoice list; otherwise the end day is widened
 		/// to its end so invoices from that day are included.
 		/// </summary>
-		public void Download(IProgressDialog dlg, DateRange? dates)
+		public void Download(IProgressDialog dlg, DateRange? dates = null)
 		{
 			// Fails before any progress is shown, so nothing is fetched or saved without a
 			// network.
