@@ -348,10 +348,10 @@ namespace Common.Scan.View.Modules {
                         string session = soap.GetSessionKey();
                         for(int i = 0; i < paths.Length; i++) {
                             FileInfo fi = new FileInfo(paths[i]);
-                            soap.Service.sendCustomerDocument(session, ContextApp.API_KEY, dlg.Kontrahent.NIP, FileFunctions.GetBase64Doc(fi), EncodeString(fi.Name), EncodeString(fi.Name), EncodeString(dlg.Notatka), dlg.TypDok.Wartosc.ToString(), ref error);
+                            soap.Service.sendCustomerDocument(session, ContextApp.API_KEY, dlg.Kontrahent.NIP, FileFunctions.GetBase64Doc(fi), EncodeString(fi.Name), EncodeString(fi.Name), EncodeString(dlg.Notatka), dlg.TypDok.Wartosc.ToString(), out error);
                             fi = null;
                         }
-                        soap.Service.sendNewDocumentInfo(session, ContextApp.API_KEY, dlg.Kontrahent.NIP, ref error);
+                        soap.Service.sendNewDocumentInfo(session, ContextApp.API_KEY, dlg.Kontrahent.NIP, out error);
                         CommonDialogs.MessageBoxInfo(MainLang.file_send_platform);
                     }
                     catch(Exception ex) {
