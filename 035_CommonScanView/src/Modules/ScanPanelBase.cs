@@ -33,7 +33,6 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Common.CRM.View.Dialogs;
 using Meltalix.Utils;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
