@@ -108,6 +108,12 @@ namespace Meltalix
         /// </summary>
         private void RegisterModules(ModulesInfo info)
         {
+            Add(info, ModulesName.SKANY, typeof(Common.Scan.View.Modules.ScanPanelOptima), LicenseType.Basic, ProgramView.Optima);
+            Add(info, ModulesName.SKANY, typeof(Common.Scan.View.Modules.ScanPanelInsert), LicenseType.Basic, ProgramView.Insert);
+            Add(info, ModulesName.SKANY, typeof(Common.Scan.View.Modules.ScanPanelEnova), LicenseType.Basic, ProgramView.Enova);
+            Add(info, ModulesName.SKANY, typeof(Common.Scan.View.Modules.ScanPanelSageSymfonia), LicenseType.Basic, ProgramView.Symfonia);
+            Add(info, ModulesName.SKANY, typeof(Common.Scan.View.Modules.ScanPanelMB), LicenseType.Basic, ProgramView.MojeBiuro);
+            Add(info, ModulesName.SKANY, typeof(Common.Scan.View.Modules.ScanPanelInsertNexo), LicenseType.Basic, ProgramView.InsertNexo);
         }
 
         /// <summary>
