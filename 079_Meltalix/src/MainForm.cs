@@ -108,12 +108,29 @@ namespace Meltalix
         /// </summary>
         private void RegisterModules(ModulesInfo info)
         {
-            Add(info, ModulesName.SKANY, typeof(Common.Scan.View.Modules.ScanPanelOptima), LicenseType.Basic, ProgramView.Optima);
-            Add(info, ModulesName.SKANY, typeof(Common.Scan.View.Modules.ScanPanelInsert), LicenseType.Basic, ProgramView.Insert);
-            Add(info, ModulesName.SKANY, typeof(Common.Scan.View.Modules.ScanPanelEnova), LicenseType.Basic, ProgramView.Enova);
-            Add(info, ModulesName.SKANY, typeof(Common.Scan.View.Modules.ScanPanelSageSymfonia), LicenseType.Basic, ProgramView.Symfonia);
-            Add(info, ModulesName.SKANY, typeof(Common.Scan.View.Modules.ScanPanelMB), LicenseType.Basic, ProgramView.MojeBiuro);
-            Add(info, ModulesName.SKANY, typeof(Common.Scan.View.Modules.ScanPanelInsertNexo), LicenseType.Basic, ProgramView.InsertNexo);
+            Add(info, ModulesName.SKANY, ScanPanelProgramu(ContextApp.PROGRAM_TYP), LicenseType.Basic, ProgramView.All);
+        }
+
+        /// <summary>
+        /// Panel skanów programu FK, z którym pracuje biuro (Optima, gdy program nie ma własnego panelu).
+        /// </summary>
+        private static Type ScanPanelProgramu(ProgramFKTyp typ)
+        {
+            switch (typ)
+            {
+                case ProgramFKTyp.Insert:
+                    return typeof(Common.Scan.View.Modules.ScanPanelInsert);
+                case ProgramFKTyp.Enova:
+                    return typeof(Common.Scan.View.Modules.ScanPanelEnova);
+                case ProgramFKTyp.SymfoniaFiK:
+                    return typeof(Common.Scan.View.Modules.ScanPanelSageSymfonia);
+                case ProgramFKTyp.MojeBiuro:
+                    return typeof(Common.Scan.View.Modules.ScanPanelMB);
+                case ProgramFKTyp.InsertNexo:
+                    return typeof(Common.Scan.View.Modules.ScanPanelInsertNexo);
+                default:
+                    return typeof(Common.Scan.View.Modules.ScanPanelOptima);
+            }
         }
 
         /// <summary>

@@ -1,0 +1,177 @@
+using Common.Enums;
+using Common.Functions;
+using Common.Optima.Dialogs;
+using Common.Optima.Tests;
+using Common.Scan;
+using Common.Scan.View.Modules;
+using DalreFen.DaneFaktury;
+using DevExpress.XtraGrid;
+using Meltalix;
+using Meltalix.Business;
+using Meltalix.Business.Items;
+using Meltalix.Business.Modules;
+using Meltalix.DB.Model;
+using Meltalix.Tests;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Common.Scan.View.Tests
+{
+    /// <summary>
+    /// The scan panel as the user opens it: behind the licence, the main window's "Skoroszyt" button
+    /// (Optima as the FK program) opens ScanPanelOptima, which asks for the Optima login; after it the
+    /// client whose FK company is the logged one is chosen and its scanned documents fill the grid.
+    /// </summary>
+    [Collection("Optima")]
+    public class ModuleTests
+    {
+        private readonly OptimaFixture fx;
+
+        public ModuleTests(OptimaFixture fx)
+        {
+            this.fx = fx;
+            OptimaFixture.FillHost();
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
+        }
+
+        private void Dane(string optimaLogin, bool kartotekaPelna)
+        {
+            var f = new Faktura();
+            f.NrFaktury.NrFaktury = "FZ 21/03/2024";
+            f.Data.Data = "05-03-2024";
+            f.Kontrahent.NIP = "7010002137";
+            var klient = new Kontrahenci { Nazwa = "Klient Testowy", NIP = "5260001246", OptimaLogin = optimaLogin };
+            using (var t = fx.Context.DbSession.BeginTransaction())
+            {
+                // Only this test's client stands for the logged company.
+                fx.Context.DbSession.CreateQuery("update Kontrahenci set OptimaLogin = null where OptimaLogin = :login")
+                    .SetParameter("login", optimaLogin).ExecuteUpdate();
+                if (kartotekaPelna)
+                {
+                    var opiekun = new Users { Name = "opiekun", Password = "x".ToMd5() };
+                    fx.Context.DbSession.Save(opiekun);
+                    klient.Users = opiekun;
+                    klient.Email = "biuro@klient.pl";
+                    klient.Telefon = "500600700";
+                }
+                fx.Context.DbSession.Save(klient);
+                if (kartotekaPelna)
+                {
+                    var platnosc = new PlatnosciKnt { Kontrahenci = klient, DataOd = System.DateTime.Today.AddMonths(-1), DataDo = System.DateTime.Today.AddMonths(1), Kwota = 300m };
+                    fx.Context.DbSession.Save(platnosc);
+                    klient.PlatnosciKnt.Add(platnosc);
+                }
+                fx.Context.DbSession.Save(new DaneFaktury { Kontrahent = klient, Xml = Faktura.SerializeObject(f), Status = DaneFakturyStatus.Nowy, TypeDoc = TypRejestruView.Zakup, DataSkanowania = System.DateTime.Today, PrzetworzonoPlik = false });
+                t.Commit();
+            }
+        }
+
+        private Form Otworz(List<string> komunikaty, out GridControl grid)
+        {
+            // The client's online panel: logs the program in and has no waiting invoices.
+            using (var panel = new LocalHttpStandIn((path, body) => System.Tuple.Create(200, "application/json", path.StartsWith("/login") ? "{\"token\":\"t1\"}" : "[]")))
+            {
+                return Otworz(komunikaty, panel.Url, out grid);
+            }
+        }
+
+        private Form Otworz(List<string> komunikaty, string panelUrl, out GridControl grid)
+        {
+            MainForm main = null;
+            Form opened = null;
+            GridControl mainGrid = null;
+            ProgramFixture.RunUi(() =>
+            {
+                main = new MainForm();
+                var ctx = fx.Context;
+                ctx.LoadLicencja();
+                ctx.Licencja.ServiceUrl = panelUrl;
+                var rule = new Rules
+                {
+                    Name = "Ksiegowa",
+                    Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.SKANY, ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString()
+                };
+                var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
+                using (var tr = ctx.DbSession.BeginTransaction())
+                {
+                    ctx.DbSession.Save(rule);
+                    ctx.DbSession.Save(user);
+                    tr.Commit();
+                }
+                ctx.InitLoginUser(user);
+                ctx.LicencjaOnline.ScanAccess = true;
+                main.Init(ctx);
+                main.Show();
+                Application.DoEvents();
+
+                var strip = ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Where(i => i.Available).ToArray();
+                var przycisk = strip.FirstOrDefault(i => i.Text == ModulesName.SKANY);
+                Assert.True(przycisk != null, ContextApp.PROGRAM_TYP + ": " + string.Join(", ", ModulesInfo.Modules.Select(m => m.Nazwa)) + " / " + string.Join(", ", strip.Select(i => i.Text)));
+                przycisk.PerformClick();
+                Application.DoEvents();
+                opened = main.MdiChildren.SingleOrDefault();
+                mainGrid = opened?.Controls.Find("mainGrid", true).OfType<GridControl>().FirstOrDefault();
+                main.Close();
+            }, f =>
+            {
+                if (f.Name == "KomunikatForm")
+                {
+                    komunikaty.Add(ProgramFixture.CloseMessage(f));
+                    return true;
+                }
+                if (f is OptimaLoginModDlg dlg)
+                {
+                    ProgramFixture.Find(dlg, "operatorEdit").Text = OptimaFixture.Operator;
+                    ProgramFixture.Find(dlg, "hasloEdit").Text = OptimaFixture.Haslo;
+                    ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                    if (dlg.DialogResult != DialogResult.OK)
+                        dlg.DialogResult = DialogResult.Cancel;
+                    return true;
+                }
+                return false;
+            });
+            grid = mainGrid;
+            return opened;
+        }
+
+        private static List<ScanDataClass> Wiersze(GridControl grid)
+        {
+            var zrodlo = grid?.DataSource as BindingSource;
+            return zrodlo == null ? new List<ScanDataClass>() : zrodlo.List.Cast<ScanDataClass>().ToList();
+        }
+
+        [Fact]
+        public void PrzyciskSkoroszytuOtwieraSkanyKlientaZalogowanejFirmy()
+        {
+            Dane(OptimaFixture.Firma, true);
+            var komunikaty = new List<string>();
+
+            var okno = Otworz(komunikaty, out GridControl grid);
+
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            Assert.IsType<ScanPanelOptima>(okno);
+            Assert.Equal("FZ 21/03/2024", Wiersze(grid).Single().Faktura.NrFaktury.NrFaktury);
+        }
+
+        /// <summary>
+        /// A client whose card lacks the guardian, e-mail, phone and a payment for the period is not
+        /// logged in: the panel lists what is missing and shows no documents.
+        /// </summary>
+        [Fact]
+        public void KlientBezDanychKartotekiNieZostajeZalogowany()
+        {
+            Dane(OptimaFixture.Firma, false);
+            var komunikaty = new List<string>();
+
+            Otworz(komunikaty, out GridControl grid);
+
+            var tekst = komunikaty.Single();
+            Assert.Contains("Opiekun", tekst);
+            Assert.Contains("E-mail", tekst);
+            Assert.Contains("Płatność klienta za bieżący okres", tekst);
+            Assert.Empty(Wiersze(grid));
+        }
+    }
+}
