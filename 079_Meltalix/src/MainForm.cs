@@ -128,6 +128,29 @@ namespace Meltalix
             Add(info, ModulesName.ZEUS_KEDU_DO_IMPORTU, typeof(Zeus.View.Modules.PlikiKeduModule), LicenseType.Basic, ProgramView.All);
             Add(info, ModulesName.REPOZUTORIUM, typeof(Common.Repository.Modules.RepositoryView), LicenseType.Basic, ProgramView.Wszyscy);
             Add(info, "Faktury online", typeof(Common.Konektor.View.Modules.FakturyOnlinePanel), LicenseType.Basic, ProgramView.Wszyscy);
+            Add(info, ModulesName.SKANY, ScanPanelProgramu(ContextApp.PROGRAM_TYP), LicenseType.Basic, ProgramView.All);
+        }
+
+        /// <summary>
+        /// Panel skanów programu FK, z którym pracuje biuro (Optima, gdy program nie ma własnego panelu).
+        /// </summary>
+        private static Type ScanPanelProgramu(ProgramFKTyp typ)
+        {
+            switch (typ)
+            {
+                case ProgramFKTyp.Insert:
+                    return typeof(Common.Scan.View.Modules.ScanPanelInsert);
+                case ProgramFKTyp.Enova:
+                    return typeof(Common.Scan.View.Modules.ScanPanelEnova);
+                case ProgramFKTyp.SymfoniaFiK:
+                    return typeof(Common.Scan.View.Modules.ScanPanelSageSymfonia);
+                case ProgramFKTyp.MojeBiuro:
+                    return typeof(Common.Scan.View.Modules.ScanPanelMB);
+                case ProgramFKTyp.InsertNexo:
+                    return typeof(Common.Scan.View.Modules.ScanPanelInsertNexo);
+                default:
+                    return typeof(Common.Scan.View.Modules.ScanPanelOptima);
+            }
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using Common.Core.Items;
 using Common.Core.View.Dialogs;
 using Common.Core.View.Views;
 using Common.Core.WindowsService;
-using Common.Core.XtraGridHelpers;
 using Common.Enums;
 using Common.FK.Core.Dialogs;
 using Common.Functions;
@@ -34,14 +33,9 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Meltalix.FK.View.Models;
-using Common.Core.View.Dialogs.DcitionaryImportDialog;
-using MojeBiuro.MojeBiuroProxy;
-using Common.CRM.View.Dialogs;
 using Meltalix.Utils;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
-using Common.Core.XtraGridHelpers.Editors;
 using KSeF.Logic;
 
 namespace Common.Scan.View.Modules {
@@ -353,10 +347,10 @@ namespace Common.Scan.View.Modules {
                         string session = soap.GetSessionKey();
                         for(int i = 0; i < paths.Length; i++) {
                             FileInfo fi = new FileInfo(paths[i]);
-                            soap.Service.sendCustomerDocument(session, ContextApp.API_KEY, dlg.Kontrahent.NIP, FileFunctions.GetBase64Doc(fi), EncodeString(fi.Name), EncodeString(fi.Name), EncodeString(dlg.Notatka), dlg.TypDok.Wartosc.ToString(), ref error);
+                            soap.Service.sendCustomerDocument(session, ContextApp.API_KEY, dlg.Kontrahent.NIP, FileFunctions.GetBase64Doc(fi), EncodeString(fi.Name), EncodeString(fi.Name), EncodeString(dlg.Notatka), dlg.TypDok.Wartosc.ToString(), out error);
                             fi = null;
                         }
-                        soap.Service.sendNewDocumentInfo(session, ContextApp.API_KEY, dlg.Kontrahent.NIP, ref error);
+                        soap.Service.sendNewDocumentInfo(session, ContextApp.API_KEY, dlg.Kontrahent.NIP, out error);
                         CommonDialogs.MessageBoxInfo(MainLang.file_send_platform);
                     }
                     catch(Exception ex) {
@@ -388,7 +382,7 @@ namespace Common.Scan.View.Modules {
                     FileInfo fi = new FileInfo(path);
                     try {
                         // The chosen date is sent as yyyy-MM-dd, for example 2024-03-05.
-                        soap.Service.sendCustomerScan(soap.GetSessionKey(), ContextApp.API_KEY, NIP_Firmy, FileFunctions.GetBase64Doc(fi), fi.Name, secondDate.ToString("yyyy-MM-dd"), ref result);
+                        soap.Service.sendCustomerScan(soap.GetSessionKey(), ContextApp.API_KEY, NIP_Firmy, FileFunctions.GetBase64Doc(fi), fi.Name, secondDate.ToString("yyyy-MM-dd"), out result);
                     }
                     catch(Exception ex) {
                         results += string.Format(MainLang.error_file_send_serwer, path, ex.Message);
@@ -498,13 +492,13 @@ namespace Common.Scan.View.Modules {
                     crOr = null;
                     break;
                 case 1:
-                    crStatus = new BinaryOperator("DaneFaktury.Status", (int)Meltalix.DB.Model.Enums.PrzetwarzanieStatus.Zaczytany, BinaryOperatorType.Equal);
+                    crStatus = new BinaryOperator("DaneFaktury.Status", (int)DaneFakturyStatus.Nowy, BinaryOperatorType.Equal);
                     break;
                 case 2:
-                    crStatus = new BinaryOperator("DaneFaktury.Status", (int)Meltalix.DB.Model.Enums.PrzetwarzanieStatus.Zatwierdzony, BinaryOperatorType.Equal);
+                    crStatus = new BinaryOperator("DaneFaktury.Status", (int)DaneFakturyStatus.Zatwierdzony, BinaryOperatorType.Equal);
                     break;
                 case 3:
-                    crStatus = new BinaryOperator("DaneFaktury.Status", (int)Meltalix.DB.Model.Enums.PrzetwarzanieStatus.BledneDane, BinaryOperatorType.Equal);
+                    crStatus = new BinaryOperator("DaneFaktury.Status", (int)DaneFakturyStatus.DokumentNieczytelny, BinaryOperatorType.Equal);
                     break;
                 default:
                     crStatus = null;
@@ -516,10 +510,10 @@ namespace Common.Scan.View.Modules {
             // type filter.
             switch(this.typDocEdit.SelectedIndex) {
                 case 1:
-                    crType = new BinaryOperator("DaneFaktury.TypeDoc", (int)Meltalix.DB.Model.Enums.TypDokumentu.Zakup, BinaryOperatorType.Equal);
+                    crType = new BinaryOperator("DaneFaktury.TypeDoc", (int)TypRejestruView.Wychodzi, BinaryOperatorType.Equal);
                     break;
                 case 2:
-                    crType = new BinaryOperator("DaneFaktury.TypeDoc", (int)Meltalix.DB.Model.Enums.TypDokumentu.Sprzedaz, BinaryOperatorType.Equal);
+                    crType = new BinaryOperator("DaneFaktury.TypeDoc", (int)TypRejestruView.Przychodzi, BinaryOperatorType.Equal);
                     break;
                 default:
                     crType = null;
@@ -528,7 +522,7 @@ namespace Common.Scan.View.Modules {
 
             // When the EOD check is on, only rows whose StatusEOD is above Niezdefiniowany are
             // shown. Otherwise this criterion is null and adds nothing to the filter.
-            var eodCrit = eodCheck.Checked ? (CriteriaOperator)new OperandProperty("DaneFaktury.StatusEOD") > (int)AkceptacjaStatus.Niezdefiniowany : null;
+            var eodCrit = eodCheck.Checked ? (CriteriaOperator)new OperandProperty("DaneFaktury.StatusEOD") > (int)Meltalix.DB.EODStatus.Niezdefiniowany : null;
 
             // The filter is cleared only when every part is null. GroupOperator drops null
             // operands, so the combined filter holds only the criteria that were set. Adding a
@@ -589,7 +583,7 @@ namespace Common.Scan.View.Modules {
             // In correction mode, the read-only notice is shown only once for the life of this
             // panel.
             if(correction_mode && !alert_correction_show) {
-                CommonDialogs.MessageBoxInfo(MainLang.attention, MainLang.program_read_only);
+                CommonDialogs.InformationMessage(MainLang.program_read_only, MainLang.attention);
                 alert_correction_show = true;
             }
             Cursor.Current = Cursors.WaitCursor;

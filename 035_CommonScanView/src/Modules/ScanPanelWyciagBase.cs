@@ -32,7 +32,6 @@ namespace Common.Scan.View.Modules {
     using Common.Scan.Helpers;
     using Meltalix.Data.Items;
     using Common.FK.Core;
-    using Common.Core.View.Huds;
     using Common.Functions;
     using SpyService.Wrapper;
     using Common.Scaning;
@@ -777,7 +776,7 @@ namespace Common.Scan.View.Modules {
         /// Ctrl+A selects all rows and F12 reloads. Both keys are still passed on to the base
         /// class.
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData) {
             if (keyData == (Keys.Control | Keys.A)) {
                 this.SelectAll();
             } else if (keyData == Keys.F12) {

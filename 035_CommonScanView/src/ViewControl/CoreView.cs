@@ -1,11 +1,9 @@
 using Common.Enums;
 using Common.FK.Items;
 using Common.Functions;
-using Common.Functions.Items;
 using Common.Scan.Events;
 using Common.Scan.Items;
 using Common.Scan.View.Inputs;
-using Common.Settings.Items;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
@@ -24,7 +22,6 @@ using Meltalix.Data.Items;
 using Meltalix.Lang;
 using DalreFen.DaneFaktury;
 using System.IO;
-using Telrivan.API.Enums;
 using SpyService.Wrapper.Items;
 
 namespace Common.Scan.View.ViewControl
@@ -196,10 +193,10 @@ public partial class CoreView : XtraUserControl
         /// <param name="editors"></param>
         /// <param name="grids"></param>
         protected void SetReadOnly2(LayoutControlGroup[] groups,
-            List<SimpleButton> buttons,
-            List<GroupControl> groups_control,
-            List<LookUpEdit> editors,
-            List<GridView> grids)
+            List<SimpleButton> buttons = null,
+            List<GroupControl> groups_control = null,
+            List<LookUpEdit> editors = null,
+            List<GridView> grids = null)
         {
             // Every list is optional; a null argument is treated as empty so callers can pass only
             // the parts they have.

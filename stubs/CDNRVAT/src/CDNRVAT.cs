@@ -51,6 +51,18 @@ namespace CDNRVAT
         dynamic RazemNetto { get; }
         dynamic RazemVAT { get; }
         dynamic RazemBrutto { get; }
+        dynamic Atrybuty { get; }
+        dynamic AtrybutyJPKVAT { get; }
+        dynamic AtrybutyJPKFA { get; }
+        dynamic KodyJPKV7 { get; }
+        dynamic SplitPay { get; set; }
+        dynamic TrybNettoVAT { get; set; }
+        dynamic DeklRokVAT { get; }
+        dynamic DeklMiesiacVAT { get; }
+        dynamic Waluta { get; }
+        dynamic KprID { get; set; }
+        void GenerujFSW(VAT zrodlo, string rejestr, string numer, int opcje);
+        void GenerujFZW(VAT zrodlo, string rejestr, string numer);
     }
     public interface VAT : IVAT { }
 
@@ -91,7 +103,21 @@ namespace CDNRVAT
         public dynamic Export { get => Get("VaN_Export"); set => Set("VaN_Export", (object)value); }
         public dynamic Termin { get => GetDate("VaN_Termin"); set => Set("VaN_Termin", (object)value); }
         public dynamic DeklRokMies { get => GetInt("VaN_DeklRokMies"); set => Set("VaN_DeklRokMies", (object)value); }
-        public dynamic WalutaDoVAT { get => Get("VaN_WalutaDoVAT"); set => Set("VaN_WalutaDoVAT", (object)value); }
+        public dynamic WalutaDoVAT
+        {
+            get => Get("VaN_WalutaDoVAT");
+            set
+            {
+                // A currency object links the entry to it (VaN_WNaID) and keeps its symbol.
+                if (value is global::CDNHeal.Waluta w)
+                {
+                    SetRef("VaN_WNaID", w);
+                    Set("VaN_WalutaDoVAT", (object)w.Symbol);
+                }
+                else
+                    Set("VaN_WalutaDoVAT", (object)value);
+            }
+        }
         public dynamic DataKurDoVAT { get => Get("VaN_DataKurDoVAT"); set => Set("VaN_DataKurDoVAT", (object)value); }
         public dynamic KodyJPK { get => Dzieci(typeof(global::CDNRVAT.DokKodJPKClass), "CDN.DokKodyJPKV7", "DKV7_ParentID"); set { } }
     }
@@ -101,9 +127,29 @@ namespace CDNRVAT
         dynamic KV7ID { get; set; }
     }
 
-    [ProgId("CDN.DokKodyJPKV7")]
-    public partial class DokKodJPKClass : ObiektSesji, IDokKodJPK
+    /// <summary>A JPK_V7 code of the document, with the code's text from CDN.KodyJPKV7.</summary>
+    public interface DokKodyJPKV7 : IDokKodJPK
     {
+        dynamic Kod { get; }
+    }
+
+    [ProgId("CDN.DokKodyJPKV7")]
+    public partial class DokKodJPKClass : ObiektSesji, DokKodyJPKV7
+    {
+        public dynamic Kod
+        {
+            get
+            {
+                var kody = Sesja.Connection.Tabela("CDN.KodyJPKV7");
+                if (!kody.Columns.Contains("KV7_KV7ID") || !kody.Columns.Contains("KV7_Kod"))
+                    return string.Empty;
+                int id = GetInt("DKV7_KV7ID");
+                foreach (System.Data.DataRow r in kody.Rows)
+                    if (r.RowState != System.Data.DataRowState.Deleted && !r.IsNull("KV7_KV7ID") && Convert.ToInt32(r["KV7_KV7ID"]) == id)
+                        return Convert.ToString(r["KV7_Kod"]);
+                return string.Empty;
+            }
+        }
         public static readonly string Tabela = "CDN.DokKodyJPKV7";
         protected override string Klucz => "DKV7_DKV7ID";
         public dynamic KV7ID { get => Get("DKV7_KV7ID"); set => Set("DKV7_KV7ID", (object)value); }
@@ -122,6 +168,7 @@ namespace CDNRVAT
         dynamic RodzajZakupu { get; set; }
         dynamic Odliczenia { get; set; }
         dynamic KolumnaKPR { get; set; }
+        dynamic NettoSys { get; }
     }
     public interface VATElement : IVATElement { }
 
@@ -141,6 +188,8 @@ namespace CDNRVAT
         public dynamic RodzajZakupu { get => Get("VaT_RodzajZakupu"); set => Set("VaT_RodzajZakupu", (object)value); }
         public dynamic Odliczenia { get => Get("VaT_Odliczenia"); set => Set("VaT_Odliczenia", (object)value); }
         public dynamic KolumnaKPR { get => Get("VaT_KolumnaKPR"); set => Set("VaT_KolumnaKPR", (object)value); }
+        /// <summary>Net amount in the system currency: the stand-in keeps amounts in one currency, so it is Netto.</summary>
+        public dynamic NettoSys => GetDecimal("VaT_Netto");
     }
 
 
@@ -193,5 +242,52 @@ namespace CDNRVAT
         public dynamic BruttoSys => GetDecimal("VaT_Brutto");
         public dynamic StawkaSymbol { get => GetString("VaT_StawkaSymbol"); set => Set("VaT_StawkaSymbol", (object)value); }
         public dynamic KategoriaKod => Kategoria == null ? string.Empty : (string)((IKategoria)Kategoria).KodOgolny;
+    /// <summary>The document's attributes (CDN.DokAtrybuty): the plain ones, the JPK_VAT ones (TypJPK 1) and the JPK_FA ones (TypJPK 2), each group under its own link column.</summary>
+        public dynamic Atrybuty => Dzieci(typeof(global::CDNRVAT.AtrybutVATClass), "CDN.DokAtrybuty", "DAt_VaNID");
+        public dynamic AtrybutyJPKVAT => Dzieci(typeof(global::CDNRVAT.AtrybutVATClass), "CDN.DokAtrybuty", "DAt_JPKVAT_VaNID");
+        public dynamic AtrybutyJPKFA => Dzieci(typeof(global::CDNRVAT.AtrybutVATClass), "CDN.DokAtrybuty", "DAt_JPKFA_VaNID");
+        public dynamic KodyJPKV7 => KodyJPK;
+        public dynamic SplitPay { get => GetInt("VaN_SplitPay"); set => Set("VaN_SplitPay", (object)value); }
+        public dynamic TrybNettoVAT { get => GetInt("VaN_TrybNettoVAT"); set => Set("VaN_TrybNettoVAT", (object)value); }
+        /// <summary>Year and month of the declaration period, from VaN_DeklRokMies (yyyymm).</summary>
+        public dynamic DeklRokVAT => GetInt("VaN_DeklRokMies") / 100;
+        public dynamic DeklMiesiacVAT => GetInt("VaN_DeklRokMies") % 100;
+        public dynamic Waluta => Ref("CDN.Waluty", "WNa_WNaID", "VaN_WNaID");
+        public dynamic KprID { get => GetInt("VaN_KpRID"); set => Set("VaN_KpRID", (object)value); }
+
+        /// <summary>Makes this entry the internal sales document (FSW) of the purchase zrodlo: its register and number, marked internal and linked to the source.</summary>
+        public void GenerujFSW(VAT zrodlo, string rejestr, string numer, int opcje)
+        {
+            Generuj(zrodlo, rejestr, numer);
+        }
+
+        /// <summary>Makes this entry the internal purchase document (FZW) of zrodlo.</summary>
+        public void GenerujFZW(VAT zrodlo, string rejestr, string numer)
+        {
+            Generuj(zrodlo, rejestr, numer);
+        }
+
+        private void Generuj(VAT zrodlo, string rejestr, string numer)
+        {
+            Set("VaN_Rejestr", rejestr);
+            Set("VaN_Dokument", numer);
+            Set("VaN_Wewnetrzna", 1);
+            SetRef("VaN_VanOrgID", zrodlo);
+        }
+
+    public interface AtrybutVAT
+        dynamic DeAID { get; set; }
+        dynamic WartoscTxt { get; set; }
+        dynamic Wartosc { get; }
+        dynamic TypJPK { get; set; }
+
+    [ProgId("CDN.DokAtrybuty")]
+    public partial class AtrybutVATClass : ObiektSesji, AtrybutVAT
+        public static readonly string Tabela = "CDN.DokAtrybuty";
+        protected override string Klucz => "DAt_DAtID";
+        public dynamic DeAID { get => GetInt("DAt_DeAID"); set => Set("DAt_DeAID", (object)value); }
+        public dynamic WartoscTxt { get => GetString("DAt_WartoscTxt"); set => Set("DAt_WartoscTxt", (object)value); }
+        public dynamic Wartosc => GetString("DAt_WartoscTxt");
+        public dynamic TypJPK { get => GetInt("DAt_TypJPK"); set => Set("DAt_TypJPK", (object)value); }
     }
 }

@@ -216,7 +216,7 @@ namespace Common.Scan.View.ViewControl.Insert
             }
             catch (Exception ex)
             {
-                ErrorsLog.AddErrorLog(ex);
+                Common.Core.ErrorsLog.AddErrorLog(ex);
                 CommonDialogs.MessageBoxError(ex);
                 return false;
             }
