@@ -271,7 +271,6 @@ namespace CDNHeal
     public partial class KontrahentClass
     {
         public static readonly System.Type TypKolekcji = typeof(KontrahenciClass);
-        public dynamic Medialny { get => Get("Knt_Medialny"); set => Set("Knt_Medialny", (object)value); }
         public INumerNIP NumerNIP => new NumerNIPKontrahenta(this);
         public dynamic Adres => new AdresKontrahenta(this);
 

@@ -229,7 +229,6 @@ namespace CDNRVAT
     }
     public partial interface IVATElement
     {
-        dynamic NettoSys { get; }
         dynamic VATSys { get; }
         dynamic BruttoSys { get; }
         dynamic StawkaSymbol { get; set; }
@@ -237,12 +236,15 @@ namespace CDNRVAT
     }
     public partial class VATElementClass
     {
-        public dynamic NettoSys => GetDecimal("VaT_Netto");
         public dynamic VATSys => GetDecimal("VaT_VAT");
         public dynamic BruttoSys => GetDecimal("VaT_Brutto");
         public dynamic StawkaSymbol { get => GetString("VaT_StawkaSymbol"); set => Set("VaT_StawkaSymbol", (object)value); }
         public dynamic KategoriaKod => Kategoria == null ? string.Empty : (string)((IKategoria)Kategoria).KodOgolny;
+    }
+
     /// <summary>The document's attributes (CDN.DokAtrybuty): the plain ones, the JPK_VAT ones (TypJPK 1) and the JPK_FA ones (TypJPK 2), each group under its own link column.</summary>
+    public partial class VATClass
+    {
         public dynamic Atrybuty => Dzieci(typeof(global::CDNRVAT.AtrybutVATClass), "CDN.DokAtrybuty", "DAt_VaNID");
         public dynamic AtrybutyJPKVAT => Dzieci(typeof(global::CDNRVAT.AtrybutVATClass), "CDN.DokAtrybuty", "DAt_JPKVAT_VaNID");
         public dynamic AtrybutyJPKFA => Dzieci(typeof(global::CDNRVAT.AtrybutVATClass), "CDN.DokAtrybuty", "DAt_JPKFA_VaNID");
@@ -274,15 +276,19 @@ namespace CDNRVAT
             Set("VaN_Wewnetrzna", 1);
             SetRef("VaN_VanOrgID", zrodlo);
         }
+    }
 
     public interface AtrybutVAT
+    {
         dynamic DeAID { get; set; }
         dynamic WartoscTxt { get; set; }
         dynamic Wartosc { get; }
         dynamic TypJPK { get; set; }
+    }
 
     [ProgId("CDN.DokAtrybuty")]
     public partial class AtrybutVATClass : ObiektSesji, AtrybutVAT
+    {
         public static readonly string Tabela = "CDN.DokAtrybuty";
         protected override string Klucz => "DAt_DAtID";
         public dynamic DeAID { get => GetInt("DAt_DeAID"); set => Set("DAt_DeAID", (object)value); }
