@@ -19,7 +19,6 @@ using System.Linq;
 using System.Windows.Forms;
 using TelteVia.Windykacja.Dialogs;
 using TelteVia.Windykacja.Export;
-using TelteVia.Windykacja.Langs;
 
 namespace TelteVia.Windykacja.Modules
 {
@@ -53,9 +52,9 @@ namespace TelteVia.Windykacja.Modules
 			CreateButtonItem(MainLang.Edytuj, czynnosci_page_group, 27, Edit_ItemClick);
 			CreateButtonItem(MainLang.Usun, czynnosci_page_group, 28, Delete_ItemClick);
 
-			var grImpEx = CreateGroup(Windykacja.ImportExport);
-			CreateButtonItem(Windykacja.Import, grImpEx, 49, Import_ItemClick);
-			CreateButtonItem(Windykacja.Export, grImpEx, 48, Export_ItemClick);
+			var grImpEx = CreateGroup(Langs.Windykacja.ImportExport);
+			CreateButtonItem(Langs.Windykacja.Import, grImpEx, 49, Import_ItemClick);
+			CreateButtonItem(Langs.Windykacja.Export, grImpEx, 48, Export_ItemClick);
 
 			base.CreateMenu(module_name);
 		}
@@ -324,7 +323,7 @@ namespace TelteVia.Windykacja.Modules
 		protected override void CreateMenuItems()
 		{
 			base.CreateMenuItems();
-			menu_items.Add(new DXMenuItem(Windykacja.Kopiuj, CopyItem_Click));
+			menu_items.Add(new DXMenuItem(Langs.Windykacja.Kopiuj, CopyItem_Click));
 		}
 
 		private void CopyItem_Click(object sender, System.EventArgs e)

@@ -74,7 +74,7 @@ public class SzablonEmailModule : BaseGridModuleView
         // Only e-mail templates are loaded; other template types in the same table never appear on
         // this screen.
         szablonBindingSource.DataSource = Context.DbSession.Query<SzablonWindykacji>()
-            .Where(q => q.Typ == TypSzablonWindykacji.Email).ToList();
+            .Where(q => q.Typ == TypDzialania.Email).ToList();
     }
 
     private void Add_ItemClick(object sender, ItemClickEventArgs e)

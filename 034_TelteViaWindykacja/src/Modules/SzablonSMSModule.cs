@@ -16,7 +16,6 @@ using Meltalix.Lang;
 using TelteVia.Windykacja.Dialogs;
 using DevExpress.XtraBars;
 using DevExpress.Utils.Menu;
-using TelteVia.Windykacja.Langs;
 using Common.Functions;
 using Common.Enums;
 
