@@ -108,6 +108,10 @@ namespace Meltalix
         /// </summary>
         private void RegisterModules(ModulesInfo info)
         {
+            Add(info, ModulesName.SZABLONY_EMAIL, typeof(TelteVia.Windykacja.Modules.SzablonEmailModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.SZABLON_SMS, typeof(TelteVia.Windykacja.Modules.SzablonSMSModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.SCHEMATY, typeof(TelteVia.Windykacja.Modules.SchematyWindykacjiModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.PRELIMINARZ, typeof(TelteVia.Windykacja.Modules.PreliminarzModule), LicenseType.Basic, ProgramView.All);
         }
 
         /// <summary>

@@ -4,13 +4,9 @@ namespace TelteVia.Windykacja.Modules
   using System.Data;
   using System.Linq;
   using System.Windows.Forms;
-  using Common.Core.Controllers;
-  using Common.Core.Controls;
-  using Common.Core.Controls.Bar;
   using Common.Core.Helpers;
   using Common.Core.Interfaces;
   using Common.Core.View.Dialogs;
-  using Common.Core.View.Modules;
   using Common.Core.View.Views;
   using Common.Enums;
   using Common.FK.Core;
