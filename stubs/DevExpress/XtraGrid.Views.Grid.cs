@@ -333,7 +333,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowChildrenInGroupPanel { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
         public bool RowAutoHeight { get; set; }
-        public bool ColumnHeaderAutoHeight { get; set; }
+        public DevExpress.Utils.DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public bool AllowCellMerge { get; set; }

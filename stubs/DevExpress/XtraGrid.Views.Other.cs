@@ -327,6 +327,7 @@ namespace DevExpress.XtraGrid.Views.Tile
         public string Caption { get; set; }
         public Color BackColor { get; set; }
         public bool Visible { get; set; } = true;
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class TileViewOptionsSelection

@@ -52,7 +52,7 @@ namespace Common.CRM.View.Controls
 
             plikiKontrahentaBindingSource.DataSource =
                 Context.DbSession.Query<Meltalix.DB.Model.PlikiKontrahenta>()
-                    .Where(a => a.Rodzaj == Common.Enums.PlikTyp.Pobrany && a.Kontrahenci.ID == knt.ID).ToList();
+                    .Where(a => a.Rodzaj == Common.Enums.RodzajPlikuKnt.Kadry && a.Kontrahenci.ID == knt.ID).ToList();
 
             LoadPlatnosci();
         }

@@ -133,7 +133,7 @@ namespace Common.CRM.View.Controls
             // AppointmentType1 also count as plain tasks.
             var zadania = session.Query<Appointments>()
                         .Where(z => z.Location == user.Name && z.Status != (int)FK.Data.AppointmentStatus.Zakończone
-                          && ((int)z.AppointmentType1.Value == (int)AppointmentContent.Zadanie || !z.AppointmentType1.HasValue))
+                          && ((int)z.AppointmentType1.Value == (int)Common.Enums.AppointmentType.Normal || !z.AppointmentType1.HasValue))
                         .OrderBy(z => z.StartDate.Value);
 
 
@@ -158,7 +158,7 @@ namespace Common.CRM.View.Controls
             var zadania = session.Query<Appointments>()
                             .Where(z => z.CreateUser == user.ID.ToString()
                               && z.Status != (int)FK.Data.AppointmentStatus.Zakończone
-                              && ((int)z.AppointmentType1.Value == (int)AppointmentContent.Zadanie || !z.AppointmentType1.HasValue))
+                              && ((int)z.AppointmentType1.Value == (int)Common.Enums.AppointmentType.Normal || !z.AppointmentType1.HasValue))
                             .OrderBy(z => z.StartDate.Value)
                             .Select(x => GetOne(x, session));
 
@@ -177,7 +177,7 @@ namespace Common.CRM.View.Controls
             {
                 zadania = session.Query<Appointments>()
                             .Where(z => z.Status != (int)FK.Data.AppointmentStatus.Zakończone
-                              && (int)z.AppointmentType1.Value == (int)AppointmentContent.Windykacja)
+                              && (int)z.AppointmentType1.Value == (int)Common.Enums.AppointmentType.Windykacja)
                             .OrderBy(z => z.StartDate.Value)
                             .ToList();
             }
@@ -185,7 +185,7 @@ namespace Common.CRM.View.Controls
             {
                 zadania = session.Query<Appointments>()
                             .Where(z => z.Location == user.Name && z.Status != (int)FK.Data.AppointmentStatus.Zakończone
-                              && (int)z.AppointmentType1.Value == (int)AppointmentContent.Windykacja)
+                              && (int)z.AppointmentType1.Value == (int)Common.Enums.AppointmentType.Windykacja)
                             .OrderBy(z => z.StartDate.Value)
                             .ToList();
             }

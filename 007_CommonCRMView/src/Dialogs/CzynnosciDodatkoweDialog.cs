@@ -91,7 +91,7 @@ namespace Common.CRM.View.Dialogs
                 m_ErrorProvider.SetError(cennikEdit, MainLang.select_items_price);
             // The amount must be strictly positive unless the selected service is free; an empty
             // or unparsable text is tested through StringToDecimal.
-            if(StringToDecimal(kwotaEdit.Text) <= 0 && !is_free)
+            if(kwotaEdit.Text.StringToDecimal() <= 0 && !is_free)
                 m_ErrorProvider.SetError(kwotaEdit, "Wprowadź wartość usługi");
             return !m_ErrorProvider.HasErrors;
         }
@@ -138,7 +138,7 @@ namespace Common.CRM.View.Dialogs
                 if (dataEndEdit.Active)
                     _event.Stop = dataEndEdit.DateTime;
                 _event.Users = Context.LoginUser;
-                _event.Wartosc = StringToDecimal(kwotaEdit.Text);
+                _event.Wartosc = kwotaEdit.Text.StringToDecimal();
                 Context.DbSession.SaveOrUpdate(_event);
                 transaction.Commit();
 

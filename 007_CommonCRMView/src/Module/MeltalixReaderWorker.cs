@@ -1,4 +1,3 @@
-using Common.Core.Types;
 using Common.Enums;
 using Common.UI;
 using Meltalix.Business;
@@ -13,7 +12,7 @@ namespace Common.CRM.View.Module {
     public class MeltalixReaderWorker : WorkerModuleCore, IModuleLoader {
         public string NazwaModulu => "Meltalix Reader";
 
-        Module IModuleLoader.Module { get => base.Module; set => base.Module = value; }
+        Meltalix.Business.Modules.Module IModuleLoader.Module { get => base.Module; set => base.Module = value; }
         string IModuleLoader.HelpUrl { get => base.HelpUrl; set => base.HelpUrl = value; }
         ContextApp IModuleLoader.Context { get => base.Context; set => base.Context = value; }
         ModuleType IModuleLoader.TypModulu => base.TypModulu;
