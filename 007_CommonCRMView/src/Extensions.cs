@@ -9,7 +9,7 @@ namespace Common.CRM.View
     {
 
 
-        public static string PobierzDefDokDoKlienta(ContextApp contextApp)
+        public static string PobierzDefDokDoKlienta(this ContextApp contextApp)
         {
             string toret = string.Empty;
 

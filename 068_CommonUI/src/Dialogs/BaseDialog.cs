@@ -29,6 +29,21 @@ namespace Common.UI.Dialogs
 
         public ContextApp Context { get; set; }
 
+        /// <summary>Adres strony pomocy okna; z HelpVisible klawisz F1 otwiera go w przeglądarce.</summary>
+        public string HelpUrl { get; set; }
+
+        public bool HelpVisible { get; set; }
+
+        protected override void OnHelpRequested(HelpEventArgs hevent)
+        {
+            if (HelpVisible && !string.IsNullOrEmpty(HelpUrl))
+            {
+                System.Diagnostics.Process.Start(HelpUrl);
+                hevent.Handled = true;
+            }
+            base.OnHelpRequested(hevent);
+        }
+
         /// <summary>Wypełnia formularz danymi; klasy pochodne wołają base.LoadForm().</summary>
         protected virtual void LoadForm()
         {
