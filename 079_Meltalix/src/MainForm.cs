@@ -123,6 +123,16 @@ namespace Meltalix
             Add(info, ModulesName.RODO_REJESTR_NARUSZEN, typeof(Aml.View.Modules.RejestrNaruszenModule), LicenseType.Basic, ProgramView.All);
             Add(info, Meltalix.Lang.MainLang.KursyWalut, typeof(Aml.View.Modules.KursyWalutWorker), LicenseType.Basic, ProgramView.All);
             Add(info, Meltalix.Lang.MainLang.PrzelicznikWalut, typeof(Aml.View.Modules.PrzelicznikWalutWorker), LicenseType.Basic, ProgramView.All);
+            Add(info, "Teczki klientów", typeof(Common.CRM.View.Module.ClientsViewV2), LicenseType.Basic, ProgramView.All);
+            Add(info, "Kalendarz", typeof(Common.CRM.View.Module.KalendarzPanel), LicenseType.Basic, ProgramView.All);
+            Add(info, "Grafik", typeof(Common.CRM.View.Module.GrafikPanel), LicenseType.Basic, ProgramView.All);
+            Add(info, "Grafik kadry", typeof(Common.CRM.View.Module.GrafikKadryView), LicenseType.Basic, ProgramView.All);
+            Add(info, "EOD", typeof(Common.CRM.View.Module.EODModule), LicenseType.Basic, ProgramView.All);
+            Add(info, Meltalix.Lang.MainLang.EdytorTekstu, typeof(Common.CRM.View.Module.TextEditorWorker), LicenseType.Basic, ProgramView.All);
+            Add(info, "Faktobot", typeof(Common.CRM.View.Module.FaktobotWorker), LicenseType.Basic, ProgramView.All);
+            Add(info, "Meltalix Reader", typeof(Common.CRM.View.Module.MeltalixReaderWorker), LicenseType.Basic, ProgramView.All);
+            Add(info, Common.CRM.Langs.CRM.PotwierdzenieOdbioruDokumentow, typeof(Common.CRM.View.Module.PotwierdzenieOdbDokWorker), LicenseType.Basic, ProgramView.All);
+            Add(info, "Płatnik narzędzia", typeof(Common.CRM.View.Module.PlatnikToolsModuleWorker), LicenseType.Basic, ProgramView.All);
         }
 
         /// <summary>
