@@ -135,7 +135,9 @@ namespace TelteVia.Windykacja.Tests
             {
                 EventHandler idle = (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    // The newest form first: a dialog opened from another dialog is the one the
+                    // user faces.
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
                     {
                         if (f.Visible && onIdle(f))
                         {

@@ -143,6 +143,7 @@ namespace TelteVia.Windykacja.Tests
             PrepareDatabase();
             var komunikaty = new List<string>();
             int wierszy = 0;
+            bool wypelniony = false;
             RunUi(() =>
             {
                 var main = MainWindow(ModulesName.SCHEMATY);
@@ -158,8 +159,10 @@ namespace TelteVia.Windykacja.Tests
                 main.Close();
             }, f =>
             {
-                if (f is SchematWindykacjiDialog)
+                if (f is SchematWindykacjiDialog && !wypelniony)
                 {
+                    // The stage dialogs open inside this call (their own modal loops).
+                    wypelniony = true;
                     Find(f, "kodEdit").Text = "STD";
                     Find(f, "nazwaEdit").Text = "Standardowy";
                     var typEtapu = (ComboBoxEdit)Find(f, "typEtapuEdit");
