@@ -255,5 +255,35 @@ namespace TelteVia.Windykacja.Tests
                 "SELECT s.kod || '|' || e.kod || '|' || e.termin FROM etapywindykacji e JOIN schematywindykacji s ON s.id = e.schematid WHERE s.kod = 'STD2'"));
             Assert.Equal("2", QueryScalar("SELECT count(*) FROM etapywindykacji"));
         }
+
+        /// <summary>
+        /// "Preliminarz" logs in to the FK program as the office itself as it opens; with no office
+        /// set in the configuration it says so, logs in to nothing and its list stays empty.
+        /// </summary>
+        [Fact]
+        public void PreliminarzWithoutOfficeAsksForIt()
+        {
+            PrepareDatabase();
+            var komunikaty = new List<string>();
+            int wierszy = -1;
+            RunUi(() =>
+            {
+                var main = MainWindow(ModulesName.PRELIMINARZ);
+                var modul = OpenFromMenu(main, ModulesName.PRELIMINARZ);
+                wierszy = MainView(modul).RowCount;
+                main.Close();
+            }, f =>
+            {
+                if (f.Name == "KomunikatForm")
+                {
+                    komunikaty.Add(CloseMessage(f));
+                    return true;
+                }
+                return false;
+            });
+
+            Assert.Equal(new[] { Meltalix.Lang.MainLang.SetCompanyDefault }, komunikaty);
+            Assert.Equal(0, wierszy);
+        }
     }
 }
