@@ -188,5 +188,21 @@ namespace TelteVia.Windykacja.Tests
             ((Button)Find(f, "okButton")).PerformClick();
             return text;
         }
+
+        /// <summary>
+        /// Mono's open/save file window: the file name typed into its name box and its
+        /// Open/Save button pressed. False for any other window.
+        /// </summary>
+        public static bool FileDialog(Form f, string path)
+        {
+            if (f.GetType().Name != "DialogForm")
+            {
+                return false;
+            }
+            var owner = Field<CommonDialog>(f, "owner");
+            Field<ComboBox>(owner, "fileNameComboBox").Text = path;
+            Field<Button>(owner, "openSaveButton").PerformClick();
+            return true;
+        }
     }
 }

@@ -4,6 +4,7 @@ using Meltalix.Business;
 using Meltalix.DB.Model;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TelteVia.Windykacja.Dialogs;
@@ -284,6 +285,59 @@ namespace TelteVia.Windykacja.Tests
 
             Assert.Equal(new[] { Meltalix.Lang.MainLang.SetCompanyDefault }, komunikaty);
             Assert.Equal(0, wierszy);
+        }
+
+        /// <summary>
+        /// "Eksport" writes the focused scheme with its stage and template to an exchange file;
+        /// "Import" of that file, whose code is taken here, asks for a new code and stores the
+        /// scheme again with its stage and its own copy of the template.
+        /// </summary>
+        [Fact]
+        public void SchemeExportedAndImportedUnderNewCode()
+        {
+            PrepareDatabase();
+            string plik = Path.Combine(Path.GetTempPath(), "schemat-" + Guid.NewGuid().ToString("N") + ".json");
+            int wierszy = 0;
+            RunUi(() =>
+            {
+                var main = MainWindow(ModulesName.SCHEMATY);
+                var ctx = main.ContextApp;
+                var szablon = new SzablonWindykacji { Typ = TypDzialania.Email, Nazwa = "Monit", Tresc = "Monit", TrescHTML = "<p>Monit</p>" };
+                var schemat = new SchematWindykacji { Kod = "STD", Nazwa = "Standardowy", SzablonEmail = szablon };
+                schemat.EtapyWindykacji.Add(new EtapWindykacji { Schemat = schemat, Typ = TypDzialania.Email, Kod = "E1", Nazwa = "Monit", Termin = 7, SzablonWiadomosci = szablon });
+                using (var tr = ctx.DbSession.BeginTransaction())
+                {
+                    ctx.DbSession.Save(szablon);
+                    ctx.DbSession.Save(schemat);
+                    tr.Commit();
+                }
+                var modul = OpenFromMenu(main, ModulesName.SCHEMATY);
+                MainView(modul).FocusedRowHandle = 0;
+                Button(modul, "Eksport");
+                Button(modul, "Import");
+                wierszy = MainView(modul).RowCount;
+                main.Close();
+            }, f =>
+            {
+                if (FileDialog(f, plik))
+                {
+                    return true;
+                }
+                if (f is NewSchematWindDialog)
+                {
+                    Find(f, "kodEdit").Text = "STD-IMP";
+                    Ok(f);
+                    return true;
+                }
+                return false;
+            });
+
+            Assert.Equal(2, wierszy);
+            Assert.Contains("SzablonyWiadomosci", File.ReadAllText(plik));
+            Assert.Equal("STD-IMP|Standardowy|E1|7|<p>Monit</p>", QueryScalar(
+                "SELECT s.kod || '|' || s.nazwa || '|' || e.kod || '|' || e.termin || '|' || sz.treschtml FROM schematywindykacji s " +
+                "JOIN etapywindykacji e ON e.schematid = s.id JOIN szablonywindykacji sz ON sz.id = e.szablonid AND sz.id = s.szablonwinid WHERE s.kod = 'STD-IMP'"));
+            Assert.Equal("2", QueryScalar("SELECT count(*) FROM szablonywindykacji"));
         }
     }
 }
