@@ -64,7 +64,7 @@ namespace TelteVia.Windykacja.Dialogs
             mainPanel.Controls.Add(new Label { Text = "Etapy windykacji", Location = new Point(Uklad.Lewa, 178), AutoSize = true });
             mainPanel.Controls.AddRange(new Control[] { domyslnyEdit, nieaktywnyEdit, mailAfterPayEdit, etapyList, typEtapuEdit, dodajEtapButton, edytujEtapButton, usunEtapButton });
             ClientSize = new Size(600, 500);
-            Text = "Schemat windykacji - " + Tools.DescriptionAttr(typ);
+            Text = typ == TypSchematuWindyk.NotaOdsetkowa ? "Schemat windykacji - nota odsetkowa" : "Schemat windykacji - faktura sprzedaży";
 
             typEtapuEdit.Properties.Items.AddRange(new object[] { TypDzialania.Email, TypDzialania.SMS, TypDzialania.ZadanieCRM, TypDzialania.Dluznik, TypDzialania.BlokujKlienta, TypDzialania.WysylkaNaPanel });
             typEtapuEdit.EditValue = TypDzialania.Email;
