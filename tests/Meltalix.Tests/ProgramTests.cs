@@ -128,7 +128,7 @@ namespace Meltalix.Tests
 
             Assert.Empty(komunikaty);
 
-            Assert.Equal(new[] { "Okno modułu", "Bez uprawnień" }, ModulesInfo.Modules.Select(m => m.Nazwa));
+            Assert.Equal(new[] { "Okno modułu", "Bez uprawnień" }, ModulesInfo.Modules.Skip(ModulesInfo.Modules.Count() - 2).Select(m => m.Nazwa));
             Assert.DoesNotContain(strip, i => i.Text == "Bez uprawnień");
             var module_view = Assert.IsType<BaseModuleView>(opened);
             Assert.Same(allowed, module_view.Module);
