@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Common.Core.View.Views;
 using Common.Core.View.Controls;
-using Common.Core.View.Items;
 using Common.Core.View.Dialogs;
 
 using DevExpress.XtraBars;
