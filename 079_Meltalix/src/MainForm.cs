@@ -124,7 +124,9 @@ namespace Meltalix
             Add(info, Meltalix.Lang.MainLang.KursyWalut, typeof(Aml.View.Modules.KursyWalutWorker), LicenseType.Basic, ProgramView.All);
             Add(info, Meltalix.Lang.MainLang.PrzelicznikWalut, typeof(Aml.View.Modules.PrzelicznikWalutWorker), LicenseType.Basic, ProgramView.All);
             Add(info, "Teczki klientów", typeof(Common.CRM.View.Module.ClientsViewV2), LicenseType.Basic, ProgramView.All);
-            Add(info, "Kalendarz", typeof(Common.CRM.View.Module.KalendarzPanel), LicenseType.Basic, ProgramView.All);
+            // Kalendarz dostaje kontrolkę kalendarza, która zostaje między otwarciami okna, i datę startu.
+            Add(info, "Kalendarz", typeof(Common.CRM.View.Module.KalendarzPanel), LicenseType.Basic, ProgramView.All).Parameters =
+                new List<object> { new Common.CRM.View.Controls.KalendarzScheluderControlV2(), DateTime.MinValue };
             Add(info, "Grafik", typeof(Common.CRM.View.Module.GrafikPanel), LicenseType.Basic, ProgramView.All);
             Add(info, "Grafik kadry", typeof(Common.CRM.View.Module.GrafikKadryView), LicenseType.Basic, ProgramView.All);
             Add(info, "EOD", typeof(Common.CRM.View.Module.EODModule), LicenseType.Basic, ProgramView.All);
@@ -190,7 +192,7 @@ namespace Meltalix
                 }
             }
 
-            IModuleLoader loader = (IModuleLoader)Activator.CreateInstance(module.InstancjaModulu);
+            IModuleLoader loader = (IModuleLoader)Activator.CreateInstance(module.InstancjaModulu, module.Parameters.ToArray());
             loader.Module = module;
             loader.Context = ContextApp;
             loader.HelpUrl = ContextApp.HELP_LINK;

@@ -797,6 +797,7 @@ namespace DevExpress.XtraEditors
         private readonly EditorButtonHost host;
         private object editValue;
         private bool syncing;
+        private bool applying;
 
         public ComboBoxEdit() : this(new RepositoryItemComboBox())
         {
@@ -894,6 +895,8 @@ namespace DevExpress.XtraEditors
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            // Items and the held value put back from Properties (initialisation) raise no event.
+            if (applying) return;
             base.OnSelectedIndexChanged(e);
             if (syncing) return;
             properties.RaiseSelectedIndexChanged(this);
@@ -946,6 +949,7 @@ namespace DevExpress.XtraEditors
         private void ApplyProperties()
         {
             syncing = true;
+            applying = true;
             try
             {
                 DropDownStyle = properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
@@ -961,6 +965,7 @@ namespace DevExpress.XtraEditors
             finally
             {
                 syncing = false;
+                applying = false;
             }
             host.Build();
         }

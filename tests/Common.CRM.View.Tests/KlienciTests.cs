@@ -1,0 +1,130 @@
+using Common.CRM.View.Controls;
+using Common.CRM.View.Dialogs;
+using Common.CRM.View.Module;
+using Common.Enums;
+using Meltalix.Business;
+using Meltalix.DB.Model;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Common.CRM.View.Tests
+{
+    public class KlienciTests
+    {
+        private static void DodajKlientow(ContextApp ctx)
+        {
+            using (var tr = ctx.DbSession.BeginTransaction())
+            {
+                ctx.DbSession.Save(new Kontrahenci { Nazwa = "Piekarnia Kłos", NIP = "5260001246", OptimaLogin = "KLOS", Aktywny = true, TypPodmiotu = TypPodmiotuDB.Klient, Email = "klos@example.com" });
+                ctx.DbSession.Save(new Kontrahenci { Nazwa = "Auto Serwis Nowak", NIP = "7740001454", OptimaLogin = "NOWAK", Aktywny = true, TypPodmiotu = TypPodmiotuDB.Klient });
+                tr.Commit();
+            }
+        }
+
+        private static void EdytujFocused(TeczkiKlientowView teczki, int wiersz)
+        {
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(Common.Core.View.Controls.BaseGridView)
+                .GetField("mainView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(teczki);
+            view.FocusedRowHandle = wiersz;
+            typeof(TeczkiKlientowView).GetMethod("EditKontrahent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(teczki, null);
+        }
+
+        /// <summary>
+        /// "Teczki klientów" from the menu lists the clients of the database; the client form
+        /// (its first tab, registration data) saves a changed name with the editing user.
+        /// </summary>
+        [Fact]
+        public void TeczkiKlientowListujaIZapisujaZmienionaNazwe()
+        {
+            CrmViewFixture.PrepareDatabase();
+            int wierszy = -1;
+            var komunikaty = new List<string>();
+            CrmViewFixture.RunUi(() =>
+            {
+                var main = CrmViewFixture.StartMain(out var ctx);
+                DodajKlientow(ctx);
+                try { main.OpenModule(ContextApp.MODULES_INFO.GetModule("btnTeczki klientów")); } catch (Exception ex) { throw new Exception("DBG " + ex.InnerException?.ToString(), ex); }
+                var modul = main.MdiChildren.OfType<ClientsViewV2>().SingleOrDefault();
+                if (modul == null)
+                {
+                    throw new InvalidOperationException("Nie otwarto okna: " + string.Join(" / ", komunikaty));
+                }
+                var teczki = (TeczkiKlientowView)CrmViewFixture.Find(modul, "teczkiKlientowView");
+                var zrodlo = (BindingSource)((DevExpress.XtraGrid.GridControl)typeof(Common.Core.View.Controls.BaseGridView)
+                    .GetField("mainGrid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(teczki)).DataSource;
+                wierszy = zrodlo.Count;
+                var indeks = zrodlo.List.Cast<Kontrahenci>().ToList().FindIndex(k => k.OptimaLogin == "KLOS");
+                EdytujFocused(teczki, indeks);
+                main.Close();
+            }, f =>
+            {
+                if (f.Name == "KomunikatForm")
+                {
+                    komunikaty.Add(CrmViewFixture.CloseMessage(f));
+                    return true;
+                }
+                if (f is Klient2Dialog)
+                {
+                    CrmViewFixture.Find(f, "nazwaEdit").Text = "Piekarnia Kłos sp. z o.o.";
+                    CrmViewFixture.Click(f, "okButton");
+                    return true;
+                }
+                return false;
+            });
+
+            Assert.Empty(komunikaty);
+            Assert.Equal(2, wierszy);
+            Assert.Equal("Piekarnia Kłos sp. z o.o.|anna", CrmViewFixture.QueryScalar("SELECT nazwa || '|' || edituser FROM kontrahenci WHERE optimalogin = 'KLOS'"));
+        }
+
+        /// <summary>The client form with an empty name is refused: message, nothing saved.</summary>
+        [Fact]
+        public void FormularzKlientaBezNazwyNieZapisuje()
+        {
+            CrmViewFixture.PrepareDatabase();
+            var komunikaty = new List<string>();
+            bool anulowano = false;
+            CrmViewFixture.RunUi(() =>
+            {
+                var main = CrmViewFixture.StartMain(out var ctx);
+                DodajKlientow(ctx);
+                CrmViewFixture.OpenModule(main, "Teczki klientów");
+                var teczki = (TeczkiKlientowView)CrmViewFixture.Find(main.MdiChildren.Single(), "teczkiKlientowView");
+                EdytujFocused(teczki, 0);
+                main.Close();
+            }, f =>
+            {
+                if (f.Name == "KomunikatForm")
+                {
+                    komunikaty.Add(CrmViewFixture.CloseMessage(f));
+                    return true;
+                }
+                if (f is Klient2Dialog)
+                {
+                    if (komunikaty.Count == 0)
+                    {
+                        CrmViewFixture.Find(f, "nazwaEdit").Text = "";
+                        CrmViewFixture.Click(f, "okButton");
+                    }
+                    else
+                    {
+                        anulowano = true;
+                        CrmViewFixture.Click(f, "cancelButton");
+                    }
+                    return true;
+                }
+                return false;
+            });
+
+            Assert.True(anulowano);
+            Assert.Equal(new[] { "Formularz zwiera błędy, przejrzyj wszystkie formularze i zakładki i popraw błędy." }, komunikaty);
+            Assert.Equal("0", CrmViewFixture.QueryScalar("SELECT count(*) FROM kontrahenci WHERE nazwa = '' OR edituser IS NOT NULL"));
+        }
+    }
+}
