@@ -49,7 +49,7 @@ namespace Common.CRM.View.Tests
             {
                 var main = CrmViewFixture.StartMain(out var ctx);
                 DodajKlientow(ctx);
-                try { main.OpenModule(ContextApp.MODULES_INFO.GetModule("btnTeczki klientów")); } catch (Exception ex) { throw new Exception("DBG " + ex.InnerException?.ToString(), ex); }
+                CrmViewFixture.OpenModule(main, "Teczki klientów");
                 var modul = main.MdiChildren.OfType<ClientsViewV2>().SingleOrDefault();
                 if (modul == null)
                 {
