@@ -108,6 +108,10 @@ namespace Meltalix
         /// </summary>
         private void RegisterModules(ModulesInfo info)
         {
+            Add(info, ModulesName.SZABLONY_EMAIL, typeof(TelteVia.Windykacja.Modules.SzablonEmailModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.SZABLON_SMS, typeof(TelteVia.Windykacja.Modules.SzablonSMSModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.SCHEMATY, typeof(TelteVia.Windykacja.Modules.SchematyWindykacjiModule), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.PRELIMINARZ, typeof(TelteVia.Windykacja.Modules.PreliminarzModule), LicenseType.Basic, ProgramView.All);
             Add(info, ModulesName.AML_PODMIOTY, typeof(Aml.View.Modules.PodmiotyModule), LicenseType.Basic, ProgramView.All);
             Add(info, ModulesName.AML_TRANSAKCJE, typeof(Aml.View.Modules.TransakcjeModule), LicenseType.Basic, ProgramView.All);
             Add(info, ModulesName.AML_SZKOLENIA_DLA_PRAC, typeof(Aml.View.Modules.SzkoleniaDlaPracModule), LicenseType.Basic, ProgramView.All);
@@ -129,6 +133,18 @@ namespace Meltalix
             Add(info, ModulesName.REPOZUTORIUM, typeof(Common.Repository.Modules.RepositoryView), LicenseType.Basic, ProgramView.Wszyscy);
             Add(info, "Faktury online", typeof(Common.Konektor.View.Modules.FakturyOnlinePanel), LicenseType.Basic, ProgramView.Wszyscy);
             Add(info, ModulesName.SKANY, ScanPanelProgramu(ContextApp.PROGRAM_TYP), LicenseType.Basic, ProgramView.All);
+            Add(info, "Teczki klientów", typeof(Common.CRM.View.Module.ClientsViewV2), LicenseType.Basic, ProgramView.All);
+            // Kalendarz dostaje kontrolkę kalendarza, która zostaje między otwarciami okna, i datę startu.
+            Add(info, "Kalendarz", typeof(Common.CRM.View.Module.KalendarzPanel), LicenseType.Basic, ProgramView.All).Parameters =
+                new List<object> { new Common.CRM.View.Controls.KalendarzScheluderControlV2(), DateTime.MinValue };
+            Add(info, "Grafik", typeof(Common.CRM.View.Module.GrafikPanel), LicenseType.Basic, ProgramView.All);
+            Add(info, "Grafik kadry", typeof(Common.CRM.View.Module.GrafikKadryView), LicenseType.Basic, ProgramView.All);
+            Add(info, "EOD", typeof(Common.CRM.View.Module.EODModule), LicenseType.Basic, ProgramView.All);
+            Add(info, Meltalix.Lang.MainLang.EdytorTekstu, typeof(Common.CRM.View.Module.TextEditorWorker), LicenseType.Basic, ProgramView.All);
+            Add(info, "Faktobot", typeof(Common.CRM.View.Module.FaktobotWorker), LicenseType.Basic, ProgramView.All);
+            Add(info, "Meltalix Reader", typeof(Common.CRM.View.Module.MeltalixReaderWorker), LicenseType.Basic, ProgramView.All);
+            Add(info, Common.CRM.Langs.CRM.PotwierdzenieOdbioruDokumentow, typeof(Common.CRM.View.Module.PotwierdzenieOdbDokWorker), LicenseType.Basic, ProgramView.All);
+            Add(info, "Płatnik narzędzia", typeof(Common.CRM.View.Module.PlatnikToolsModuleWorker), LicenseType.Basic, ProgramView.All);
         }
 
         /// <summary>
@@ -208,7 +224,7 @@ namespace Meltalix
                 }
             }
 
-            IModuleLoader loader = (IModuleLoader)Activator.CreateInstance(module.InstancjaModulu);
+            IModuleLoader loader = (IModuleLoader)Activator.CreateInstance(module.InstancjaModulu, module.Parameters.ToArray());
             loader.Module = module;
             loader.Context = ContextApp;
             loader.HelpUrl = ContextApp.HELP_LINK;
