@@ -89,7 +89,7 @@ namespace Common.CRM.View.Tests
         {
             CrmViewFixture.PrepareDatabase();
             var komunikaty = new List<string>();
-            bool anulowano = false;
+            bool anulowano = false, zatwierdzono = false;
             CrmViewFixture.RunUi(() =>
             {
                 var main = CrmViewFixture.StartMain(out var ctx);
@@ -107,8 +107,13 @@ namespace Common.CRM.View.Tests
                 }
                 if (f is Klient2Dialog)
                 {
-                    if (komunikaty.Count == 0)
+                    if (Application.OpenForms.Cast<Form>().Any(o => o.Name == "KomunikatForm"))
                     {
+                        return false;
+                    }
+                    if (!zatwierdzono)
+                    {
+                        zatwierdzono = true;
                         CrmViewFixture.Find(f, "nazwaEdit").Text = "";
                         CrmViewFixture.Click(f, "okButton");
                     }
