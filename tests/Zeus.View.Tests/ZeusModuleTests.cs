@@ -31,6 +31,23 @@ namespace Zeus.View.Tests
     /// </summary>
     public class ZeusModuleTests
     {
+        /// <summary>
+        /// Płatnik's registration goes to a registry of this test assembly's own, so the tests of
+        /// other assemblies that register Płatnik meanwhile do not move it.
+        /// </summary>
+        private static readonly string Rejestr = UstawRejestr();
+
+        private static string UstawRejestr()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "meltalix-zeus-view-tests-registry-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", dir);
+            return dir;
+        }
+
+        private static readonly string PlatnikConnectionString = Environment.GetEnvironmentVariable("MELTALIX_ZEUS_VIEW_PLATNIK_TEST_DB")
+            ?? "Host=127.0.0.1;Port=5432;Database=meltalix_zeus_view_platnik_test;Username=meltalix;Password=meltalix";
+
         private static readonly string ConnectionString = Environment.GetEnvironmentVariable("MELTALIX_ZEUS_VIEW_TEST_DB")
             ?? "Host=127.0.0.1;Port=5432;Database=meltalix_zeus_view_test;Username=meltalix;Password=meltalix";
 
@@ -57,10 +74,13 @@ namespace Zeus.View.Tests
 
         public ZeusModuleTests()
         {
-            using (var conn = new NpgsqlConnection(ConnectionString))
+            foreach (var cs in new[] { ConnectionString, PlatnikConnectionString })
             {
-                conn.Open();
-                new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn).ExecuteNonQuery();
+                using (var conn = new NpgsqlConnection(cs))
+                {
+                    conn.Open();
+                    new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn).ExecuteNonQuery();
+                }
             }
             var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
             katalog = Path.Combine(Path.GetTempPath(), "meltalix-zeus-view-tests-" + Guid.NewGuid().ToString("N"));
@@ -220,6 +240,143 @@ namespace Zeus.View.Tests
 
             Assert.Null(otwarte);
             Assert.Equal(new[] { "Brak konfiguracji SQL Platnika w bazie " + new NpgsqlConnectionStringBuilder(ConnectionString).Database }, komunikaty);
+        }
+
+        /// <summary>
+        /// Installs the Płatnik stand-in into the test's folder as the installed "Płatnik 10.02.002",
+        /// points the program's Płatnik settings and the user's Płatnik login at it, starts it once
+        /// so its database exists and registers the payer nip there, as the office does in Płatnik.
+        /// </summary>
+        private Platnik.DB.Entities.Platnik ZainstalujPlatnika(ContextApp ctx, string nip, string nazwa, out string keduDir)
+        {
+            string platnikDir = Path.Combine(katalog, "Platnik");
+            keduDir = Path.Combine(katalog, "kedu");
+            Directory.CreateDirectory(platnikDir);
+            Directory.CreateDirectory(keduDir);
+            var bin = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (var f in Directory.GetFiles(bin, "*.dll").Concat(new[] { Path.Combine(bin, "Platnik.exe"), Path.Combine(bin, "P2Start.exe") }))
+                File.Copy(f, Path.Combine(platnikDir, Path.GetFileName(f)));
+            var config = Path.Combine(bin, "Zeus.View.Tests.dll.config");
+            if (File.Exists(config))
+                File.Copy(config, Path.Combine(platnikDir, "Platnik.exe.config"));
+            string mdb = Path.Combine(platnikDir, "Platnik.mdb");
+            File.WriteAllText(mdb, PlatnikConnectionString);
+            using (var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Platnik"))
+            {
+                k.SetValue("DisplayName", "Płatnik 10.02.002");
+                k.SetValue("InstallLocation", platnikDir);
+            }
+
+            var s = ctx.DbSession;
+            var user = s.Query<Users>().Single(x => x.Name == "ola");
+            s.SaveUserConfigValue(UserConfigKey.PlatnikLogin, user, "ADMINISTRATOR");
+            s.SaveUserConfigValue(UserConfigKey.PlatnikHaslo, user, "haslo".Encrypt());
+            s.SaveUserConfigValue(UserConfigKey.PlatnikPin, user, "1234".Encrypt());
+            s.SaveUserConfigValue(UserConfigKey.PlatnikMainFirma, user, "BIURO");
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.TYP_PLATNIK_DB, (int)DbType.MsAccess, s);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.TABLE_CONNECTION_OBJECT, new SqlConnectionVars(DbType.MsAccess) { Server = mdb }.GetConnJson(), s);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.KeduPath, keduDir, s);
+
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(Path.Combine(platnikDir, "P2Start.exe")) { UseShellExecute = false }).WaitForExit();
+            var db = new Platnik.DB.MainDB();
+            db.CreateFactory("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + mdb + ";", DbType.MsAccess);
+            using (var ps = db.GetCurrentSession())
+            using (var t = ps.BeginTransaction())
+            {
+                var p = new Platnik.DB.Entities.Platnik { NAZWASKR = nazwa, STATUSWR = '0', STATUSPT = 'N', ZKPRCHR = ' ', CECHA_PLATNIKA = ' ', STATUS_AKTYWNOSCI = 'A', STATUS_POTW_W_ZUS = ' ', STATUS_WER_AUT = ' ' };
+                ps.Save(p);
+                ps.Save(new Platnik.DB.Entities.PlatnIdent { Platnik = p, Nip = nip, Nazwaskr = nazwa, StatusDane = "K" });
+                t.Commit();
+                db.Close();
+                return p;
+            }
+        }
+
+        /// <summary>
+        /// Answers the ZeUS dialogs while the window's buttons run: option and time dialogs with OK,
+        /// the log window with Zamknij once its job ended (its entries kept in logi).
+        /// </summary>
+        private static System.Windows.Forms.Timer OdpowiadajOknom(List<string> logi)
+        {
+            var zegar = new System.Windows.Forms.Timer { Interval = 300 };
+            zegar.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Visible)
+                        continue;
+                    if (f is Zeus.View.Dialogs.ImportKeduOptionDialog || f is Zeus.View.Dialogs.SetSendTimeDialog)
+                        ((IButtonControl)f.Controls.Find("okButton", true).Single()).PerformClick();
+                    else if (f is Zeus.Utils.UI.Dialogs.LogsDialog log && f.Controls.Find("closeButton", true).Single().Enabled)
+                    {
+                        logi.Add("[" + f.Text + "]");
+                        logi.AddRange(log.Logi);
+                        log.Close();
+                    }
+                }
+            };
+            zegar.Start();
+            return zegar;
+        }
+
+        /// <summary>
+        /// From the ZeUS window: Importuj KEDU imports the client's KEDU file into Płatnik (its row
+        /// shows the set), Ustaw termin wysyłki marks the set for sending and Wyślij zestawy sends
+        /// it through Płatnik (the set is sent in Płatnik and the row is marked sent).
+        /// </summary>
+        [Fact]
+        public void ImportKeduIWysylkaZestawuZOknaZeus()
+        {
+            var logi = new List<string>();
+            KlientPlatnik kp = null;
+            Platnik.DB.Entities.Platnik alfa = null;
+            List<KeduStatusDb> statusy = new List<KeduStatusDb>();
+            var komunikaty = Uruchom(ctx =>
+            {
+                alfa = ZainstalujPlatnika(ctx, "5261040828", "ALFA", out string keduDir);
+                using (var tr = ctx.DbSession.BeginTransaction())
+                {
+                    var k = new Kontrahenci { Nazwa = "ALFA", NIP = "5261040828", Aktywny = true, ZeusEnable = true };
+                    ctx.DbSession.Save(k);
+                    kp = new KlientPlatnik { Klient = k, NIP = "5261040828", PlatnikId = alfa.ID, PlatnikSkrot = "ALFA" };
+                    ctx.DbSession.Save(kp);
+                    tr.Commit();
+                }
+                var okres = DateTime.Now.AddMonths(-1);
+                File.WriteAllText(Path.Combine(keduDir, "alfa.xml"),
+                    "<?xml version=\"1.0\" encoding=\"UTF-8\"?><KEDU xmlns=\"http://www.zus.pl/2024/KEDU_5_5\" wersja_schematu=\"1\">" +
+                    "<ZUSDRA id_bloku=\"1\"><I><p1><p1>1</p1></p1><p2><p1>01</p1><p2>" + okres.ToString("yyyy-MM") + "</p2></p2></I>" +
+                    "<II><p1>5261040828</p1><p2>012345678</p2><p6>ALFA SP Z OO</p6></II><IX><p2>1234.56</p2></IX></ZUSDRA></KEDU>");
+            }, ModulesName.ZEUS, okno =>
+            {
+                var zegar = OdpowiadajOknom(logi);
+                try
+                {
+                    var widok = (DevExpress.XtraGrid.Views.Grid.GridView)((GridControl)okno.Controls.Find("mainGrid", true).Single()).MainView;
+                    Przycisk(okno, "Importuj KEDU").PerformClick();
+                    Func<Zeus.Utils.Items.ZeusResultItem> wiersz = () => Enumerable.Range(0, widok.RowCount).Select(i => (Zeus.Utils.Items.ZeusResultItem)widok.GetRow(i)).Single(x => x.Klient.ID == kp.ID);
+                    statusy.Add(wiersz().PlikKedu.KeduStatus);
+                    widok.SelectRow(Enumerable.Range(0, widok.RowCount).Single(i => ((Zeus.Utils.Items.ZeusResultItem)widok.GetRow(i)).Klient.ID == kp.ID));
+                    Przycisk(okno, "Ustaw termin wysyłki").PerformClick();
+                    statusy.Add(wiersz().PlikKedu.KeduStatus);
+                    Przycisk(okno, "Wyślij zestawy").PerformClick();
+                    statusy.Add(wiersz().PlikKedu.KeduStatus);
+                }
+                finally
+                {
+                    zegar.Stop();
+                }
+            }, DialogResult.Yes, out Form otwarte);
+
+            Assert.IsType<ZeusModule>(otwarte);
+            Assert.True(new[] { KeduStatusDb.Importowany, KeduStatusDb.KeduStatusBelongToSend, KeduStatusDb.Wyslany }.SequenceEqual(statusy), string.Join(", ", statusy) + "\n" + string.Join("\n", logi) + "\n" + string.Join("\n", komunikaty));
+            Assert.Contains("[Import kedu]", logi);
+            Assert.Contains(logi, l => l.StartsWith("+++ Wysłano zestaw") && l.Contains("ALFA"));
+            using (var conn = new NpgsqlConnection(ConnectionString))
+            {
+                conn.Open();
+                Assert.Equal(10L, Convert.ToInt64(new NpgsqlCommand("select KeduStatus from PlikiKedu", conn).ExecuteScalar()));
+            }
         }
     }
 }

@@ -45,6 +45,7 @@ namespace Zeus.View.Dialogs
                         continue;
                     }
                     pk.TerminRozpoczeciaWysylki = TerminWysylki;
+                    pk.KeduStatus = Common.Enums.KeduStatusDb.KeduStatusBelongToSend;
                     Context.DbSession.Update(pk);
                 }
                 tr.Commit();
