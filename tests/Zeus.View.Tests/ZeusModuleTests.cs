@@ -305,7 +305,7 @@ namespace Zeus.View.Tests
                 {
                     if (!f.Visible)
                         continue;
-                    if (f is Zeus.View.Dialogs.ImportKeduOptionDialog || f is Zeus.View.Dialogs.SetSendTimeDialog)
+                    if (f is Zeus.View.Dialogs.ImportKeduOptionDialog || f is Zeus.View.Dialogs.SetSendTimeDialog || f is Zeus.View.Dialogs.EmailSendDialog)
                         ((IButtonControl)f.Controls.Find("okButton", true).Single()).PerformClick();
                     else if (f is Zeus.Utils.UI.Dialogs.LogsDialog log && f.Controls.Find("closeButton", true).Single().Enabled)
                     {
@@ -322,12 +322,14 @@ namespace Zeus.View.Tests
         /// <summary>
         /// From the ZeUS window: Importuj KEDU imports the client's KEDU file into Płatnik (its row
         /// shows the set), Ustaw termin wysyłki marks the set for sending and Wyślij zestawy sends
-        /// it through Płatnik (the set is sent in Płatnik and the row is marked sent).
+        /// it through Płatnik (the set is sent in Płatnik and the row is marked sent); the row's
+        /// menu Wyślij e-mail mails the client the main e-mail template (SMTP stand-in on 127.0.0.1).
         /// </summary>
         [Fact]
         public void ImportKeduIWysylkaZestawuZOknaZeus()
         {
             var logi = new List<string>();
+            var smtp = new Zeus.Utils.Tests.SmtpListener();
             KlientPlatnik kp = null;
             Platnik.DB.Entities.Platnik alfa = null;
             List<KeduStatusDb> statusy = new List<KeduStatusDb>();
@@ -336,12 +338,14 @@ namespace Zeus.View.Tests
                 alfa = ZainstalujPlatnika(ctx, "5261040828", "ALFA", out string keduDir);
                 using (var tr = ctx.DbSession.BeginTransaction())
                 {
-                    var k = new Kontrahenci { Nazwa = "ALFA", NIP = "5261040828", Aktywny = true, ZeusEnable = true };
+                    var k = new Kontrahenci { Nazwa = "ALFA", NIP = "5261040828", Aktywny = true, ZeusEnable = true, Email = "alfa@klient.test" };
                     ctx.DbSession.Save(k);
+                    ctx.DbSession.Save(new ZeusSzablonWiadomosci { TypSzablonu = TypSzablonu.Email, GlownySzablon = true, Temat = "Składki ZUS", Tresc = "{NazwaKlienta}\ndo zapłaty {Kwota} zł za {Okres}" });
                     kp = new KlientPlatnik { Klient = k, NIP = "5261040828", PlatnikId = alfa.ID, PlatnikSkrot = "ALFA" };
                     ctx.DbSession.Save(kp);
                     tr.Commit();
                 }
+                ctx.MailSetting = new Mailer.MailSetting { Server = "127.0.0.1", Port = smtp.Port, User = "zeus@biuro.test" };
                 var okres = DateTime.Now.AddMonths(-1);
                 File.WriteAllText(Path.Combine(keduDir, "alfa.xml"),
                     "<?xml version=\"1.0\" encoding=\"UTF-8\"?><KEDU xmlns=\"http://www.zus.pl/2024/KEDU_5_5\" wersja_schematu=\"1\">" +
@@ -361,6 +365,10 @@ namespace Zeus.View.Tests
                     statusy.Add(wiersz().PlikKedu.KeduStatus);
                     Przycisk(okno, "Wyślij zestawy").PerformClick();
                     statusy.Add(wiersz().PlikKedu.KeduStatus);
+                    widok.FocusedRowHandle = Enumerable.Range(0, widok.RowCount).Single(i => ((Zeus.Utils.Items.ZeusResultItem)widok.GetRow(i)).Klient.ID == kp.ID);
+                    var menu = (List<DevExpress.Utils.Menu.DXMenuItem>)typeof(Common.Core.View.Views.BaseGridModuleView)
+                        .GetField("menu_items", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(okno);
+                    menu.Single(m => m.Caption == "Wyślij e-mail").OnClick();
                 }
                 finally
                 {
@@ -376,7 +384,12 @@ namespace Zeus.View.Tests
             {
                 conn.Open();
                 Assert.Equal(10L, Convert.ToInt64(new NpgsqlCommand("select KeduStatus from PlikiKedu", conn).ExecuteScalar()));
+                Assert.True(Convert.ToBoolean(new NpgsqlCommand("select WyslanoEmail from PlikiKedu", conn).ExecuteScalar()));
             }
+            smtp.Stop();
+            var mail = smtp.Messages.Single(m => m.To.Mailboxes.Any(a => a.Address == "alfa@klient.test"));
+            Assert.Equal("Składki ZUS", mail.Subject);
+            Assert.Contains("do zapłaty 1 234,56 zł", mail.HtmlBody ?? mail.TextBody);
         }
     }
 }
