@@ -202,7 +202,7 @@ namespace Common.CRM.View.KalendarzDSTableAdapters
                 var col = row.Table.Columns[kolumny[i]];
                 p.DbType = col.DataType == typeof(int) ? DbType.Int32
                     : col.DataType == typeof(bool) ? DbType.Boolean
-                    : col.DataType == typeof(DateTime) ? DbType.DateTime
+                    : col.DataType == typeof(DateTime) ? DbType.DateTime2
                     : col.DataType == typeof(byte[]) ? DbType.Binary
                     : DbType.String;
                 p.Value = row[kolumny[i]] ?? DBNull.Value;

@@ -52,6 +52,7 @@ namespace Common.CRM.View.Module {
             var group = CreateGroup(CRM.Langs.CRM.Opcje);
             CreateButtonItem(CRM.Langs.CRM.DodajZdarzenie, group, 25, Item_ItemClick);
 
+            control.Context = Context;
             control.Init(Context.LoginUser);
         }
 
