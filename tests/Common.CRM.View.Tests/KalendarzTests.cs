@@ -11,8 +11,9 @@ namespace Common.CRM.View.Tests
     public class KalendarzTests
     {
         /// <summary>
-        /// "Kalendarz" from the menu: "Dodaj zdarzenie" opens the event form; saving it writes the
-        /// event of the logged-in user (subject, start, location, creator) to the Appointments table.
+        /// "Kalendarz" from the menu: "Dodaj zdarzenie" opens the event form; with the end before the
+        /// start it stays open and writes nothing; with the dates in order saving writes the event of
+        /// the logged-in user (type as subject, start, location, creator) to the Appointments table.
         /// </summary>
         [Fact]
         public void DodaneZdarzenieZapisujeSieWBazie()
@@ -39,19 +40,35 @@ namespace Common.CRM.View.Tests
                     komunikaty.Add(CrmViewFixture.CloseMessage(f));
                     return true;
                 }
-                if (f is AppiontmentDialog d && dialogow == 0)
+                if (f is AppiontmentDialog d && dialogow < 2)
                 {
                     dialogow++;
-                    d.View.Controls.Find("edtStartDate", true).First().Text = "2026-12-14 10:00";
+                    var start = (Common.Types.DateTimeControl)d.View.Controls.Find("edtStartDate", true).First();
+                    var koniec = (Common.Types.DateTimeControl)d.View.Controls.Find("edtEndDate", true).First();
+                    if (dialogow == 1)
+                    {
+                        start.DateTime = koniec.DateTime.AddDays(1);
+                    }
+                    else
+                    {
+                        start.DateTime = new DateTime(2026, 12, 14, 10, 0, 0);
+                        koniec.DateTime = new DateTime(2026, 12, 14, 10, 0, 0);
+                    }
                     CrmViewFixture.Click(f, "okButton");
+                    if (dialogow == 1)
+                    {
+                        Assert.Equal(DialogResult.None, f.DialogResult);
+                        Assert.Equal("0", CrmViewFixture.QueryScalar("SELECT count(*) FROM appointments"));
+                    }
                     return true;
                 }
                 return false;
             });
 
             Assert.Empty(komunikaty);
-            Assert.Equal(1, dialogow);
-            Assert.Equal("anna|1", CrmViewFixture.QueryScalar("SELECT location || '|' || count(*) FROM appointments GROUP BY location"));
+            Assert.Equal(2, dialogow);
+            Assert.Equal("anna|2026-12-14 10:00|1", CrmViewFixture.QueryScalar(
+                "SELECT a.location || '|' || to_char(a.startdate, 'YYYY-MM-DD HH24:MI') || '|' || count(*) FROM appointments a JOIN users u ON u.id::text = a.createuser GROUP BY a.location, a.startdate"));
         }
 
         private static IEnumerable<ToolStripItem> Wszystkie(ToolStripItem i)
