@@ -145,6 +145,8 @@ namespace Meltalix
             Add(info, "Meltalix Reader", typeof(Common.CRM.View.Module.MeltalixReaderWorker), LicenseType.Basic, ProgramView.All);
             Add(info, Common.CRM.Langs.CRM.PotwierdzenieOdbioruDokumentow, typeof(Common.CRM.View.Module.PotwierdzenieOdbDokWorker), LicenseType.Basic, ProgramView.All);
             Add(info, "Płatnik narzędzia", typeof(Common.CRM.View.Module.PlatnikToolsModuleWorker), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.AUDYT, typeof(Common.Audyt.View.Modules.AudytViewPanel), LicenseType.Basic, ProgramView.All);
+            Add(info, Meltalix.Lang.MainLang.SprawdzanieKsiegowan, typeof(Common.Audyt.View.Modules.AudytCheckerWorker), LicenseType.Basic, ProgramView.All);
         }
 
         /// <summary>

@@ -69,10 +69,17 @@ namespace DevExpress.XtraLayout
 
         private void Place(LayoutControlGroup group, Size grow, bool shown)
         {
+            // a collapsed splitter takes the item after it off the layout
+            bool collapsed = false;
             foreach (var baseItem in group.Items)
             {
                 baseItem.Changed -= OnItemChanged;
                 baseItem.Changed += OnItemChanged;
+                if (baseItem is SplitterItem splitter)
+                {
+                    collapsed = splitter.IsCollapsed;
+                    continue;
+                }
                 if (baseItem is LayoutControlGroup inner)
                 {
                     Place(inner, grow, shown && inner.Shown);
@@ -83,7 +90,9 @@ namespace DevExpress.XtraLayout
                 {
                     continue;
                 }
-                if (!item.Shown || !shown)
+                bool hidden = collapsed;
+                collapsed = false;
+                if (!item.Shown || !shown || hidden)
                 {
                     if (item.Control != null && item.Control.Visible)
                     {
@@ -208,9 +217,21 @@ namespace DevExpress.XtraLayout
         public void BeginInit() { }
         public void EndInit() { }
 
-        private void OnChanged()
+        internal void OnChanged()
         {
             Changed?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>A bar between two items of a layout; collapsed, it takes the item after it off the layout.</summary>
+    public class SplitterItem : BaseLayoutItem
+    {
+        private bool isCollapsed;
+
+        public bool IsCollapsed
+        {
+            get { return isCollapsed; }
+            set { isCollapsed = value; OnChanged(); }
         }
     }
 
