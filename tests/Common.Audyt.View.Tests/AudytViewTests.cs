@@ -1,0 +1,269 @@
+using ADODB;
+using Common.Audyt.DataLoaders;
+using Common.Audyt.View.Modules;
+using Common.Enums;
+using Common.Functions;
+using Common.Optima.Dialogs;
+using Common.Optima.Tests;
+using Common.Settings;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Meltalix;
+using Meltalix.Business;
+using Meltalix.Business.Items;
+using Meltalix.DB.Model;
+using NHibernate.Linq;
+using Npgsql;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Common.Audyt.View.Tests
+{
+    /// <summary>
+    /// The audit screen (Audyt) in the desktop program behind the licence: its button opens the
+    /// window, the Optima login dialog is filled in, "Pobierz dane" lists the month's purchase
+    /// register against the client's recognised invoices.
+    /// </summary>
+    public class AudytViewTests
+    {
+        static readonly string ConnectionString = Environment.GetEnvironmentVariable("MELTALIX_AUDYTVIEW_TEST_DB")
+            ?? "Host=127.0.0.1;Port=5432;Database=meltalix_audytview_test;Username=meltalix;Password=meltalix";
+
+        /// <summary>What the user saw: messages, the register's rows and the stored checks.</summary>
+        private class Przebieg
+        {
+            public List<string> Komunikaty = new List<string>();
+            public List<RejestryVat> Wiersze;
+            public List<AudytCheck> Sprawdzone;
+        }
+
+        static void Przygotuj()
+        {
+            using (var conn = new NpgsqlConnection(ConnectionString))
+            {
+                conn.Open();
+                new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn).ExecuteNonQuery();
+            }
+            var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
+            ContextApp.PROGRAM_DATA_DIR = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "meltalix-audytview-tests-" + Guid.NewGuid().ToString("N"))).FullName;
+            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
+            settings.Settings.Server = csb.Host + ":" + csb.Port;
+            settings.Settings.Database = csb.Database;
+            settings.Settings.UserID = csb.Username;
+            settings.Settings.Password = csb.Password.Encrypt();
+            settings.Save();
+            OptimaFixture.FillHost();
+            var db = new Connection(OptimaFixture.Baza);
+            Dokument(db, 1, "FZ 1/03/2024", 100m, 23m);
+            Dokument(db, 2, "FZ 2/03/2024", 200m, 46m);
+        }
+
+        /// <summary>A purchase entry of March 2024 of the contractor Alfa S.A. in the register ZAKUP.</summary>
+        static void Dokument(Connection db, int id, string numer, decimal netto, decimal vat)
+        {
+            db.Execute($"INSERT INTO CDN.VatNag (VaN_VaNID, VaN_Rejestr, VaN_DataOpe, VaN_DataDok, VaN_DeklRokMies, VaN_PodID, VaN_NumerPelny, VaN_NipE, VaN_IdentKsieg) VALUES ({id}, 'ZAKUP', '2024-03-0{id}', '2024-03-0{id}', 202403, 1, '{numer}', '7010002137', 'ZAK/{id}/2024')");
+            db.Execute($"INSERT INTO CDN.VatTab (VaT_VaTID, VaT_VaNID, VaT_Netto, VaT_VAT, VaT_Brutto) VALUES ({id}, {id}, '{netto.ToString(CultureInfo.InvariantCulture)}', '{vat.ToString(CultureInfo.InvariantCulture)}', '{(netto + vat).ToString(CultureInfo.InvariantCulture)}')");
+        }
+
+        /// <summary>
+        /// Opens the audit from its menu button, logs into Optima, lists March 2024 of ZAKUP, then
+        /// lets the user act on the register view (dzialanie) and reads the rows and stored checks.
+        /// </summary>
+        private static Przebieg Uruchom(Action<Control, GridView> dzialanie)
+        {
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
+            var wynik = new Przebieg();
+            RunUi(() =>
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+                var main = new MainForm();
+                var ctx = new ContextApp(main);
+                ctx.InitDbSession();
+                ctx.LoadLicencja();
+                var rule = new Rules
+                {
+                    Name = "Ksiegowa",
+                    Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.AUDYT, ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString()
+                };
+                var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
+                var klient = new Kontrahenci { Nazwa = "Biuro Testowe", OptimaLogin = OptimaFixture.Firma, NIP = "5260001246", Aktywny = true };
+                using (var tr = ctx.DbSession.BeginTransaction())
+                {
+                    ctx.DbSession.Save(rule);
+                    ctx.DbSession.Save(user);
+                    ctx.DbSession.Save(klient);
+                    // the OCR check found the second invoice wrong
+                    foreach (var df in new[] { new DaneFaktury { Kontrahent = klient, IdDokProgramFK = "1", AudytCheck = false }, new DaneFaktury { Kontrahent = klient, IdDokProgramFK = "2", AudytCheck = true } })
+                    {
+                        klient.DaneFaktur.Add(df);
+                        ctx.DbSession.Save(df);
+                    }
+                    tr.Commit();
+                }
+                ctx.InitLoginUser(user);
+                ctx.LicencjaOnline.AudytAccess = true;
+                main.Init(ctx);
+                main.Show();
+                Application.DoEvents();
+
+                ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == ModulesName.AUDYT).PerformClick();
+                Application.DoEvents();
+                var view = (AudytViewPanel)main.MdiChildren.Single();
+                var grid = (GridControl)Find(view, "rejestryGrid");
+                // the VAT register tab (the KPiR tab has fields of the same names)
+                var rejestry = grid.Parent.Parent;
+                ((DevExpress.XtraEditors.DateEdit)Find(rejestry, "okresEdit")).DateTime = new DateTime(2024, 3, 1);
+                Przycisk(view, Common.Audyt.Langs.Audyt.PobierzDane).PerformClick();
+                Application.DoEvents();
+                var gridView = (GridView)grid.MainView;
+                dzialanie(rejestry, gridView);
+                Application.DoEvents();
+                wynik.Wiersze = Enumerable.Range(0, gridView.DataRowCount).Select(h => (RejestryVat)gridView.GetRow(h)).ToList();
+                wynik.Sprawdzone = ctx.DbSession.Query<AudytCheck>().ToList();
+                main.Close();
+            }, f =>
+            {
+                if (f is LoginOptimaDialog && f.Tag == null)
+                {
+                    f.Tag = "wypełniony";
+                    Find(f, "operatorEdit").Text = OptimaFixture.Operator;
+                    Find(f, "hasloEdit").Text = OptimaFixture.Haslo;
+                    ((Button)Find(f, "okButton")).PerformClick();
+                    return true;
+                }
+                if (f.Name == "KomunikatForm")
+                {
+                    wynik.Komunikaty.Add(Find(f, "komunikatLabel").Text);
+                    ((Button)Find(f, "okButton")).PerformClick();
+                    return true;
+                }
+                return false;
+            });
+            return wynik;
+        }
+
+        /// <summary>
+        /// The audit reports the register's one wrong entry (its invoice failed the OCR check) with
+        /// the amounts of its Optima document; the entry the user marks correct and saves is stored
+        /// as checked for the client.
+        /// </summary>
+        [Fact]
+        public void AuditOfVatRegisterReportsTheWrongEntryAndStoresTheChecked()
+        {
+            Przygotuj();
+
+            var wynik = Uruchom((view, rejestr) =>
+            {
+                ((RejestryVat)rejestr.GetRow(0)).Poprawny = true;
+                ((Button)Find(view, "zapiszButton")).PerformClick();
+            });
+
+            Assert.Empty(wynik.Komunikaty);
+            Assert.Equal(new[] { "FZ 1/03/2024", "FZ 2/03/2024" }, wynik.Wiersze.Select(w => w.NrDokumentu).OrderBy(n => n));
+            var bledny = Assert.Single(wynik.Wiersze, w => w.OcrError);
+            Assert.Equal("FZ 2/03/2024", bledny.NrDokumentu);
+            Assert.Equal(246m, bledny.Brutto);
+            Assert.Equal("Alfa S.A.", bledny.NazwaKnt);
+            Assert.False(bledny.Poprawny);
+            var sprawdzony = Assert.Single(wynik.Sprawdzone, c => c.Checked);
+            Assert.Equal(1, sprawdzony.IdDocument);
+            Assert.Equal(2, wynik.Sprawdzone.Count);
+            Assert.True(wynik.Wiersze.Single(w => w.NrDokumentu == "FZ 1/03/2024").ReadOnly);
+        }
+
+        /// <summary>"Pokaż dokument" on an entry whose invoice has no scan: the screen says the file
+        /// name is empty and shows nothing.</summary>
+        [Fact]
+        public void ShowDocumentWithoutScanIsRefused()
+        {
+            Przygotuj();
+
+            var wynik = Uruchom((view, rejestr) =>
+            {
+                rejestr.FocusedRowHandle = 1;
+                ((Button)Find(view, "showDocButton")).PerformClick();
+            });
+
+            Assert.Equal(new[] { Meltalix.Lang.MainLang.FileNameIsEmpty }, wynik.Komunikaty);
+            Assert.Equal(2, wynik.Wiersze.Count);
+            Assert.Empty(wynik.Sprawdzone);
+        }
+
+        private static ToolStripItem Przycisk(Form view, string text)
+        {
+            var ribbon = (ToolStrip)view.GetType().GetProperty("Ribbon").GetValue(view);
+            return Wszystkie(ribbon.Items).First(i => i.Text == text);
+        }
+
+        private static IEnumerable<ToolStripItem> Wszystkie(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem i in items)
+            {
+                yield return i;
+                if (i is ToolStripDropDownItem dd)
+                {
+                    foreach (var j in Wszystkie(dd.DropDownItems))
+                        yield return j;
+                }
+            }
+        }
+
+        private static Control Find(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Runs work on an STA thread; onIdle is called with each open form whenever the thread's
+        /// message loop is idle (modal loops included).
+        /// </summary>
+        private static void RunUi(Action work, Func<Form, bool> onIdle)
+        {
+            Exception error = null;
+            var ui = new Thread(() =>
+            {
+                EventHandler idle = (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.Visible && onIdle(f))
+                        {
+                            return;
+                        }
+                    }
+                };
+                Application.Idle += idle;
+                try
+                {
+                    work();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                finally
+                {
+                    Application.Idle -= idle;
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            if (!ui.Join(120000))
+            {
+                throw new TimeoutException("UI thread did not finish");
+            }
+            if (error != null)
+            {
+                throw new Exception("UI thread failed", error);
+            }
+        }
+    }
+}
