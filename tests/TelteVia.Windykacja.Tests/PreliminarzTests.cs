@@ -285,5 +285,30 @@ namespace TelteVia.Windykacja.Tests
                 Assert.DoesNotContain("FS/1/2026", zapytanie);
             }
         }
+
+        /// <summary>
+        /// "Lista dłużników" builds the debtor report from the listed dues of the office's clients
+        /// and opens its preview.
+        /// </summary>
+        [Fact]
+        public void PreliminarzDebtorReportOpensItsPreview()
+        {
+            PrepareDatabase();
+            WypelnijOptime();
+            int stron = 0;
+            var wynik = Uruchom((main, modul) => Button(modul, "Lista dłużników"), f =>
+            {
+                if (f.Text == "Print Preview")
+                {
+                    stron = f.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<PictureBox>().Count();
+                    f.Close();
+                    return true;
+                }
+                return false;
+            });
+
+            Assert.Empty(wynik.Komunikaty);
+            Assert.True(stron > 0);
+        }
     }
 }
