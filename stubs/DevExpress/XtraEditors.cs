@@ -366,7 +366,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>The panel shown in the drop-down part of a popup container edit.</summary>
-    public class PopupContainerControl : Panel
+    public class PopupContainerControl : PanelControl
     {
         public PopupContainerEdit OwnerEdit { get; internal set; }
     }

@@ -12,6 +12,7 @@ using Meltalix.Business.Items;
 using Meltalix.Business.Modules;
 using Meltalix.DB.Model;
 using Meltalix.Tests;
+using NHibernate.Linq;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -36,7 +37,7 @@ namespace Common.Scan.View.Tests
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
         }
 
-        private void Dane(string optimaLogin, bool kartotekaPelna)
+        private DaneFaktury Dane(string optimaLogin, bool kartotekaPelna, string pdf = null)
         {
             var f = new Faktura();
             f.NrFaktury.NrFaktury = "FZ 21/03/2024";
@@ -63,21 +64,23 @@ namespace Common.Scan.View.Tests
                     fx.Context.DbSession.Save(platnosc);
                     klient.PlatnosciKnt.Add(platnosc);
                 }
-                fx.Context.DbSession.Save(new DaneFaktury { Kontrahent = klient, Xml = Faktura.SerializeObject(f), Status = DaneFakturyStatus.Nowy, TypeDoc = TypRejestruView.Zakup, DataSkanowania = System.DateTime.Today, PrzetworzonoPlik = false });
+                var df = new DaneFaktury { Kontrahent = klient, Xml = Faktura.SerializeObject(f), Status = DaneFakturyStatus.Nowy, TypeDoc = TypRejestruView.Zakup, DataSkanowania = System.DateTime.Today, PrzetworzonoPlik = false, PdfName = pdf };
+                fx.Context.DbSession.Save(df);
                 t.Commit();
+                return df;
             }
         }
 
-        private Form Otworz(List<string> komunikaty, out GridControl grid)
+        private Form Otworz(List<string> komunikaty, out GridControl grid, System.Action<Form> akcja = null)
         {
             // The client's online panel: logs the program in and has no waiting invoices.
             using (var panel = new LocalHttpStandIn((path, body) => System.Tuple.Create(200, "application/json", path.StartsWith("/login") ? "{\"token\":\"t1\"}" : "[]")))
             {
-                return Otworz(komunikaty, panel.Url, out grid);
+                return Otworz(komunikaty, panel.Url, out grid, akcja);
             }
         }
 
-        private Form Otworz(List<string> komunikaty, string panelUrl, out GridControl grid)
+        private Form Otworz(List<string> komunikaty, string panelUrl, out GridControl grid, System.Action<Form> akcja = null)
         {
             MainForm main = null;
             Form opened = null;
@@ -113,12 +116,22 @@ namespace Common.Scan.View.Tests
                 Application.DoEvents();
                 opened = main.MdiChildren.SingleOrDefault();
                 mainGrid = opened?.Controls.Find("mainGrid", true).OfType<GridControl>().FirstOrDefault();
+                if (opened != null && akcja != null)
+                    akcja(opened);
                 main.Close();
             }, f =>
             {
                 if (f.Name == "KomunikatForm")
                 {
-                    komunikaty.Add(ProgramFixture.CloseMessage(f));
+                    // A question (Tak/Nie) is answered Tak.
+                    var tak = f.Controls.Find("takButton", true).OfType<Button>().FirstOrDefault(b => b.Visible);
+                    if (tak != null)
+                    {
+                        komunikaty.Add(ProgramFixture.Find(f, "komunikatLabel").Text);
+                        tak.PerformClick();
+                    }
+                    else
+                        komunikaty.Add(ProgramFixture.CloseMessage(f));
                     return true;
                 }
                 if (f is OptimaLoginModDlg dlg)
@@ -172,6 +185,68 @@ namespace Common.Scan.View.Tests
             Assert.Contains("E-mail", tekst);
             Assert.Contains("Płatność klienta za bieżący okres", tekst);
             Assert.Empty(Wiersze(grid));
+        }
+
+        /// <summary>Chooses a row of the panel's grid and the item of its row menu, as a right click does.</summary>
+        private static void WybierzZMenu(Form okno, string pozycja)
+        {
+            var grid = okno.Controls.Find("mainGrid", true).OfType<GridControl>().First();
+            var widok = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+            widok.FocusedRowHandle = 0;
+            var menu = (List<DevExpress.Utils.Menu.DXMenuItem>)typeof(ScanPanelBase)
+                .GetField("menu_items", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno);
+            menu.Single(m => m.Caption == pozycja).OnClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>"Usuń zaznaczone" asks first, then removes the unprocessed scan with its PDF from the disk and the database.</summary>
+        [Fact]
+        public void UsunZaznaczoneUsuwaSkanIJegoPlik()
+        {
+            string pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".pdf");
+            System.IO.File.WriteAllText(pdf, "%PDF-1.4");
+            var df = Dane(OptimaFixture.Firma, true, pdf);
+            var komunikaty = new List<string>();
+            List<ScanDataClass> zostalo = null;
+
+            Otworz(komunikaty, out GridControl grid, okno =>
+            {
+                WybierzZMenu(okno, Common.Scan.Langs.Scan.UsunZaznaczone);
+                zostalo = Wiersze(okno.Controls.Find("mainGrid", true).OfType<GridControl>().First());
+            });
+
+            Assert.Equal(new[] { Meltalix.Lang.MainLang.delete_row_quest, Meltalix.Lang.MainLang.rows_delete }, komunikaty);
+            Assert.Empty(zostalo);
+            Assert.False(System.IO.File.Exists(pdf));
+            fx.Context.DbSession.Clear();
+            Assert.Null(fx.Context.DbSession.Get<DaneFaktury>(df.ID));
+        }
+
+        /// <summary>"Sprawdź status podatnika" asks the VAT white list (stand-in on 127.0.0.1) about the invoice's contractor and stores the answer.</summary>
+        [Fact]
+        public void StatusVatKontrahentaFakturyZBialejListy()
+        {
+            Dane(OptimaFixture.Firma, true);
+            var komunikaty = new List<string>();
+            var pytania = new List<string>();
+            using (var wl = new LocalHttpStandIn((path, body) =>
+            {
+                pytania.Add(path);
+                string nip = path.Split('?')[0].Split('/').Last();
+                return System.Tuple.Create(200, "application/json", "{\"result\":{\"subject\":{\"name\":\"FIRMA\",\"nip\":\"" + nip + "\",\"statusVat\":\"Czynny\"},\"requestId\":\"r1\"}}");
+            }))
+            {
+                // The white list's address is a setting of Meltalix.Business (internal there).
+                var ustawienia = typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings");
+                var domyslne = ustawienia.GetProperty("Default").GetValue(null);
+                ustawienia.GetProperty("Item", new[] { typeof(string) }).SetValue(domyslne, wl.Url.TrimEnd('/'), new object[] { "Meltalix_Business_ExternalApi_RejestrWLApi" });
+                Otworz(komunikaty, out GridControl grid, okno => WybierzZMenu(okno, Common.Scan.Langs.Scan.SprawdzStatusPodatnika));
+            }
+
+            Assert.Equal(new[] { "Podatnik jest czynnym płatnikiem VAT" }, komunikaty);
+            Assert.StartsWith("/api/search/nip/7010002137?", pytania.Single());
+            fx.Context.DbSession.Clear();
+            Assert.True(fx.Context.DbSession.Query<NipsCheck>().Single(n => n.NIP == "7010002137").PlatnikVat);
         }
     }
 }
