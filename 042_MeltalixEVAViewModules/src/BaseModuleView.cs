@@ -14,7 +14,6 @@ using DalreFen.DaneFaktury;
 using NHibernate;
 using NHibernate.Linq;
 using BIRService;
-using BIRService.Result;
 using System.Xml;
 
 using DevExpress.Utils.Menu;
@@ -45,8 +44,6 @@ using Telrivan.API.Items;
 using Common.CRM.Helpers;
 using Meltalix.DB;
 using Meltalix.Business.Wrappers;
-using Common.Core.View.Dialogs.ExportDialogs;
-using Common.Core.Wrappers;
 using Common.IOHelper.Events;
 using Meltalix.Utils;
 using Common.Scan.Classes;
@@ -58,10 +55,8 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using Common.IOHelper;
-using Common.Scan.View.Controls;
 using Meltalix.Utils.Checkers;
 using Meltalix.Business;
-using Meltalix.Data.Parameters;
 using Meltalix.Business.Items;
 
 namespace Meltalix.EVA.View.Modules
@@ -776,7 +771,7 @@ namespace Meltalix.EVA.View.Modules
 				CommonDialogs.MessageBoxInfo(MainLang.select_docs_to_move);
 				return;
 			}
-			ExportInvoicesToFKDialog dlg = new ExportInvoicesToFKDialog(selected_rows, program, api);
+			ExportInvoicesToFKDialog dlg = new ExportInvoicesToFKDialog(selected_rows, program, null);
 			dlg.Context = this.Context;
 			dlg.ShowDialog();
 			foreach (ScanDataClass s in selected_rows)
@@ -946,7 +941,7 @@ namespace Meltalix.EVA.View.Modules
 					// editing.
 					case DaneFakturyStatus.NieWprowadzone:
 					case DaneFakturyStatus.SendToWww:
-						PdfViewerDialog dialog = new PdfViewerDialog(row.DaneFaktury.PdfName);
+						PdfViewDialog dialog = new PdfViewDialog(row.DaneFaktury.PdfName);
 						dialog.ShowDialog();
 						break;
 				}
@@ -1756,7 +1751,7 @@ namespace Meltalix.EVA.View.Modules
 			this.mainView.SelectAll();
 		}
 
-		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
 		{
 			if (keyData == (Keys.A | Keys.Control))
 			{

@@ -46,6 +46,27 @@ namespace Common.Scaning
             }
         }
 
+        /// <summary>
+        /// Skanuje i wczytuje skany (dokument na stronę) do katalogu zakupów klienta z przyrostkiem nazwy
+        /// sufiks; zwraca ścieżki wczytanych plików.
+        /// </summary>
+        public List<string> ScanToDir(ContextApp context, string sufiks)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "skan_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                var pliki = ScanToDir(dir, context);
+                if (pliki.Count == 0)
+                    return new List<string>();
+                return ClientFileWrapper.DoCopyFiles2(context, klient, pliki.ToArray(), sufiks, false, "pl", context.LoginUser.ID, false, false, false);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
         public static List<string> ScanToDir(string dir, ContextApp context, bool wieleStron = false)
         {
             var pliki = new List<string>();

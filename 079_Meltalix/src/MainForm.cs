@@ -145,6 +145,7 @@ namespace Meltalix
             Add(info, "Meltalix Reader", typeof(Common.CRM.View.Module.MeltalixReaderWorker), LicenseType.Basic, ProgramView.All);
             Add(info, Common.CRM.Langs.CRM.PotwierdzenieOdbioruDokumentow, typeof(Common.CRM.View.Module.PotwierdzenieOdbDokWorker), LicenseType.Basic, ProgramView.All);
             Add(info, "Płatnik narzędzia", typeof(Common.CRM.View.Module.PlatnikToolsModuleWorker), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.EVA, typeof(Meltalix.EVA.View.Modules.BaseModuleView), LicenseType.Basic, ProgramView.All);
         }
 
         /// <summary>

@@ -41,6 +41,11 @@ namespace Common.Scan.View.Dialogs
         /// </summary>
         public List<string> Wczytane { get; } = new List<string>();
 
+        /// <summary>
+        /// Wczytane pliki według wiadomości (Id wiadomości w skrzynce).
+        /// </summary>
+        public Dictionary<uint, List<string>> Files { get; } = new Dictionary<uint, List<string>>();
+
         private ImapService Serwis => new ImapService(Context.ImapGlobalSettings);
 
         protected override void LoadForm()
@@ -66,9 +71,11 @@ namespace Common.Scan.View.Dialogs
         {
             var ids = mailView.GetSelectedRows().Select(h => mailView.GetRow(h)).OfType<MailMessage>().Select(m => m.Id).ToList();
             var zalaczniki = Serwis.GetMailAttachments(ids, ".pdf", ".jpg", ".jpeg", ".png", ".tif", ".tiff");
-            var pliki = zalaczniki.SelectMany(z => z.Value).ToArray();
-            if (pliki.Length > 0)
-                Wczytane.AddRange(ClientFileWrapper.DoCopyFiles2(Context, klient, pliki, string.Empty, false, "pl", Context.LoginUser.ID, false, false, sprzedaz));
+            foreach (var z in zalaczniki.Where(z => z.Value.Count > 0))
+            {
+                Files[z.Key] = ClientFileWrapper.DoCopyFiles2(Context, klient, z.Value.ToArray(), string.Empty, false, "pl", Context.LoginUser.ID, false, false, sprzedaz);
+                Wczytane.AddRange(Files[z.Key]);
+            }
             CommonDialogs.MessageBoxInfo("Wczytano plików: " + Wczytane.Count);
             DialogResult = DialogResult.OK;
         }
