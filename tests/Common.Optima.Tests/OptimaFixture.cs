@@ -20,7 +20,8 @@ namespace Common.Optima.Tests
         public static readonly string ConnectionString = Environment.GetEnvironmentVariable(
             // Common.FK.Core.Tests and Common.Scan.View.Tests link this file and run beside these tests: each its own database.
             typeof(OptimaFixture).Assembly.GetName().Name == "Common.FK.Core.Tests" ? "MELTALIX_FKCORE_TEST_DB"
-            : typeof(OptimaFixture).Assembly.GetName().Name == "Common.Scan.View.Tests" ? "MELTALIX_SCANVIEW_TEST_DB" : "MELTALIX_OPTIMA_TEST_DB")
+            : typeof(OptimaFixture).Assembly.GetName().Name == "Common.Scan.View.Tests" ? "MELTALIX_SCANVIEW_TEST_DB"
+            : typeof(OptimaFixture).Assembly.GetName().Name == "Meltalix.EVA.View.Modules.Tests" ? "MELTALIX_EVA_TEST_DB" : "MELTALIX_OPTIMA_TEST_DB")
             ?? "Host=127.0.0.1;Port=5432;Database=meltalix_optima_test;Username=meltalix;Password=meltalix";
 
         public const string Firma = "FIRMA_TEST";
