@@ -147,6 +147,7 @@ namespace Meltalix
             Add(info, "Płatnik narzędzia", typeof(Common.CRM.View.Module.PlatnikToolsModuleWorker), LicenseType.Basic, ProgramView.All);
             Add(info, ModulesName.AUDYT, typeof(Common.Audyt.View.Modules.AudytViewPanel), LicenseType.Basic, ProgramView.All);
             Add(info, Meltalix.Lang.MainLang.SprawdzanieKsiegowan, typeof(Common.Audyt.View.Modules.AudytCheckerWorker), LicenseType.Basic, ProgramView.All);
+            Add(info, ModulesName.EVA, typeof(Meltalix.EVA.View.Modules.BaseModuleView), LicenseType.Basic, ProgramView.All);
         }
 
         /// <summary>
