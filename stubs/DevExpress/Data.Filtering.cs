@@ -437,24 +437,6 @@ namespace DevExpress.Data.Filtering
         }
     }
 
-    /// <summary>True where the property's value is one of the given values.</summary>
-    public class InOperator : CriteriaOperator
-    {
-        public InOperator(string propertyName, IEnumerable values)
-        {
-            LeftOperand = new OperandProperty(propertyName);
-            foreach (var v in values) Operands.Add(v as CriteriaOperator ?? new OperandValue(v));
-        }
-
-        public CriteriaOperator LeftOperand { get; set; }
-        public CriteriaOperatorCollection Operands { get; } = new CriteriaOperatorCollection();
-
-        internal override object Evaluate(object row)
-        {
-            var left = LeftOperand?.Evaluate(row);
-            return Operands.Any(q => Compare(left, q?.Evaluate(row)) == 0);
-        }
-    }
 
     /// <summary>Reads the text form of a condition: [Pole] = 'x', And/Or/Not, brackets, Is Null,
     /// Contains/StartsWith/EndsWith(...), numbers, 'text', #date#, True/False/Null, ? parameters.</summary>

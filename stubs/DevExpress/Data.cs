@@ -49,7 +49,6 @@ namespace DevExpress.Data
         public int RowHandle { get; }
         public object FieldValue { get; }
         public object TotalValue { get; set; }
-        public bool TotalValueReady { get; set; }
     }
 
     public delegate void CustomSummaryEventHandler(object sender, CustomSummaryEventArgs e);

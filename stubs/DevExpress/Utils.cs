@@ -113,7 +113,6 @@ namespace DevExpress.Utils
     public class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
     }
 
@@ -251,12 +250,6 @@ namespace DevExpress.Utils
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
         public event ToolTipControllerBeforeShowEventHandler BeforeShow;
 
-        /// <summary>Starts showing tool tips for a control.</summary>
-        public void AddClientControl(Control control)
-        {
-            control.MouseMove += Control_MouseMove;
-            control.MouseLeave += (s, e) => { toolTip.Hide((Control)s); shownObject = null; };
-        }
 
         private void Control_MouseMove(object sender, MouseEventArgs e)
         {
@@ -489,7 +482,6 @@ namespace DevExpress.Utils
     /// <summary>A panel that is shown over its owner control on demand.</summary>
     public class FlyoutPanel : Panel
     {
-        public Control OwnerControl { get; set; }
 
         public void ShowPopup()
         {
@@ -497,10 +489,6 @@ namespace DevExpress.Utils
             BringToFront();
         }
 
-        public void HidePopup()
-        {
-            Visible = false;
-        }
     }
 
     /// <summary>The content area of a flyout panel.</summary>

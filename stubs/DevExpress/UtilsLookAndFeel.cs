@@ -15,7 +15,6 @@ namespace DevExpress.LookAndFeel
 
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public bool UseWindowsXPTheme { get; set; }
-        public string SkinName { get; set; }
 
         /// <summary>Raised when the settings are said to have changed.</summary>
         public event EventHandler StyleChanged;

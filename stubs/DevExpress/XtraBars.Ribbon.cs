@@ -274,7 +274,6 @@ namespace DevExpress.XtraBars.Ribbon
         public string Text { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public bool ShowCaptionButton { get; set; } = true;
-        public bool AllowTextClipping { get; set; } = true;
 
         public bool Visible
         {

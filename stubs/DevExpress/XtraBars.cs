@@ -120,7 +120,6 @@ namespace DevExpress.XtraBars
     {
         public DefaultBoolean AllowGlyphSkinning { get; set; }
         public Image Image { get; set; }
-        public Image LargeImage { get; set; }
         public int ImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
         public System.Windows.Forms.Padding Padding { get; set; }
@@ -636,7 +635,6 @@ namespace DevExpress.XtraBars
         public int DockCol { get; set; }
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; }
-        public Point FloatLocation { get; set; }
         public BarItemLinkCollection ItemLinks { get; }
         public LinksInfo LinksPersistInfo { get; }
         public BarOptions OptionsBar { get; } = new BarOptions();
@@ -657,10 +655,7 @@ namespace DevExpress.XtraBars
     {
         public bool AllowQuickCustomization { get; set; } = true;
         public bool DrawBorder { get; set; } = true;
-        public bool DrawDragBorder { get; set; } = true;
-        public bool DrawSizeGrip { get; set; }
         public bool MultiLine { get; set; }
-        public bool UseWholeRow { get; set; }
     }
 
     public class Bars : Collection<Bar>
@@ -699,7 +694,6 @@ namespace DevExpress.XtraBars
         public object LargeImages { get; set; }
         public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
-        public bool AllowCustomization { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
 
         internal void OnItemClick(BarItem item, BarItemLink link)

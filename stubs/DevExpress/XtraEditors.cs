@@ -247,7 +247,6 @@ namespace DevExpress.XtraEditors
     public class DropDownButton : SimpleButton
     {
         public object DropDownControl { get; set; }
-        public bool ShowArrowButton { get; set; } = true;
     }
 
     public enum ImageLocation
@@ -297,7 +296,6 @@ namespace DevExpress.XtraEditors
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public ImageAlignToText ImageAlignToText { get; set; }
         public object StyleController { get; set; }
-        public bool AllowHtmlString { get; set; }
 
         /// <summary>How the label sizes to its text; None keeps the size given.</summary>
         public LabelAutoSizeMode AutoSizeMode
@@ -320,8 +318,6 @@ namespace DevExpress.XtraEditors
             Height = 2;
         }
 
-        public int LineThickness { get; set; } = 1;
-        public Padding LineOrientationPadding { get; set; }
     }
 
     public class ListBoxControl : ListBox
@@ -650,10 +646,6 @@ namespace DevExpress.XtraEditors
             if (selectAll) SelectAll();
         }
 
-        public bool DoValidate()
-        {
-            return Validate();
-        }
 
         private new bool Validate()
         {
@@ -971,9 +963,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ImageComboBoxEdit : ComboBoxEdit
-    {
-    }
 
     /// <summary>An entry of a lookup edit's list: a row of the data source with its key and text.</summary>
     internal sealed class LookUpEntry
@@ -1078,10 +1067,6 @@ namespace DevExpress.XtraEditors
             return editValue == null ? null : properties.GetDataSourceRowByKeyValue(editValue);
         }
 
-        public object GetColumnValue(string fieldName)
-        {
-            return properties.GetFieldValue(GetSelectedDataRow(), fieldName);
-        }
 
         public void ForceInitialize()
         {
@@ -1108,10 +1093,6 @@ namespace DevExpress.XtraEditors
             DroppedDown = false;
         }
 
-        public void RefreshEditValue()
-        {
-            Rebuild(null);
-        }
 
         private bool Changing(object newValue)
         {

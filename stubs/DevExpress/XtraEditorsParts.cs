@@ -43,9 +43,6 @@ namespace DevExpress.XtraEditors.Mask
         public string EditMask { get; set; } = string.Empty;
         public bool UseMaskAsDisplayFormat { get; set; }
         public bool ShowPlaceHolders { get; set; } = true;
-        public bool SaveLiteral { get; set; } = true;
-        public bool BeepOnError { get; set; }
-        public char PlaceHolder { get; set; } = '_';
     }
 }
 
@@ -272,7 +269,6 @@ namespace DevExpress.XtraEditors.TableLayout
     {
         public int RowIndex { get; set; }
         public int ColumnIndex { get; set; }
-        public int RowSpan { get; set; } = 1;
         public int ColumnSpan { get; set; } = 1;
     }
 }
@@ -425,12 +421,6 @@ namespace DevExpress.XtraEditors
         public FormatConditionValueType ValueType { get; set; }
         public List<FormatConditionIconSetIcon> Icons { get; } = new List<FormatConditionIconSetIcon>();
 
-        /// <summary>The icon of the highest threshold the value reaches, or null.</summary>
-        public FormatConditionIconSetIcon GetIcon(decimal value)
-        {
-            return Icons.OrderByDescending(q => q.Value).FirstOrDefault(q =>
-                q.ValueComparison == FormatConditionComparisonType.Greater ? value > q.Value : value >= q.Value);
-        }
     }
 
     public class FormatConditionRuleIconSet : FormatConditionRuleBase
@@ -504,7 +494,6 @@ namespace DevExpress.XtraEditors
         public TileItemContentAlignment ImageAlignment { get; set; }
         public TileItemImageScaleMode ImageScaleMode { get; set; }
         public TileControlImageToTextAlignment ImageToTextAlignment { get; set; }
-        public int ImageToTextIndent { get; set; } = -1;
         public Size ImageSize { get; set; }
         public Size SvgImageSize { get; set; }
     }
@@ -569,11 +558,6 @@ namespace DevExpress.XtraEditors
 
         public event TileItemClickEventHandler ItemClick;
 
-        /// <summary>Raises ItemClick as a click of the tile does.</summary>
-        public void PerformItemClick()
-        {
-            ItemClick?.Invoke(this, new TileItemEventArgs(this));
-        }
     }
 
     public class TileItemEventArgs : EventArgs

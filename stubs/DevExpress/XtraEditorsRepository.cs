@@ -97,7 +97,6 @@ namespace DevExpress.XtraEditors.Repository
         public MaskProperties Mask { get; } = new MaskProperties();
         public string NullText { get; set; }
         public string NullValuePrompt { get; set; }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool ValidateOnEnterKey { get; set; }
         public CharacterCasing CharacterCasing { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
@@ -156,9 +155,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public bool PopupSizeable { get; set; }
-        public bool ShowDropDown { get; set; } = true;
-        public Size PopupFormMinSize { get; set; }
-        public Size PopupFormSize { get; set; }
 
         public event CloseUpEventHandler CloseUp;
         public event EventHandler Popup;
@@ -274,21 +270,7 @@ namespace DevExpress.XtraEditors.Repository
             return Convert.ToString(GetFieldValue(row, displayMember));
         }
 
-        public object GetDataSourceValue(string fieldName, int rowIndex)
-        {
-            var rows = GetRows();
-            if (rowIndex < 0 || rowIndex >= rows.Count) return null;
-            return GetFieldValue(rows[rowIndex], fieldName);
-        }
 
-        public object GetKeyValueByDisplayText(string displayText)
-        {
-            foreach (var row in GetRows())
-            {
-                if (Convert.ToString(GetFieldValue(row, displayMember)) == displayText) return GetFieldValue(row, valueMember);
-            }
-            return null;
-        }
 
         internal static bool ValuesEqual(object a, object b)
         {
@@ -311,7 +293,6 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject AppearanceDropDownHeader { get; } = new AppearanceObject();
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
-        public bool ShowLines { get; set; } = true;
         public SearchMode SearchMode { get; set; }
         public PopupFilterMode PopupFilterMode { get; set; }
         public int DropDownRows { get; set; } = 7;
@@ -373,7 +354,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowMultiSelect { get; set; } = true;
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
-        public bool SelectAllItemVisible { get; set; } = true;
     }
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
@@ -383,18 +363,15 @@ namespace DevExpress.XtraEditors.Repository
         public VistaCalendarInitialViewStyle VistaCalendarInitialViewStyle { get; set; }
         public CalendarView CalendarView { get; set; }
         public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
         public DateTime NullDate { get; set; } = DateTime.MinValue;
         public DateTime NullDateCalendarValue { get; set; }
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
         public bool ShowClear { get; set; } = true;
-        public bool ShowToday { get; set; } = true;
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
     {
-        public string EditMaskTime { get; set; }
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
@@ -403,7 +380,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool WordWrap { get; set; } = true;
         public bool AcceptsReturn { get; set; } = true;
         public bool AcceptsTab { get; set; }
-        public int LinesCount { get; set; }
     }
 
     public class RepositoryItemMemoExEdit : RepositoryItemPopupBase
@@ -455,9 +431,6 @@ namespace DevExpress.XtraEditors.Repository
         public CheckStyles CheckStyle { get; set; }
         public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
         public CheckEditImageOptions ImageOptions { get; } = new CheckEditImageOptions();
-        public Image PictureChecked { get; set; }
-        public Image PictureUnchecked { get; set; }
-        public Image PictureGrayed { get; set; }
         public int RadioGroupIndex { get; set; } = -1;
         public HorzAlignment GlyphAlignment { get; set; }
         public bool AllowGrayed { get; set; }
@@ -478,8 +451,6 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; } = true;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public Image ErrorImage { get; set; }
-        public Image InitialImage { get; set; }
         public string NullText { get; set; }
     }
 
@@ -494,14 +465,12 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemsLayout ItemsLayout { get; set; }
         public RadioItemHorzAlignment ItemHorzAlignment { get; set; }
         public int Columns { get; set; }
-        public bool EnableFocusRect { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
     }
 
     public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
         public PopupContainerControl PopupControl { get; set; }
-        public bool ShowPopupCloseButton { get; set; } = true;
         public bool FocusPopupControl { get; set; }
         /// <summary>Whether the drop-down closes when the focus leaves it.</summary>
         public bool CloseOnLostFocus { get; set; } = true;
@@ -579,20 +548,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    /// <summary>A component that holds repository items.</summary>
-    public class PersistentRepository : Component
-    {
-        public PersistentRepository()
-        {
-        }
-
-        public PersistentRepository(IContainer container)
-        {
-            container?.Add(this);
-        }
-
-        public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
-    }
 
     public enum CalendarView
     {

@@ -48,7 +48,6 @@ namespace DevExpress.XtraGrid.Columns
             set { caption = value; Changed(); }
         }
 
-        public string CustomizationCaption { get; set; }
 
         public string GetCaption()
         {
@@ -94,8 +93,6 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnSortOrder SortOrder { get; set; }
         public ColumnFilterMode FilterMode { get; set; }
         public FixedStyle Fixed { get; set; }
-        public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
 
         /// <summary>The editor settings of the column's cells.</summary>
         public RepositoryItem ColumnEdit { get; set; }
@@ -167,7 +164,6 @@ namespace DevExpress.XtraGrid.Columns
     public class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
     }
 
     public enum FixedStyle
@@ -212,22 +208,7 @@ namespace DevExpress.XtraGrid.Columns
             foreach (var c in columns) Add(c);
         }
 
-        /// <summary>Adds a column showing the field.</summary>
-        public GridColumn AddField(string fieldName)
-        {
-            var c = new GridColumn { FieldName = fieldName, Name = "col" + fieldName };
-            Add(c);
-            return c;
-        }
 
-        /// <summary>Adds a visible column showing the field.</summary>
-        public GridColumn AddVisible(string fieldName, string caption = null)
-        {
-            var c = AddField(fieldName);
-            c.Caption = caption;
-            c.Visible = true;
-            return c;
-        }
 
         protected override void InsertItem(int index, GridColumn item)
         {
@@ -334,23 +315,8 @@ namespace DevExpress.XtraGrid.Columns
     {
     }
 
-    /// <summary>A column of a layout (card) view.</summary>
-    public class LayoutViewColumn : GridColumn
-    {
-    }
 }
 
 namespace DevExpress.Data
 {
-    /// <summary>The type of a column whose values the view asks for (not a field of the row).</summary>
-    public enum UnboundColumnType
-    {
-        Bound,
-        Integer,
-        Decimal,
-        DateTime,
-        String,
-        Boolean,
-        Object
-    }
 }

@@ -36,9 +36,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
-        public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
-        public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
-        public GridOptionsClipboard OptionsClipboard { get; } = new GridOptionsClipboard();
         public GridSummaryItemCollection GroupSummary { get; private set; }
 
         public DrawFocusRectStyle FocusRectStyle { get; set; }
@@ -46,21 +43,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHeight { get; set; } = -1;
         public int LevelIndent { get; set; } = -1;
         public int DetailHeight { get; set; } = 350;
-        public int HorzScrollStep { get; set; }
-        public int ColumnPanelRowHeight { get; set; } = -1;
-        public int FooterPanelHeight { get; set; } = -1;
-        public int GroupRowHeight { get; set; } = -1;
         public string ChildGridLevelName { get; set; }
-        public string PreviewFieldName { get; set; }
-        public string GroupFormat { get; set; }
-        public ScrollVisibility HorzScrollVisibility { get; set; }
-        public ScrollVisibility VertScrollVisibility { get; set; }
 
         public event RowClickEventHandler RowClick;
         public event RowStyleEventHandler RowStyle;
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
-        public event FooterCellCustomDrawEventHandler CustomDrawFooterCell;
         /// <summary>Group footers are not drawn by the stand-in, so this is never raised.</summary>
         public event FooterCellCustomDrawEventHandler CustomDrawRowFooterCell;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
@@ -73,8 +61,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CustomMasterRowEventHandler MasterRowExpanded;
         public event CustomMasterRowEventHandler MasterRowCollapsed;
         public event PrintInitializeEventHandler PrintInitialize;
-        public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
         public event System.ComponentModel.CancelEventHandler ShowingEditor;
 
         internal override void ApplyOptions(GridControl grid)
@@ -93,17 +79,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (Appearance.HeaderPanel.Font != null) grid.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
         }
 
-        /// <summary>Shows the find panel with the text (rows not holding it are hidden).</summary>
-        public void ShowFindPanel()
-        {
-        }
 
         public void HideFindPanel()
         {
             ClearFindFilter();
         }
 
-        public bool IsFindPanelVisible => OptionsFind.AlwaysVisible || FindFilterText.Length > 0;
 
         /// <summary>Where the point (in grid coordinates) falls: which row, which column.</summary>
         public GridHitInfo CalcHitInfo(Point point)
@@ -183,25 +164,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             SetMasterRowExpanded(rowHandle, expand);
         }
 
-        public void CollapseAllDetails()
-        {
-            foreach (var h in expandedMasterRows.ToList()) SetMasterRowExpanded(h, false);
-        }
 
-        /// <summary>The number of relations of a master row (asked of MasterRowGetRelationCount).</summary>
-        public int GetRelationCount(int rowHandle)
-        {
-            var e = new MasterRowGetRelationCountEventArgs(rowHandle) { RelationCount = OptionsDetail.EnableMasterViewMode ? 1 : 0 };
-            MasterRowGetRelationCount?.Invoke(this, e);
-            return e.RelationCount;
-        }
 
-        public string GetRelationName(int rowHandle, int relationIndex)
-        {
-            var e = new MasterRowGetRelationNameEventArgs(rowHandle, relationIndex);
-            MasterRowGetRelationName?.Invoke(this, e);
-            return e.RelationName;
-        }
 
         // ---- editor / grouping ------------------------------------------------------------
 
@@ -211,15 +175,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
 
-        public void BestFitColumns()
-        {
-            GridControl?.AutoResizeColumns();
-        }
 
-        public void ShowCustomization() { }
-        public void HideCustomization() { }
 
         // ---- grid events ------------------------------------------------------------------
 
@@ -300,12 +257,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject FooterPanel { get; } = new AppearanceObject();
         public AppearanceObject GroupFooter { get; } = new AppearanceObject();
         public AppearanceObject GroupPanel { get; } = new AppearanceObject();
@@ -314,8 +266,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject Preview { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
         public AppearanceObject BandPanel { get; } = new AppearanceObject();
-        public AppearanceObject TopNewRow { get; } = new AppearanceObject();
-        public AppearanceObject FilterPanel { get; } = new AppearanceObject();
     }
 
     public class GridOptionsView
@@ -327,25 +277,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowViewCaption { get; set; }
         public bool ShowDetailButtons { get; set; } = true;
-        public bool ShowGroupedColumns { get; set; }
-        public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
         public bool ShowPreview { get; set; }
-        public bool ShowButtonMode { get; set; }
-        public bool ShowChildrenInGroupPanel { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
         public bool RowAutoHeight { get; set; }
         public DevExpress.Utils.DefaultBoolean ColumnHeaderAutoHeight { get; set; }
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public bool AllowCellMerge { get; set; }
-        public bool AllowHtmlDrawHeaders { get; set; }
-        public bool AutoCalcPreviewLineCount { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public NewItemRowPosition NewItemRowPosition { get; set; }
         public GroupDrawMode GroupDrawMode { get; set; }
         public DevExpress.XtraEditors.WaitAnimationOptions WaitAnimationOptions { get; set; }
-        public DefaultBoolean BestFitMaxRowCount { get; set; }
     }
 
     public class GridOptionsSelection
@@ -353,47 +292,23 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool MultiSelect { get; set; }
         public GridMultiSelectMode MultiSelectMode { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
-        public bool InvertSelection { get; set; }
-        public bool UseIndicatorForSelection { get; set; } = true;
         public int CheckBoxSelectorColumnWidth { get; set; }
-        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
-        public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
     }
 
     public class GridOptionsBehavior : ColumnViewOptionsBehavior
     {
-        public bool AllowPixelScrolling { get; set; }
-        public bool AutoExpandAllGroups { get; set; }
-        public bool AllowPartialRedrawOnScrolling { get; set; } = true;
-        public bool SmartVertScrollBar { get; set; } = true;
-        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
     }
 
     public class GridOptionsDetail
     {
         public bool EnableMasterViewMode { get; set; } = true;
         public bool ShowDetailTabs { get; set; } = true;
-        public bool AllowZoomDetail { get; set; } = true;
-        public bool AllowExpandEmptyDetails { get; set; }
-        public bool AutoZoomDetail { get; set; }
-        public bool SmartDetailExpand { get; set; } = true;
-        public bool SmartDetailHeight { get; set; }
         public DetailMode DetailMode { get; set; }
     }
 
     public class GridOptionsMenu
     {
-        public bool EnableColumnMenu { get; set; } = true;
         public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
-        public bool ShowAutoFilterRowItem { get; set; } = true;
-        public bool ShowGroupSortSummaryItems { get; set; } = true;
-        public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
-        public bool ShowAddNewSummaryItem { get; set; }
-        public bool ShowSplitItem { get; set; } = true;
-        public bool ShowConditionalFormattingItem { get; set; }
     }
 
     public class GridOptionsCustomization
@@ -401,42 +316,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowFilter { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
-        public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
-        public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
-        public bool AllowBandMoving { get; set; } = true;
-        public bool AllowBandResizing { get; set; } = true;
-        public bool AllowChangeColumnParent { get; set; }
-        public bool AllowChangeBandParent { get; set; }
-        public bool ShowBandsInCustomizationForm { get; set; } = true;
     }
 
-    public class GridOptionsPrint
-    {
-        public bool AutoWidth { get; set; } = true;
-        public bool PrintDetails { get; set; }
-        public bool ExpandAllDetails { get; set; }
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
-        public bool PrintGroupFooter { get; set; } = true;
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool PrintHorzLines { get; set; } = true;
-        public bool PrintVertLines { get; set; } = true;
-    }
 
-    public class GridOptionsNavigation
-    {
-        public bool AutoFocusNewRow { get; set; }
-        public bool EnterMoveNextColumn { get; set; }
-        public bool UseTabKey { get; set; } = true;
-    }
 
-    public class GridOptionsClipboard
-    {
-        public DefaultBoolean AllowCopy { get; set; }
-        public DefaultBoolean CopyColumnHeaders { get; set; }
-    }
 
     public enum GridMultiSelectMode
     {
@@ -703,11 +586,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; set; } = GridControl.InvalidRowHandle;
         public GridColumn Column { get; set; }
         public bool InRow => HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row;
-        public bool InRowCell => HitTest == GridHitTest.RowCell;
         public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
-        public bool InFooter => HitTest == GridHitTest.Footer;
-        public bool InGroupPanel => HitTest == GridHitTest.GroupPanel;
         public bool IsValid => HitTest != GridHitTest.None;
     }
 }

@@ -30,24 +30,14 @@ namespace DevExpress.XtraGrid.Menu
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public enum ScrollVisibility
-    {
-        Auto,
-        Always,
-        Never
-    }
 
     /// <summary>Look of the context buttons shown over a view's items (kept as set).</summary>
     public class GridContextButtonOptions
     {
         public System.Drawing.Color TopPanelColor { get; set; }
-        public System.Drawing.Color BottomPanelColor { get; set; }
         public System.Drawing.Color NearPanelColor { get; set; }
-        public System.Drawing.Color FarPanelColor { get; set; }
         public System.Windows.Forms.Padding TopPanelPadding { get; set; }
-        public System.Windows.Forms.Padding BottomPanelPadding { get; set; }
         public float NormalStateOpacity { get; set; } = 1F;
-        public float HoverStateOpacity { get; set; } = 1F;
         public bool AllowGlyphSkinning { get; set; }
     }
 }
@@ -63,7 +53,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         }
 
         public GridBandCollection Bands { get; }
-        public BandedGridOptionsView OptionsBandedView { get; } = new BandedGridOptionsView();
 
         /// <summary>Columns of visible bands come in band order, then by their index in the band.</summary>
         internal override IEnumerable<GridColumn> ShownColumns()
@@ -74,14 +63,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         }
     }
 
-    public class AdvBandedGridView : BandedGridView
-    {
-    }
 
-    public class BandedGridOptionsView
-    {
-        public bool ShowBands { get; set; } = true;
-    }
 
     /// <summary>A header over a group of columns.</summary>
     public class GridBand : System.ComponentModel.Component
@@ -139,12 +121,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             view?.LayoutChanged();
         }
 
-        public GridBand AddBand(string caption)
-        {
-            var band = new GridBand { Caption = caption };
-            Add(band);
-            return band;
-        }
 
         public new void AddRange(IEnumerable<GridBand> bands)
         {
@@ -179,8 +155,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     {
         public GridBand OwnerBand { get; set; }
         public int RowIndex { get; set; }
-        public int ColVIndex { get; set; }
-        public bool AutoFillDown { get; set; }
     }
 }
 
@@ -266,7 +240,6 @@ namespace DevExpress.XtraGrid.Views.Tile
         public AppearanceObject ItemHovered { get; } = new AppearanceObject();
         public AppearanceObject ItemPressed { get; } = new AppearanceObject();
         public AppearanceObject ItemDisabled { get; } = new AppearanceObject();
-        public AppearanceObject GroupText { get; } = new AppearanceObject();
         public AppearanceObject EmptySpace { get; } = new AppearanceObject();
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
     }
@@ -274,8 +247,6 @@ namespace DevExpress.XtraGrid.Views.Tile
     public class TileViewColumnSet
     {
         public GridColumn GroupColumn { get; set; }
-        public GridColumn BackgroundImageColumn { get; set; }
-        public GridColumn CheckedColumn { get; set; }
         public GridColumn EnabledColumn { get; set; }
     }
 
@@ -308,9 +279,7 @@ namespace DevExpress.XtraGrid.Views.Tile
         public int RowCount { get; set; }
         public int ColumnCount { get; set; }
         public Orientation Orientation { get; set; }
-        public DefaultBoolean ShowGroupText { get; set; }
         public VertAlignment VerticalContentAlignment { get; set; }
-        public HorzAlignment HorizontalContentAlignment { get; set; }
     }
 
     public class TileViewOptionsKanban
@@ -373,7 +342,6 @@ namespace DevExpress.XtraGrid.Views.Tile
         public bool StretchHorizontal { get; set; }
         public bool StretchVertical { get; set; }
         public int MaxWidth { get; set; }
-        public int MaxHeight { get; set; }
     }
 
     public class TileViewItemElementImageOptions
@@ -497,7 +465,6 @@ namespace DevExpress.XtraGrid.Views.Tile.ViewInfo
         }
 
         public TileViewItemElement Element { get; }
-        public Rectangle EntireElementBounds { get; set; }
         public Rectangle ImageBounds { get; set; }
         public Rectangle TextBounds { get; set; }
     }
@@ -581,10 +548,6 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public GridColumn TextColumn { get; set; }
         public GridColumn DescriptionColumn { get; set; }
         public GridColumn GroupColumn { get; set; }
-        public GridColumn CheckBoxColumn { get; set; }
-        public GridColumn SmallImageColumn { get; set; }
-        public GridColumn MediumImageColumn { get; set; }
-        public GridColumn LargeImageColumn { get; set; }
         public GridColumn ExtraLargeImageColumn { get; set; }
         public GridColumn EnabledColumn { get; set; }
     }
@@ -612,10 +575,7 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
     public class WinExplorerViewOptionsView
     {
         public WinExplorerViewStyle Style { get; set; }
-        public bool ShowCheckBoxes { get; set; }
         public bool ShowViewCaption { get; set; }
-        public bool ShowExpandCollapseButtons { get; set; }
-        public bool DrawCheckedItemsAsSelected { get; set; }
     }
 
     public class WinExplorerViewOptionsSelection
@@ -637,9 +597,6 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
     public class WinExplorerViewStyleOptions
     {
         public Size ImageSize { get; set; }
-        public int ItemWidth { get; set; }
-        public int HorizontalIndent { get; set; }
-        public int VerticalIndent { get; set; }
     }
 
     public class WinExplorerViewStyleOptionsCollection
@@ -662,7 +619,6 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public AppearanceObject ItemDisabled { get; } = new AppearanceObject();
         public AppearanceObject ItemDescriptionNormal { get; } = new AppearanceObject();
         public AppearanceObject ItemDescriptionHovered { get; } = new AppearanceObject();
-        public AppearanceObject ItemDescriptionPressed { get; } = new AppearanceObject();
         public AppearanceObject GroupNormal { get; } = new AppearanceObject();
         public AppearanceObject GroupHovered { get; } = new AppearanceObject();
         public AppearanceObject GroupPressed { get; } = new AppearanceObject();
@@ -675,7 +631,6 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public int RowHandle { get; set; } = GridControl.InvalidRowHandle;
         public WinExplorerItemViewInfo ItemInfo { get; set; }
         public bool InItem => ItemInfo != null;
-        public bool InGroup { get; set; }
     }
 
     /// <summary>The place of a row's item.</summary>
@@ -689,7 +644,6 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
 
         public WinExplorerItemRow Row { get; }
         public Rectangle Bounds { get; }
-        public Rectangle SelectionBounds => Bounds;
         public bool IsSelected { get; set; }
         /// <summary>Whether the item is a group header (the table shows no group headers).</summary>
         public bool IsGroupItem => false;
@@ -813,15 +767,8 @@ namespace DevExpress.XtraGrid.Views.WinExplorer.ViewInfo
 
 namespace DevExpress.XtraGrid.Views.Layout
 {
-    /// <summary>Shows each row as a card of fields; here a table of the view's columns.</summary>
-    public class LayoutView : ColumnView
-    {
-        public LayoutViewOptionsView OptionsView { get; } = new LayoutViewOptionsView();
-    }
 
     public class LayoutViewOptionsView
     {
-        public bool ShowCardCaption { get; set; } = true;
-        public bool ShowHeaderPanel { get; set; } = true;
     }
 }

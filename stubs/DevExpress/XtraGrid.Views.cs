@@ -28,7 +28,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string Name { get; set; }
         public object Tag { get; set; }
         public string ViewCaption { get; set; }
-        public string LevelName { get; set; }
         public bool IsInitializing => initCount > 0;
 
         public GridControl GridControl
@@ -74,8 +73,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event KeyPressEventHandler KeyPress;
         public event EventHandler Click;
         public event EventHandler DoubleClick;
-        public event EventHandler GotFocus;
-        public event EventHandler LostFocus;
 
         protected void RaiseDoubleClick(EventArgs e)
         {
@@ -107,15 +104,7 @@ namespace DevExpress.XtraGrid.Views.Base
             gridControl?.EndEdit();
         }
 
-        public void ShowEditor()
-        {
-            gridControl?.BeginEdit(true);
-        }
 
-        public void HideEditor()
-        {
-            gridControl?.CancelEdit();
-        }
 
         /// <summary>Shows the grid as busy until HideLoadingPanel.</summary>
         public void ShowLoadingPanel()
@@ -133,7 +122,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return gridControl != null && gridControl.Focus();
         }
 
-        public bool IsFocusedView => gridControl != null && gridControl.Focused;
 
         public void Invalidate()
         {
@@ -151,8 +139,6 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Reads the columns' order, visibility and width written by SaveLayoutToXml.</summary>
         public virtual void RestoreLayoutFromXml(string xmlFile) { }
 
-        public void SaveLayoutToStream(Stream stream) { SaveLayout(stream); }
-        public void RestoreLayoutFromStream(Stream stream) { RestoreLayout(stream); }
 
         internal virtual void SaveLayout(Stream stream) { }
         internal virtual void RestoreLayout(Stream stream) { }
@@ -203,9 +189,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler ColumnFilterChanged;
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
-        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event EventHandler DataSourceChanged;
         public event CustomSummaryEventHandler CustomSummaryCalculate;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
@@ -249,10 +233,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return RowOf(rowHandle) != null;
         }
 
-        public bool IsDataRow(int rowHandle)
-        {
-            return rowHandle >= 0;
-        }
 
         public bool IsEmpty => RowCount == 0;
 
@@ -262,31 +242,9 @@ namespace DevExpress.XtraGrid.Views.Base
             return RowOf(rowHandle)?.DataBoundItem;
         }
 
-        public DataRow GetDataRow(int rowHandle)
-        {
-            return (GetRow(rowHandle) as System.Data.DataRowView)?.Row;
-        }
 
-        public int GetRowHandle(int dataSourceIndex)
-        {
-            return HandleOfIndex(dataSourceIndex);
-        }
 
-        public int GetDataSourceRowIndex(int rowHandle)
-        {
-            return RowOf(rowHandle)?.Index ?? -1;
-        }
 
-        /// <summary>The handle of the row holding the object, or InvalidRowHandle.</summary>
-        public int LocateByValue(string fieldName, object value)
-        {
-            var rows = ShownRows();
-            for (int i = 0; i < rows.Count; i++)
-            {
-                if (CriteriaOperator.Compare(OperandProperty.GetValue(rows[i].DataBoundItem, fieldName), value) == 0) return i;
-            }
-            return GridControl.InvalidRowHandle;
-        }
 
         /// <summary>Handle of the row with focus; InvalidRowHandle when no row has it.</summary>
         public int FocusedRowHandle
@@ -330,18 +288,10 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetRow(FocusedRowHandle);
         }
 
-        public DataRow GetFocusedDataRow()
-        {
-            return GetDataRow(FocusedRowHandle);
-        }
 
-        public bool IsFirstRow => FocusedRowHandle == 0;
-        public bool IsLastRow => FocusedRowHandle == RowCount - 1;
 
         public void MoveFirst() { FocusedRowHandle = 0; }
-        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
         public void MoveNext() { if (FocusedRowHandle < RowCount - 1) FocusedRowHandle = FocusedRowHandle + 1; }
-        public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
 
         // ---- selection --------------------------------------------------------------------
 
@@ -373,10 +323,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (row != null) row.Selected = false;
         }
 
-        public void SelectRows(int startRowHandle, int endRowHandle)
-        {
-            for (int i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) SelectRow(i);
-        }
 
         public void SelectAll()
         {
@@ -423,10 +369,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetRowCellValue(FocusedRowHandle, fieldName);
         }
 
-        public string GetFocusedRowCellDisplayText(GridColumn column)
-        {
-            return GetRowCellDisplayText(FocusedRowHandle, column);
-        }
 
         /// <summary>Writes the value to the row's field and raises CellValueChanged.</summary>
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
@@ -454,10 +396,6 @@ namespace DevExpress.XtraGrid.Views.Base
             SetRowCellValue(FocusedRowHandle, fieldName, value);
         }
 
-        public void SetFocusedValue(object value)
-        {
-            SetFocusedRowCellValue(FocusedColumn, value);
-        }
 
         internal static void SetValue(object row, string path, object value)
         {
@@ -498,15 +436,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!(list is IBindingList)) grid.RefreshDataSource();
         }
 
-        public void DeleteSelectedRows()
-        {
-            foreach (var item in GetSelectedRows().Select(GetRow).ToList())
-            {
-                var rows = ShownRows();
-                var row = rows.FirstOrDefault(r => r.DataBoundItem == item);
-                if (row != null) DeleteRow(rows.IndexOf(row));
-            }
-        }
 
         public void RefreshRow(int rowHandle)
         {
@@ -538,12 +467,7 @@ namespace DevExpress.XtraGrid.Views.Base
             ApplyFindFilter(null);
         }
 
-        public string FindFilterText => findFilterText ?? string.Empty;
 
-        public void ClearColumnsFilter()
-        {
-            foreach (var c in Columns) c.ClearFilter();
-        }
 
         /// <summary>Hides the grid rows that do not meet the view's filter and shows the rest.</summary>
         internal void ApplyFilter()
@@ -660,10 +584,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- columns ----------------------------------------------------------------------
 
-        public GridColumn GetVisibleColumn(int visibleIndex)
-        {
-            return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ElementAtOrDefault(visibleIndex);
-        }
 
         public List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
 
@@ -936,14 +856,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ColumnViewOptionsFind
     {
         public bool AlwaysVisible { get; set; }
-        public bool AllowFindPanel { get; set; } = true;
-        public bool ShowCloseButton { get; set; } = true;
-        public bool ShowFindButton { get; set; } = true;
-        public bool ShowClearButton { get; set; } = true;
-        public int FindDelay { get; set; } = 1000;
-        public string FindNullPrompt { get; set; }
-        public string FindFilterColumns { get; set; } = "*";
-        public bool HighlightFindResults { get; set; } = true;
     }
 
     public class ColumnViewOptionsBehavior
@@ -951,22 +863,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowIncrementalSearch { get; set; }
-        public bool AutoPopulateColumns { get; set; } = true;
         public bool FocusLeaveOnTab { get; set; }
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public bool AutoSelectAllInEditor { get; set; } = true;
-        public bool AllowAddRows { get; set; }
-        public bool AllowDeleteRows { get; set; }
-        public DefaultBoolean AllowFixedGroups { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
     }
 
     public class ColumnViewOptionsFilter
     {
-        public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowColumnMRUFilterList { get; set; } = true;
-        public bool AllowMRUFilterList { get; set; } = true;
-        public DefaultBoolean ShowAllTableValuesInFilterPopup { get; set; }
     }
 
     public enum EditorShowMode
@@ -1025,7 +927,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn FocusedColumn { get; }
     }
 
-    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
 
     public class CellValueChangedEventArgs : EventArgs
     {

@@ -71,8 +71,6 @@ namespace DevExpress.XtraGrid
         public object ToolTipController { get; set; }
         /// <summary>The bar manager whose look the grid's menus follow (kept as set).</summary>
         public object MenuManager { get; set; }
-        public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
 
         public BaseView MainView
         {
@@ -413,9 +411,7 @@ namespace DevExpress.XtraGrid
         public string Name { get; set; }
         public GridColumn Column { get; set; }
         public GridColumn ColumnApplyTo { get; set; }
-        public bool ApplyToRow { get; set; }
         public bool Enabled { get; set; } = true;
-        public bool StopIfTrue { get; set; }
         /// <summary>The condition and the look it gives (an editor's format condition rule).</summary>
         public object Rule { get; set; }
         public object Tag { get; set; }

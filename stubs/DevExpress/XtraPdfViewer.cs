@@ -50,7 +50,6 @@ namespace DevExpress.XtraPdfViewer
         /// <summary>The file shown, or null.</summary>
         public string DocumentFilePath { get; private set; }
 
-        public bool IsDocumentOpened => DocumentFilePath != null;
 
         public int PageCount => images.Count;
 

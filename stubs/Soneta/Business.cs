@@ -444,13 +444,6 @@ namespace Soneta.Business.App
             }
         }
 
-        public void RemoveDatabase(string name)
-        {
-            lock (databases)
-            {
-                databases.RemoveAll(d => d.Name == name);
-            }
-        }
 
         public IEnumerator<Database> GetEnumerator()
         {
