@@ -25,7 +25,7 @@ namespace TelteVia.Analizer.Tests
     /// clients' dues in the Optima host stand-in, and the "Windykacja" worker run as a WorkerData
     /// row by SpyService's runner, with the SMTP and SMSApi stand-ins on 127.0.0.1.
     /// </summary>
-    public class WindykacjaRunTests : IDisposable
+    public partial class WindykacjaRunTests : IDisposable
     {
         static readonly NpgsqlConnectionStringBuilder Db = Polaczenie();
 

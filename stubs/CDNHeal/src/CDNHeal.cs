@@ -206,13 +206,13 @@ namespace CDNHeal
     {
         public static readonly string Tabela = "CDN.NotyOdsNag";
         protected override string Klucz => "NON_NONId";
-        public dynamic DataDok { get => Get("NON_DataDok"); set => Set("NON_DataDok", (object)value); }
+        public dynamic DataDok { get => GetDate("NON_DataDok"); set => Set("NON_DataDok", (object)value); }
         public dynamic FormaPlatnosci { get => Ref("CDN.FormyPlatnosci", "FPl_FPlId", "NON_FPlId"); set => SetRef("NON_FPlId", (object)value); }
-        public dynamic NumerPelny { get => Get("NON_NumerPelny"); set => Set("NON_NumerPelny", (object)value); }
-        public dynamic Termin { get => Get("NON_Termin"); set => Set("NON_Termin", (object)value); }
-        public dynamic PlatnoscDokumentu { get => Get("NON_PlatnoscDokumentu"); set => Set("NON_PlatnoscDokumentu", (object)value); }
+        public dynamic NumerPelny { get => GetString("NON_NumerPelny"); set => Set("NON_NumerPelny", (object)value); }
+        public dynamic Termin { get => GetDate("NON_Termin"); set => Set("NON_Termin", (object)value); }
+        public dynamic PlatnoscDokumentu { get => Sesja.CreateObject("CDN.Platnosci", "BZd_DokumentTyp=11 and BZd_DokumentID=" + ID); set => Set("NON_PlatnoscDokumentu", (object)value); }
         public dynamic Podmiot { get => Ref("CDN.Kontrahenci", "Knt_KntId", "NON_PodmiotID"); set => SetRef("NON_PodmiotID", (object)value); }
-        public dynamic KwotaCalkowita { get => Get("NON_KwotaCalkowita"); set => Set("NON_KwotaCalkowita", (object)value); }
+        public dynamic KwotaCalkowita { get => GetDecimal("NON_KwotaCalkowita"); set => Set("NON_KwotaCalkowita", (object)value); }
         public dynamic Elementy { get => Dzieci(typeof(global::CDNHeal.NotaOdsetkowaElementClass), "CDN.NotyOdsElem", "NOE_NONId"); set { } }
     }
 
@@ -233,14 +233,14 @@ namespace CDNHeal
     {
         public static readonly string Tabela = "CDN.NotyOdsElem";
         protected override string Klucz => "NOE_NOEId";
-        public dynamic Numer { get => Get("NOE_Numer"); set => Set("NOE_Numer", (object)value); }
-        public dynamic DataDo { get => Get("NOE_DataDo"); set => Set("NOE_DataDo", (object)value); }
-        public dynamic DataOd { get => Get("NOE_DataOd"); set => Set("NOE_DataOd", (object)value); }
-        public dynamic Zwloka { get => Get("NOE_Zwloka"); set => Set("NOE_Zwloka", (object)value); }
-        public dynamic Podstawa { get => Get("NOE_Podstawa"); set => Set("NOE_Podstawa", (object)value); }
-        public dynamic OdsetkiKwota { get => Get("NOE_OdsetkiKwota"); set => Set("NOE_OdsetkiKwota", (object)value); }
-        public dynamic Opis { get => Get("NOE_Opis"); set => Set("NOE_Opis", (object)value); }
-        public dynamic OdsetkiStopa { get => Get("NOE_OdsetkiStopa"); set => Set("NOE_OdsetkiStopa", (object)value); }
+        public dynamic Numer { get => GetString("NOE_Numer"); set => Set("NOE_Numer", (object)value); }
+        public dynamic DataDo { get => GetDate("NOE_DataDo"); set => Set("NOE_DataDo", (object)value); }
+        public dynamic DataOd { get => GetDate("NOE_DataOd"); set => Set("NOE_DataOd", (object)value); }
+        public dynamic Zwloka { get => GetInt("NOE_Zwloka"); set => Set("NOE_Zwloka", (object)value); }
+        public dynamic Podstawa { get => GetDecimal("NOE_Podstawa"); set => Set("NOE_Podstawa", (object)value); }
+        public dynamic OdsetkiKwota { get => GetDecimal("NOE_OdsetkiKwota"); set => Set("NOE_OdsetkiKwota", (object)value); }
+        public dynamic Opis { get => GetString("NOE_Opis"); set => Set("NOE_Opis", (object)value); }
+        public dynamic OdsetkiStopa { get => GetDecimal("NOE_OdsetkiStopa"); set => Set("NOE_OdsetkiStopa", (object)value); }
     }
 
 }

@@ -20,6 +20,17 @@ namespace OP_KASBOLib
         public static readonly string Tabela = "CDN.FormyPlatnosci";
         protected override string Klucz => "FPl_FPlId";
         public dynamic Nazwa { get => Get("FPl_Nazwa"); set => Set("FPl_Nazwa", (object)value); }
+        public dynamic Rachunek => Ref("CDN.Rachunki", "BRa_BRaID", "FPl_BRaID");
+    }
+
+    /// <summary>The bank account a payment form pays into.</summary>
+    [ProgId("CDN.Rachunki")]
+    public partial class RachunekClass : ObiektSesji
+    {
+        public static readonly string Tabela = "CDN.BnkRachunki";
+        protected override string Klucz => "BRa_BRaID";
+        public dynamic Akronim { get => Get("BRa_Akronim"); set => Set("BRa_Akronim", (object)value); }
+        public dynamic RachunekNr { get => Get("BRa_RachunekNr"); set => Set("BRa_RachunekNr", (object)value); }
     }
 
     public interface IPlatnoscDokumentu
@@ -34,6 +45,7 @@ namespace OP_KASBOLib
         public static readonly string Tabela = "CDN.BnkZdarzenia";
         protected override string Klucz => "BZd_BZdID";
         public dynamic ZdarzeniaKB => Dzieci(typeof(global::OP_KASBOLib.ZdarzenieKBClass), "CDN.BnkZdarzenia", "BZd_PlatnoscID");
+        public dynamic SumaKwotRoz => GetDecimal("BZd_KwotaRoz");
     }
 
     public interface IZdarzenieKB

@@ -1,6 +1,7 @@
 using Common.Enums;
 using Common.FK.Items;
 using Common.FK.Items.Interfaces;
+using Common.FK.Wydruki;
 using Meltalix.Data;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
@@ -68,6 +69,8 @@ namespace Meltalix.Business.Items
         public virtual void Init(IContextApp contextApp)
         {
             this.ContextApp = contextApp;
+            WydrukiManager = new WydrukiManager();
+            WydrukiManager.Init();
             Firmy = ListaFirm();
             // GetFirmyAll returns an empty list here; subclasses supply the real list, so FirmyAll
             // is empty unless overridden.
@@ -196,8 +199,7 @@ namespace Meltalix.Business.Items
     }
 
     /// <summary>
-    /// WydrukiManager has a private setter that is not assigned in this class. It must be set
-    /// before these lookups are called.
+    /// The program's own printouts (WydrukiManager, set by Init).
     /// </summary>
     public List<WydrukDaneClass> GetCustomWydruki(string type)
     {
