@@ -11,10 +11,12 @@ using Meltalix.Business;
 using Meltalix.Business.Items;
 using Meltalix.DB.Model;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -41,7 +43,7 @@ namespace Common.Konektor.View.Tests
         {
             var s = new FakturyOnlineStandIn();
             var m = Miesiac;
-            var f1 = new FakturyOnlineStandIn.Faktura { Id = "W-11", Numer = "FV 1/" + m.Month, Wystawiona = new DateTime(m.Year, m.Month, 3).ToString("yyyy-MM-dd"), Nip = "7010002137", Nazwa = "Alfa S.A.", Ulica = "Długa", Miasto = "Kraków", Kod = "30-001", Netto = "100.00", Vat = "23.00", Brutto = "123.00", NipFirmy = NipKlienta };
+            var f1 = new FakturyOnlineStandIn.Faktura { Id = "W-11", Numer = "FV 1/" + m.Month, Wystawiona = new DateTime(m.Year, m.Month, 3).ToString("yyyy-MM-dd"), Nip = "5260250274", Nazwa = "Gamma sp. j.", Ulica = "Długa", Miasto = "Kraków", Kod = "30-001", Netto = "100.00", Vat = "23.00", Brutto = "123.00", NipFirmy = NipKlienta };
             f1.Pozycje.Add(new FakturyOnlineStandIn.Pozycja { Nazwa = "Usługa księgowa", Netto = "100.00", Vat = "23.00", Brutto = "123.00", Stawka = "23" });
             var f2 = new FakturyOnlineStandIn.Faktura { Id = "W-12", Numer = "FV 2/" + m.Month, Wystawiona = new DateTime(m.Year, m.Month, 17).ToString("yyyy-MM-dd"), Nip = "5250007738", Nazwa = "Beta sp. z o.o.", Ulica = "Krótka", Miasto = "Gdańsk", Kod = "80-001", Netto = "200.00", Vat = "46.00", Brutto = "246.00", NipFirmy = NipKlienta };
             f2.Pozycje.Add(new FakturyOnlineStandIn.Pozycja { Nazwa = "Doradztwo", Netto = "200.00", Vat = "46.00", Brutto = "246.00", Stawka = "23" });
@@ -62,7 +64,7 @@ namespace Common.Konektor.View.Tests
             settings["Meltalix_Business_MeltalixService_MeltalixService"] = service.Url;
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
             var wynik = new Przebieg();
-            RepositoryFixture.RunUi(() =>
+            NaWatkuOkien(() =>
             {
                 var main = new MainForm();
                 var ctx = new ContextApp(main);
@@ -112,6 +114,7 @@ namespace Common.Konektor.View.Tests
                         f.Tag = "wypełniony";
                         ((ComboBoxEdit)RepositoryFixture.Find(f, "rejestrVatListEdit")).Text = "SPRZEDAŻ";
                         ((ComboBoxEdit)RepositoryFixture.Find(f, "formaPlatnosciEdit")).Text = formaPlatnosci;
+                        ((RadioGroup)RepositoryFixture.Find(f, "radioImportGroup")).SelectedIndex = 0;
                         ((GridLookUpEdit)RepositoryFixture.Find(f, "kategoriaEdit")).EditValue = 2;
                         ((Button)RepositoryFixture.Find(f, "okButton")).PerformClick();
                     }
@@ -125,10 +128,15 @@ namespace Common.Konektor.View.Tests
                 }
                 if (f.GetType().Name == "ProgressWithLogDialog")
                 {
+                    if (f.Tag == null)
+                    {
+                        // Without errors the window closes itself: the log is read as it closes.
+                        f.Tag = "obserwowany";
+                        f.FormClosing += (s, e) => wynik.Log = (string)f.GetType().GetProperty("Log").GetValue(f);
+                    }
                     var close = RepositoryFixture.Find(f, "closeButton");
                     if (close.Enabled)
                     {
-                        wynik.Log = (string)f.GetType().GetProperty("Log").GetValue(f);
                         f.Close();
                     }
                     return true;
@@ -141,6 +149,71 @@ namespace Common.Konektor.View.Tests
                 return false;
             });
             return wynik;
+        }
+
+        /// <summary>
+        /// One STA thread for every test: under Mono the window message context belongs to the
+        /// first thread that made a window, so the import window's background work reports back
+        /// there (on a new thread per test the second import would wait for ever).
+        /// </summary>
+        private static readonly BlockingCollection<Action> WatekOkien = StartWatekOkien();
+
+        private static BlockingCollection<Action> StartWatekOkien()
+        {
+            var kolejka = new BlockingCollection<Action>();
+            var watek = new Thread(() =>
+            {
+                foreach (var praca in kolejka.GetConsumingEnumerable())
+                    praca();
+            }) { IsBackground = true };
+            watek.SetApartmentState(ApartmentState.STA);
+            watek.Start();
+            return kolejka;
+        }
+
+        /// <summary>
+        /// Runs work on the windows' thread; onIdle is called with each open form whenever its
+        /// message loop is idle (modal loops included).
+        /// </summary>
+        private static void NaWatkuOkien(Action work, Func<Form, bool> onIdle)
+        {
+            Exception error = null;
+            var koniec = new ManualResetEventSlim();
+            WatekOkien.Add(() =>
+            {
+                EventHandler idle = (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.Visible && onIdle(f))
+                        {
+                            return;
+                        }
+                    }
+                };
+                Application.Idle += idle;
+                try
+                {
+                    work();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                finally
+                {
+                    Application.Idle -= idle;
+                    koniec.Set();
+                }
+            });
+            if (!koniec.Wait(120000))
+            {
+                throw new TimeoutException("UI thread did not finish");
+            }
+            if (error != null)
+            {
+                throw new Exception("UI thread failed", error);
+            }
         }
 
         private static ToolStripItem Przycisk(Form view, string text)
@@ -159,6 +232,61 @@ namespace Common.Konektor.View.Tests
                     foreach (var j in Wszystkie(dd.DropDownItems))
                         yield return j;
                 }
+            }
+        }
+
+        /// <summary>
+        /// The month's two invoices are downloaded and imported into Optima: the first buyer is
+        /// found there by NIP, the second is added; each invoice gets its sales VAT entry for its
+        /// buyer, the log tells of both, the rows are marked saved with the entry's id.
+        /// </summary>
+        [Fact]
+        public void ImportAddsTheInvoicesToOptima()
+        {
+            RepositoryFixture.PrepareDatabase();
+            Connection db = RepositoryFixture.FillHost();
+            db.Execute("INSERT INTO CDN.Kontrahenci (Knt_KntId, Knt_Kod, Knt_Nazwa1, Knt_Nip, Knt_Pesel, Knt_Email, Knt_TelefonSms, Knt_KatID, Knt_KatZakID, Knt_Nieaktywny, Knt_Miasto, Knt_Ulica, Knt_KodPocztowy) VALUES (2, 'GAMMA', 'Gamma sp. j.', '5260250274', '', '', '', 2, 2, 0, 'Kraków', 'Długa', '30-001')");
+            using (var service = Serwis())
+            {
+                var wynik = Uruchom(service, "przelew");
+
+                Assert.Empty(wynik.Komunikaty);
+                Assert.False(wynik.OknoImportuZostalo);
+                Assert.Equal(2, wynik.Log.Split('\n').Count(l => l.Contains(Langs.Konektor.DodanoFakture + " FV ")));
+                var beta = db.Tabela("CDN.Kontrahenci").Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToString(r["Knt_Nip"]) == "5250007738");
+                Assert.Equal("Beta sp. z o.o.", beta["Knt_Nazwa1"]);
+                var wpisy = db.Tabela("CDN.VatNag").Rows.Cast<System.Data.DataRow>().ToDictionary(r => Convert.ToString(r["VaN_Dokument"]));
+                Assert.Equal(2, wpisy.Count);
+                Assert.Equal("2", Convert.ToString(wpisy["FV 1/" + Miesiac.Month]["VaN_PodID"]));
+                Assert.Equal(Convert.ToString(beta["Knt_KntId"]), Convert.ToString(wpisy["FV 2/" + Miesiac.Month]["VaN_PodID"]));
+                Assert.All(wynik.Wiersze, w =>
+                {
+                    Assert.Equal(FakturyOnlineFlag.ZAPISANA, w.FakturyOnlineFlag);
+                    Assert.Equal(Convert.ToString(wpisy[w.Numer]["VaN_VaNID"]), w.IdFk);
+                });
+            }
+        }
+
+        /// <summary>
+        /// A buyer's tax number that is neither a valid NIP nor a PESEL nor a foreign number with
+        /// its country code: that invoice is refused with the reason in the log and stays new, the
+        /// other one is imported.
+        /// </summary>
+        [Fact]
+        public void InvoiceWithAWrongBuyerNumberIsRefused()
+        {
+            RepositoryFixture.PrepareDatabase();
+            Connection db = RepositoryFixture.FillHost();
+            using (var service = Serwis())
+            {
+                service.Faktury[0].Nip = "7010002137";
+                var wynik = Uruchom(service, "przelew");
+
+                Assert.Contains("BŁĄD: " + Langs.Konektor.BladDodawaniaFaktury + " FV 1/" + Miesiac.Month + " [Niepoprawny NIP zagraniczny]", wynik.Log);
+                Assert.Contains(Langs.Konektor.DodanoFakture + " FV 2/" + Miesiac.Month, wynik.Log);
+                Assert.Equal(FakturyOnlineFlag.NOWA, wynik.Wiersze.Single(w => w.Numer == "FV 1/" + Miesiac.Month).FakturyOnlineFlag);
+                Assert.Equal(FakturyOnlineFlag.ZAPISANA, wynik.Wiersze.Single(w => w.Numer == "FV 2/" + Miesiac.Month).FakturyOnlineFlag);
+                Assert.Equal(new[] { "FV 2/" + Miesiac.Month }, db.Tabela("CDN.VatNag").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r["VaN_Dokument"])));
             }
         }
 

@@ -47,7 +47,7 @@ namespace Common.Optima.Creators
                 k.Nieaktywny = 0;
                 sesja.Save();
                 IdFk = k.ID.ToString();
-                ReturnObject = k;
+                ReturnObject = k.ID;
                 knt.ID = k.ID;
                 AddEvent(string.Format("Dodano kontrahenta {0}", knt.Akronim));
                 return true;
