@@ -73,7 +73,7 @@ namespace Common.CRM.View.Tests
 
             var rights = new[]
             {
-                "Teczki klientów", "Kalendarz", "Grafik", "EOD", Common.CRM.Langs.CRM.PotwierdzenieOdbioruDokumentow, "Płatnik narzędzia"
+                "Teczki klientów", "Kalendarz", "Grafik", "Grafik kadry", "EOD", Common.CRM.Langs.CRM.PotwierdzenieOdbioruDokumentow, "Płatnik narzędzia"
             };
             var rule = new Rules
             {

@@ -261,6 +261,7 @@ namespace Common.CRM.View.Module
         public override void AfterLoad()
         {
             base.AfterLoad();
+            LoadEODSource(dataOdDoControl1.DataOd, dataOdDoControl1.DataDo);
             // Without main company settings, the add and action groups are disabled. The export
             // group stays enabled.
             if(!controller.IsFirma)

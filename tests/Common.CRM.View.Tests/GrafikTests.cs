@@ -1,0 +1,176 @@
+using Common.CRM.View.Module;
+using Common.Enums;
+using Common.Functions;
+using Common.Optima.Dialogs;
+using Common.Optima.Tests;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Meltalix;
+using Meltalix.Business;
+using Meltalix.DB.Model;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Common.CRM.View.Tests
+{
+    /// <summary>
+    /// The schedules on the Optima stand-in as the FK program: company FIRMA_TEST with, for the
+    /// previous month (the period the schedules open on), one closed and one open payroll list.
+    /// </summary>
+    public class GrafikTests : IDisposable
+    {
+        private readonly ProgramFKTyp program = ContextApp.PROGRAM_TYP;
+        private readonly string okres = DateTime.Today.AddMonths(-1).ToString("yyyyMM");
+
+        public GrafikTests()
+        {
+            CrmViewFixture.PrepareDatabase();
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
+            OptimaFixture.FillHost();
+            var m = DateTime.Today.AddMonths(-1);
+            var db = new ADODB.Connection(OptimaFixture.Baza);
+            db.Execute($"INSERT INTO CDN.ListyPlac (LPL_LplId, LPL_NumerPelny, LPL_DataDo, LPL_Zamknieta) VALUES (1, 'LP/1/{m:MM}', '{new DateTime(m.Year, m.Month, 10):yyyy-MM-dd}', 1)");
+            db.Execute($"INSERT INTO CDN.ListyPlac (LPL_LplId, LPL_NumerPelny, LPL_DataDo, LPL_Zamknieta) VALUES (2, 'LP/2/{m:MM}', '{new DateTime(m.Year, m.Month, 28):yyyy-MM-dd}', 0)");
+        }
+
+        public void Dispose()
+        {
+            ContextApp.PROGRAM_TYP = program;
+        }
+
+        /// <summary>
+        /// Anna plans her month: "Grafik kadry" logs into the FK program and lists only the client
+        /// whose HR caretaker she is, with the payroll lists closed in the FK program ("1 z 2"); her
+        /// note on the row is saved in the client's staff schedule for the period and is shown
+        /// again after logging out and in. "Grafik" lists the client she keeps the books of; her
+        /// tick "Księgowanie" is saved in the client's schedule for the period.
+        /// </summary>
+        [Fact]
+        public void GrafikKadryIGrafikZapisujaWpisyOkresu()
+        {
+            var komunikaty = new List<string>();
+            int logowan = 0;
+            var wiersze = new List<string>();
+            CrmViewFixture.RunUi(() =>
+            {
+                var main = CrmViewFixture.StartMain(out var ctx);
+                var innyOpiekun = new Users { Name = "jan", Password = "x".ToMd5() };
+                using (var t = ctx.DbSession.BeginTransaction())
+                {
+                    ctx.DbSession.Save(innyOpiekun);
+                    ctx.DbSession.Save(new Kontrahenci { Nazwa = "Alfa S.A.", NIP = "7010002137", OptimaLogin = OptimaFixture.Firma, Aktywny = true, OpiekunKadry = ctx.LoginUser, Users = ctx.LoginUser });
+                    ctx.DbSession.Save(new Kontrahenci { Nazwa = "Beta Sp. z o.o.", NIP = "5260001246", OptimaLogin = "BETA", Aktywny = true, OpiekunKadry = innyOpiekun, Users = innyOpiekun });
+                    t.Commit();
+                }
+
+                CrmViewFixture.OpenModule(main, "Grafik kadry");
+                var kadry = main.MdiChildren.OfType<GrafikKadryView>().Single();
+                var view = Widok(kadry);
+                wiersze.Add(Wiersze(view, "Firma", "Opiekun", "ListyPlacStatus", "Notatka"));
+                view.SetRowCellValue(0, "Notatka", "Nieobecności do 5., lista płac do 10.");
+                Przycisk(kadry, "Wyloguj").PerformClick();
+                wiersze.Add(Wiersze(view, "Firma"));
+                Przycisk(kadry, "Zaloguj").PerformClick();
+                wiersze.Add(Wiersze(view, "Firma", "Notatka"));
+                kadry.Close();
+
+                CrmViewFixture.OpenModule(main, "Grafik");
+                var grafik = main.MdiChildren.OfType<GrafikPanel>().Single();
+                view = Widok(grafik);
+                wiersze.Add(Wiersze(view, "Klient.OptimaLogin", "Ksiegowanie"));
+                view.SetRowCellValue(0, "Ksiegowanie", true);
+                main.Close();
+            }, f =>
+            {
+                if (f.Name == "KomunikatForm")
+                {
+                    komunikaty.Add(CrmViewFixture.CloseMessage(f));
+                    return true;
+                }
+                if (f is LoginOptimaDialog)
+                {
+                    logowan++;
+                    CrmViewFixture.Find(f, "operatorEdit").Text = OptimaFixture.Operator;
+                    CrmViewFixture.Find(f, "hasloEdit").Text = OptimaFixture.Haslo;
+                    CrmViewFixture.Click(f, "okButton");
+                    return true;
+                }
+                return false;
+            });
+
+            Assert.Empty(komunikaty);
+            Assert.Equal(3, logowan);
+            Assert.Equal(new[]
+            {
+                "FIRMA_TEST|anna|1 z 2|",
+                "",
+                "FIRMA_TEST|Nieobecności do 5., lista płac do 10.",
+                "FIRMA_TEST|False",
+            }, wiersze);
+            Assert.Equal(okres + "|Alfa S.A.|Nieobecności do 5., lista płac do 10.", CrmViewFixture.QueryScalar(
+                "SELECT string_agg(g.okres || '|' || k.nazwa || '|' || g.notatka, ',') FROM grafikkadry g JOIN kontrahenci k ON k.id = g.klientid"));
+            Assert.Equal(okres + "|Alfa S.A.|true", CrmViewFixture.QueryScalar(
+                "SELECT string_agg(g.okres || '|' || k.nazwa || '|' || g.ksiegowanie, ',') FROM klientgrafik g JOIN kontrahenci k ON k.id = g.idklient"));
+        }
+
+        /// <summary>
+        /// A cancelled FK login leaves the staff schedule empty and logged out: no rows, "Zaloguj"
+        /// still offered, "Wyloguj" not, and no schedule entry written.
+        /// </summary>
+        [Fact]
+        public void GrafikKadryBezLogowaniaDoFkJestPusty()
+        {
+            int logowan = 0;
+            int wierszy = -1;
+            bool zaloguj = false, wyloguj = true;
+            CrmViewFixture.RunUi(() =>
+            {
+                var main = CrmViewFixture.StartMain(out var ctx);
+                using (var t = ctx.DbSession.BeginTransaction())
+                {
+                    ctx.DbSession.Save(new Kontrahenci { Nazwa = "Alfa S.A.", NIP = "7010002137", OptimaLogin = OptimaFixture.Firma, Aktywny = true, OpiekunKadry = ctx.LoginUser });
+                    t.Commit();
+                }
+                CrmViewFixture.OpenModule(main, "Grafik kadry");
+                var kadry = main.MdiChildren.OfType<GrafikKadryView>().Single();
+                wierszy = Widok(kadry).RowCount;
+                zaloguj = Przycisk(kadry, "Zaloguj").Enabled;
+                wyloguj = Przycisk(kadry, "Wyloguj").Enabled;
+                main.Close();
+            }, f =>
+            {
+                if (f is LoginOptimaDialog)
+                {
+                    logowan++;
+                    CrmViewFixture.Click(f, "cancelButton");
+                    return true;
+                }
+                return false;
+            });
+
+            Assert.Equal(1, logowan);
+            Assert.Equal(0, wierszy);
+            Assert.True(zaloguj);
+            Assert.False(wyloguj);
+            Assert.Equal("0", CrmViewFixture.QueryScalar("SELECT count(*) FROM grafikkadry"));
+        }
+
+        private static GridView Widok(Form modul)
+        {
+            return (GridView)((GridControl)CrmViewFixture.Find(modul, "grafikGrid")).MainView;
+        }
+
+        private static string Wiersze(GridView view, params string[] pola)
+        {
+            return string.Join(";", Enumerable.Range(0, view.RowCount).Select(r => string.Join("|", pola.Select(p => view.GetRowCellDisplayText(r, p)))));
+        }
+
+        private static ToolStripItem Przycisk(Form modul, string tekst)
+        {
+            return ((ToolStrip)((Common.Core.View.Views.BaseModuleView)modul).Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Text == tekst);
+        }
+    }
+}
