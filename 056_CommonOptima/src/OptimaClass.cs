@@ -2266,7 +2266,7 @@ namespace Common.Optima
 		/// <summary>
 		/// A non-empty firma overrides the current company's database. The period runs from the
 		/// first day of the month to the end of its last day. A list counts as closed when
-		/// the LPL_Zamknieta flag is set.
+		/// LPL_Zamknieta is not empty.
 		/// </summary>
 		public List<IListaPlacItem> GetListyPlac(int rok, int miesiac, string firma)
 		{
@@ -2291,7 +2291,7 @@ namespace Common.Optima
 					ID = configValue.Fields["LPL_LplId"].Value.ToInt(),
 					Kod = configValue.Fields["LPL_NumerPelny"].Value.ToString(),
 					Nazwa = configValue.Fields["LPL_NumerPelny"].Value.ToString(),
-					Zamknieta = configValue.Fields["LPL_Zamknieta"].Value.ToBoolean()
+					Zamknieta = !string.IsNullOrEmpty(configValue.Fields["LPL_Zamknieta"].Value.ToString())
 				};
 				list.Add(item);
 				configValue.MoveNext();

@@ -33,7 +33,7 @@ namespace Common.CRM.View.Tests
             var m = DateTime.Today.AddMonths(-1);
             var db = new ADODB.Connection(OptimaFixture.Baza);
             db.Execute($"INSERT INTO CDN.ListyPlac (LPL_LplId, LPL_NumerPelny, LPL_DataDo, LPL_Zamknieta) VALUES (1, 'LP/1/{m:MM}', '{new DateTime(m.Year, m.Month, 10):yyyy-MM-dd}', 1)");
-            db.Execute($"INSERT INTO CDN.ListyPlac (LPL_LplId, LPL_NumerPelny, LPL_DataDo, LPL_Zamknieta) VALUES (2, 'LP/2/{m:MM}', '{new DateTime(m.Year, m.Month, 28):yyyy-MM-dd}', 0)");
+            db.Execute($"INSERT INTO CDN.ListyPlac (LPL_LplId, LPL_NumerPelny, LPL_DataDo, LPL_Zamknieta) VALUES (2, 'LP/2/{m:MM}', '{new DateTime(m.Year, m.Month, 28):yyyy-MM-dd}', NULL)");
         }
 
         public void Dispose()
