@@ -1,7 +1,5 @@
-using System.Windows.Forms;
 using Common.Enova.Logic;
-using Common.UI;
-using Common.UI.Dialogs;
+using Common.InsertNexo.Dialogs;
 using DevExpress.XtraEditors;
 using Meltalix.Data.Items;
 
@@ -11,15 +9,14 @@ namespace Common.Konektor.View.Dialogs
     /// Options of the import of web documents into enova: which rows (all / selected), the
     /// purchase document definition and the deduction text; OK only with a definition chosen.
     /// </summary>
-    public class ImportEnovaOptionsDlg : BaseOkDialog
+    public class ImportEnovaOptionsDlg : ImportOptionsDialogBase
     {
         private readonly EnovaClass enova;
-        private RadioGroup radioImportGroup;
         private LookUpEdit definicjaEdit;
         private ComboBoxEdit odliczeniaEdit;
 
         public ImportEnovaOptionsDlg(EnovaClass enova)
-            : base("Importuj")
+            : base("Importuj wszystkie")
         {
             this.enova = enova;
             InitializeComponent();
@@ -46,43 +43,14 @@ namespace Common.Konektor.View.Dialogs
             return !m_ErrorProvider.HasErrors;
         }
 
-        protected override void OnOkClick()
-        {
-            base.OnOkClick();
-            if (!IsFormValid())
-            {
-                CommonDialogs.MessageBoxError("Formularz zawiera błędy");
-            }
-            else
-            {
-                DialogResult = DialogResult.OK;
-            }
-        }
-
         private void InitializeComponent()
         {
-            radioImportGroup = new RadioGroup();
-            definicjaEdit = new LookUpEdit();
+            definicjaEdit = Lista("definicjaEdit", "Kod");
             odliczeniaEdit = new ComboBoxEdit();
-            radioImportGroup.Name = "radioImportGroup";
-            radioImportGroup.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
-                new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Importuj wszystkie"),
-                new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Importuj zaznaczone")});
-            radioImportGroup.SelectedIndex = 0;
-            radioImportGroup.Dock = DockStyle.Top;
-            radioImportGroup.Height = 50;
-            definicjaEdit.Name = "definicjaEdit";
-            definicjaEdit.Dock = DockStyle.Top;
-            definicjaEdit.Properties.DisplayMember = "Kod";
-            definicjaEdit.Properties.ValueMember = "ID";
             odliczeniaEdit.Name = "odliczeniaEdit";
-            odliczeniaEdit.Dock = DockStyle.Top;
             odliczeniaEdit.Properties.Items.AddRange(new object[] { "Tak", "Nie", "Warunkowo" });
             odliczeniaEdit.SelectedIndex = 0;
-            mainPanel.Controls.Add(odliczeniaEdit);
-            mainPanel.Controls.Add(definicjaEdit);
-            mainPanel.Controls.Add(radioImportGroup);
-            ClientSize = new System.Drawing.Size(420, 220);
+            DodajPola(definicjaEdit, odliczeniaEdit);
             Name = "ImportEnovaOptionsDlg";
             Text = "Import dokumentów do enova";
         }

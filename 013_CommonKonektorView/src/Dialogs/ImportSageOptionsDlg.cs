@@ -1,10 +1,8 @@
 using System.Linq;
-using System.Windows.Forms;
 using Common.Core.Items;
+using Common.InsertNexo.Dialogs;
 using Common.Symfonia;
 using Common.Symfonia.Classes;
-using Common.UI;
-using Common.UI.Dialogs;
 using DevExpress.XtraEditors;
 
 namespace Common.Konektor.View.Dialogs
@@ -13,15 +11,14 @@ namespace Common.Konektor.View.Dialogs
     /// Options of the import of online invoices into Symfonia: the document type (a key of the
     /// company's document definitions) and the sales VAT register; OK only with both chosen.
     /// </summary>
-    public class ImportSageOptionsDlg : BaseOkDialog
+    public class ImportSageOptionsDlg : ImportOptionsDialogBase
     {
         private readonly SageFiKClass sage;
-        private RadioGroup radioImportGroup;
         private ComboBoxEdit typEdit;
         private LookUpEdit rejestrEdit;
 
         public ImportSageOptionsDlg(SageFiKClass sage)
-            : base("Importuj")
+            : base("Importuj wszystkie nowe")
         {
             this.sage = sage;
             InitializeComponent();
@@ -58,41 +55,12 @@ namespace Common.Konektor.View.Dialogs
             return !m_ErrorProvider.HasErrors;
         }
 
-        protected override void OnOkClick()
-        {
-            base.OnOkClick();
-            if (!IsFormValid())
-            {
-                CommonDialogs.MessageBoxError("Formularz zawiera błędy");
-            }
-            else
-            {
-                DialogResult = DialogResult.OK;
-            }
-        }
-
         private void InitializeComponent()
         {
-            radioImportGroup = new RadioGroup();
             typEdit = new ComboBoxEdit();
-            rejestrEdit = new LookUpEdit();
-            radioImportGroup.Name = "radioImportGroup";
-            radioImportGroup.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
-                new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Importuj wszystkie nowe"),
-                new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Importuj zaznaczone")});
-            radioImportGroup.SelectedIndex = 0;
-            radioImportGroup.Dock = DockStyle.Top;
-            radioImportGroup.Height = 50;
             typEdit.Name = "typEdit";
-            typEdit.Dock = DockStyle.Top;
-            rejestrEdit.Name = "rejestrEdit";
-            rejestrEdit.Dock = DockStyle.Top;
-            rejestrEdit.Properties.DisplayMember = "Nazwa";
-            rejestrEdit.Properties.ValueMember = "ID";
-            mainPanel.Controls.Add(rejestrEdit);
-            mainPanel.Controls.Add(typEdit);
-            mainPanel.Controls.Add(radioImportGroup);
-            ClientSize = new System.Drawing.Size(420, 220);
+            rejestrEdit = Lista("rejestrEdit", "Nazwa");
+            DodajPola(typEdit, rejestrEdit);
             Name = "ImportSageOptionsDlg";
             Text = "Import faktur do Symfonii";
         }

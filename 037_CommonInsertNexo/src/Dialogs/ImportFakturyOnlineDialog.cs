@@ -1,7 +1,4 @@
-using System.Windows.Forms;
 using Common.Core.Items;
-using Common.UI;
-using Common.UI.Dialogs;
 using DevExpress.XtraEditors;
 using Meltalix.Data.Interfaces;
 
@@ -11,15 +8,14 @@ namespace Common.InsertNexo.Dialogs
     /// Options of the import of online invoices into nexo: which rows (all new / selected), the
     /// sales VAT register and the sales transaction (KategoriaId); OK only with a register chosen.
     /// </summary>
-    public class ImportFakturyOnlineDialog : BaseOkDialog
+    public class ImportFakturyOnlineDialog : ImportOptionsDialogBase
     {
         private readonly InsertNexoClass nexo;
-        private RadioGroup radioImportGroup;
         private LookUpEdit rejestrEdit;
         private LookUpEdit transakcjaEdit;
 
         public ImportFakturyOnlineDialog(IProgramFKClass program)
-            : base("Importuj")
+            : base("Importuj wszystkie nowe")
         {
             nexo = (InsertNexoClass)program;
             InitializeComponent();
@@ -55,43 +51,11 @@ namespace Common.InsertNexo.Dialogs
             return !m_ErrorProvider.HasErrors;
         }
 
-        protected override void OnOkClick()
-        {
-            base.OnOkClick();
-            if (!IsFormValid())
-            {
-                CommonDialogs.MessageBoxError("Formularz zawiera błędy");
-            }
-            else
-            {
-                DialogResult = DialogResult.OK;
-            }
-        }
-
         private void InitializeComponent()
         {
-            radioImportGroup = new RadioGroup();
-            rejestrEdit = new LookUpEdit();
-            transakcjaEdit = new LookUpEdit();
-            radioImportGroup.Name = "radioImportGroup";
-            radioImportGroup.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
-                new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Importuj wszystkie nowe"),
-                new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Importuj zaznaczone")});
-            radioImportGroup.SelectedIndex = 0;
-            radioImportGroup.Dock = DockStyle.Top;
-            radioImportGroup.Height = 50;
-            rejestrEdit.Name = "rejestrEdit";
-            rejestrEdit.Dock = DockStyle.Top;
-            rejestrEdit.Properties.DisplayMember = "Nazwa";
-            rejestrEdit.Properties.ValueMember = "ID";
-            transakcjaEdit.Name = "transakcjaEdit";
-            transakcjaEdit.Dock = DockStyle.Top;
-            transakcjaEdit.Properties.DisplayMember = "Nazwa";
-            transakcjaEdit.Properties.ValueMember = "ID";
-            mainPanel.Controls.Add(transakcjaEdit);
-            mainPanel.Controls.Add(rejestrEdit);
-            mainPanel.Controls.Add(radioImportGroup);
-            ClientSize = new System.Drawing.Size(420, 220);
+            rejestrEdit = Lista("rejestrEdit", "Nazwa");
+            transakcjaEdit = Lista("transakcjaEdit", "Nazwa");
+            DodajPola(rejestrEdit, transakcjaEdit);
             Name = "ImportFakturyOnlineDialog";
             Text = "Import faktur do nexo";
         }
