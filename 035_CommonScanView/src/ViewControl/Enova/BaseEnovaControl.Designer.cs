@@ -1,22 +1,3 @@
-using Common.Core;
-using Common.Enova.Logic;
-using Common.Enova.Logic.Classes;
-using Common.Enums;
-using Common.FK.Items;
-using Common.Scan.Classes;
-using Common.Scan.Events;
-using Common.UI;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraLayout;
-using Meltalix.Data.Interfaces;
-using Meltalix.Data.Items;
-using Meltalix.DB.Model;
-using Meltalix.Lang;
-using System;
-using System.Collections.Generic;
-using System.Linq;
-
 namespace Common.Scan.View.ViewControl.Enova
 {
     partial class BaseEnovaControl

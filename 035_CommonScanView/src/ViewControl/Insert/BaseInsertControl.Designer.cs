@@ -1,27 +1,3 @@
-using Common.Enums;
-using Common.Functions;
-using Common.Insert;
-using Common.Insert.Classes;
-using Common.Scan.Classes;
-using Common.Scan.Events;
-using Common.Scan.Items;
-using Common.Scan.View.Dialogs;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Meltalix.Business;
-using Meltalix.Data.ProgramFkItems;
-using DalreFen.DaneFaktury;
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.IO;
-using System.Linq;
-using System.Windows.Forms;
-
 namespace Common.Scan.View.ViewControl.Insert
 {
     partial class BaseInsertControl
