@@ -100,6 +100,29 @@ namespace Common.CRM.View.Controls
             return pole.Edytor;
         }
 
+        /// <summary>
+        /// Lista zakładki tylko do odczytu (bez wiersza dodawania) na całą zakładkę, nad panelem
+        /// przycisków, jeśli zakładka go ma.
+        /// </summary>
+        protected DataGridView Lista(string name, BindingSource source, Panel panel = null)
+        {
+            var grid = new DataGridView
+            {
+                Name = name,
+                Dock = DockStyle.Fill,
+                ReadOnly = true,
+                AutoGenerateColumns = false,
+                AllowUserToAddRows = false,
+                DataSource = source
+            };
+            Controls.Add(grid);
+            if (panel != null)
+            {
+                Controls.Add(panel);
+            }
+            return grid;
+        }
+
         private class PoleKlienta
         {
             private readonly PropertyInfo prop;

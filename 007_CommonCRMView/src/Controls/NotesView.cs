@@ -23,28 +23,17 @@ namespace Common.CRM.View.Controls
 
         public NotesView()
         {
-            notatkiGrid = new DataGridView
-            {
-                Name = "notatkiGrid",
-                Dock = DockStyle.Fill,
-                ReadOnly = true,
-                AutoGenerateColumns = false,
-                AllowUserToAddRows = false,
-                DataSource = notatkiBindingSource
-            };
-            notatkiGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(Notatka.DataUtworzenia), HeaderText = "Data", Width = 130 });
-            notatkiGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(Notatka.Tytul), HeaderText = "Tytuł", Width = 200 });
-            notatkiGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(Notatka.Content), HeaderText = "Treść", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
-            notatkiGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(Notatka.Utworzyl), HeaderText = "Utworzył", Width = 120 });
-
             var panel = new Panel { Dock = DockStyle.Bottom, Height = 110 };
             tytulEdit = new TextEdit { Name = "tytulEdit", Location = new System.Drawing.Point(8, 8), Width = 400 };
             trescEdit = new MemoEdit { Name = "trescEdit", Location = new System.Drawing.Point(8, 36), Size = new System.Drawing.Size(400, 66) };
             dodajButton = new SimpleButton { Name = "dodajButton", Text = "Dodaj notatkę", Location = new System.Drawing.Point(416, 8), Width = 120 };
             dodajButton.Click += (s, e) => DodajNotatke();
             panel.Controls.AddRange(new Control[] { tytulEdit, trescEdit, dodajButton });
-            Controls.Add(notatkiGrid);
-            Controls.Add(panel);
+            notatkiGrid = Lista("notatkiGrid", notatkiBindingSource, panel);
+            notatkiGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(Notatka.DataUtworzenia), HeaderText = "Data", Width = 130 });
+            notatkiGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(Notatka.Tytul), HeaderText = "Tytuł", Width = 200 });
+            notatkiGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(Notatka.Content), HeaderText = "Treść", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
+            notatkiGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(Notatka.Utworzyl), HeaderText = "Utworzył", Width = 120 });
         }
 
         public override void LoadControl()

@@ -23,18 +23,6 @@ namespace Common.CRM.View.Controls
 
         public PodmiotyPowiazaneControl()
         {
-            podmiotyGrid = new DataGridView
-            {
-                Name = "podmiotyGrid",
-                Dock = DockStyle.Fill,
-                ReadOnly = true,
-                AutoGenerateColumns = false,
-                AllowUserToAddRows = false,
-                DataSource = podmiotyBindingSource
-            };
-            podmiotyGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(PodmiotPowiazany.NIP), HeaderText = "NIP", Width = 120 });
-            podmiotyGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(PodmiotPowiazany.Nazwa), HeaderText = "Nazwa", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
-
             var panel = new Panel { Dock = DockStyle.Bottom, Height = 40 };
             nipEdit = new TextEdit { Name = "nipEdit", Location = new System.Drawing.Point(8, 8), Width = 120 };
             nazwaEdit = new TextEdit { Name = "nazwaEdit", Location = new System.Drawing.Point(136, 8), Width = 300 };
@@ -43,8 +31,9 @@ namespace Common.CRM.View.Controls
             dodaj.Click += (s, e) => Dodaj(nipEdit.Text, nazwaEdit.Text);
             usun.Click += (s, e) => Usun(podmiotyBindingSource.Current as PodmiotPowiazany);
             panel.Controls.AddRange(new Control[] { nipEdit, nazwaEdit, dodaj, usun });
-            Controls.Add(podmiotyGrid);
-            Controls.Add(panel);
+            podmiotyGrid = Lista("podmiotyGrid", podmiotyBindingSource, panel);
+            podmiotyGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(PodmiotPowiazany.NIP), HeaderText = "NIP", Width = 120 });
+            podmiotyGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(PodmiotPowiazany.Nazwa), HeaderText = "Nazwa", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
         }
 
         public override void LoadControl()

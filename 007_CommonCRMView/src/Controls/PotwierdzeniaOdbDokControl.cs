@@ -15,21 +15,12 @@ namespace Common.CRM.View.Controls
 
         public PotwierdzeniaOdbDokControl()
         {
-            var grid = new DataGridView
-            {
-                Name = "potwierdzeniaGrid",
-                Dock = DockStyle.Fill,
-                ReadOnly = true,
-                AutoGenerateColumns = false,
-                AllowUserToAddRows = false,
-                DataSource = potwierdzeniaBindingSource
-            };
+            var grid = Lista("potwierdzeniaGrid", potwierdzeniaBindingSource);
             grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(PotwierdzeniaOdbDok.DataOdbioru), HeaderText = "Data odbioru", Width = 130 });
             grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(PotwierdzeniaOdbDok.RokMiesiac), HeaderText = "Okres", Width = 80 });
             grid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = nameof(PotwierdzeniaOdbDok.Kompletne), HeaderText = "Kompletne", Width = 80 });
             grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(PotwierdzeniaOdbDok.Ilosc), HeaderText = "Ilość", Width = 60 });
             grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(PotwierdzeniaOdbDok.Uwagi), HeaderText = "Uwagi", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
-            Controls.Add(grid);
         }
 
         public override void LoadControl()
