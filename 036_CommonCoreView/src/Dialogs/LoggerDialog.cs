@@ -13,62 +13,19 @@ namespace Common.Core.View.Dialogs
     /// Okno dziennika pracy wykonywanej w tle: praca dostaje IProgress (komunikaty do dziennika, Value >= 0 ustawia postęp)
     /// i samo okno jako ILoggerDialog (SetMaxValue). Po zakończeniu pracy okno zostaje otwarte, aż użytkownik je zamknie.
     /// </summary>
-    public class LoggerDialog : XtraForm, ILoggerDialog
+    public class LoggerDialog : LogDialogBase, ILoggerDialog
     {
         private readonly Action<IProgress<ProgressItem>, object, ILoggerDialog> work;
 
         private readonly object param;
 
-        private bool running;
-
-        private ProgressBarControl progressBar;
-
-        private MemoEdit logEdit;
-
-        private SimpleButton closeButton;
-
-        public LoggerDialog(string title, Action<IProgress<ProgressItem>, object, ILoggerDialog> work, object param)
+        public LoggerDialog(string title, Action<IProgress<ProgressItem>, object, ILoggerDialog> work, object param) : base(title, 0)
         {
             this.work = work;
             this.param = param;
 
-            progressBar = new ProgressBarControl();
-            progressBar.Name = "progressBar";
-            progressBar.Location = new Point(12, 12);
-            progressBar.Size = new Size(536, 22);
             progressBar.Style = ProgressBarStyle.Continuous;
-
-            logEdit = new MemoEdit();
-            logEdit.Name = "logEdit";
-            logEdit.Location = new Point(12, 42);
-            logEdit.Size = new Size(536, 266);
-            logEdit.ReadOnly = true;
-
-            closeButton = new SimpleButton();
-            closeButton.Name = "closeButton";
-            closeButton.Text = "Zamknij";
-            closeButton.Location = new Point(458, 318);
-            closeButton.Size = new Size(90, 26);
-            closeButton.Enabled = false;
-            closeButton.Click += (s, e) => Close();
-
-            Controls.Add(progressBar);
-            Controls.Add(logEdit);
-            Controls.Add(closeButton);
-
-            Text = title;
-            ClientSize = new Size(560, 356);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterScreen;
         }
-
-        /// <summary>
-        /// Treść dziennika
-        /// </summary>
-        public string Log => logEdit.Text;
 
         /// <summary>
         /// Czy praca się zakończyła
@@ -102,13 +59,6 @@ namespace Common.Core.View.Dialogs
             }
         }
 
-        private void AddLog(string text)
-        {
-            logEdit.Text += (logEdit.Text.Length > 0 ? Environment.NewLine : string.Empty) + DateTime.Now.ToString("HH:mm:ss") + " " + text;
-            logEdit.SelectionStart = logEdit.Text.Length;
-            logEdit.ScrollToCaret();
-        }
-
         protected override async void OnShown(EventArgs e)
         {
             base.OnShown(e);
@@ -131,16 +81,6 @@ namespace Common.Core.View.Dialogs
             }
             Finished = true;
             closeButton.Enabled = true;
-        }
-
-        protected override void OnFormClosing(FormClosingEventArgs e)
-        {
-            // Okna nie można zamknąć w trakcie pracy.
-            if (running && e.CloseReason == CloseReason.UserClosing)
-            {
-                e.Cancel = true;
-            }
-            base.OnFormClosing(e);
         }
     }
 }

@@ -15,13 +15,11 @@ namespace Common.Core.View.Dialogs
     /// Komunikat zakończenia (End) zamyka okno, gdy w dzienniku nie ma błędów; inaczej okno zostaje otwarte
     /// do przeczytania dziennika i zamknięcia przyciskiem "Zamknij" (dostępnym po zakończeniu pracy).
     /// </summary>
-    public class ProgressWithLogDialog : XtraForm
+    public class ProgressWithLogDialog : LogDialogBase
     {
         private readonly Action<IProgress<ProgressItem>, object> work;
 
         private readonly object options;
-
-        private bool running;
 
         private bool errors;
 
@@ -29,17 +27,11 @@ namespace Common.Core.View.Dialogs
 
         private LabelControl captionLabel;
 
-        private ProgressBarControl progressBar;
-
-        private MemoEdit logEdit;
-
-        private SimpleButton closeButton;
-
         public ProgressWithLogDialog(string title, Action<IProgress<ProgressItem>, object> work) : this(title, title, work, null)
         {
         }
 
-        public ProgressWithLogDialog(string title, string caption, Action<IProgress<ProgressItem>, object> work, object options)
+        public ProgressWithLogDialog(string title, string caption, Action<IProgress<ProgressItem>, object> work, object options) : base(title, 26)
         {
             this.work = work;
             this.options = options;
@@ -51,49 +43,15 @@ namespace Common.Core.View.Dialogs
             captionLabel.Size = new Size(536, 20);
             captionLabel.Text = caption;
 
-            progressBar = new ProgressBarControl();
-            progressBar.Name = "progressBar";
-            progressBar.Location = new Point(12, 38);
-            progressBar.Size = new Size(536, 22);
             progressBar.Style = ProgressBarStyle.Marquee;
 
-            logEdit = new MemoEdit();
-            logEdit.Name = "logEdit";
-            logEdit.Location = new Point(12, 68);
-            logEdit.Size = new Size(536, 240);
-            logEdit.ReadOnly = true;
-
-            closeButton = new SimpleButton();
-            closeButton.Name = "closeButton";
-            closeButton.Text = "Zamknij";
-            closeButton.Location = new Point(458, 318);
-            closeButton.Size = new Size(90, 26);
-            closeButton.Enabled = false;
-            closeButton.Click += (s, e) => Close();
-
             Controls.Add(captionLabel);
-            Controls.Add(progressBar);
-            Controls.Add(logEdit);
-            Controls.Add(closeButton);
-
-            Text = title;
-            ClientSize = new Size(560, 356);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterScreen;
         }
 
         /// <summary>
         /// Praca w tle (true, domyślnie) lub w wątku okna (false)
         /// </summary>
         public bool MultiThread { get; set; } = true;
-
-        /// <summary>
-        /// Treść dziennika
-        /// </summary>
-        public string Log => logEdit.Text;
 
         /// <summary>
         /// Czy dziennik zawiera błędy
@@ -144,13 +102,6 @@ namespace Common.Core.View.Dialogs
             }
         }
 
-        private void AddLog(string text)
-        {
-            logEdit.Text += (logEdit.Text.Length > 0 ? Environment.NewLine : string.Empty) + DateTime.Now.ToString("HH:mm:ss") + " " + text;
-            logEdit.SelectionStart = logEdit.Text.Length;
-            logEdit.ScrollToCaret();
-        }
-
         protected override async void OnShown(EventArgs e)
         {
             base.OnShown(e);
@@ -187,16 +138,6 @@ namespace Common.Core.View.Dialogs
             {
                 Close();
             }
-        }
-
-        protected override void OnFormClosing(FormClosingEventArgs e)
-        {
-            // Okna nie można zamknąć w trakcie pracy.
-            if (running && e.CloseReason == CloseReason.UserClosing)
-            {
-                e.Cancel = true;
-            }
-            base.OnFormClosing(e);
         }
 
         /// <summary>
