@@ -50,17 +50,28 @@ namespace Common.Core.View.Controls
             groupControl1 = new GroupControl();
             mainGrid = new GridControl();
             mainView = new GridView();
+            mainView.RowClick += MainView_RowClick;
+            mainView.PopupMenuShowing += MainView_PopupMenuShowing;
+            UlozListe(this, groupControl1, mainGrid, mainView, 63);
+        }
+
+        /// <summary>
+        /// Lista (mainGrid/mainView) na całą kontrolkę owner i panel filtrów (groupControl1) o wysokości
+        /// filtry pod nią
+        /// </summary>
+        internal static void UlozListe(Control owner, GroupControl groupControl1, GridControl mainGrid, GridView mainView, int filtry)
+        {
             ((System.ComponentModel.ISupportInitialize)(groupControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(mainGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(mainView)).BeginInit();
-            SuspendLayout();
+            owner.SuspendLayout();
             // 
             // groupControl1
             // 
             groupControl1.Name = "groupControl1";
             groupControl1.Text = "Filtry";
             groupControl1.Dock = DockStyle.Bottom;
-            groupControl1.Height = 63;
+            groupControl1.Height = filtry;
             // 
             // mainGrid
             // 
@@ -73,16 +84,15 @@ namespace Common.Core.View.Controls
             // 
             mainView.Name = "mainView";
             mainView.GridControl = mainGrid;
-            mainView.RowClick += MainView_RowClick;
-            mainView.PopupMenuShowing += MainView_PopupMenuShowing;
 
-            Controls.Add(groupControl1);
-            Controls.Add(mainGrid);
+            owner.Controls.Add(groupControl1);
+            owner.Controls.Add(mainGrid);
+            // Lista wypełnia miejsce pozostałe po panelu filtrów (i wstążce, pasku stanu okna).
             mainGrid.BringToFront();
             ((System.ComponentModel.ISupportInitialize)(groupControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(mainGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(mainView)).EndInit();
-            ResumeLayout(false);
+            owner.ResumeLayout(false);
         }
 
         /// <summary>

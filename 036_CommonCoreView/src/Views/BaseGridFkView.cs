@@ -1,10 +1,9 @@
-using System.Windows.Forms;
-
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using Common.Core.View.Controls;
 
 namespace Common.Core.View.Views
 {
@@ -32,39 +31,8 @@ namespace Common.Core.View.Views
             groupControl1 = new GroupControl();
             mainGrid = new GridControl();
             mainView = new GridView();
-            ((System.ComponentModel.ISupportInitialize)(groupControl1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(mainGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(mainView)).BeginInit();
-            SuspendLayout();
-            // 
-            // groupControl1
-            // 
-            groupControl1.Name = "groupControl1";
-            groupControl1.Text = "Filtry";
-            groupControl1.Dock = DockStyle.Bottom;
-            groupControl1.Height = 84;
-            // 
-            // mainGrid
-            // 
-            mainGrid.Name = "mainGrid";
-            mainGrid.Dock = DockStyle.Fill;
-            mainGrid.MainView = mainView;
-            mainGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { mainView });
-            // 
-            // mainView
-            // 
-            mainView.Name = "mainView";
-            mainView.GridControl = mainGrid;
             mainView.RowClick += MainView_RowClick;
-
-            Controls.Add(groupControl1);
-            Controls.Add(mainGrid);
-            // Lista wypełnia miejsce pozostałe po wstążce, pasku stanu i panelu filtrów.
-            mainGrid.BringToFront();
-            ((System.ComponentModel.ISupportInitialize)(groupControl1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(mainGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(mainView)).EndInit();
-            ResumeLayout(false);
+            BaseGridView.UlozListe(this, groupControl1, mainGrid, mainView, 84);
             PerformLayout();
         }
 
