@@ -1,5 +1,4 @@
 using Common.UI;
-using Common.UI.Dialogs;
 using System;
 using System.Windows.Forms;
 using Zeus.Utils;
@@ -12,32 +11,21 @@ namespace Zeus.View.Dialogs
     /// E-mail do klienta o wysłanym zestawie: adres klienta i treść z szablonu e-mail (do
     /// poprawienia przed wysłaniem); bez adresu wysyłka jest wstrzymana.
     /// </summary>
-    public class EmailSendDialog : BaseOkCancelDialog
+    public class EmailSendDialog : MessageSendDialog
     {
-        private readonly ZeusResultItem item;
-        private readonly PlatnikClass platnikClass;
-        private readonly TextBox adresEdit;
         private readonly TextBox tematEdit;
-        private readonly TextBox trescEdit;
 
-        public EmailSendDialog(ZeusResultItem item, PlatnikClass platnikClass) : base("Wyślij")
+        public EmailSendDialog(ZeusResultItem item, PlatnikClass platnikClass) : base(item, platnikClass, "Wyślij e-mail", "adresEdit", "Podaj adres e-mail")
         {
-            this.item = item;
-            this.platnikClass = platnikClass;
-            Text = "Wyślij e-mail";
-            ClientSize = new System.Drawing.Size(480, 340);
-            adresEdit = new TextBox { Name = "adresEdit", Dock = DockStyle.Top };
             tematEdit = new TextBox { Name = "tematEdit", Dock = DockStyle.Top };
-            trescEdit = new TextBox { Name = "trescEdit", Dock = DockStyle.Fill, Multiline = true, ScrollBars = ScrollBars.Vertical };
-            mainPanel.Controls.Add(trescEdit);
             mainPanel.Controls.Add(tematEdit);
-            mainPanel.Controls.Add(adresEdit);
+            mainPanel.Controls.SetChildIndex(tematEdit, 1);
         }
 
         protected override void LoadForm()
         {
             base.LoadForm();
-            adresEdit.Text = item.Klient?.Klient?.Email ?? string.Empty;
+            odbiorcaEdit.Text = item.Klient?.Klient?.Email ?? string.Empty;
             try
             {
                 var msg = MessageHelper.GetMessageTextFromSzablonEmail(Context.DbSession, item.PlikKedu);
@@ -50,25 +38,11 @@ namespace Zeus.View.Dialogs
             }
         }
 
-        protected override bool IsFormValid()
+        protected override void Wyslij()
         {
-            m_ErrorProvider.SetError(adresEdit, string.IsNullOrWhiteSpace(adresEdit.Text) ? "Podaj adres e-mail" : string.Empty);
-            return !string.IsNullOrWhiteSpace(adresEdit.Text);
-        }
-
-        protected override void OnOkClick()
-        {
-            try
-            {
-                var sender = new EmailSender();
-                sender.Init(platnikClass, Context, Context.DbSession);
-                sender.Send(trescEdit.Text, tematEdit.Text, item.PlikKedu, adresEdit.Text.Trim());
-                DialogResult = DialogResult.OK;
-            }
-            catch (Exception ex)
-            {
-                CommonDialogs.MessageBoxError(ex.Message);
-            }
+            var sender = new EmailSender();
+            sender.Init(platnikClass, Context, Context.DbSession);
+            sender.Send(trescEdit.Text, tematEdit.Text, item.PlikKedu, odbiorcaEdit.Text.Trim());
         }
     }
 }
