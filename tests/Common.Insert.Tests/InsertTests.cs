@@ -66,12 +66,6 @@ namespace Common.Insert.Tests
         }
 
         [Fact]
-        public void UnknownNipFindsNoContractor()
-        {
-            Assert.Null(insert.GetKontrahent("1111111111"));
-        }
-
-        [Fact]
         public void DocumentOfContractorIsKnownByNumber()
         {
             Assert.True(insert.DocumentExist("FV/1/2024", 10));

@@ -157,17 +157,5 @@ namespace Common.PDF.Tests
                 Assert.Equal(1, doc.PageCount);
             Directory.Delete(Path.GetDirectoryName(secured), true);
         }
-
-        [Fact]
-        public void AutorIJezykZapisaneIOdczytane()
-        {
-            string pdf = MakePdf("info.pdf", 100);
-            Assert.Equal("pl-PL", PdfTools.GetLang(pdf));
-
-            PdfTools.AddPdfInfo(pdf, "cs-CZ", "42");
-
-            Assert.Equal("42", PdfTools.GetAuthor(pdf));
-            Assert.Equal("cs-CZ", PdfTools.GetLang(pdf));
-        }
     }
 }

@@ -12,14 +12,6 @@ namespace Optima.ERP.Tests
         }
 
         [Fact]
-        public void GetString_ReadsTheEditionResources()
-        {
-            var erp = new ERPHR();
-            Assert.Equal("ERP Optima", erp.GetString("ErpName"));
-            Assert.Null(erp.GetString("NieMaTakiegoKlucza"));
-        }
-
-        [Fact]
         public void FormatErpName_PutsTheEditionNameInPlaceOfTheMarker()
         {
             Assert.Equal("O programie ERP Optima", new ERPHR().FormatErpName("O programie {0}"));

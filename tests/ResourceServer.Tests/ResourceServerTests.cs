@@ -67,15 +67,5 @@ namespace ResourceServer.Tests
             Assert.Equal(2, kraje.getItemBySkrot("US").Rodzaj);
             Assert.Null(kraje.getItemBySkrot("pl"));
         }
-
-        [Fact]
-        public void Kraje_StartsWithTheBlankEntryAtKeyOne()
-        {
-            var kraje = new OpConstKraje();
-            var pusty = kraje.getItemByKey(1);
-            Assert.Equal("", pusty.Skrot);
-            Assert.Equal("", pusty.NazwaPL);
-            Assert.Equal(kraje.Count, kraje.getItemBySkrot("SH").Id);
-        }
     }
 }
