@@ -9,6 +9,7 @@ using Common.Optima.Tests;
 using Common.Settings;
 using Meltalix.Business;
 using Meltalix.DB.Model;
+using Meltalix.Tests.Shared;
 using Npgsql;
 using System;
 using System.Globalization;
@@ -44,18 +45,7 @@ namespace Common.Audyt.Tests
 
         public AudytTests()
         {
-            using (var conn = new NpgsqlConnection(Db.ConnectionString))
-            {
-                conn.Open();
-                new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn).ExecuteNonQuery();
-            }
-            ContextApp.PROGRAM_DATA_DIR = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "Common.Audyt.Tests", Guid.NewGuid().ToString("N"))).FullName;
-            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
-            settings.Settings.Server = Db.Host + ":" + Db.Port;
-            settings.Settings.Database = Db.Database;
-            settings.Settings.UserID = Db.Username;
-            settings.Settings.Password = Db.Password.Encrypt();
-            settings.Save();
+            ProgramDatabase.Prepare(Db.ConnectionString, "meltalix-audyt-tests-");
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
             context = new ContextApp(null);
             context.InitDbSession(ApplicationSettings.GetConnectionItems(context.Settings.Settings)[0]);

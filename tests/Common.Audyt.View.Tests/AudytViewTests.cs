@@ -5,23 +5,22 @@ using Common.Enums;
 using Common.Functions;
 using Common.Optima.Dialogs;
 using Common.Optima.Tests;
-using Common.Settings;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Meltalix;
 using Meltalix.Business;
 using Meltalix.Business.Items;
 using Meltalix.DB.Model;
+using Meltalix.Tests.Shared;
 using NHibernate.Linq;
-using Npgsql;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static Meltalix.Tests.Shared.ScreenFixture;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -47,19 +46,7 @@ namespace Common.Audyt.View.Tests
 
         static void Przygotuj()
         {
-            using (var conn = new NpgsqlConnection(ConnectionString))
-            {
-                conn.Open();
-                new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn).ExecuteNonQuery();
-            }
-            var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
-            ContextApp.PROGRAM_DATA_DIR = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "meltalix-audytview-tests-" + Guid.NewGuid().ToString("N"))).FullName;
-            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
-            settings.Settings.Server = csb.Host + ":" + csb.Port;
-            settings.Settings.Database = csb.Database;
-            settings.Settings.UserID = csb.Username;
-            settings.Settings.Password = csb.Password.Encrypt();
-            settings.Save();
+            ProgramDatabase.Prepare(ConnectionString, "meltalix-audytview-tests-");
             OptimaFixture.FillHost();
             var db = new Connection(OptimaFixture.Baza);
             Dokument(db, 1, "FZ 1/03/2024", 100m, 23m);
@@ -114,8 +101,7 @@ namespace Common.Audyt.View.Tests
                 main.Show();
                 Application.DoEvents();
 
-                ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == ModulesName.AUDYT).PerformClick();
-                Application.DoEvents();
+                OpenModule(main, ModulesName.AUDYT);
                 var view = (AudytViewPanel)main.MdiChildren.Single();
                 var grid = (GridControl)Find(view, "rejestryGrid");
                 // the VAT register tab (the KPiR tab has fields of the same names)
@@ -213,56 +199,6 @@ namespace Common.Audyt.View.Tests
                     foreach (var j in Wszystkie(dd.DropDownItems))
                         yield return j;
                 }
-            }
-        }
-
-        private static Control Find(Control parent, string name)
-        {
-            return parent.Controls.Find(name, true).Single();
-        }
-
-        /// <summary>
-        /// Runs work on an STA thread; onIdle is called with each open form whenever the thread's
-        /// message loop is idle (modal loops included).
-        /// </summary>
-        private static void RunUi(Action work, Func<Form, bool> onIdle)
-        {
-            Exception error = null;
-            var ui = new Thread(() =>
-            {
-                EventHandler idle = (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f.Visible && onIdle(f))
-                        {
-                            return;
-                        }
-                    }
-                };
-                Application.Idle += idle;
-                try
-                {
-                    work();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                finally
-                {
-                    Application.Idle -= idle;
-                }
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            if (!ui.Join(120000))
-            {
-                throw new TimeoutException("UI thread did not finish");
-            }
-            if (error != null)
-            {
-                throw new Exception("UI thread failed", error);
             }
         }
     }

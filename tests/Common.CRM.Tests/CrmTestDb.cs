@@ -1,7 +1,7 @@
 using Common.Functions;
 using Common.Settings;
 using Meltalix.Business;
-using Npgsql;
+using Meltalix.Tests.Shared;
 using System;
 using System.IO;
 
@@ -21,19 +21,7 @@ namespace Common.CRM.Tests
 
         public static ContextApp NewContext()
         {
-            using (var conn = new NpgsqlConnection(ConnectionString))
-            {
-                conn.Open();
-                new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn).ExecuteNonQuery();
-            }
-            var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
-            ContextApp.PROGRAM_DATA_DIR = Path.Combine(Path.GetTempPath(), "meltalix-crm-tests-" + Guid.NewGuid().ToString("N"));
-            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
-            settings.Settings.Server = csb.Host + ":" + csb.Port;
-            settings.Settings.Database = csb.Database;
-            settings.Settings.UserID = csb.Username;
-            settings.Settings.Password = csb.Password.Encrypt();
-            settings.Save();
+            ProgramDatabase.Prepare(ConnectionString, "meltalix-crm-tests-");
             var context = new ContextApp(null);
             context.InitDbSession(ApplicationSettings.GetConnectionItems(context.Settings.Settings)[0]);
             return context;

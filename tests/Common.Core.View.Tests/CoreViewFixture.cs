@@ -1,12 +1,10 @@
 using ADODB;
-using Common.Functions;
 using Common.Optima;
 using Common.Settings;
 using Meltalix.Business;
 using Meltalix.DB.Model;
-using Npgsql;
+using Meltalix.Tests.Shared;
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -35,22 +33,7 @@ namespace Common.Core.View.Tests
 
         public CoreViewFixture()
         {
-            using (var conn = new NpgsqlConnection(ConnectionString))
-            {
-                conn.Open();
-                using (var cmd = new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn))
-                {
-                    cmd.ExecuteNonQuery();
-                }
-            }
-            var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
-            ContextApp.PROGRAM_DATA_DIR = Path.Combine(Path.GetTempPath(), "meltalix-coreview-tests-" + Guid.NewGuid().ToString("N"));
-            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
-            settings.Settings.Server = csb.Host + ":" + csb.Port;
-            settings.Settings.Database = csb.Database;
-            settings.Settings.UserID = csb.Username;
-            settings.Settings.Password = csb.Password.Encrypt();
-            settings.Save();
+            ProgramDatabase.Prepare(ConnectionString, "meltalix-coreview-tests-");
             Context = new ContextApp(null);
             Context.InitDbSession(ApplicationSettings.GetConnectionItems(Context.Settings.Settings)[0]);
 

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors;
 using Meltalix.Business;
 using Meltalix.Data.Items;
 using Meltalix.DB.Model;
-using Npgsql;
+using Meltalix.Tests.Shared;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,20 +27,7 @@ namespace Common.JpkProgram.Tests
 
         static ContextApp NowaBaza()
         {
-            using (var conn = new NpgsqlConnection(ConnectionString))
-            {
-                conn.Open();
-                using (var cmd = new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn))
-                    cmd.ExecuteNonQuery();
-            }
-            var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
-            ContextApp.PROGRAM_DATA_DIR = Path.Combine(Path.GetTempPath(), "meltalix-jpk-tests-" + Guid.NewGuid().ToString("N"));
-            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
-            settings.Settings.Server = csb.Host + ":" + csb.Port;
-            settings.Settings.Database = csb.Database;
-            settings.Settings.UserID = csb.Username;
-            settings.Settings.Password = csb.Password.Encrypt();
-            settings.Save();
+            ProgramDatabase.Prepare(ConnectionString, "meltalix-jpk-tests-");
             var ctx = new ContextApp(null);
             ctx.InitDbSession(ApplicationSettings.GetConnectionItems(ctx.Settings.Settings)[0]);
             JpkProgramClass.ProgamFk = null;

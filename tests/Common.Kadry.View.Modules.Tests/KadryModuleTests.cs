@@ -13,7 +13,7 @@ using Meltalix.Business;
 using Meltalix.Business.Items;
 using Meltalix.Data.Items;
 using Meltalix.DB.Model;
-using Npgsql;
+using Meltalix.Tests.Shared;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -58,19 +58,7 @@ namespace Common.Kadry.View.Modules.Tests
 
         public KadryModuleTests()
         {
-            using (var conn = new NpgsqlConnection(ConnectionString))
-            {
-                conn.Open();
-                new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn).ExecuteNonQuery();
-            }
-            var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
-            ContextApp.PROGRAM_DATA_DIR = Path.Combine(Path.GetTempPath(), "meltalix-kadry-tests-" + Guid.NewGuid().ToString("N"));
-            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
-            settings.Settings.Server = csb.Host + ":" + csb.Port;
-            settings.Settings.Database = csb.Database;
-            settings.Settings.UserID = csb.Username;
-            settings.Settings.Password = csb.Password.Encrypt();
-            settings.Save();
+            ProgramDatabase.Prepare(ConnectionString, "meltalix-kadry-tests-");
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
             var ustawienia = typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings");
             var domyslne = (System.Configuration.ApplicationSettingsBase)ustawienia.GetProperty("Default").GetValue(null);

@@ -10,7 +10,7 @@ using Meltalix.Business;
 using Meltalix.Data.Items;
 using Meltalix.DB;
 using Meltalix.Lang;
-using Npgsql;
+using Meltalix.Tests.Shared;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,20 +28,7 @@ namespace Common.MojeBiuro.Tests
 
         static ContextApp NowaBaza(string url, string token)
         {
-            using (var conn = new NpgsqlConnection(ConnectionString))
-            {
-                conn.Open();
-                using (var cmd = new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn))
-                    cmd.ExecuteNonQuery();
-            }
-            var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
-            ContextApp.PROGRAM_DATA_DIR = Path.Combine(Path.GetTempPath(), "meltalix-mojebiuro-tests-" + Guid.NewGuid().ToString("N"));
-            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
-            settings.Settings.Server = csb.Host + ":" + csb.Port;
-            settings.Settings.Database = csb.Database;
-            settings.Settings.UserID = csb.Username;
-            settings.Settings.Password = csb.Password.Encrypt();
-            settings.Save();
+            ProgramDatabase.Prepare(ConnectionString, "meltalix-mojebiuro-tests-");
             var ctx = new ContextApp(null);
             ctx.InitDbSession(ApplicationSettings.GetConnectionItems(ctx.Settings.Settings)[0]);
             UstawToken(ctx, url, token);

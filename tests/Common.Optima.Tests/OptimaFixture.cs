@@ -1,10 +1,8 @@
 using ADODB;
-using Common.Functions;
 using Common.Settings;
 using Meltalix.Business;
-using Npgsql;
+using Meltalix.Tests.Shared;
 using System;
-using System.IO;
 using Xunit;
 
 namespace Common.Optima.Tests
@@ -33,22 +31,7 @@ namespace Common.Optima.Tests
 
         public OptimaFixture()
         {
-            using (var conn = new NpgsqlConnection(ConnectionString))
-            {
-                conn.Open();
-                using (var cmd = new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn))
-                {
-                    cmd.ExecuteNonQuery();
-                }
-            }
-            var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
-            ContextApp.PROGRAM_DATA_DIR = Path.Combine(Path.GetTempPath(), "meltalix-optima-tests-" + Guid.NewGuid().ToString("N"));
-            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
-            settings.Settings.Server = csb.Host + ":" + csb.Port;
-            settings.Settings.Database = csb.Database;
-            settings.Settings.UserID = csb.Username;
-            settings.Settings.Password = csb.Password.Encrypt();
-            settings.Save();
+            ProgramDatabase.Prepare(ConnectionString, "meltalix-optima-tests-");
             Context = new ContextApp(null);
             Context.InitDbSession(ApplicationSettings.GetConnectionItems(Context.Settings.Settings)[0]);
         }

@@ -1,13 +1,6 @@
 using ADODB;
-using Common.Functions;
-using Common.Settings;
-using Meltalix.Business;
-using Npgsql;
+using Meltalix.Tests.Shared;
 using System;
-using System.IO;
-using System.Linq;
-using System.Threading;
-using System.Windows.Forms;
 
 namespace Common.Repository.Tests
 {
@@ -17,7 +10,7 @@ namespace Common.Repository.Tests
     /// with the host database's own INSERTs; runs screen code on an STA thread whose idle handler
     /// plays the user.
     /// </summary>
-    public static class RepositoryFixture
+    public class RepositoryFixture : ScreenFixture
     {
         // Common.Konektor.View.Tests links this file and runs beside these tests: its own database.
         private static readonly bool konektor = typeof(RepositoryFixture).Assembly.GetName().Name == "Common.Konektor.View.Tests";
@@ -30,25 +23,7 @@ namespace Common.Repository.Tests
         public const string Operator = "ADMIN";
         public const string Haslo = "tajne";
 
-        public static void PrepareDatabase()
-        {
-            using (var conn = new NpgsqlConnection(ConnectionString))
-            {
-                conn.Open();
-                using (var cmd = new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn))
-                {
-                    cmd.ExecuteNonQuery();
-                }
-            }
-            var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
-            ContextApp.PROGRAM_DATA_DIR = Path.Combine(Path.GetTempPath(), "meltalix-repository-tests-" + Guid.NewGuid().ToString("N"));
-            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
-            settings.Settings.Server = csb.Host + ":" + csb.Port;
-            settings.Settings.Database = csb.Database;
-            settings.Settings.UserID = csb.Username;
-            settings.Settings.Password = csb.Password.Encrypt();
-            settings.Save();
-        }
+        public static void PrepareDatabase() => ProgramDatabase.Prepare(ConnectionString, "meltalix-repository-tests-");
 
         public static Connection FillHost()
         {
@@ -80,74 +55,6 @@ namespace Common.Repository.Tests
             db.Execute($"INSERT INTO CDN.VatTab (VaT_VaTID, VaT_VaNID, VaT_Netto, VaT_VAT, VaT_Brutto, VaT_StawkaSymbol, VaT_KatID, VaT_KatOpis, VaT_RodzajZakupu) VALUES ({id * 10}, {id}, {n}, {v}, {b}, '23.00 %', 2, 'Sprzedaż usług', 1)");
         }
 
-        public static string QueryScalar(string sql)
-        {
-            using (var conn = new NpgsqlConnection(ConnectionString))
-            {
-                conn.Open();
-                using (var cmd = new NpgsqlCommand(sql, conn))
-                {
-                    return Convert.ToString(cmd.ExecuteScalar());
-                }
-            }
-        }
-
-        /// <summary>
-        /// Runs work on an STA thread; onIdle is called with each open form whenever the thread's
-        /// message loop is idle (modal loops included).
-        /// </summary>
-        public static void RunUi(Action work, Func<Form, bool> onIdle)
-        {
-            Exception error = null;
-            var ui = new Thread(() =>
-            {
-                EventHandler idle = (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f.Visible && onIdle(f))
-                        {
-                            return;
-                        }
-                    }
-                };
-                Application.Idle += idle;
-                try
-                {
-                    work();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                finally
-                {
-                    Application.Idle -= idle;
-                }
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            if (!ui.Join(120000))
-            {
-                throw new TimeoutException("UI thread did not finish");
-            }
-            if (error != null)
-            {
-                throw new Exception("UI thread failed", error);
-            }
-        }
-
-        public static Control Find(Control parent, string name)
-        {
-            return parent.Controls.Find(name, true).Single();
-        }
-
-        /// <summary>Text of the message box (CommonDialogs) and closes it with OK.</summary>
-        public static string CloseMessage(Form f)
-        {
-            string text = Find(f, "komunikatLabel").Text;
-            ((Button)Find(f, "okButton")).PerformClick();
-            return text;
-        }
+        public static string QueryScalar(string sql) => ProgramDatabase.QueryScalar(ConnectionString, sql);
     }
 }

@@ -7,6 +7,7 @@ using Meltalix.Business;
 using Meltalix.Business.ExternalApi;
 using Meltalix.DB;
 using Meltalix.DB.Model;
+using Meltalix.Tests.Shared;
 using Npgsql;
 using System;
 using System.IO;
@@ -39,18 +40,7 @@ namespace Common.Synchronizacja.Tests
 
         public SynchroTests()
         {
-            using (var conn = new NpgsqlConnection(Db.ConnectionString))
-            {
-                conn.Open();
-                new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn).ExecuteNonQuery();
-            }
-            ContextApp.PROGRAM_DATA_DIR = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "Common.Synchronizacja.Tests", Guid.NewGuid().ToString("N"))).FullName;
-            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
-            settings.Settings.Server = Db.Host + ":" + Db.Port;
-            settings.Settings.Database = Db.Database;
-            settings.Settings.UserID = Db.Username;
-            settings.Settings.Password = Db.Password.Encrypt();
-            settings.Save();
+            ProgramDatabase.Prepare(Db.ConnectionString, "meltalix-synchro-tests-");
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
             // the platform's address: the setting of 050's SOAP client
             var ustawienia = typeof(SOAPMeltalix).Assembly.GetType("Meltalix.Business.Properties.Settings");

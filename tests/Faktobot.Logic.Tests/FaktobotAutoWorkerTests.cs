@@ -10,7 +10,7 @@ using Faktobot.Logic.Items;
 using Meltalix.Business;
 using Meltalix.DB;
 using Meltalix.DB.Model;
-using Npgsql;
+using Meltalix.Tests.Shared;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,20 +32,7 @@ namespace Faktobot.Logic.Tests
 
         public FaktobotAutoWorkerTests()
         {
-            using (var conn = new NpgsqlConnection(ConnectionString))
-            {
-                conn.Open();
-                using (var cmd = new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn))
-                    cmd.ExecuteNonQuery();
-            }
-            var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
-            ContextApp.PROGRAM_DATA_DIR = Path.Combine(Path.GetTempPath(), "meltalix-faktobot-tests-" + Guid.NewGuid().ToString("N"));
-            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
-            settings.Settings.Server = csb.Host + ":" + csb.Port;
-            settings.Settings.Database = csb.Database;
-            settings.Settings.UserID = csb.Username;
-            settings.Settings.Password = csb.Password.Encrypt();
-            settings.Save();
+            ProgramDatabase.Prepare(ConnectionString, "meltalix-faktobot-tests-");
             context = new ContextApp(null);
             context.InitDbSession(ApplicationSettings.GetConnectionItems(context.Settings.Settings)[0]);
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;

@@ -2,6 +2,7 @@ using System;
 using Common.Settings;
 using Meltalix.DB;
 using Meltalix.DB.Model;
+using Meltalix.Tests.Shared;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Web.Services.Protocols;
+using Meltalix.Tests.Shared;
 using Xunit;
 
 namespace Meltalix.Business.Tests

@@ -7,6 +7,7 @@ using Meltalix.Business.Items;
 using Meltalix.Business.Logic;
 using Meltalix.Business.Modules;
 using Meltalix.DB.Model;
+using Meltalix.Tests.Shared;
 using Xunit;
 
 namespace Meltalix.Business.Tests

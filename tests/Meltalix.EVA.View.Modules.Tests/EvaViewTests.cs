@@ -9,6 +9,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Meltalix.Business;
 using Meltalix.Business.Items;
+using Meltalix.Business.Tests;
 using Meltalix.DB.Model;
 using Meltalix.EVA.View.Modules;
 using Meltalix.Lang;

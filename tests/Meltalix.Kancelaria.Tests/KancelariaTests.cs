@@ -5,6 +5,7 @@ using Meltalix.Kancelaria.Items;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using Meltalix.Tests.Shared;
 using Xunit;
 
 namespace Meltalix.Kancelaria.Tests

@@ -5,8 +5,8 @@ using Meltalix.Business;
 using Meltalix.Data.Items;
 using Meltalix.DB;
 using Meltalix.DB.Model;
+using Meltalix.Tests.Shared;
 using Newtonsoft.Json;
-using Npgsql;
 using System;
 using System.Globalization;
 using System.IO;
@@ -30,19 +30,7 @@ namespace Meltalix.Mailing.Tests
         public void RaportAktywnosciZbiorczyLiczonyZBazy()
         {
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-            using (var conn = new NpgsqlConnection(ConnectionString))
-            {
-                conn.Open();
-                new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", conn).ExecuteNonQuery();
-            }
-            var csb = new NpgsqlConnectionStringBuilder(ConnectionString);
-            ContextApp.PROGRAM_DATA_DIR = Path.Combine(Path.GetTempPath(), "meltalix-mailing-tests-" + Guid.NewGuid().ToString("N"));
-            var settings = new ApplicationSettings(ContextApp.PROGRAM_DATA_DIR);
-            settings.Settings.Server = csb.Host + ":" + csb.Port;
-            settings.Settings.Database = csb.Database;
-            settings.Settings.UserID = csb.Username;
-            settings.Settings.Password = csb.Password.Encrypt();
-            settings.Save();
+            ProgramDatabase.Prepare(ConnectionString, "meltalix-mailing-tests-");
             var smtp = new SmtpListener();
 
             var context = new ContextApp(null);

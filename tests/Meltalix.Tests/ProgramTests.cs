@@ -5,6 +5,7 @@ using Common.Functions;
 using Meltalix.Business;
 using Meltalix.Business.Items;
 using Meltalix.Business.Modules;
+using Meltalix.Business.Tests;
 using Meltalix.DB.Model;
 using System;
 using System.Collections.Generic;

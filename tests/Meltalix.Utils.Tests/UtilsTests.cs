@@ -1,6 +1,7 @@
 using Common.Enums;
 using Common.Functions;
 using Meltalix.Business;
+using Meltalix.Business.Tests;
 using Meltalix.Data.ProgramFkItems;
 using Meltalix.DB;
 using Meltalix.DB.Model;
@@ -14,6 +15,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Windows.Forms;
+using Meltalix.Tests.Shared;
 using Xunit;
 
 namespace Meltalix.Utils.Tests

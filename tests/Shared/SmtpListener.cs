@@ -10,12 +10,13 @@ namespace Meltalix.Mailing.Tests
 {
     /// <summary>
     /// SMTP server on 127.0.0.1 for the tests: takes every session (AUTH accepted) and keeps the
-    /// messages it was given.
+    /// messages it was given and the RCPT addresses.
     /// </summary>
     public class SmtpListener
     {
         readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         public List<MimeMessage> Messages { get; } = new List<MimeMessage>();
+        public List<string> Recipients { get; } = new List<string>();
         public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
 
         public SmtpListener()
@@ -47,6 +48,7 @@ namespace Meltalix.Mailing.Tests
                     string cmd = line.ToUpperInvariant();
                     if (cmd.StartsWith("EHLO")) { w.WriteLine("250-localhost"); w.WriteLine("250 AUTH PLAIN LOGIN"); }
                     else if (cmd.StartsWith("AUTH")) w.WriteLine("235 ok");
+                    else if (cmd.StartsWith("RCPT TO:")) { lock (Recipients) Recipients.Add(line.Substring(8).Trim('<', '>', ' ')); w.WriteLine("250 ok"); }
                     else if (cmd == "DATA")
                     {
                         w.WriteLine("354 go");

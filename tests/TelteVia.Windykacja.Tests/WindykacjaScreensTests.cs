@@ -9,6 +9,7 @@ using System.Linq;
 using System.Windows.Forms;
 using TelteVia.Windykacja.Dialogs;
 using Xunit;
+using static Meltalix.Tests.Shared.ScreenFixture;
 using static TelteVia.Windykacja.Tests.WindykacjaFixture;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]

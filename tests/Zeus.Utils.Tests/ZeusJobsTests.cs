@@ -1,5 +1,7 @@
 using Common.Enums;
+using Meltalix.Business.Tests;
 using Meltalix.DB.Model;
+using Meltalix.Mailing.Tests;
 using NHibernate.Linq;
 using Platnik.DB;
 using Platnik.DB.Entities;

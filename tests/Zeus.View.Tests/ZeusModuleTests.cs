@@ -329,7 +329,7 @@ namespace Zeus.View.Tests
         public void ImportKeduIWysylkaZestawuZOknaZeus()
         {
             var logi = new List<string>();
-            var smtp = new Zeus.Utils.Tests.SmtpListener();
+            var smtp = new Meltalix.Mailing.Tests.SmtpListener();
             KlientPlatnik kp = null;
             Platnik.DB.Entities.Platnik alfa = null;
             List<KeduStatusDb> statusy = new List<KeduStatusDb>();

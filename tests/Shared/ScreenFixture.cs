@@ -1,0 +1,140 @@
+// Shared by the screen test projects (linked into each): the fixtures derive from it.
+using Common.Enums;
+using Common.Functions;
+using Meltalix;
+using Meltalix.Business;
+using Meltalix.Business.Items;
+using Meltalix.DB.Model;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Meltalix.Tests.Shared
+{
+    /// <summary>
+    /// Builds the main window behind the licence as the program does after InitAuthorize and the
+    /// login, and runs screen code on an STA thread whose idle handler plays the user.
+    /// </summary>
+    public class ScreenFixture
+    {
+        /// <summary>
+        /// The main window after the login of user "anna" whose rights allow the given modules,
+        /// the licence read from the database and then set by licencja; call on the UI thread.
+        /// </summary>
+        public static MainForm MainWindow(out ContextApp ctx, IEnumerable<string> moduly, Action<ContextApp> licencja = null, string imieNazwisko = null)
+        {
+            var main = new MainForm();
+            ctx = new ContextApp(main);
+            ctx.InitDbSession();
+            ctx.LoadLicencja();
+            var rule = new Rules
+            {
+                Name = "Ksiegowa",
+                Authority = moduly.Select(m => new UserModuleInfo { Name = m, ModuleAccess = ModuleAccess.Uprawniony }).ToList().SerializeToString()
+            };
+            var user = new Users { Name = "anna", ImieNazwisko = imieNazwisko, Rules = rule, Password = "tajne".ToMd5() };
+            using (var tr = ctx.DbSession.BeginTransaction())
+            {
+                ctx.DbSession.Save(rule);
+                ctx.DbSession.Save(user);
+                tr.Commit();
+            }
+            ctx.InitLoginUser(user);
+            licencja?.Invoke(ctx);
+            main.Init(ctx);
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        /// <summary>Clicks the module's button in the main window's menu.</summary>
+        public static void OpenModule(MainForm main, string nazwa)
+        {
+            ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == nazwa).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs work on an STA thread; onIdle is called with each open form (the newest first if
+        /// told) whenever the thread's message loop is idle (modal loops included).
+        /// </summary>
+        public static void RunUi(Action work, Func<Form, bool> onIdle, bool newestFirst = false)
+        {
+            Exception error = null;
+            var ui = new Thread(() =>
+            {
+                EventHandler idle = (s, e) =>
+                {
+                    try
+                    {
+                        var forms = Application.OpenForms.Cast<Form>().ToList();
+                        if (newestFirst)
+                        {
+                            forms.Reverse();
+                        }
+                        foreach (Form f in forms)
+                        {
+                            if (f.Visible && onIdle(f))
+                            {
+                                return;
+                            }
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        // A failing step ends the run: its error is the test's, open windows close.
+                        error = error ?? ex;
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                        {
+                            f.Close();
+                        }
+                    }
+                };
+                Application.Idle += idle;
+                try
+                {
+                    work();
+                }
+                catch (Exception ex)
+                {
+                    error = error ?? ex;
+                }
+                finally
+                {
+                    Application.Idle -= idle;
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            if (!ui.Join(180000))
+            {
+                throw new TimeoutException("UI thread did not finish");
+            }
+            if (error != null)
+            {
+                throw new Exception("UI thread failed", error);
+            }
+        }
+
+        public static Control Find(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true).First();
+        }
+
+        public static void Click(Control parent, string name)
+        {
+            ((Button)Find(parent, name)).PerformClick();
+        }
+
+        /// <summary>Text of the message box (CommonDialogs) and closes it with OK (or Tak).</summary>
+        public static string CloseMessage(Form f)
+        {
+            string text = Find(f, "komunikatLabel").Text;
+            var buttons = f.Controls.Find("okButton", true).Concat(f.Controls.Find("takButton", true)).OfType<Button>().Where(b => b.Visible);
+            buttons.First().PerformClick();
+            return text;
+        }
+    }
+}
