@@ -71,35 +71,22 @@ namespace Common.Audyt.View.Tests
             RunUi(() =>
             {
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
-                var main = new MainForm();
-                var ctx = new ContextApp(main);
-                ctx.InitDbSession();
-                ctx.LoadLicencja();
-                var rule = new Rules
+                var main = MainWindow(out var ctx, new[] { ModulesName.AUDYT }, c =>
                 {
-                    Name = "Ksiegowa",
-                    Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.AUDYT, ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString()
-                };
-                var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
-                var klient = new Kontrahenci { Nazwa = "Biuro Testowe", OptimaLogin = OptimaFixture.Firma, NIP = "5260001246", Aktywny = true };
-                using (var tr = ctx.DbSession.BeginTransaction())
-                {
-                    ctx.DbSession.Save(rule);
-                    ctx.DbSession.Save(user);
-                    ctx.DbSession.Save(klient);
-                    // the OCR check found the second invoice wrong
-                    foreach (var df in new[] { new DaneFaktury { Kontrahent = klient, IdDokProgramFK = "1", AudytCheck = false }, new DaneFaktury { Kontrahent = klient, IdDokProgramFK = "2", AudytCheck = true } })
+                    var klient = new Kontrahenci { Nazwa = "Biuro Testowe", OptimaLogin = OptimaFixture.Firma, NIP = "5260001246", Aktywny = true };
+                    using (var tr = c.DbSession.BeginTransaction())
                     {
-                        klient.DaneFaktur.Add(df);
-                        ctx.DbSession.Save(df);
+                        c.DbSession.Save(klient);
+                        // the OCR check found the second invoice wrong
+                        foreach (var df in new[] { new DaneFaktury { Kontrahent = klient, IdDokProgramFK = "1", AudytCheck = false }, new DaneFaktury { Kontrahent = klient, IdDokProgramFK = "2", AudytCheck = true } })
+                        {
+                            klient.DaneFaktur.Add(df);
+                            c.DbSession.Save(df);
+                        }
+                        tr.Commit();
                     }
-                    tr.Commit();
-                }
-                ctx.InitLoginUser(user);
-                ctx.LicencjaOnline.AudytAccess = true;
-                main.Init(ctx);
-                main.Show();
-                Application.DoEvents();
+                    c.LicencjaOnline.AudytAccess = true;
+                });
 
                 OpenModule(main, ModulesName.AUDYT);
                 var view = (AudytViewPanel)main.MdiChildren.Single();

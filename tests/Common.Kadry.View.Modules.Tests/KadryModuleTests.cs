@@ -22,6 +22,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static Meltalix.Tests.Shared.ScreenFixture;
 
 namespace Common.Kadry.View.Modules.Tests
 {
@@ -36,25 +37,6 @@ namespace Common.Kadry.View.Modules.Tests
             ?? "Host=127.0.0.1;Port=5432;Database=meltalix_kadry_test;Username=meltalix;Password=meltalix";
 
         private readonly PlatformaHrStandIn platforma = new PlatformaHrStandIn();
-
-        /// <summary>
-        /// One STA thread for every test: under Mono the window message context belongs to the
-        /// first thread that made a window, so a dialog's background work reports back there.
-        /// </summary>
-        private static readonly System.Collections.Concurrent.BlockingCollection<Action> WatekOkien = StartWatekOkien();
-
-        private static System.Collections.Concurrent.BlockingCollection<Action> StartWatekOkien()
-        {
-            var kolejka = new System.Collections.Concurrent.BlockingCollection<Action>();
-            var watek = new Thread(() =>
-            {
-                foreach (var praca in kolejka.GetConsumingEnumerable())
-                    praca();
-            }) { IsBackground = true };
-            watek.SetApartmentState(ApartmentState.STA);
-            watek.Start();
-            return kolejka;
-        }
 
         public KadryModuleTests()
         {
@@ -141,28 +123,15 @@ namespace Common.Kadry.View.Modules.Tests
                 zegar.Start();
                 try
                 {
-                    var main = new MainForm();
-                    var ctx = new ContextApp(main);
-                    ctx.InitDbSession();
-                    ctx.LoadLicencja();
-                    ctx.LicencjaOnline = new OnlineLicense { KadryAccess = true };
-                    var rule = new Rules
+                    var main = MainWindow(out _, new[] { ModulesName.KADRY }, c =>
                     {
-                        Name = "Kadrowa",
-                        Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.KADRY, ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString()
-                    };
-                    var user = new Users { Name = "ewa", Rules = rule, Password = "tajne".ToMd5() };
-                    using (var tr = ctx.DbSession.BeginTransaction())
-                    {
-                        ctx.DbSession.Save(rule);
-                        ctx.DbSession.Save(user);
-                        ctx.DbSession.Save(new Kontrahenci { Nazwa = "Biuro Testowe Sp. z o.o.", NIP = "5260001246", OptimaLogin = OptimaFixture.Firma, Aktywny = true });
-                        tr.Commit();
-                    }
-                    ctx.InitLoginUser(user);
-                    main.Init(ctx);
-                    main.Show();
-                    Application.DoEvents();
+                        c.LicencjaOnline.KadryAccess = true;
+                        using (var tr = c.DbSession.BeginTransaction())
+                        {
+                            c.DbSession.Save(new Kontrahenci { Nazwa = "Biuro Testowe Sp. z o.o.", NIP = "5260001246", OptimaLogin = OptimaFixture.Firma, Aktywny = true });
+                            tr.Commit();
+                        }
+                    });
 
                     var przycisk = ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == ModulesName.KADRY);
                     przycisk.PerformClick();

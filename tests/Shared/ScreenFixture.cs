@@ -6,6 +6,7 @@ using Meltalix.Business;
 using Meltalix.Business.Items;
 using Meltalix.DB.Model;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -21,9 +22,10 @@ namespace Meltalix.Tests.Shared
     {
         /// <summary>
         /// The main window after the login of user "anna" whose rights allow the given modules,
-        /// the licence read from the database and then set by licencja; call on the UI thread.
+        /// the licence read from the database; przygotuj sets what the test needs before the window
+        /// is built (the online licence's modules, rows). Call on the UI thread.
         /// </summary>
-        public static MainForm MainWindow(out ContextApp ctx, IEnumerable<string> moduly, Action<ContextApp> licencja = null, string imieNazwisko = null)
+        public static MainForm MainWindow(out ContextApp ctx, IEnumerable<string> moduly, Action<ContextApp> przygotuj = null, string imieNazwisko = null)
         {
             var main = new MainForm();
             ctx = new ContextApp(main);
@@ -42,12 +44,32 @@ namespace Meltalix.Tests.Shared
                 tr.Commit();
             }
             ctx.InitLoginUser(user);
-            licencja?.Invoke(ctx);
+            przygotuj?.Invoke(ctx);
             main.Init(ctx);
             main.Show();
             Application.DoEvents();
             return main;
         }
+
+        private static readonly Lazy<BlockingCollection<Action>> kolejka = new Lazy<BlockingCollection<Action>>(() =>
+        {
+            var k = new BlockingCollection<Action>();
+            var watek = new Thread(() =>
+            {
+                foreach (var praca in k.GetConsumingEnumerable())
+                    praca();
+            }) { IsBackground = true };
+            watek.SetApartmentState(ApartmentState.STA);
+            watek.Start();
+            return k;
+        });
+
+        /// <summary>
+        /// One STA thread for every test of the assembly that queues its work here: under Mono the
+        /// window message context belongs to the first thread that made a window, so a dialog's
+        /// background work reports back there.
+        /// </summary>
+        public static BlockingCollection<Action> WatekOkien => kolejka.Value;
 
         /// <summary>Clicks the module's button in the main window's menu.</summary>
         public static void OpenModule(MainForm main, string nazwa)

@@ -21,6 +21,7 @@ using System.Windows.Forms;
 using Xunit;
 using Zeus.Utils;
 using Zeus.View.Modules;
+using static Meltalix.Tests.Shared.ScreenFixture;
 
 namespace Zeus.View.Tests
 {
@@ -50,25 +51,6 @@ namespace Zeus.View.Tests
 
         private static readonly string ConnectionString = Environment.GetEnvironmentVariable("MELTALIX_ZEUS_VIEW_TEST_DB")
             ?? "Host=127.0.0.1;Port=5432;Database=meltalix_zeus_view_test;Username=meltalix;Password=meltalix";
-
-        /// <summary>
-        /// One STA thread for every test: under Mono the window message context belongs to the
-        /// first thread that made a window.
-        /// </summary>
-        private static readonly System.Collections.Concurrent.BlockingCollection<Action> WatekOkien = StartWatekOkien();
-
-        private static System.Collections.Concurrent.BlockingCollection<Action> StartWatekOkien()
-        {
-            var kolejka = new System.Collections.Concurrent.BlockingCollection<Action>();
-            var watek = new Thread(() =>
-            {
-                foreach (var praca in kolejka.GetConsumingEnumerable())
-                    praca();
-            }) { IsBackground = true };
-            watek.SetApartmentState(ApartmentState.STA);
-            watek.Start();
-            return kolejka;
-        }
 
         private readonly string katalog;
 
@@ -125,35 +107,12 @@ namespace Zeus.View.Tests
                 zegar.Start();
                 try
                 {
-                    var main = new MainForm();
-                    var ctx = new ContextApp(main);
-                    ctx.InitDbSession();
-                    ctx.LoadLicencja();
-                    ctx.LicencjaOnline = new OnlineLicense { ZeusAccess = true };
-                    var rule = new Rules
+                    var main = MainWindow(out var ctx, new[] { ModulesName.ZEUS, ModulesName.ZEUS_KEDU_DO_IMPORTU }, c =>
                     {
-                        Name = "Zus",
-                        Authority = new List<UserModuleInfo>
-                        {
-                            new UserModuleInfo { Name = ModulesName.ZEUS, ModuleAccess = ModuleAccess.Uprawniony },
-                            new UserModuleInfo { Name = ModulesName.ZEUS_KEDU_DO_IMPORTU, ModuleAccess = ModuleAccess.Uprawniony }
-                        }.SerializeToString()
-                    };
-                    var user = new Users { Name = "ola", Rules = rule, Password = "tajne".ToMd5() };
-                    using (var tr = ctx.DbSession.BeginTransaction())
-                    {
-                        ctx.DbSession.Save(rule);
-                        ctx.DbSession.Save(user);
-                        tr.Commit();
-                    }
-                    przygotuj(ctx);
-                    ctx.InitLoginUser(user);
-                    main.Init(ctx);
-                    main.Show();
-                    Application.DoEvents();
-
-                    ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == modul).PerformClick();
-                    Application.DoEvents();
+                        c.LicencjaOnline.ZeusAccess = true;
+                        przygotuj(c);
+                    });
+                    OpenModule(main, modul);
                     okno = main.MdiChildren.SingleOrDefault();
                     if (okno != null)
                         graj(okno);
@@ -268,7 +227,7 @@ namespace Zeus.View.Tests
             }
 
             var s = ctx.DbSession;
-            var user = s.Query<Users>().Single(x => x.Name == "ola");
+            var user = s.Query<Users>().Single(x => x.Name == "anna");
             s.SaveUserConfigValue(UserConfigKey.PlatnikLogin, user, "ADMINISTRATOR");
             s.SaveUserConfigValue(UserConfigKey.PlatnikHaslo, user, "haslo".Encrypt());
             s.SaveUserConfigValue(UserConfigKey.PlatnikPin, user, "1234".Encrypt());
