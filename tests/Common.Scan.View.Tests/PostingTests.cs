@@ -3,6 +3,8 @@ using Common.Enova.Logic;
 using Common.Enova.Logic.Classes;
 using Common.Enums;
 using Common.Functions;
+using Common.MojeBiuro.Dialogs;
+using Common.MojeBiuro.Tests;
 using Common.Optima.Tests;
 using Common.Scan.View.Dialogs;
 using Common.Scan.View.Modules;
@@ -12,6 +14,7 @@ using Meltalix;
 using Meltalix.Business;
 using Meltalix.Business.Items;
 using Meltalix.Business.Modules;
+using Meltalix.DB;
 using Meltalix.DB.Model;
 using Meltalix.Tests;
 using Soneta.Business.App;
@@ -72,18 +75,18 @@ namespace Common.Scan.View.Tests
 
         /// <summary>
         /// Opens the panel from the main window (the FK program's login answered by zaloguj), opens the
-        /// first scan of the grid and confirms it with OK. Messages are collected (questions answered Tak).
+        /// first scan of the grid, fills what the user picks by hand (uzupelnij) and confirms it with OK. Messages are collected (questions answered Tak).
         /// </summary>
-        private Form Zaksieguj(List<string> komunikaty, Func<Form, bool> zaloguj)
+        private Form Zaksieguj(List<string> komunikaty, Func<Form, bool> zaloguj, Action<FakturaCoreDialog> uzupelnij = null)
         {
             // The client's online panel: logs the program in and has no waiting invoices.
             using (var panel = new LocalHttpStandIn((path, body) => Tuple.Create(200, "application/json", path.StartsWith("/login") ? "{\"token\":\"t1\"}" : "[]")))
             {
-                return Zaksieguj(komunikaty, panel.Url, zaloguj);
+                return Zaksieguj(komunikaty, panel.Url, zaloguj, uzupelnij);
             }
         }
 
-        private Form Zaksieguj(List<string> komunikaty, string panelUrl, Func<Form, bool> zaloguj)
+        private Form Zaksieguj(List<string> komunikaty, string panelUrl, Func<Form, bool> zaloguj, Action<FakturaCoreDialog> uzupelnij)
         {
             Form opened = null;
             ProgramFixture.RunUi(() =>
@@ -136,6 +139,7 @@ namespace Common.Scan.View.Tests
                 }
                 if (f is FakturaCoreDialog dok)
                 {
+                    uzupelnij?.Invoke(dok);
                     ((Button)ProgramFixture.Find(dok, "okButton")).PerformClick();
                     if (dok.Visible && dok.DialogResult != DialogResult.OK)
                         dok.DialogResult = DialogResult.Cancel;
@@ -211,6 +215,48 @@ namespace Common.Scan.View.Tests
             Assert.Equal("FZ 31/03/2024", rv.NumerDokumentu);
             Assert.Equal(100m, rv.RazemNetto);
             Assert.Equal(23m, rv.RazemVat);
+        }
+
+        [Fact]
+        public void FakturaZPaneluMojegoBiuraTrafiaDoWydatkowIJestZatwierdzona()
+        {
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.MojeBiuro;
+            using (var mb = new MojeBiuroStandIn("tajny-token"))
+            {
+                mb.AddCompany(11, "Klient Testowy MB", "5260001246", true);
+                using (var wc = new System.Net.WebClient())
+                {
+                    wc.Headers["Authorization"] = "Bearer tajny-token";
+                    wc.UploadString(mb.Url + "/contractors/add?company_id=11", "{\"contractors\":{\"0\":{\"contractor\":{\"name\":\"Dostawca Sp. z o.o.\",\"nip\":\"7010002137\"}}}}");
+                }
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.ProgfkMojeBiuroURL, mb.Url, fx.Context.DbSession);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.ProgfkMojeBiuroToken, "tajny-token".Encrypt(), fx.Context.DbSession);
+                var df = Skan("Klient Testowy MB", "FZ 41/03/2024", "7010002137");
+                var komunikaty = new List<string>();
+
+                var okno = Zaksieguj(komunikaty, f =>
+                {
+                    if (f is LoginMojeBiuroDialog dlg)
+                    {
+                        ((DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(dlg, "firmaComboBox")).EditValue = "Klient Testowy MB";
+                        ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                        if (dlg.Visible && dlg.DialogResult != DialogResult.OK)
+                            dlg.DialogResult = DialogResult.Cancel;
+                        return true;
+                    }
+                    return false;
+                }, dok => ((DevExpress.XtraEditors.LookUpEdit)ProgramFixture.Find(dok, "kategoriaEdit")).EditValue = "Inne wydatki związane z działalnością gospodarczą");
+
+                Assert.IsType<ScanPanelMB>(okno);
+                Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+                var wydatek = mb.Expenses.Single();
+                Assert.Equal("FZ 41/03/2024", (string)wydatek["fullnumber"]);
+                Assert.Equal(123m, (decimal)wydatek["brutto"]);
+                fx.Context.DbSession.Clear();
+                var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+                Assert.Equal(DaneFakturyStatus.Sended, zapisany.Status);
+                Assert.Equal((string)wydatek["id"], zapisany.IdDokProgramFK);
+            }
         }
     }
 }
