@@ -816,6 +816,13 @@ namespace DevExpress.XtraEditors
             get { return properties; }
         }
 
+        /// <summary>An index outside the items selects nothing (no exception, as DevExpress does).</summary>
+        public override int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set { base.SelectedIndex = value < -1 || value >= Items.Count ? -1 : value; }
+        }
+
         public object StyleController { get; set; }
         public IDXMenuManager MenuManager { get; set; }
         public SuperToolTip SuperTip { get; set; }

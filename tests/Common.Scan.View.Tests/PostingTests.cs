@@ -6,6 +6,10 @@ using Common.Functions;
 using Common.MojeBiuro.Dialogs;
 using Common.MojeBiuro.Tests;
 using Common.Optima.Tests;
+using Common.Sage.DB;
+using Common.Sage.DB.Model;
+using Common.Settings;
+using Common.Symfonia.Dialogs;
 using Common.Scan.View.Dialogs;
 using Common.Scan.View.Modules;
 using DalreFen.DaneFaktury;
@@ -14,9 +18,11 @@ using Meltalix;
 using Meltalix.Business;
 using Meltalix.Business.Items;
 using Meltalix.Business.Modules;
-using Meltalix.DB;
+using ConfiguractionWrapper = Meltalix.DB.ConfiguractionWrapper;
 using Meltalix.DB.Model;
 using Meltalix.Tests;
+using Newtonsoft.Json;
+using Npgsql;
 using Soneta.Business.App;
 using Soneta.Core;
 using Soneta.CRM;
@@ -24,6 +30,8 @@ using Soneta.EwidencjaVat;
 using Soneta.Kasa;
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -257,6 +265,94 @@ namespace Common.Scan.View.Tests
                 Assert.Equal(DaneFakturyStatus.Sended, zapisany.Status);
                 Assert.Equal((string)wydatek["id"], zapisany.IdDokProgramFK);
             }
+        }
+
+        private static readonly string SymfoniaDb = Environment.GetEnvironmentVariable("MELTALIX_SCANVIEW_SAGE_TEST_DB")
+            ?? "Host=127.0.0.1;Port=5432;Database=meltalix_scanview_sage_test;Username=meltalix;Password=meltalix";
+
+        /// <summary>
+        /// Symfonia's company database (PostgreSQL: schema from Common.Sage.DB's mappings) with the year, the
+        /// purchase register, the accounts of the FVZ masks and the supplier; its server in SageSetting.json and
+        /// the company list (Sage50.ini) in a temporary user configuration folder.
+        /// </summary>
+        private static string FirmaSymfonii()
+        {
+            var f = new NpgsqlConnectionStringBuilder(SymfoniaDb);
+            using (var c = new NpgsqlConnection(SymfoniaDb))
+            {
+                c.Open();
+                using (var cmd = new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", c))
+                    cmd.ExecuteNonQuery();
+            }
+            string server = f.Host + ":" + f.Port;
+            DbCore.CreateFactory(new SqlConnectionStringBuilder { DataSource = server, InitialCatalog = f.Database, UserID = f.Username, Password = f.Password }.ConnectionString, true, false);
+            var rok = DateTime.Today.Year;
+            var rokObr = new Rok { Katalog = rok.ToString(), Poczatek = new DateTime(rok, 1, 1), Koniec = new DateTime(rok, 12, 31) };
+            DbCore.Save(rokObr);
+            var firma = Guid.NewGuid();
+            DbCore.Save(new STCompanyData { ContactGuid = firma, ShortName = "Klient Testowy", NIP = "526-000-12-46", NIP_UE = "PL5260001246", REGON = "012345678" });
+            DbCore.Save(new OfficeAddresses { Guid = Guid.NewGuid(), ContactGuid = firma, Street = "Polna", HouseNo = "1", ApartmentNo = "2", PostCode = "00-001", Place = "Warszawa", PostOffice = "Warszawa", Country = "Polska", Province = "mazowieckie", District = "Warszawa", Commune = "Warszawa" });
+            DbCore.Save(new STTeleContacts { ContactGuid = firma, Telephone1 = "221234567", Email1 = "biuro@klient.pl" });
+            var kind = new STElementKinds { Title = DbCore.KontrahenciKind };
+            DbCore.Save(kind);
+            var rejestr = new DefRej { Nazwa = "Rejestr zakupu", Zs = 1, DefStawka = 23, DefAbc = 1 };
+            DbCore.Save(rejestr);
+            DbCore.Save(new DefDok { RokId = rokObr.RokId, Skrot = "FVZ", Wzor = 2, Rejestr = rejestr.Id, Zs = 1 });
+            DbCore.Save(new PlanKont { Skrot = "202", Nazwa = "Rozrachunki z dostawcami", Syntet = 202, Analit = 1, Typ1 = kind.ElementKindId, Listek = true });
+            DbCore.Save(new PlanKont { Skrot = "402", Nazwa = "Usługi obce", Syntet = 402, Listek = true });
+            DbCore.Save(new PlanKont { Skrot = "221-2", Nazwa = "VAT naliczony", Syntet = 221, Listek = true });
+            foreach (var m in new[] { ("kontrahenta", "202-x"), ("kwoty netto", "402"), ("kwoty VAT naliczony", "221-2") })
+                DbCore.Save(new IniFile { Sekcja = "KontaFVZ" + rok, Klucz = m.Item1, Napis = m.Item2 });
+            var kontakt = new STContacts { Guid = Guid.NewGuid() };
+            DbCore.Save(kontakt);
+            DbCore.Save(new Common.Sage.DB.Model.Kontrahent { Guid = Guid.NewGuid(), Shortcut = "DOSTAWCA", Name = "Dostawca S.A.", NIP = "701-000-21-37", REGON = "", ContactGuid = kontakt.Guid, MainElement = Guid.NewGuid(), VATPayerActive = true });
+            DbCore.Save(new OfficeAddresses { Guid = Guid.NewGuid(), ContactGuid = kontakt.Guid, Street = "Długa", HouseNo = "5", PostCode = "09-400", Place = "Płock" });
+
+            File.WriteAllText(Path.Combine(ContextApp.PROGRAM_DATA_DIR, "SageSetting.json"), JsonConvert.SerializeObject(new SageSetting { Server = server, UserID = f.Username, Password = f.Password.Encrypt() }));
+            var config = Path.Combine(ContextApp.PROGRAM_DATA_DIR, "config");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+            var sage = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Sage", "Config");
+            Directory.CreateDirectory(sage);
+            File.WriteAllText(Path.Combine(sage, "Sage50.ini"), "[Firma]\nUżytkownik=ADMIN\n[Lista firm]\nF1=Klient Testowy\n[Katalogi firm]\nF1=SERVER=" + server + ";DATABASE=" + f.Database + "\n");
+            return f.Database;
+        }
+
+        [Fact]
+        public void FakturaZPaneluSymfoniiTrafiaDoRejestruVatZDekretemIJestZatwierdzona()
+        {
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Sage_Symfonia;
+            string baza = FirmaSymfonii();
+            var df = Skan(baza, "FZ 51/03/2024", "7010002137");
+            var komunikaty = new List<string>();
+
+            var okno = Zaksieguj(komunikaty, f =>
+            {
+                if (f is LoginSageSymfoniaFilterDialog dlg)
+                {
+                    ((DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(dlg, "firmaComboBox")).EditValue = baza;
+                    ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                    if (dlg.Visible && dlg.DialogResult != DialogResult.OK)
+                        dlg.DialogResult = DialogResult.Cancel;
+                    return true;
+                }
+                return false;
+            });
+
+            Assert.IsType<ScanPanelSageSymfonia>(okno);
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            fx.Context.DbSession.Clear();
+            var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+            Assert.Equal(DaneFakturyStatus.Sended, zapisany.Status);
+            var sage = new Common.Symfonia.SageFiKClass();
+            sage.Init(fx.Context);
+            Assert.True(sage.Zaloguj(string.Empty, baza, string.Empty, string.Empty, false, null, out string err), err);
+            var dok = (Common.Symfonia.Classes.RejestrVatSymfoniaItem)sage.GetDocumentById(zapisany.IdDokProgramFK, sage.RokObrachunkowy);
+            Assert.Equal("FZ 51/03/2024", dok.NumerDokumentu);
+            Assert.Equal(123m, Assert.Single(dok.Pozycje).KwotaBrutto);
+            // The decree from the FVZ account masks: supplier's settlement account, costs, input VAT.
+            var zapisy = sage.GetKontaDocumentById(zapisany.IdDokProgramFK, sage.RokObrachunkowy).SelectMany(k => k.Elements).ToList();
+            Assert.Equal(new[] { "202-" + sage.KontrahentExistByNip("7010002137").ItemId, "402", "221-2" }, zapisy.Select(z => z.Konto).ToArray());
+            Assert.Equal(new[] { 123m, 100m, 23m }, zapisy.Select(z => z.Kwota).ToArray());
         }
     }
 }

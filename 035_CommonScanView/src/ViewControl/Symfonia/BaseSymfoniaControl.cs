@@ -46,6 +46,12 @@ namespace Common.Scan.View.ViewControl.Symfonia
         public BaseSymfoniaControl(FkViewParams p) : base(p)
         {
             InitializeComponent();
+            // The view stands for purchases and sales alike: its registers and document types follow the register type.
+            bool zakup = typ_rejestru == Common.Enums.TypRejestru.Zakup;
+            rejestry = zakup ? Sage.RejestryZakupu : Sage.RejestrySprzedaz;
+            defDok = zakup ? Sage.DefDokZakupu : Sage.DefDokSprzedazy;
+            rejestr_skrot = zakup ? "FVZ" : "FVS";
+            default_rejestr_id = rejestry.Select(r => r.ID).FirstOrDefault();
             SetControlsEnter(kontrahentInput1, nrFvatEdit, dataDokumentuEdit);
         }
 
