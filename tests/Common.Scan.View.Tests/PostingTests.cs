@@ -198,19 +198,7 @@ namespace Common.Scan.View.Tests
             var df = Skan(baza, "FZ 31/03/2024", "7010002137");
             var komunikaty = new List<string>();
 
-            var okno = Zaksieguj(komunikaty, f =>
-            {
-                if (f is LoginEnovaDialog dlg)
-                {
-                    dlg.SetDefaultFirma(baza);
-                    ProgramFixture.Find(dlg, "hasloTextEdit").Text = EnovaHaslo;
-                    ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
-                    if (dlg.Visible && dlg.DialogResult != DialogResult.OK)
-                        dlg.DialogResult = DialogResult.Cancel;
-                    return true;
-                }
-                return false;
-            });
+            var okno = Zaksieguj(komunikaty, f => ZalogujEnove(f, baza));
 
             Assert.IsType<ScanPanelEnova>(okno);
             Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
@@ -223,6 +211,41 @@ namespace Common.Scan.View.Tests
             Assert.Equal("FZ 31/03/2024", rv.NumerDokumentu);
             Assert.Equal(100m, rv.RazemNetto);
             Assert.Equal(23m, rv.RazemVat);
+        }
+
+        /// <summary>A supplier that enova doesn't know stops the posting: the view says so and the scan stays new.</summary>
+        [Fact]
+        public void FakturaDostawcySpozaEnovyNieJestKsiegowana()
+        {
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Enova;
+            string baza = BazaEnova();
+            var df = Skan(baza, "FZ 32/03/2024", "9999999999");
+            var komunikaty = new List<string>();
+
+            Zaksieguj(komunikaty, f => ZalogujEnove(f, baza));
+
+            Assert.Contains(Meltalix.Lang.MainLang.customer_check, komunikaty.Single());
+            fx.Context.DbSession.Clear();
+            var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+            Assert.Equal(DaneFakturyStatus.Nowy, zapisany.Status);
+            Assert.Null(zapisany.IdDokProgramFK);
+            var enova = new EnovaClass();
+            Assert.True(enova.Zaloguj(string.Empty, baza, EnovaOperator, EnovaHaslo, false, null, out string err), err);
+            Assert.False(enova.RejestrExist("FZ 32/03/2024"));
+        }
+
+        private static bool ZalogujEnove(Form f, string baza)
+        {
+            if (f is LoginEnovaDialog dlg)
+            {
+                dlg.SetDefaultFirma(baza);
+                ProgramFixture.Find(dlg, "hasloTextEdit").Text = EnovaHaslo;
+                ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                if (dlg.Visible && dlg.DialogResult != DialogResult.OK)
+                    dlg.DialogResult = DialogResult.Cancel;
+                return true;
+            }
+            return false;
         }
 
         [Fact]
