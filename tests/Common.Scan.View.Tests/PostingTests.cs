@@ -1,0 +1,381 @@
+using Common.Enova.Dialogs;
+using Common.Enova.Logic;
+using Common.Enova.Logic.Classes;
+using Common.Enums;
+using Common.Functions;
+using Common.MojeBiuro.Dialogs;
+using Common.MojeBiuro.Tests;
+using Common.Optima.Tests;
+using Common.Sage.DB;
+using Common.Sage.DB.Model;
+using Common.Settings;
+using Common.Symfonia.Dialogs;
+using Common.Scan.View.Dialogs;
+using Common.Scan.View.Modules;
+using DalreFen.DaneFaktury;
+using DevExpress.XtraGrid;
+using Meltalix;
+using Meltalix.Business;
+using Meltalix.Business.Items;
+using Meltalix.Business.Modules;
+using ConfiguractionWrapper = Meltalix.DB.ConfiguractionWrapper;
+using Meltalix.DB.Model;
+using Meltalix.Tests;
+using Newtonsoft.Json;
+using Npgsql;
+using Soneta.Business.App;
+using Soneta.Core;
+using Soneta.CRM;
+using Soneta.EwidencjaVat;
+using Soneta.Kasa;
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Common.Scan.View.Tests
+{
+    /// <summary>
+    /// Posting a scanned invoice from the panel of each FK program: the main window's "Skoroszyt" button
+    /// opens the program's panel, which logs into the program's stand-in; the document opened from the grid
+    /// (FakturaCoreDialog with the program's view) is confirmed with OK, lands in the program's VAT register
+    /// and is marked as posted in the product database.
+    /// </summary>
+    [Collection("Optima")]
+    public class PostingTests
+    {
+        private readonly OptimaFixture fx;
+
+        public PostingTests(OptimaFixture fx)
+        {
+            this.fx = fx;
+        }
+
+        /// <summary>The client whose FK company is the given one and its scanned purchase invoice.</summary>
+        private DaneFaktury Skan(string firmaFk, string numer, string nip)
+        {
+            var f = new Faktura();
+            f.NrFaktury.NrFaktury = numer;
+            f.NrFaktury.FlagaNrFaktury = true;
+            f.Data.Data = DateTime.Today.ToString("dd-MM-yyyy");
+            f.Platnosc.Platnosc = "przelew";
+            f.Kontrahent.NIP = nip;
+            f.PozycjeFvat.PozycjaNr = new[] { new NrPozycjiClass { LpPozycji = 1, KwotaNetto = 100m, KwotaVat = 23m, StawkaVat = "23" } };
+            var klient = new Kontrahenci { Nazwa = "Klient Testowy", NIP = "5260001246", OptimaLogin = firmaFk, Email = "biuro@klient.pl", Telefon = "500600700" };
+            using (var t = fx.Context.DbSession.BeginTransaction())
+            {
+                var opiekun = new Users { Name = "opiekun", Password = "x".ToMd5() };
+                fx.Context.DbSession.Save(opiekun);
+                klient.Users = opiekun;
+                fx.Context.DbSession.Save(klient);
+                var platnosc = new PlatnosciKnt { Kontrahenci = klient, DataOd = DateTime.Today.AddMonths(-1), DataDo = DateTime.Today.AddMonths(1), Kwota = 300m };
+                fx.Context.DbSession.Save(platnosc);
+                klient.PlatnosciKnt.Add(platnosc);
+                var df = new DaneFaktury { Kontrahent = klient, Xml = Faktura.SerializeObject(f), Status = DaneFakturyStatus.Nowy, TypeDoc = TypRejestruView.Zakup, DataSkanowania = DateTime.Today, PrzetworzonoPlik = false };
+                fx.Context.DbSession.Save(df);
+                t.Commit();
+                return df;
+            }
+        }
+
+        /// <summary>
+        /// Opens the panel from the main window (the FK program's login answered by zaloguj), opens the
+        /// first scan of the grid, fills what the user picks by hand (uzupelnij) and confirms it with OK. Messages are collected (questions answered Tak).
+        /// </summary>
+        private Form Zaksieguj(List<string> komunikaty, Func<Form, bool> zaloguj, Action<FakturaCoreDialog> uzupelnij = null)
+        {
+            // The client's online panel: logs the program in and has no waiting invoices.
+            using (var panel = new LocalHttpStandIn((path, body) => Tuple.Create(200, "application/json", path.StartsWith("/login") ? "{\"token\":\"t1\"}" : "[]")))
+            {
+                return Zaksieguj(komunikaty, panel.Url, zaloguj, uzupelnij);
+            }
+        }
+
+        private Form Zaksieguj(List<string> komunikaty, string panelUrl, Func<Form, bool> zaloguj, Action<FakturaCoreDialog> uzupelnij)
+        {
+            Form opened = null;
+            ProgramFixture.RunUi(() =>
+            {
+                var main = new MainForm();
+                var ctx = fx.Context;
+                ctx.LoadLicencja();
+                ctx.Licencja.ServiceUrl = panelUrl;
+                var rule = new Rules
+                {
+                    Name = "Ksiegowa",
+                    Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.SKANY, ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString()
+                };
+                var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
+                using (var tr = ctx.DbSession.BeginTransaction())
+                {
+                    ctx.DbSession.Save(rule);
+                    ctx.DbSession.Save(user);
+                    tr.Commit();
+                }
+                ctx.InitLoginUser(user);
+                ctx.LicencjaOnline.ScanAccess = true;
+                main.Init(ctx);
+                main.Show();
+                Application.DoEvents();
+                ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == ModulesName.SKANY).PerformClick();
+                Application.DoEvents();
+                opened = main.MdiChildren.SingleOrDefault();
+                var grid = opened?.Controls.Find("mainGrid", true).OfType<GridControl>().FirstOrDefault();
+                var widok = (DevExpress.XtraGrid.Views.Grid.GridView)grid?.MainView;
+                if (widok != null && widok.RowCount > 0)
+                {
+                    widok.FocusedRowHandle = 0;
+                    typeof(ScanPanelBase).GetMethod("EditFaktura", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(opened, new object[] { false });
+                }
+                main.Close();
+            }, f =>
+            {
+                if (f.Name == "KomunikatForm")
+                {
+                    var tak = f.Controls.Find("takButton", true).OfType<Button>().FirstOrDefault(b => b.Visible);
+                    if (tak != null)
+                    {
+                        komunikaty.Add(ProgramFixture.Find(f, "komunikatLabel").Text);
+                        tak.PerformClick();
+                    }
+                    else
+                        komunikaty.Add(ProgramFixture.CloseMessage(f));
+                    return true;
+                }
+                if (f is FakturaCoreDialog dok)
+                {
+                    uzupelnij?.Invoke(dok);
+                    ((Button)ProgramFixture.Find(dok, "okButton")).PerformClick();
+                    if (dok.Visible && dok.DialogResult != DialogResult.OK)
+                        dok.DialogResult = DialogResult.Cancel;
+                    return true;
+                }
+                return zaloguj(f);
+            });
+            return opened;
+        }
+
+        private const string EnovaOperator = "Administrator";
+        private const string EnovaHaslo = "tajne1";
+
+        /// <summary>An enova company database of the stand-in with its purchase definitions and the supplier.</summary>
+        private static string BazaEnova()
+        {
+            string name = "Firma_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var db = BusApplication.Instance.AddDatabase(name);
+            db.AddOperator(EnovaOperator, EnovaHaslo);
+            using (var s = db.Login(false, EnovaOperator, EnovaHaslo).CreateSession(false, true))
+            {
+                var core = CoreModule.GetInstance(s);
+                core.Config.Firma.Pieczątka.Nazwa = "Klient Testowy";
+                core.Config.Firma.Pieczątka.NIP = "526-000-12-46";
+                using (var t = s.Logout(true))
+                {
+                    var s23 = new DefinicjaStawkiVat { Kod = "23%" };
+                    s23.Stawka.Procent = 0.23m;
+                    core.DefStawekVat.AddRow(s23);
+                    core.DefDokumentow.AddRow(new DefinicjaDokumentu { Symbol = "ZKP", Nazwa = "Zakup", Typ = TypDokumentu.HandZwk, Domyslna = true });
+                    EwidencjaVatModule.GetInstance(s).DefinicjePOVAT.AddRow(new DefinicjaPowstaniaObowiazkuVAT { Kod = "Standard", Typ = TypTytułuObowiązkuVAT.Zakup });
+                    var przelew = new SposobZaplaty { Nazwa = "Przelew" };
+                    KasaModule.GetInstance(s).SposobyZaplaty.AddRow(przelew);
+                    KasaModule.GetInstance(s).EwidencjeSP.AddRow(new EwidencjaSP { Nazwa = "Bank", Domyslny = true, SposobZaplaty = przelew });
+                    CRMModule.GetInstance(s).Kontrahenci.AddRow(new Soneta.CRM.Kontrahent { Kod = "DOSTAWCA", Nazwa = "Dostawca Sp. z o.o.", NIP = "7010002137" });
+                    t.CommitUI();
+                }
+                s.Save();
+            }
+            return name;
+        }
+
+        [Fact]
+        public void FakturaZPaneluEnovyTrafiaDoRejestruVatIJestZatwierdzona()
+        {
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Enova;
+            string baza = BazaEnova();
+            var df = Skan(baza, "FZ 31/03/2024", "7010002137");
+            var komunikaty = new List<string>();
+
+            var okno = Zaksieguj(komunikaty, f => ZalogujEnove(f, baza));
+
+            Assert.IsType<ScanPanelEnova>(okno);
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            fx.Context.DbSession.Clear();
+            var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+            Assert.Equal(DaneFakturyStatus.Sended, zapisany.Status);
+            var enova = new EnovaClass();
+            Assert.True(enova.Zaloguj(string.Empty, baza, EnovaOperator, EnovaHaslo, false, null, out string err), err);
+            var rv = enova.GetRVatByID<RejestrVatEnovaItem>(zapisany.IdDokProgramFK);
+            Assert.Equal("FZ 31/03/2024", rv.NumerDokumentu);
+            Assert.Equal(100m, rv.RazemNetto);
+            Assert.Equal(23m, rv.RazemVat);
+        }
+
+        /// <summary>A supplier that enova doesn't know stops the posting: the view says so and the scan stays new.</summary>
+        [Fact]
+        public void FakturaDostawcySpozaEnovyNieJestKsiegowana()
+        {
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Enova;
+            string baza = BazaEnova();
+            var df = Skan(baza, "FZ 32/03/2024", "9999999999");
+            var komunikaty = new List<string>();
+
+            Zaksieguj(komunikaty, f => ZalogujEnove(f, baza));
+
+            Assert.Contains(Meltalix.Lang.MainLang.customer_check, komunikaty.Single());
+            fx.Context.DbSession.Clear();
+            var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+            Assert.Equal(DaneFakturyStatus.Nowy, zapisany.Status);
+            Assert.Null(zapisany.IdDokProgramFK);
+            var enova = new EnovaClass();
+            Assert.True(enova.Zaloguj(string.Empty, baza, EnovaOperator, EnovaHaslo, false, null, out string err), err);
+            Assert.False(enova.RejestrExist("FZ 32/03/2024"));
+        }
+
+        private static bool ZalogujEnove(Form f, string baza)
+        {
+            if (f is LoginEnovaDialog dlg)
+            {
+                dlg.SetDefaultFirma(baza);
+                ProgramFixture.Find(dlg, "hasloTextEdit").Text = EnovaHaslo;
+                ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                if (dlg.Visible && dlg.DialogResult != DialogResult.OK)
+                    dlg.DialogResult = DialogResult.Cancel;
+                return true;
+            }
+            return false;
+        }
+
+        [Fact]
+        public void FakturaZPaneluMojegoBiuraTrafiaDoWydatkowIJestZatwierdzona()
+        {
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.MojeBiuro;
+            using (var mb = new MojeBiuroStandIn("tajny-token"))
+            {
+                mb.AddCompany(11, "Klient Testowy MB", "5260001246", true);
+                using (var wc = new System.Net.WebClient())
+                {
+                    wc.Headers["Authorization"] = "Bearer tajny-token";
+                    wc.UploadString(mb.Url + "/contractors/add?company_id=11", "{\"contractors\":{\"0\":{\"contractor\":{\"name\":\"Dostawca Sp. z o.o.\",\"nip\":\"7010002137\"}}}}");
+                }
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.ProgfkMojeBiuroURL, mb.Url, fx.Context.DbSession);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.ProgfkMojeBiuroToken, "tajny-token".Encrypt(), fx.Context.DbSession);
+                var df = Skan("Klient Testowy MB", "FZ 41/03/2024", "7010002137");
+                var komunikaty = new List<string>();
+
+                var okno = Zaksieguj(komunikaty, f =>
+                {
+                    if (f is LoginMojeBiuroDialog dlg)
+                    {
+                        ((DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(dlg, "firmaComboBox")).EditValue = "Klient Testowy MB";
+                        ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                        if (dlg.Visible && dlg.DialogResult != DialogResult.OK)
+                            dlg.DialogResult = DialogResult.Cancel;
+                        return true;
+                    }
+                    return false;
+                }, dok => ((DevExpress.XtraEditors.LookUpEdit)ProgramFixture.Find(dok, "kategoriaEdit")).EditValue = "Inne wydatki związane z działalnością gospodarczą");
+
+                Assert.IsType<ScanPanelMB>(okno);
+                Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+                var wydatek = mb.Expenses.Single();
+                Assert.Equal("FZ 41/03/2024", (string)wydatek["fullnumber"]);
+                Assert.Equal(123m, (decimal)wydatek["brutto"]);
+                fx.Context.DbSession.Clear();
+                var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+                Assert.Equal(DaneFakturyStatus.Sended, zapisany.Status);
+                Assert.Equal((string)wydatek["id"], zapisany.IdDokProgramFK);
+            }
+        }
+
+        private static readonly string SymfoniaDb = Environment.GetEnvironmentVariable("MELTALIX_SCANVIEW_SAGE_TEST_DB")
+            ?? "Host=127.0.0.1;Port=5432;Database=meltalix_scanview_sage_test;Username=meltalix;Password=meltalix";
+
+        /// <summary>
+        /// Symfonia's company database (PostgreSQL: schema from Common.Sage.DB's mappings) with the year, the
+        /// purchase register, the accounts of the FVZ masks and the supplier; its server in SageSetting.json and
+        /// the company list (Sage50.ini) in a temporary user configuration folder.
+        /// </summary>
+        private static string FirmaSymfonii()
+        {
+            var f = new NpgsqlConnectionStringBuilder(SymfoniaDb);
+            using (var c = new NpgsqlConnection(SymfoniaDb))
+            {
+                c.Open();
+                using (var cmd = new NpgsqlCommand("DROP OWNED BY CURRENT_USER CASCADE", c))
+                    cmd.ExecuteNonQuery();
+            }
+            string server = f.Host + ":" + f.Port;
+            DbCore.CreateFactory(new SqlConnectionStringBuilder { DataSource = server, InitialCatalog = f.Database, UserID = f.Username, Password = f.Password }.ConnectionString, true, false);
+            var rok = DateTime.Today.Year;
+            var rokObr = new Rok { Katalog = rok.ToString(), Poczatek = new DateTime(rok, 1, 1), Koniec = new DateTime(rok, 12, 31) };
+            DbCore.Save(rokObr);
+            var firma = Guid.NewGuid();
+            DbCore.Save(new STCompanyData { ContactGuid = firma, ShortName = "Klient Testowy", NIP = "526-000-12-46", NIP_UE = "PL5260001246", REGON = "012345678" });
+            DbCore.Save(new OfficeAddresses { Guid = Guid.NewGuid(), ContactGuid = firma, Street = "Polna", HouseNo = "1", ApartmentNo = "2", PostCode = "00-001", Place = "Warszawa", PostOffice = "Warszawa", Country = "Polska", Province = "mazowieckie", District = "Warszawa", Commune = "Warszawa" });
+            DbCore.Save(new STTeleContacts { ContactGuid = firma, Telephone1 = "221234567", Email1 = "biuro@klient.pl" });
+            var kind = new STElementKinds { Title = DbCore.KontrahenciKind };
+            DbCore.Save(kind);
+            var rejestr = new DefRej { Nazwa = "Rejestr zakupu", Zs = 1, DefStawka = 23, DefAbc = 1 };
+            DbCore.Save(rejestr);
+            DbCore.Save(new DefDok { RokId = rokObr.RokId, Skrot = "FVZ", Wzor = 2, Rejestr = rejestr.Id, Zs = 1 });
+            DbCore.Save(new PlanKont { Skrot = "202", Nazwa = "Rozrachunki z dostawcami", Syntet = 202, Analit = 1, Typ1 = kind.ElementKindId, Listek = true });
+            DbCore.Save(new PlanKont { Skrot = "402", Nazwa = "Usługi obce", Syntet = 402, Listek = true });
+            DbCore.Save(new PlanKont { Skrot = "221-2", Nazwa = "VAT naliczony", Syntet = 221, Listek = true });
+            foreach (var m in new[] { ("kontrahenta", "202-x"), ("kwoty netto", "402"), ("kwoty VAT naliczony", "221-2") })
+                DbCore.Save(new IniFile { Sekcja = "KontaFVZ" + rok, Klucz = m.Item1, Napis = m.Item2 });
+            var kontakt = new STContacts { Guid = Guid.NewGuid() };
+            DbCore.Save(kontakt);
+            DbCore.Save(new Common.Sage.DB.Model.Kontrahent { Guid = Guid.NewGuid(), Shortcut = "DOSTAWCA", Name = "Dostawca S.A.", NIP = "701-000-21-37", REGON = "", ContactGuid = kontakt.Guid, MainElement = Guid.NewGuid(), VATPayerActive = true });
+            DbCore.Save(new OfficeAddresses { Guid = Guid.NewGuid(), ContactGuid = kontakt.Guid, Street = "Długa", HouseNo = "5", PostCode = "09-400", Place = "Płock" });
+
+            File.WriteAllText(Path.Combine(ContextApp.PROGRAM_DATA_DIR, "SageSetting.json"), JsonConvert.SerializeObject(new SageSetting { Server = server, UserID = f.Username, Password = f.Password.Encrypt() }));
+            var config = Path.Combine(ContextApp.PROGRAM_DATA_DIR, "config");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+            var sage = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Sage", "Config");
+            Directory.CreateDirectory(sage);
+            File.WriteAllText(Path.Combine(sage, "Sage50.ini"), "[Firma]\nUżytkownik=ADMIN\n[Lista firm]\nF1=Klient Testowy\n[Katalogi firm]\nF1=SERVER=" + server + ";DATABASE=" + f.Database + "\n");
+            return f.Database;
+        }
+
+        [Fact]
+        public void FakturaZPaneluSymfoniiTrafiaDoRejestruVatZDekretemIJestZatwierdzona()
+        {
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Sage_Symfonia;
+            string baza = FirmaSymfonii();
+            var df = Skan(baza, "FZ 51/03/2024", "7010002137");
+            var komunikaty = new List<string>();
+
+            var okno = Zaksieguj(komunikaty, f =>
+            {
+                if (f is LoginSageSymfoniaFilterDialog dlg)
+                {
+                    ((DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(dlg, "firmaComboBox")).EditValue = baza;
+                    ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                    if (dlg.Visible && dlg.DialogResult != DialogResult.OK)
+                        dlg.DialogResult = DialogResult.Cancel;
+                    return true;
+                }
+                return false;
+            });
+
+            Assert.IsType<ScanPanelSageSymfonia>(okno);
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            fx.Context.DbSession.Clear();
+            var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+            Assert.Equal(DaneFakturyStatus.Sended, zapisany.Status);
+            var sage = new Common.Symfonia.SageFiKClass();
+            sage.Init(fx.Context);
+            Assert.True(sage.Zaloguj(string.Empty, baza, string.Empty, string.Empty, false, null, out string err), err);
+            var dok = (Common.Symfonia.Classes.RejestrVatSymfoniaItem)sage.GetDocumentById(zapisany.IdDokProgramFK, sage.RokObrachunkowy);
+            Assert.Equal("FZ 51/03/2024", dok.NumerDokumentu);
+            Assert.Equal(123m, Assert.Single(dok.Pozycje).KwotaBrutto);
+            // The decree from the FVZ account masks: supplier's settlement account, costs, input VAT.
+            var zapisy = sage.GetKontaDocumentById(zapisany.IdDokProgramFK, sage.RokObrachunkowy).SelectMany(k => k.Elements).ToList();
+            Assert.Equal(new[] { "202-" + sage.KontrahentExistByNip("7010002137").ItemId, "402", "221-2" }, zapisy.Select(z => z.Konto).ToArray());
+            Assert.Equal(new[] { 123m, 100m, 23m }, zapisy.Select(z => z.Kwota).ToArray());
+        }
+    }
+}
