@@ -28,8 +28,6 @@ namespace Common.CRM.View.Dialogs
             Controls.Add(odrzuc);
         }
 
-        public ReminderAlertNotificationCollection Alerts => alerts;
-
         public void OnReminderAlert(ReminderEventArgs e)
         {
             alerts = e.AlertNotifications;

@@ -33,8 +33,6 @@ namespace Common.CRM.View.Dialogs
 
         public List<EODDocument> EODDocuments { get; } = new List<EODDocument>();
 
-        public List<MailMessage> Mails => mails;
-
         protected override void LoadForm()
         {
             base.LoadForm();
