@@ -26,7 +26,7 @@ namespace Common.Scan.View.Tests
     /// client whose FK company is the logged one is chosen and its scanned documents fill the grid.
     /// </summary>
     [Collection("Optima")]
-    public class ModuleTests
+    public partial class ModuleTests
     {
         private readonly OptimaFixture fx;
 
@@ -91,6 +91,8 @@ namespace Common.Scan.View.Tests
                 var ctx = fx.Context;
                 ctx.LoadLicencja();
                 ctx.Licencja.ServiceUrl = panelUrl;
+                // The office's own company data (saved in its settings).
+                ctx.Licencja.DaneFirmy = new Common.Settings.CompanyConfig { Nip = "5250001009" };
                 var rule = new Rules
                 {
                     Name = "Ksiegowa",
