@@ -326,6 +326,7 @@ namespace Common.Scan.View.ViewControl
             this.zapisyKBInput.Name = "zapisyKBInput";
             this.layoutControlItem44.Name = "layoutControlItem44";
             this.pozycjeGrid.MainView = this.pozycjeView;
+            this.pozycjeGrid.DataSource = this.pozycjaClassBindingSource;
             this.pozycjeGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mainLayout.Root = this.layoutControlGroup3;
             this.documentLayout.Root = this.layoutControlGroup4;
