@@ -327,6 +327,8 @@ namespace Common.Scan.View.ViewControl
             this.layoutControlItem44.Name = "layoutControlItem44";
             this.pozycjeGrid.MainView = this.pozycjeView;
             this.pozycjeGrid.DataSource = this.pozycjaClassBindingSource;
+            this.walutaEdit.Properties.ValueMember = "Wartosc";
+            this.walutaEdit.Properties.DisplayMember = "Nazwa";
             this.pozycjeGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mainLayout.Root = this.layoutControlGroup3;
             this.documentLayout.Root = this.layoutControlGroup4;
