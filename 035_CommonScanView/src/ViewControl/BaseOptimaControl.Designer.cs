@@ -329,6 +329,10 @@ namespace Common.Scan.View.ViewControl
             this.pozycjeGrid.DataSource = this.pozycjaClassBindingSource;
             this.walutaEdit.Properties.ValueMember = "Wartosc";
             this.walutaEdit.Properties.DisplayMember = "Nazwa";
+            this.rodzajTransEdit.Properties.ValueMember = "Wartosc";
+            this.rodzajTransEdit.Properties.DisplayMember = "Nazwa";
+            this.kategoriaEdit.Properties.ValueMember = "ID";
+            this.kategoriaEdit.Properties.DisplayMember = "Kod";
             this.pozycjeGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mainLayout.Root = this.layoutControlGroup3;
             this.documentLayout.Root = this.layoutControlGroup4;
