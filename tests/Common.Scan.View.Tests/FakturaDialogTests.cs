@@ -1,6 +1,12 @@
-using Common.Scan.View.Dialogs;
+using ADODB;
+using Common.Core.View.Controls;
+using Common.Enums;
 using Common.Optima.Tests;
+using Common.Scan.View.Dialogs;
+using DalreFen.DaneFaktury;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using Meltalix.DB.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,19 +15,73 @@ using Xunit;
 
 namespace Common.Scan.View.Tests
 {
+    /// <summary>
+    /// The verification window (FakturaCoreDialog) as Enter on the panel's grid opens it: the scan's PDF
+    /// beside the OCR'd fields in the Optima view; OK checks the fields before anything is written.
+    /// </summary>
     public partial class ModuleTests
     {
-        /// <summary>Opens the focused scan of the panel as Enter on its grid does; dialog acts on the verification window.</summary>
+        /// <summary>A one-page PDF, as the scanner leaves it in the client's folder.</summary>
+        private static string Pdf()
+        {
+            string plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+            var obiekty = new[]
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 300 200] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
+                "<< /Length 44 >>\nstream\nBT /F1 18 Tf 20 100 Td (FZ 21/03/2024) Tj ET\nendstream",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>"
+            };
+            var tekst = new System.Text.StringBuilder("%PDF-1.4\n");
+            var pozycje = new List<int>();
+            for (int i = 0; i < obiekty.Length; i++)
+            {
+                pozycje.Add(tekst.Length);
+                tekst.Append(i + 1).Append(" 0 obj\n").Append(obiekty[i]).Append("\nendobj\n");
+            }
+            int xref = tekst.Length;
+            tekst.Append("xref\n0 ").Append(obiekty.Length + 1).Append("\n0000000000 65535 f \n");
+            foreach (var p in pozycje) tekst.Append(p.ToString("D10")).Append(" 00000 n \n");
+            tekst.Append("trailer\n<< /Size ").Append(obiekty.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            System.IO.File.WriteAllText(plik, tekst.ToString(), System.Text.Encoding.ASCII);
+            return plik;
+        }
+
+        /// <summary>The scan's OCR'd invoice: number, dates, the seller's NIP, payment and one VAT line.</summary>
+        private DaneFaktury Skan(string nip, string pdf = null)
+        {
+            var df = Dane(OptimaFixture.Firma, true, pdf);
+            var f = new Faktura();
+            f.NrFaktury.NrFaktury = "FZ 21/03/2024";
+            f.Data.Data = "05-03-2024";
+            f.Kontrahent.NIP = nip;
+            f.Termin.Name = "19-03-2024";
+            f.Platnosc.Platnosc = "przelew";
+            f.Rejestr = "ZAKUP";
+            f.OkresVAT = "202403";
+            f.RozliczajWDeklaracjiVAT = true;
+            f.PozycjeFvat.PozycjaNr = new[] { new NrPozycjiClass { LpPozycji = 1, KwotaNetto = 100m, KwotaVat = 23m, StawkaVatId = "1", Kategoria = "TOWARY" } };
+            df.Xml = Faktura.SerializeObject(f);
+            using (var t = fx.Context.DbSession.BeginTransaction())
+            {
+                fx.Context.DbSession.Update(df);
+                t.Commit();
+            }
+            return df;
+        }
+
+        /// <summary>Opens the focused scan of the panel as Enter on its grid does; dialog plays the user in the verification window.</summary>
         private static void OtworzDokument(Form okno, Action<FakturaCoreDialog> dialog)
         {
             var grid = okno.Controls.Find("mainGrid", true).OfType<GridControl>().First();
             ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).FocusedRowHandle = 0;
-            bool zrobione = false;
+            bool otwarte = false;
             EventHandler idle = (s, e) =>
             {
                 var dlg = Application.OpenForms.OfType<FakturaCoreDialog>().FirstOrDefault(d => d.Visible);
-                if (dlg == null || zrobione) return;
-                zrobione = true;
+                if (dlg == null || otwarte) return;
+                otwarte = true;
                 dialog(dlg);
             };
             Application.Idle += idle;
@@ -34,47 +94,82 @@ namespace Common.Scan.View.Tests
             {
                 Application.Idle -= idle;
             }
+            Assert.True(otwarte, "Okno weryfikacji dokumentu nie zostało otwarte");
+        }
+
+        private static T Pole<T>(Form dlg, string nazwa) where T : Control
+        {
+            return dlg.Controls.Find(nazwa, true).OfType<T>().Single();
+        }
+
+        private static List<Common.Optima.Classes.PozycjaClass> Pozycje(Form dlg)
+        {
+            return ((BindingSource)Pole<GridControl>(dlg, "pozycjeGrid").DataSource).List.Cast<Common.Optima.Classes.PozycjaClass>().ToList();
+        }
+
+        private static void Ok(Form dlg)
+        {
+            ((Button)dlg.Controls.Find("okButton", true).Single()).PerformClick();
         }
 
         [Fact]
-        public void DiagDialog()
+        public void OknoWeryfikacjiPokazujeSkanIPolaOdczytaneZFaktury()
         {
-            Dane(OptimaFixture.Firma, true);
+            string pdf = Pdf();
+            Skan("7010002137", pdf);
             var komunikaty = new List<string>();
-            string opis = null;
-            var wyj = new List<Exception>();
-            AppDomain.CurrentDomain.FirstChanceException += (s, e) => { lock (wyj) wyj.Add(e.Exception); };
-            Otworz(komunikaty, out GridControl grid, okno =>
+            string plik = null, numer = null, nip = null, nazwa = null;
+            int strony = 0;
+            object data = null;
+            List<decimal> netto = null, vat = null;
+
+            Otworz(komunikaty, out GridControl grid, okno => OtworzDokument(okno, dlg =>
             {
-                var grid2 = okno.Controls.Find("mainGrid", true).OfType<GridControl>().First();
-                var row = ((DevExpress.XtraGrid.Views.Grid.GridView)grid2.MainView).GetRow(0) as ScanDataClass;
-                object M(string n)
-                {
-                    for (var t = okno.GetType(); t != null; t = t.BaseType)
-                    {
-                        var f = t.GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
-                        if (f != null) return f.GetValue(okno);
-                        var pr = t.GetProperty(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
-                        if (pr != null) return pr.GetValue(okno);
-                    }
-                    throw new Exception("brak " + n);
-                }
-                try
-                {
-                    var d = new FakturaCoreDialog(row, false, (Meltalix.Data.Interfaces.IProgramFKClass)M("program"), (DalreFen.OcrMainClass)M("ocr"), (DateTime)M("okres_roboczy"), (bool)M("faster_input"), (string)M("default_rejestr"),
-                        (BIRService.BIRSearchService)M("gus"), (bool)M("odwzorowanie_kategorii"), (Common.Core.Items.ScanViewerSettings)M("scanViewerSettings"), (bool)M("correction_mode"), (Meltalix.Business.ContextApp)M("Context"), (bool)M("zakupSprzedazZlozony"), (bool)M("isEODMode"));
-                    opis = Opisz(d, 0);
-                }
-                catch (Exception ex) { opis = ex.ToString(); }
-            });
-            Assert.True(false, string.Join("\n", komunikaty) + "\n" + opis + "\n" + string.Join("\n----\n", wyj.Where(w => w is NullReferenceException || w is ArgumentException).Select(w => w.ToString())));
+                var podglad = Pole<ScanViewer>(dlg, "scanViewer");
+                plik = podglad.FilePath;
+                strony = podglad.PageCount;
+                numer = Pole<TextEdit>(dlg, "fvatNrEdit").Text;
+                data = Pole<DateEdit>(dlg, "dataFvatEdit").EditValue;
+                nip = Pole<Control>(dlg, "kntKodEdit").Text;
+                nazwa = Pole<TextEdit>(dlg, "nazwaKntEdit").Text;
+                netto = Pozycje(dlg).Select(p => p.KwotaNetto).ToList();
+                vat = Pozycje(dlg).Select(p => p.KwotaVat).ToList();
+                dlg.Close();
+            }));
+
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            Assert.Equal(pdf, plik);
+            Assert.Equal(1, strony);
+            Assert.Equal("FZ 21/03/2024", numer);
+            Assert.Equal(new DateTime(2024, 3, 5), data);
+            Assert.Equal("7010002137", nip);
+            Assert.Equal("Alfa S.A.", nazwa);
+            Assert.Equal(new[] { 100m }, netto);
+            Assert.Equal(new[] { 23m }, vat);
         }
 
-        private static string Opisz(Control c, int d)
+        [Fact]
+        public void PustyNumerFakturyNieJestZapisywany()
         {
-            var s = new string(' ', d) + c.GetType().Name + " " + c.Name + " [" + c.Text + "] v=" + c.Visible + "\n";
-            foreach (Control k in c.Controls) s += Opisz(k, d + 1);
-            return s;
+            var df = Skan("7010002137");
+            var komunikaty = new List<string>();
+            bool otwarte = false;
+
+            Otworz(komunikaty, out GridControl grid, okno => OtworzDokument(okno, dlg =>
+            {
+                Pole<TextEdit>(dlg, "fvatNrEdit").Text = "";
+                Ok(dlg);
+                otwarte = dlg.Visible;
+                dlg.Close();
+            }));
+
+            Assert.Equal(new[] { "Numer faktury jest pusty\n" }, komunikaty);
+            Assert.True(otwarte);
+            Assert.Equal(0, new Connection(OptimaFixture.Baza).Tabela("CDN.VatNag").Rows.Count);
+            fx.Context.DbSession.Clear();
+            var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+            Assert.Null(zapisany.IdDokProgramFK);
+            Assert.Equal(DaneFakturyStatus.Nowy, zapisany.Status);
         }
     }
 }
