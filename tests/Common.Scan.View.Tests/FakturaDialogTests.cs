@@ -17,7 +17,8 @@ namespace Common.Scan.View.Tests
 {
     /// <summary>
     /// The verification window (FakturaCoreDialog) as Enter on the panel's grid opens it: the scan's PDF
-    /// beside the OCR'd fields in the Optima view; OK checks the fields before anything is written.
+    /// beside the OCR'd fields in the Optima view; OK checks the fields, writes the VAT register entry
+    /// into Optima (stand-in) and marks the scan as entered.
     /// </summary>
     public partial class ModuleTests
     {
@@ -61,7 +62,7 @@ namespace Common.Scan.View.Tests
             f.Rejestr = "ZAKUP";
             f.OkresVAT = "202403";
             f.RozliczajWDeklaracjiVAT = true;
-            f.PozycjeFvat.PozycjaNr = new[] { new NrPozycjiClass { LpPozycji = 1, KwotaNetto = 100m, KwotaVat = 23m, StawkaVatId = "1", Kategoria = "TOWARY" } };
+            f.PozycjeFvat.PozycjaNr = new[] { new NrPozycjiClass { LpPozycji = 1, KwotaNetto = 100m, KwotaVat = 23m, StawkaVat = "23%", Kategoria = "TOWARY" } };
             df.Xml = Faktura.SerializeObject(f);
             using (var t = fx.Context.DbSession.BeginTransaction())
             {
@@ -146,6 +147,36 @@ namespace Common.Scan.View.Tests
             Assert.Equal("Alfa S.A.", nazwa);
             Assert.Equal(new[] { 100m }, netto);
             Assert.Equal(new[] { 23m }, vat);
+        }
+
+        [Fact]
+        public void PoprawionyNumerIKwotaTrafiajaDoRejestruVatIDokumentJestWprowadzony()
+        {
+            var df = Skan("7010002137");
+            // Optima's own dictionary of supplier statuses (the host fills it).
+            global::Optima.Common.Logic.OptimaContext.Instance.Slowniki.StatusyDostawcy[0] = "Krajowa";
+            var komunikaty = new List<string>();
+
+            Otworz(komunikaty, out GridControl grid, okno => OtworzDokument(okno, dlg =>
+            {
+                Pole<TextEdit>(dlg, "fvatNrEdit").Text = "FZ 22/03/2024";
+                Pozycje(dlg).Single().KwotaNetto = 200m;
+                Ok(dlg);
+                if (dlg.DialogResult != DialogResult.OK) dlg.Close();
+            }));
+
+            // The VAT period (03.2024) lies outside the working period: asked, answered Tak.
+            Assert.Equal(new[] { Meltalix.Lang.MainLang.doc_date_no_period_quest }, komunikaty);
+            Assert.Equal(1, new Connection(OptimaFixture.Baza).Tabela("CDN.VatNag").Rows.Count);
+            Recordset nag = new Connection(OptimaFixture.Baza).Execute("select VaN_VaNID, VaN_Dokument from CDN.VatNag");
+            Assert.Equal("FZ 22/03/2024", nag.Fields["VaN_Dokument"].Value);
+            Recordset tab = new Connection(OptimaFixture.Baza).Execute("select VaT_Netto from CDN.VatTab");
+            Assert.Equal(200m, Convert.ToDecimal(tab.Fields["VaT_Netto"].Value));
+            fx.Context.DbSession.Clear();
+            var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+            Assert.Equal(nag.Fields["VaN_VaNID"].Value.ToString(), zapisany.IdDokProgramFK);
+            Assert.Equal(DaneFakturyStatus.Sended, zapisany.Status);
+            Assert.Equal("anna", zapisany.Zatwierdzil);
         }
 
         [Fact]

@@ -56,7 +56,8 @@ namespace Common.Scan.View.Dialogs
                 TypRejestru = typ,
                 StatusDaneFaktur = row.DaneFaktury.Status ?? DaneFakturyStatus.Nowy,
                 OdwzorowanieKategorii = odwzorowanie_kategorii,
-                Edit = edit,
+                // The view's edit mode lets OK write the register entry (a new scan as well as a posted one opened again).
+                Edit = true,
                 FastInput = faster_input
             };
             Kontrolka = UtworzWidok(p, typ, zakupSprzedazZlozony);
