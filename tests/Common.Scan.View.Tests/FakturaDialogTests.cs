@@ -202,5 +202,27 @@ namespace Common.Scan.View.Tests
             Assert.Null(zapisany.IdDokProgramFK);
             Assert.Equal(DaneFakturyStatus.Nowy, zapisany.Status);
         }
+
+        /// <summary>The seller's NIP is looked up among Optima's contractors; one Optima lacks is refused on OK.</summary>
+        [Fact]
+        public void KontrahentSpozaOptimyNieJestZapisywany()
+        {
+            var df = Skan("9999999999");
+            var komunikaty = new List<string>();
+            string nazwa = null;
+
+            Otworz(komunikaty, out GridControl grid, okno => OtworzDokument(okno, dlg =>
+            {
+                nazwa = Pole<TextEdit>(dlg, "nazwaKntEdit").Text;
+                Ok(dlg);
+                if (dlg.DialogResult != DialogResult.OK) dlg.Close();
+            }));
+
+            Assert.Equal("", nazwa);
+            Assert.Equal(new[] { "Sprawdź dane kontrahenta\n" }, komunikaty);
+            Assert.Equal(0, new Connection(OptimaFixture.Baza).Tabela("CDN.VatNag").Rows.Count);
+            fx.Context.DbSession.Clear();
+            Assert.Null(fx.Context.DbSession.Get<DaneFaktury>(df.ID).IdDokProgramFK);
+        }
     }
 }
