@@ -25,13 +25,12 @@ namespace Common.Konektor.Creators
         {
             string time;
             correctedInvoice[] invoices = soap.Service.getCorrectedInvoicesNip(soap.GetSessionKey(), ContextApp.API_KEY, knt.NIP, out time);
-            int added = 0;
-            foreach (var inv in invoices ?? new correctedInvoice[0])
+            return Zapisz(invoices, inv =>
             {
                 DateTime? wystawiona = Data(inv.issueDate);
-                if (wystawiona == null || wystawiona.Value.Year != okres.Year || wystawiona.Value.Month != okres.Month || Exists(inv.id))
+                if (wystawiona == null || wystawiona.Value.Year != okres.Year || wystawiona.Value.Month != okres.Month)
                 {
-                    continue;
+                    return null;
                 }
                 // buyerAddress2 holds "00-000 Miejscowość".
                 var adres = Regex.Match(inv.buyerAddress2 ?? string.Empty, @"^\s*(\d{2}-\d{3})?\s*(.*)$");
@@ -78,10 +77,8 @@ namespace Common.Konektor.Creators
                         PKWIU = l.pkwiu
                     });
                 }
-                Save(f);
-                added++;
-            }
-            return added;
+                return f;
+            });
         }
     }
 }

@@ -23,13 +23,8 @@ namespace Common.Konektor.Creators
         {
             string time;
             invoiceEx3[] invoices = soap.Service.getInvoicesEx3(soap.GetSessionKey(), ContextApp.API_KEY, okres.Month.ToString(), okres.Year.ToString(), knt.NIP, out time);
-            int added = 0;
-            foreach (var inv in invoices ?? new invoiceEx3[0])
+            return Zapisz(invoices, inv =>
             {
-                if (Exists(inv.id))
-                {
-                    continue;
-                }
                 var f = new FakturyOnline
                 {
                     Kontrahenci = knt,
@@ -76,10 +71,8 @@ namespace Common.Konektor.Creators
                         PKWIU = l.pkwiu
                     });
                 }
-                Save(f);
-                added++;
-            }
-            return added;
+                return f;
+            });
         }
     }
 }

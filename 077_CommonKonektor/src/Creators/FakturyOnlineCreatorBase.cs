@@ -35,6 +35,21 @@ namespace Common.Konektor.Creators
             return context.DbSession.Query<FakturyOnline>().Any(q => q.Kontrahenci.ID == knt.ID && q.Id_mob == id_mob);
         }
 
+        /// <summary>Stores each document nowa makes (null: passed over) not stored yet; returns how many were stored.</summary>
+        protected int Zapisz<T>(T[] invoices, Func<T, FakturyOnline> nowa)
+        {
+            int added = 0;
+            foreach (var f in (invoices ?? new T[0]).Select(nowa))
+            {
+                if (f != null && !Exists(f.Id_mob))
+                {
+                    Save(f);
+                    added++;
+                }
+            }
+            return added;
+        }
+
         /// <summary>Stores the header and then its lines in one transaction.</summary>
         protected void Save(FakturyOnline f)
         {
