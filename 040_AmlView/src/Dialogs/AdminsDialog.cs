@@ -70,44 +70,15 @@ namespace Aml.View.Dialogs
                 CommonDialogs.MessageBoxInfo("Użytkownik " + user.Name + " ma już rolę " + rola);
                 return;
             }
-            try
-            {
-                using (var tx = Context.DbSession.BeginTransaction())
-                {
-                    Context.DbSession.Save(new RodoAdmin { User = user, RodoType = rola });
-                    tx.Commit();
-                }
+            if (DialogLayout.Zapisz(this, () => Context.DbSession.Save(new RodoAdmin { User = user, RodoType = rola })))
                 LoadAdmins();
-            }
-            catch (Exception ex)
-            {
-                CommonDialogs.MessageBoxError(ex);
-            }
         }
 
         private void UsunButton_Click(object sender, EventArgs e)
         {
-            var row = adminsView.GetFocusedRow() as AdminRow;
-            if (row == null)
-            {
-                CommonDialogs.MessageBoxInfo("Wybierz osobę do usunięcia");
-                return;
-            }
-            if (CommonDialogs.MessageBoxYesNo("Czy na pewno chcesz usunąć wybraną osobę?") == DialogResult.No)
-                return;
-            try
-            {
-                using (var tx = Context.DbSession.BeginTransaction())
-                {
-                    Context.DbSession.Delete(row.Admin);
-                    tx.Commit();
-                }
+            if (DialogLayout.Usun(this, adminsView.GetFocusedRow() as AdminRow, "Wybierz osobę do usunięcia",
+                "Czy na pewno chcesz usunąć wybraną osobę?", x => x.Admin))
                 LoadAdmins();
-            }
-            catch (Exception ex)
-            {
-                CommonDialogs.MessageBoxError(ex);
-            }
         }
 
         private void InitializeComponent()

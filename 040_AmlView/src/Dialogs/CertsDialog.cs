@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Common.Enums;
-using Common.UI;
 using Common.UI.Dialogs;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -47,26 +46,9 @@ namespace Aml.View.Dialogs
         private void UsunButton_Click(object sender, EventArgs e)
         {
             var cert = certsView.GetFocusedRow() as Certyfikat;
-            if (cert == null)
-            {
-                CommonDialogs.MessageBoxInfo("Wybierz certyfikat do usunięcia");
-                return;
-            }
-            if (CommonDialogs.MessageBoxYesNo("Czy na pewno chcesz usunąć certyfikat nr " + cert.Numer + "?") == DialogResult.No)
-                return;
-            try
-            {
-                using (var tx = Context.DbSession.BeginTransaction())
-                {
-                    Context.DbSession.Delete(cert);
-                    tx.Commit();
-                }
+            if (DialogLayout.Usun(this, cert, "Wybierz certyfikat do usunięcia",
+                "Czy na pewno chcesz usunąć certyfikat nr " + cert?.Numer + "?", x => x))
                 LoadCerts();
-            }
-            catch (Exception ex)
-            {
-                CommonDialogs.MessageBoxError(ex);
-            }
         }
 
         private void InitializeComponent()

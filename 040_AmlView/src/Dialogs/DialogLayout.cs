@@ -1,5 +1,8 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Common.UI;
+using Common.UI.Dialogs;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -64,6 +67,42 @@ namespace Aml.View.Dialogs
             parent.Controls.Add(button);
             button.BringToFront();
             return button;
+        }
+
+        /// <summary>
+        /// Zapis okna w jednej transakcji; błąd pokazuje komunikat. Zwraca, czy zapis się udał.
+        /// </summary>
+        public static bool Zapisz(BaseDialog dialog, Action zapis)
+        {
+            try
+            {
+                using (var tx = dialog.Context.DbSession.BeginTransaction())
+                {
+                    zapis();
+                    tx.Commit();
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                CommonDialogs.MessageBoxError(ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Usunięcie wiersza wybranego w siatce po potwierdzeniu; zwraca, czy usunięto.
+        /// </summary>
+        public static bool Usun<T>(BaseDialog dialog, T row, string brak, string pytanie, Func<T, object> obiekt) where T : class
+        {
+            if (row == null)
+            {
+                CommonDialogs.MessageBoxInfo(brak);
+                return false;
+            }
+            if (CommonDialogs.MessageBoxYesNo(pytanie) == DialogResult.No)
+                return false;
+            return Zapisz(dialog, () => dialog.Context.DbSession.Delete(obiekt(row)));
         }
     }
 }

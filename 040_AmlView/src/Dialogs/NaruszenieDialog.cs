@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Common.UI;
 using Common.UI.Dialogs;
 using DevExpress.XtraEditors;
 using Meltalix.DB.Model;
@@ -71,32 +70,24 @@ namespace Aml.View.Dialogs
         protected override void OnOkClick()
         {
             base.OnOkClick();
-            try
+            if (DialogLayout.Zapisz(this, () =>
             {
-                using (var tx = Context.DbSession.BeginTransaction())
-                {
-                    if (Naruszenie == null)
-                        Naruszenie = new Naruszenie { User = Context.LoginUser };
-                    Naruszenie.DataNaruszenia = dataNaruszeniaEdit.DateTime;
-                    Naruszenie.MiejsceNaruszenia = miejsceNaruszeniaEdit.Text.Trim();
-                    Naruszenie.LiczbaRekordow = (int)liczbaRekordowEdit.Value;
-                    Naruszenie.Kategoria = kategoriaEdit.Text;
-                    Naruszenie.CharakterNaruszenia = charakterEdit.Text;
-                    Naruszenie.Konsekwencje = konsekwencjeEdit.Text;
-                    Naruszenie.ZaradzenieNaruszen = zaradzenieEdit.Text;
-                    Naruszenie.NaruszenieZgloszone = zgloszoneEdit.Checked;
-                    Naruszenie.DataZgloszenia = zgloszoneEdit.Checked ? (DateTime?)dataZgloszeniaEdit.DateTime : null;
-                    Naruszenie.MiejsceZgloszenia = miejsceZgloszeniaEdit.Text.Trim();
-                    Naruszenie.PrzyczynyOpozZgl = przyczynyEdit.Text;
-                    Context.DbSession.SaveOrUpdate(Naruszenie);
-                    tx.Commit();
-                }
+                if (Naruszenie == null)
+                    Naruszenie = new Naruszenie { User = Context.LoginUser };
+                Naruszenie.DataNaruszenia = dataNaruszeniaEdit.DateTime;
+                Naruszenie.MiejsceNaruszenia = miejsceNaruszeniaEdit.Text.Trim();
+                Naruszenie.LiczbaRekordow = (int)liczbaRekordowEdit.Value;
+                Naruszenie.Kategoria = kategoriaEdit.Text;
+                Naruszenie.CharakterNaruszenia = charakterEdit.Text;
+                Naruszenie.Konsekwencje = konsekwencjeEdit.Text;
+                Naruszenie.ZaradzenieNaruszen = zaradzenieEdit.Text;
+                Naruszenie.NaruszenieZgloszone = zgloszoneEdit.Checked;
+                Naruszenie.DataZgloszenia = zgloszoneEdit.Checked ? (DateTime?)dataZgloszeniaEdit.DateTime : null;
+                Naruszenie.MiejsceZgloszenia = miejsceZgloszeniaEdit.Text.Trim();
+                Naruszenie.PrzyczynyOpozZgl = przyczynyEdit.Text;
+                Context.DbSession.SaveOrUpdate(Naruszenie);
+            }))
                 DialogResult = DialogResult.OK;
-            }
-            catch (Exception ex)
-            {
-                CommonDialogs.MessageBoxError(ex);
-            }
         }
 
         private void InitializeComponent()

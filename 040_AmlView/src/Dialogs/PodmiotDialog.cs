@@ -6,7 +6,6 @@ using Aml.Items;
 using Aml.View.Controls;
 using Common.Enums;
 using Common.Functions.Validators;
-using Common.UI;
 using Common.UI.Dialogs;
 using DevExpress.XtraEditors;
 using Meltalix.DB.Model;
@@ -85,42 +84,34 @@ namespace Aml.View.Dialogs
         protected override void OnOkClick()
         {
             base.OnOkClick();
-            try
+            if (DialogLayout.Zapisz(this, () =>
             {
-                using (var tx = Context.DbSession.BeginTransaction())
+                if (Podmiot == null)
                 {
-                    if (Podmiot == null)
+                    Podmiot = new Kontrahenci
                     {
-                        Podmiot = new Kontrahenci
-                        {
-                            TypPodmiotu = TypPodmiotuDB.PodmiotAml,
-                            CreateDate = DateTime.Now
-                        };
-                    }
-                    Podmiot.TypPodmiotuAml = TypPodmiotu.Kod;
-                    Podmiot.Nazwa = nazwaEdit.Text.Trim();
-                    Podmiot.NIP = nipEdit.Text.Replace("-", "").Trim();
-                    Podmiot.Regon = regonEdit.Text.Trim();
-                    Podmiot.Krs = krsEdit.Text.Trim();
-                    Podmiot.Ulica = ulicaEdit.Text.Trim();
-                    Podmiot.NrDomu = nrDomuEdit.Text.Trim();
-                    Podmiot.NrLokalu = nrLokaluEdit.Text.Trim();
-                    Podmiot.KodPocztowy = kodPocztowyEdit.Text.Trim();
-                    Podmiot.Miejscowosc = miejscowoscEdit.Text.Trim();
-                    Podmiot.Kraj = krajEdit.Text.Trim();
-                    Podmiot.EditUser = Context.LoginUser?.Name;
-                    Podmiot.EditDate = DateTime.Now;
-                    Context.DbSession.SaveOrUpdate(Podmiot);
-                    osobyView.Save(Podmiot);
-                    kontaView.Save(Podmiot);
-                    tx.Commit();
+                        TypPodmiotu = TypPodmiotuDB.PodmiotAml,
+                        CreateDate = DateTime.Now
+                    };
                 }
+                Podmiot.TypPodmiotuAml = TypPodmiotu.Kod;
+                Podmiot.Nazwa = nazwaEdit.Text.Trim();
+                Podmiot.NIP = nipEdit.Text.Replace("-", "").Trim();
+                Podmiot.Regon = regonEdit.Text.Trim();
+                Podmiot.Krs = krsEdit.Text.Trim();
+                Podmiot.Ulica = ulicaEdit.Text.Trim();
+                Podmiot.NrDomu = nrDomuEdit.Text.Trim();
+                Podmiot.NrLokalu = nrLokaluEdit.Text.Trim();
+                Podmiot.KodPocztowy = kodPocztowyEdit.Text.Trim();
+                Podmiot.Miejscowosc = miejscowoscEdit.Text.Trim();
+                Podmiot.Kraj = krajEdit.Text.Trim();
+                Podmiot.EditUser = Context.LoginUser?.Name;
+                Podmiot.EditDate = DateTime.Now;
+                Context.DbSession.SaveOrUpdate(Podmiot);
+                osobyView.Save(Podmiot);
+                kontaView.Save(Podmiot);
+            }))
                 DialogResult = DialogResult.OK;
-            }
-            catch (Exception ex)
-            {
-                CommonDialogs.MessageBoxError(ex);
-            }
         }
 
         private void InitializeComponent()

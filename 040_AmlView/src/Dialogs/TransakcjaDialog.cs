@@ -120,44 +120,36 @@ namespace Aml.View.Dialogs
         protected override void OnOkClick()
         {
             base.OnOkClick();
-            try
+            if (DialogLayout.Zapisz(this, () =>
             {
-                using (var tx = Context.DbSession.BeginTransaction())
+                if (Transakcja == null)
                 {
-                    if (Transakcja == null)
+                    int? ostatni = Context.DbSession.Query<Transakcja>().Max(x => x.Numer);
+                    Transakcja = new Transakcja
                     {
-                        int? ostatni = Context.DbSession.Query<Transakcja>().Max(x => x.Numer);
-                        Transakcja = new Transakcja
-                        {
-                            Numer = (ostatni ?? 0) + 1,
-                            Status = korekta ? TransakcjaStatus.Korekta : TransakcjaStatus.Zlozenie
-                        };
-                    }
-                    Transakcja.NrEwidencyjny = nrEwidencyjnyEdit.Text.Trim();
-                    Transakcja.DataRealizacji = dataRealizacjiEdit.DateTime;
-                    Transakcja.MiejsceRealizacji = miejsceRealizacjiEdit.Text.Trim();
-                    Transakcja.Rodzaj = rodzajEdit.EditValue.ToString();
-                    Transakcja.Typ = typEdit.Text.Trim();
-                    Transakcja.KwotaTransakcji = kwotaEdit.Value;
-                    Transakcja.Jednostka = jednostkaEdit.Text.Trim();
-                    Transakcja.KwotaWaluta = kwotaWalutaEdit.Value;
-                    Transakcja.JednostkaWaluta = jednostkaWalutaEdit.Text.Trim();
-                    Transakcja.Rachunek1 = rachunek1Edit.Text.Trim();
-                    Transakcja.Rachunek2 = rachunek2Edit.Text.Trim();
-                    Transakcja.Zleceniodawca = zleceniodawcaEdit.GetSelectedDataRow() as Kontrahenci;
-                    Transakcja.OsobaUpowazniona = osobaEdit.GetSelectedDataRow() as OsobaUpowaznionaAml;
-                    Transakcja.Beneficjent = beneficjentEdit.GetSelectedDataRow() as Kontrahenci;
-                    Transakcja.Tytul = tytulEdit.Text.Trim();
-                    Transakcja.Uwagi = uwagiEdit.Text;
-                    Context.DbSession.SaveOrUpdate(Transakcja);
-                    tx.Commit();
+                        Numer = (ostatni ?? 0) + 1,
+                        Status = korekta ? TransakcjaStatus.Korekta : TransakcjaStatus.Zlozenie
+                    };
                 }
+                Transakcja.NrEwidencyjny = nrEwidencyjnyEdit.Text.Trim();
+                Transakcja.DataRealizacji = dataRealizacjiEdit.DateTime;
+                Transakcja.MiejsceRealizacji = miejsceRealizacjiEdit.Text.Trim();
+                Transakcja.Rodzaj = rodzajEdit.EditValue.ToString();
+                Transakcja.Typ = typEdit.Text.Trim();
+                Transakcja.KwotaTransakcji = kwotaEdit.Value;
+                Transakcja.Jednostka = jednostkaEdit.Text.Trim();
+                Transakcja.KwotaWaluta = kwotaWalutaEdit.Value;
+                Transakcja.JednostkaWaluta = jednostkaWalutaEdit.Text.Trim();
+                Transakcja.Rachunek1 = rachunek1Edit.Text.Trim();
+                Transakcja.Rachunek2 = rachunek2Edit.Text.Trim();
+                Transakcja.Zleceniodawca = zleceniodawcaEdit.GetSelectedDataRow() as Kontrahenci;
+                Transakcja.OsobaUpowazniona = osobaEdit.GetSelectedDataRow() as OsobaUpowaznionaAml;
+                Transakcja.Beneficjent = beneficjentEdit.GetSelectedDataRow() as Kontrahenci;
+                Transakcja.Tytul = tytulEdit.Text.Trim();
+                Transakcja.Uwagi = uwagiEdit.Text;
+                Context.DbSession.SaveOrUpdate(Transakcja);
+            }))
                 DialogResult = DialogResult.OK;
-            }
-            catch (Exception ex)
-            {
-                CommonDialogs.MessageBoxError(ex);
-            }
         }
 
         private void InitializeComponent()
