@@ -35,7 +35,7 @@ namespace Common.Konektor.Creators
             return context.DbSession.Query<FakturyOnline>().Any(q => q.Kontrahenci.ID == knt.ID && q.Id_mob == id_mob);
         }
 
-        /// <summary>Stores each document nowa makes (null: passed over) not stored yet; returns how many were stored.</summary>
+        /// <summary>Stores what nowa makes of each document (null: skip) unless stored; returns how many.</summary>
         protected int Zapisz<T>(T[] invoices, Func<T, FakturyOnline> nowa)
         {
             int added = 0;
