@@ -84,5 +84,24 @@ namespace Common.Migrations.JPK_FA.V3
         default: return 0;
       }
     }
+
+    private void AddPozycja(RejestrVatItem r, decimal netto, decimal vat, decimal stawka_vat)
+    {
+      if (netto == 0)
+        return;
+
+      StawkaVat stawka = ProgramFK.NazwyStawekVat.FirstOrDefault(a => a.Wartosc == stawka_vat);
+      int idStawki = stawka != null ? Convert.ToInt32(stawka.ID) : -1;
+
+      var pozycja = r.Pozycje.FirstOrDefault(x => x.IDStawkaVat == idStawki);
+      if (pozycja == null)
+      {
+        pozycja = new PozycjaRejestruItem() { IDStawkaVat = idStawki };
+        r.Pozycje.Add(pozycja);
+      }
+      pozycja.Netto += netto;
+      pozycja.VAT += vat;
+      pozycja.Brutto += netto + vat;
+    }
   }
 }
