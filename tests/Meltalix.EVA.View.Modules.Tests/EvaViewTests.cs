@@ -13,7 +13,7 @@ using Meltalix.Business.Tests;
 using Meltalix.DB.Model;
 using Meltalix.EVA.View.Modules;
 using Meltalix.Lang;
-using Meltalix.Tests;
+using Meltalix.Tests.Shared;
 using NHibernate.Linq;
 using System;
 using System.Collections.Generic;
@@ -110,7 +110,7 @@ namespace Meltalix.EVA.View.Modules.Tests
                 ? Tuple.Create(200, "application/json", "{\"token\":\"t1\"}")
                 : Tuple.Create(404, "text/plain", "")))
             {
-                ProgramFixture.RunUi(() =>
+                ScreenFixture.RunUi(() =>
                 {
                     var main = new MainForm();
                     var ctx = fx.Context;
@@ -134,8 +134,7 @@ namespace Meltalix.EVA.View.Modules.Tests
                     main.Show();
                     Application.DoEvents();
 
-                    ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == ModulesName.EVA).PerformClick();
-                    Application.DoEvents();
+                    ScreenFixture.OpenModule(main, ModulesName.EVA);
                     var view = (BaseModuleView)main.MdiChildren.Single();
                     var grid = view.Controls.Find("mainGrid", true).OfType<GridControl>().First();
                     wiersze = ((BindingSource)grid.DataSource).List.Cast<ScanDataClass>().ToList();
@@ -147,14 +146,14 @@ namespace Meltalix.EVA.View.Modules.Tests
                 {
                     if (f.Name == "KomunikatForm")
                     {
-                        komunikaty.Add(ProgramFixture.CloseMessage(f));
+                        komunikaty.Add(ScreenFixture.CloseMessage(f));
                         return true;
                     }
                     if (f is OptimaLoginModDlg dlg)
                     {
-                        ProgramFixture.Find(dlg, "operatorEdit").Text = OptimaFixture.Operator;
-                        ProgramFixture.Find(dlg, "hasloEdit").Text = OptimaFixture.Haslo;
-                        ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                        ScreenFixture.Find(dlg, "operatorEdit").Text = OptimaFixture.Operator;
+                        ScreenFixture.Find(dlg, "hasloEdit").Text = OptimaFixture.Haslo;
+                        ScreenFixture.Click(dlg, "okButton");
                         if (dlg.DialogResult != DialogResult.OK)
                             dlg.DialogResult = DialogResult.Cancel;
                         return true;
