@@ -5,6 +5,7 @@ using Meltalix.Business;
 using Meltalix.Business.Items;
 using Meltalix.Tests.Shared;
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
@@ -51,6 +52,30 @@ namespace Aml.View.Tests
                 c.LicencjaOnline.AmlAccess = true;
                 c.LicencjaOnline.RodoAccess = true;
             }, imieNazwisko);
+        }
+
+        /// <summary>
+        /// On an emptied database: the main window after the login, work done in it (modules opened
+        /// from the menu), the window closed; the message boxes' texts go into komunikaty when it is
+        /// given, the other windows to onIdle.
+        /// </summary>
+        public static void RunMain(Action<MainForm, ContextApp> work, Func<Form, bool> onIdle, List<string> komunikaty = null, bool daneFirmy = true)
+        {
+            PrepareDatabase();
+            RunUi(() =>
+            {
+                var main = StartMain(out var ctx, daneFirmy: daneFirmy);
+                work(main, ctx);
+                main.Close();
+            }, f =>
+            {
+                if (komunikaty != null && f.Name == "KomunikatForm")
+                {
+                    komunikaty.Add(CloseMessage(f));
+                    return true;
+                }
+                return onIdle(f);
+            });
         }
 
         /// <summary>Clicks a button of the module window's ribbon.</summary>

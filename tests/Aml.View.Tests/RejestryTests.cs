@@ -23,25 +23,17 @@ namespace Aml.View.Tests
         [Fact]
         public void PodmiotZOsobaUpowaznionaZapisanyWRejestrze()
         {
-            AmlFixture.PrepareDatabase();
             var komunikaty = new List<string>();
             int krok = 0;
             int wierszy = -1;
-            AmlFixture.RunUi(() =>
+            AmlFixture.RunMain((main, ctx) =>
             {
-                var main = AmlFixture.StartMain(out var ctx);
                 AmlFixture.OpenModule(main, ModulesName.AML_PODMIOTY);
                 var modul = main.MdiChildren.OfType<PodmiotyModule>().Single();
                 AmlFixture.ClickRibbon(modul, "Dodaj");
                 wierszy = ((DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)AmlFixture.Find(modul, "mainGrid")).MainView).RowCount;
-                main.Close();
             }, f =>
             {
-                if (f.Name == "KomunikatForm")
-                {
-                    komunikaty.Add(AmlFixture.CloseMessage(f));
-                    return true;
-                }
                 if (f is PodmiotDialog && krok == 0)
                 {
                     krok = 1;
@@ -85,7 +77,7 @@ namespace Aml.View.Tests
                     return true;
                 }
                 return false;
-            });
+            }, komunikaty);
 
             Assert.Empty(komunikaty);
             Assert.Equal(5, krok);
@@ -105,16 +97,13 @@ namespace Aml.View.Tests
         [Fact]
         public void PodmiotBezTypuNieZapisany()
         {
-            AmlFixture.PrepareDatabase();
             string blad = null;
             bool kliknieto = false;
             DialogResult wynik = DialogResult.None;
-            AmlFixture.RunUi(() =>
+            AmlFixture.RunMain((main, ctx) =>
             {
-                var main = AmlFixture.StartMain(out var ctx);
                 AmlFixture.OpenModule(main, ModulesName.AML_PODMIOTY);
                 AmlFixture.ClickRibbon(main.MdiChildren.OfType<PodmiotyModule>().Single(), "Dodaj");
-                main.Close();
             }, f =>
             {
                 if (f is PodmiotDialog && !kliknieto)
@@ -157,12 +146,10 @@ namespace Aml.View.Tests
         [Fact]
         public void TransakcjaIJejKorekta()
         {
-            AmlFixture.PrepareDatabase();
             var komunikaty = new List<string>();
             int krok = 0, wierszy = -1, wierszyPoKorekcie = -1;
-            AmlFixture.RunUi(() =>
+            AmlFixture.RunMain((main, ctx) =>
             {
-                var main = AmlFixture.StartMain(out var ctx);
                 DodajPodmiot(ctx);
                 AmlFixture.OpenModule(main, ModulesName.AML_TRANSAKCJE);
                 var modul = main.MdiChildren.OfType<TransakcjeModule>().Single();
@@ -172,14 +159,8 @@ namespace Aml.View.Tests
                 lista.FocusedRowHandle = 0;
                 AmlFixture.ClickRibbon(modul, "Korekta transakcji");
                 wierszyPoKorekcie = lista.RowCount;
-                main.Close();
             }, f =>
             {
-                if (f.Name == "KomunikatForm")
-                {
-                    komunikaty.Add(AmlFixture.CloseMessage(f));
-                    return true;
-                }
                 if (f is TransakcjaDialog && krok == 0)
                 {
                     krok = 1;
@@ -204,7 +185,7 @@ namespace Aml.View.Tests
                     return true;
                 }
                 return false;
-            });
+            }, komunikaty);
 
             Assert.Equal(2, krok);
             Assert.Equal(1, wierszy);
@@ -223,25 +204,17 @@ namespace Aml.View.Tests
         [Fact]
         public void NaruszenieZapisaneWRejestrze()
         {
-            AmlFixture.PrepareDatabase();
             var komunikaty = new List<string>();
             bool wypelniono = false;
             int wierszy = -1;
-            AmlFixture.RunUi(() =>
+            AmlFixture.RunMain((main, ctx) =>
             {
-                var main = AmlFixture.StartMain(out var ctx);
                 AmlFixture.OpenModule(main, ModulesName.RODO_REJESTR_NARUSZEN);
                 var modul = main.MdiChildren.OfType<RejestrNaruszenModule>().Single();
                 AmlFixture.ClickRibbon(modul, "Dodaj");
                 wierszy = ((DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)AmlFixture.Find(modul, "mainGrid")).MainView).RowCount;
-                main.Close();
             }, f =>
             {
-                if (f.Name == "KomunikatForm")
-                {
-                    komunikaty.Add(AmlFixture.CloseMessage(f));
-                    return true;
-                }
                 if (f is NaruszenieDialog && !wypelniono)
                 {
                     wypelniono = true;
@@ -256,7 +229,7 @@ namespace Aml.View.Tests
                     return true;
                 }
                 return false;
-            });
+            }, komunikaty);
 
             Assert.Empty(komunikaty);
             Assert.Equal(1, wierszy);
@@ -271,15 +244,12 @@ namespace Aml.View.Tests
         [Fact]
         public void NaruszenieZgloszoneBezDatyNieZapisane()
         {
-            AmlFixture.PrepareDatabase();
             string blad = null;
             bool kliknieto = false;
-            AmlFixture.RunUi(() =>
+            AmlFixture.RunMain((main, ctx) =>
             {
-                var main = AmlFixture.StartMain(out var ctx);
                 AmlFixture.OpenModule(main, ModulesName.RODO_REJESTR_NARUSZEN);
                 AmlFixture.ClickRibbon(main.MdiChildren.OfType<RejestrNaruszenModule>().Single(), "Dodaj");
-                main.Close();
             }, f =>
             {
                 if (f is NaruszenieDialog && !kliknieto)

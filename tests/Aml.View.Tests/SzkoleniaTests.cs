@@ -48,25 +48,17 @@ namespace Aml.View.Tests
         [Fact]
         public void TestAmlZaliczonyDajeCertyfikat()
         {
-            AmlFixture.PrepareDatabase();
             var komunikaty = new List<string>();
             bool zaznaczono = false;
             string wynik = null;
             int stron = -1;
             List<Certyfikat> lista = null;
-            AmlFixture.RunUi(() =>
+            AmlFixture.RunMain((main, ctx) =>
             {
-                var main = AmlFixture.StartMain(out var ctx);
                 AmlFixture.OpenModule(main, ModulesName.AML_TESTY_SPR_WIEDZE);
                 AmlFixture.OpenModule(main, ModulesName.AML_CERTYFIKATY);
-                main.Close();
             }, f =>
             {
-                if (f.Name == "KomunikatForm")
-                {
-                    komunikaty.Add(AmlFixture.CloseMessage(f));
-                    return true;
-                }
                 if (f is TestWizard wz)
                 {
                     stron = wz.Pages.Count;
@@ -85,7 +77,7 @@ namespace Aml.View.Tests
                     return true;
                 }
                 return false;
-            });
+            }, komunikaty);
 
             string numer = "1/" + DateTime.Now.Year + "/GIIF";
             Assert.Empty(komunikaty);
@@ -104,22 +96,11 @@ namespace Aml.View.Tests
         [Fact]
         public void TestRodoNiezaliczonyBezCertyfikatu()
         {
-            AmlFixture.PrepareDatabase();
             var komunikaty = new List<string>();
             bool zaznaczono = false;
             string wynik = null;
-            AmlFixture.RunUi(() =>
+            AmlFixture.RunMain((main, ctx) => AmlFixture.OpenModule(main, ModulesName.RODO_TESTY_SPR_WIEDZE), f =>
             {
-                var main = AmlFixture.StartMain(out var ctx);
-                AmlFixture.OpenModule(main, ModulesName.RODO_TESTY_SPR_WIEDZE);
-                main.Close();
-            }, f =>
-            {
-                if (f.Name == "KomunikatForm")
-                {
-                    komunikaty.Add(AmlFixture.CloseMessage(f));
-                    return true;
-                }
                 if (f is TestWizard wz)
                 {
                     return OdpowiadajIDalej(wz, false, ref zaznaczono);
@@ -131,7 +112,7 @@ namespace Aml.View.Tests
                     return true;
                 }
                 return false;
-            });
+            }, komunikaty);
 
             Assert.Empty(komunikaty);
             Assert.Equal("Wynik: 0 z 5 pkt (" + 0m.ToString("P0") + "). Test niezaliczony.", wynik);
@@ -145,21 +126,10 @@ namespace Aml.View.Tests
         [Fact]
         public void TestBezDanychFirmyNieStartuje()
         {
-            AmlFixture.PrepareDatabase();
             var komunikaty = new List<string>();
             bool kreator = false;
-            AmlFixture.RunUi(() =>
+            AmlFixture.RunMain((main, ctx) => AmlFixture.OpenModule(main, ModulesName.AML_TESTY_SPR_WIEDZE), f =>
             {
-                var main = AmlFixture.StartMain(out var ctx, daneFirmy: false);
-                AmlFixture.OpenModule(main, ModulesName.AML_TESTY_SPR_WIEDZE);
-                main.Close();
-            }, f =>
-            {
-                if (f.Name == "KomunikatForm")
-                {
-                    komunikaty.Add(AmlFixture.CloseMessage(f));
-                    return true;
-                }
                 if (f is TestWizard)
                 {
                     kreator = true;
@@ -167,7 +137,7 @@ namespace Aml.View.Tests
                     return true;
                 }
                 return false;
-            });
+            }, komunikaty, daneFirmy: false);
 
             Assert.False(kreator);
             Assert.Equal(new[] { "Przed przystąpieniem do testu uzupełnij dane firmy" }, komunikaty);
@@ -180,22 +150,11 @@ namespace Aml.View.Tests
         [Fact]
         public void AdministratorDanychDodanyRazem()
         {
-            AmlFixture.PrepareDatabase();
             var komunikaty = new List<string>();
             int krok = 0;
             int wierszy = -1;
-            AmlFixture.RunUi(() =>
+            AmlFixture.RunMain((main, ctx) => AmlFixture.OpenModule(main, ModulesName.RODO_ADMIN_DANYCH_OSOB), f =>
             {
-                var main = AmlFixture.StartMain(out var ctx);
-                AmlFixture.OpenModule(main, ModulesName.RODO_ADMIN_DANYCH_OSOB);
-                main.Close();
-            }, f =>
-            {
-                if (f.Name == "KomunikatForm")
-                {
-                    komunikaty.Add(AmlFixture.CloseMessage(f));
-                    return true;
-                }
                 if (f is AdminsDialog admins && krok < 2)
                 {
                     krok++;
@@ -212,7 +171,7 @@ namespace Aml.View.Tests
                     return true;
                 }
                 return false;
-            });
+            }, komunikaty);
 
             Assert.Equal(new[] { "Użytkownik anna ma już rolę Inspektor" }, komunikaty);
             Assert.Equal(1, wierszy);
@@ -225,18 +184,12 @@ namespace Aml.View.Tests
         [Fact]
         public void ProceduryWewnetrzneListujaDokumenty()
         {
-            AmlFixture.PrepareDatabase();
             string folder = System.IO.Path.Combine(ContextApp.START_APP_PATH, "AmlDocs", "GIIF");
             System.IO.Directory.CreateDirectory(folder);
             System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "procedura_aml.txt"), "Procedura wewnętrzna AML");
             List<string> pliki = null;
             string katalog = null;
-            AmlFixture.RunUi(() =>
-            {
-                var main = AmlFixture.StartMain(out var ctx);
-                AmlFixture.OpenModule(main, ModulesName.AML_PROCEDURY);
-                main.Close();
-            }, f =>
+            AmlFixture.RunMain((main, ctx) => AmlFixture.OpenModule(main, ModulesName.AML_PROCEDURY), f =>
             {
                 if (f is FilesViewerDialog dlg)
                 {

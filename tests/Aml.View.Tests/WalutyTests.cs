@@ -41,25 +41,14 @@ namespace Aml.View.Tests
         [Fact]
         public void PrzelicznikPrzeliczaKwotePoOstatnimKursieNbp()
         {
-            AmlFixture.PrepareDatabase();
             using (var nbp = Nbp())
             {
                 AmlFixture.SetNbpUrl(nbp.Url);
                 decimal? kwotaPln = null;
                 string kurs = null, wynik = null;
                 var komunikaty = new List<string>();
-                AmlFixture.RunUi(() =>
+                AmlFixture.RunMain((main, ctx) => AmlFixture.OpenModule(main, "Przelicznik walut"), f =>
                 {
-                    var main = AmlFixture.StartMain(out var ctx);
-                    AmlFixture.OpenModule(main, "Przelicznik walut");
-                    main.Close();
-                }, f =>
-                {
-                    if (f.Name == "KomunikatForm")
-                    {
-                        komunikaty.Add(AmlFixture.CloseMessage(f));
-                        return true;
-                    }
                     if (f is PrzelicznikWalutDialog dlg)
                     {
                         ((SpinEdit)AmlFixture.Find(f, "kwotaEdit")).Value = 100m;
@@ -73,7 +62,7 @@ namespace Aml.View.Tests
                         return true;
                     }
                     return false;
-                });
+                }, komunikaty);
 
                 Assert.Empty(komunikaty);
                 Assert.Equal(432.13m, kwotaPln);
@@ -90,25 +79,14 @@ namespace Aml.View.Tests
         [Fact]
         public void PrzelicznikBezKursuPokazujeBlad()
         {
-            AmlFixture.PrepareDatabase();
             using (var nbp = Nbp())
             {
                 AmlFixture.SetNbpUrl(nbp.Url);
                 decimal? kwotaPln = 1m;
                 bool policzono = false;
                 var komunikaty = new List<string>();
-                AmlFixture.RunUi(() =>
+                AmlFixture.RunMain((main, ctx) => AmlFixture.OpenModule(main, "Przelicznik walut"), f =>
                 {
-                    var main = AmlFixture.StartMain(out var ctx);
-                    AmlFixture.OpenModule(main, "Przelicznik walut");
-                    main.Close();
-                }, f =>
-                {
-                    if (f.Name == "KomunikatForm")
-                    {
-                        komunikaty.Add(AmlFixture.CloseMessage(f));
-                        return true;
-                    }
                     if (f is PrzelicznikWalutDialog dlg && !policzono)
                     {
                         policzono = true;
@@ -125,7 +103,7 @@ namespace Aml.View.Tests
                         return true;
                     }
                     return false;
-                });
+                }, komunikaty);
 
                 Assert.Single(komunikaty);
                 Assert.StartsWith("Bład pobierania kursu dla waluty: JPY", komunikaty[0]);
@@ -141,24 +119,13 @@ namespace Aml.View.Tests
         [Fact]
         public void KursyWalutZapisujaTabeleNbp()
         {
-            AmlFixture.PrepareDatabase();
             using (var nbp = Nbp())
             {
                 AmlFixture.SetNbpUrl(nbp.Url);
                 var komunikaty = new List<string>();
                 bool tak = false;
-                AmlFixture.RunUi(() =>
+                AmlFixture.RunMain((main, ctx) => AmlFixture.OpenModule(main, "Kursy walut"), f =>
                 {
-                    var main = AmlFixture.StartMain(out var ctx);
-                    AmlFixture.OpenModule(main, "Kursy walut");
-                    main.Close();
-                }, f =>
-                {
-                    if (f.Name == "KomunikatForm")
-                    {
-                        komunikaty.Add(AmlFixture.CloseMessage(f));
-                        return true;
-                    }
                     if (f is KursyWalutYesNoDialog && !tak)
                     {
                         tak = true;
@@ -167,7 +134,7 @@ namespace Aml.View.Tests
                         return true;
                     }
                     return false;
-                });
+                }, komunikaty);
 
                 Assert.Single(komunikaty);
                 Assert.StartsWith("Pobrano kursy z tabeli 086/A/NBP/2024 z dnia 2024-05-02", komunikaty[0]);
