@@ -1,22 +1,17 @@
 using ADODB;
 using Common.Enums;
-using Common.Functions;
 using Common.Konektor.View.Dialogs;
 using Common.Konektor.View.Modules;
 using Common.Repository.Tests;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using Meltalix;
 using Meltalix.Business;
-using Meltalix.Business.Items;
 using Meltalix.DB.Model;
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -64,33 +59,17 @@ namespace Common.Konektor.View.Tests
             settings["Meltalix_Business_MeltalixService_MeltalixService"] = service.Url;
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
             var wynik = new Przebieg();
-            NaWatkuOkien(() =>
+            RepositoryFixture.RunOnWindowThread(() =>
             {
-                var main = new MainForm();
-                var ctx = new ContextApp(main);
-                ctx.InitDbSession();
-                ctx.LoadLicencja();
-                var rule = new Rules
+                var main = RepositoryFixture.MainWindow(out _, new[] { "Faktury online" }, c =>
                 {
-                    Name = "Ksiegowa",
-                    Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = "Faktury online", ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString()
-                };
-                var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
-                var klient = new Kontrahenci { OptimaLogin = RepositoryFixture.Firma, NIP = NipKlienta, Aktywny = true };
-                using (var tr = ctx.DbSession.BeginTransaction())
-                {
-                    ctx.DbSession.Save(rule);
-                    ctx.DbSession.Save(user);
-                    ctx.DbSession.Save(klient);
-                    tr.Commit();
-                }
-                ctx.InitLoginUser(user);
-                main.Init(ctx);
-                main.Show();
-                Application.DoEvents();
-
-                ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == "Faktury online").PerformClick();
-                Application.DoEvents();
+                    using (var tr = c.DbSession.BeginTransaction())
+                    {
+                        c.DbSession.Save(new Kontrahenci { OptimaLogin = RepositoryFixture.Firma, NIP = NipKlienta, Aktywny = true });
+                        tr.Commit();
+                    }
+                });
+                RepositoryFixture.OpenModule(main, "Faktury online");
                 var view = (FakturyOnlinePanel)main.MdiChildren.Single();
                 var mainView = (GridView)typeof(Common.Core.View.Views.BaseGridFkView).GetField("mainView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
                 Przycisk(view, Langs.Konektor.DodajDoFk).PerformClick();
@@ -104,7 +83,7 @@ namespace Common.Konektor.View.Tests
                     f.Tag = "wypełniony";
                     RepositoryFixture.Find(f, "operatorEdit").Text = RepositoryFixture.Operator;
                     RepositoryFixture.Find(f, "hasloEdit").Text = RepositoryFixture.Haslo;
-                    ((Button)RepositoryFixture.Find(f, "okButton")).PerformClick();
+                    RepositoryFixture.Click(f, "okButton");
                     return true;
                 }
                 if (f is ImportWebDialog)
@@ -116,7 +95,7 @@ namespace Common.Konektor.View.Tests
                         ((ComboBoxEdit)RepositoryFixture.Find(f, "formaPlatnosciEdit")).Text = formaPlatnosci;
                         ((RadioGroup)RepositoryFixture.Find(f, "radioImportGroup")).SelectedIndex = 0;
                         ((GridLookUpEdit)RepositoryFixture.Find(f, "kategoriaEdit")).EditValue = 2;
-                        ((Button)RepositoryFixture.Find(f, "okButton")).PerformClick();
+                        RepositoryFixture.Click(f, "okButton");
                     }
                     else
                     {
@@ -149,71 +128,6 @@ namespace Common.Konektor.View.Tests
                 return false;
             });
             return wynik;
-        }
-
-        /// <summary>
-        /// One STA thread for every test: under Mono the window message context belongs to the
-        /// first thread that made a window, so the import window's background work reports back
-        /// there (on a new thread per test the second import would wait for ever).
-        /// </summary>
-        private static readonly BlockingCollection<Action> WatekOkien = StartWatekOkien();
-
-        private static BlockingCollection<Action> StartWatekOkien()
-        {
-            var kolejka = new BlockingCollection<Action>();
-            var watek = new Thread(() =>
-            {
-                foreach (var praca in kolejka.GetConsumingEnumerable())
-                    praca();
-            }) { IsBackground = true };
-            watek.SetApartmentState(ApartmentState.STA);
-            watek.Start();
-            return kolejka;
-        }
-
-        /// <summary>
-        /// Runs work on the windows' thread; onIdle is called with each open form whenever its
-        /// message loop is idle (modal loops included).
-        /// </summary>
-        private static void NaWatkuOkien(Action work, Func<Form, bool> onIdle)
-        {
-            Exception error = null;
-            var koniec = new ManualResetEventSlim();
-            WatekOkien.Add(() =>
-            {
-                EventHandler idle = (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f.Visible && onIdle(f))
-                        {
-                            return;
-                        }
-                    }
-                };
-                Application.Idle += idle;
-                try
-                {
-                    work();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                finally
-                {
-                    Application.Idle -= idle;
-                    koniec.Set();
-                }
-            });
-            if (!koniec.Wait(120000))
-            {
-                throw new TimeoutException("UI thread did not finish");
-            }
-            if (error != null)
-            {
-                throw new Exception("UI thread failed", error);
-            }
         }
 
         private static ToolStripItem Przycisk(Form view, string text)

@@ -140,6 +140,58 @@ namespace Meltalix.Tests.Shared
             }
         }
 
+        /// <summary>
+        /// RunUi on the windows' thread (WatekOkien); with a tick (ms) onIdle is also called on a
+        /// timer, as idle comes only after messages and a dialog may wait for its background work.
+        /// </summary>
+        public static void RunOnWindowThread(Action work, Func<Form, bool> onIdle, int tick = 0)
+        {
+            Exception error = null;
+            var koniec = new ManualResetEventSlim();
+            WatekOkien.Add(() =>
+            {
+                EventHandler idle = (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.Visible && onIdle(f))
+                        {
+                            return;
+                        }
+                    }
+                };
+                Application.Idle += idle;
+                var zegar = new System.Windows.Forms.Timer { Interval = Math.Max(tick, 1) };
+                zegar.Tick += idle;
+                if (tick > 0)
+                {
+                    zegar.Start();
+                }
+                try
+                {
+                    work();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                finally
+                {
+                    zegar.Stop();
+                    Application.Idle -= idle;
+                    koniec.Set();
+                }
+            });
+            if (!koniec.Wait(120000))
+            {
+                throw new TimeoutException("UI thread did not finish");
+            }
+            if (error != null)
+            {
+                throw new Exception("UI thread failed", error);
+            }
+        }
+
         public static Control Find(Control parent, string name)
         {
             return parent.Controls.Find(name, true).First();
