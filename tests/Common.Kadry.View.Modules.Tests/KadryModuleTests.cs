@@ -19,7 +19,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static Meltalix.Tests.Shared.ScreenFixture;
@@ -74,97 +73,62 @@ namespace Common.Kadry.View.Modules.Tests
         private Przebieg OtworzIWyslij()
         {
             var wynik = new Przebieg();
-            string widziane = string.Empty;
-            Exception error = null;
-            var gotowe = new ManualResetEventSlim();
-            WatekOkien.Add(() =>
+            RunOnWindowThread(() =>
             {
-                ProgressWithLogDialog dziennik = null;
-                EventHandler idle = (s, e) =>
+                var main = MainWindow(out _, new[] { ModulesName.KADRY }, c =>
                 {
-                    widziane = string.Join(", ", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + (x.Visible ? "" : "(ukryte)")));
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    c.LicencjaOnline.KadryAccess = true;
+                    using (var tr = c.DbSession.BeginTransaction())
                     {
-                        if (!f.Visible)
-                            continue;
-                        if (f.Name == "KomunikatForm")
-                        {
-                            wynik.Komunikaty.Add(f.Controls.Find("komunikatLabel", true).Single().Text);
-                            ((Button)f.Controls.Find("okButton", true).Single()).PerformClick();
-                            return;
-                        }
-                        if (f is OptimaLoginModDlg dlg && dlg.DialogResult == DialogResult.None)
-                        {
-                            ((CheckBox)dlg.Controls.Find("kadryCheck", true).Single()).Checked = true;
-                            dlg.Controls.Find("operatorEdit", true).Single().Text = OptimaFixture.Operator;
-                            dlg.Controls.Find("hasloEdit", true).Single().Text = OptimaFixture.Haslo;
-                            ((Button)dlg.Controls.Find("okButton", true).Single()).PerformClick();
-                            return;
-                        }
-                        if (f is ProgressWithLogDialog p)
-                        {
-                            dziennik = p;
-                            var zamknij = p.Controls.Find("closeButton", true).FirstOrDefault();
-                            if (zamknij != null && zamknij.Enabled)
-                            {
-                                wynik.Dziennik = p.Log;
-                                wynik.BledyWDzienniku = p.HasErrors;
-                                p.Close();
-                            }
-                            return;
-                        }
+                        c.DbSession.Save(new Kontrahenci { Nazwa = "Biuro Testowe Sp. z o.o.", NIP = "5260001246", OptimaLogin = OptimaFixture.Firma, Aktywny = true });
+                        tr.Commit();
                     }
-                };
-                Application.Idle += idle;
-                // Idle comes only after messages; the timer's ticks keep the user looking while a
-                // dialog waits for its background work.
-                var zegar = new System.Windows.Forms.Timer { Interval = 200 };
-                zegar.Tick += idle;
-                zegar.Start();
-                try
+                });
+
+                OpenModule(main, ModulesName.KADRY);
+                for (int i = 0; i < 50 && !(main.MdiChildren.FirstOrDefault() is KadryModuleView k && k.Controls.Find("mainGrid", true).Any()); i++)
+                    Application.DoEvents();
+                var modul = (KadryModuleView)main.MdiChildren.Single();
+                var grid = (GridControl)modul.Controls.Find("mainGrid", true).Single();
+                var zrodlo = (BindingSource)grid.DataSource;
+                wynik.Pracownicy = zrodlo.List.Cast<PracownikItem>().Select(x => x.ImieNazwisko).ToList();
+                var manager = (BarManager)typeof(KadryModuleView).BaseType.BaseType.BaseType
+                    .GetField("ribbonBarManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(modul);
+                wynik.Zalogowano = manager.Items.Cast<BarItem>().OfType<BarStaticItem>().Select(x => x.Caption).FirstOrDefault(x => x.StartsWith("Zalogowano"))
+                    ?? ((BarStaticItem)typeof(KadryModuleView).GetField("loginLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(modul)).Caption;
+
+                var widok = grid.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
+                widok.SelectAll();
+                manager.Items.Cast<BarItem>().Single(x => x.Caption == Langs.Kadry.WyslijListePracownikow).PerformClick();
+                main.Close();
+            }, f =>
+            {
+                if (f.Name == "KomunikatForm")
                 {
-                    var main = MainWindow(out _, new[] { ModulesName.KADRY }, c =>
+                    wynik.Komunikaty.Add(CloseMessage(f));
+                    return true;
+                }
+                if (f is OptimaLoginModDlg dlg && dlg.DialogResult == DialogResult.None)
+                {
+                    ((CheckBox)Find(dlg, "kadryCheck")).Checked = true;
+                    Find(dlg, "operatorEdit").Text = OptimaFixture.Operator;
+                    Find(dlg, "hasloEdit").Text = OptimaFixture.Haslo;
+                    Click(dlg, "okButton");
+                    return true;
+                }
+                if (f is ProgressWithLogDialog p)
+                {
+                    var zamknij = p.Controls.Find("closeButton", true).FirstOrDefault();
+                    if (zamknij != null && zamknij.Enabled)
                     {
-                        c.LicencjaOnline.KadryAccess = true;
-                        using (var tr = c.DbSession.BeginTransaction())
-                        {
-                            c.DbSession.Save(new Kontrahenci { Nazwa = "Biuro Testowe Sp. z o.o.", NIP = "5260001246", OptimaLogin = OptimaFixture.Firma, Aktywny = true });
-                            tr.Commit();
-                        }
-                    });
-
-                    var przycisk = ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == ModulesName.KADRY);
-                    przycisk.PerformClick();
-                    for (int i = 0; i < 50 && !(main.MdiChildren.FirstOrDefault() is KadryModuleView k && k.Controls.Find("mainGrid", true).Any()); i++)
-                        Application.DoEvents();
-                    var modul = (KadryModuleView)main.MdiChildren.Single();
-                    var grid = (GridControl)modul.Controls.Find("mainGrid", true).Single();
-                    var zrodlo = (BindingSource)grid.DataSource;
-                    wynik.Pracownicy = zrodlo.List.Cast<PracownikItem>().Select(x => x.ImieNazwisko).ToList();
-                    var manager = (BarManager)typeof(KadryModuleView).BaseType.BaseType.BaseType
-                        .GetField("ribbonBarManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(modul);
-                    wynik.Zalogowano = manager.Items.Cast<BarItem>().OfType<BarStaticItem>().Select(x => x.Caption).FirstOrDefault(x => x.StartsWith("Zalogowano"))
-                        ?? ((BarStaticItem)typeof(KadryModuleView).GetField("loginLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(modul)).Caption;
-
-                    var widok = grid.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
-                    widok.SelectAll();
-                    manager.Items.Cast<BarItem>().Single(x => x.Caption == Langs.Kadry.WyslijListePracownikow).PerformClick();
-                    main.Close();
+                        wynik.Dziennik = p.Log;
+                        wynik.BledyWDzienniku = p.HasErrors;
+                        p.Close();
+                    }
+                    return true;
                 }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                finally
-                {
-                    zegar.Stop();
-                    Application.Idle -= idle;
-                }
-                gotowe.Set();
-            });
-            Assert.True(gotowe.Wait(120000), "UI thread did not finish; open: " + widziane);
-            if (error != null)
-                throw new Exception("UI thread failed", error);
+                return false;
+            }, 200);
             return wynik;
         }
 
