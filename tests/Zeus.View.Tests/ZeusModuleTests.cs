@@ -16,7 +16,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using Zeus.Utils;
@@ -83,56 +82,29 @@ namespace Zeus.View.Tests
         private List<string> Uruchom(Action<ContextApp> przygotuj, string modul, Action<Form> graj, DialogResult odpowiedz, out Form otwarte)
         {
             var komunikaty = new List<string>();
-            Exception error = null;
             Form okno = null;
-            var gotowe = new ManualResetEventSlim();
-            WatekOkien.Add(() =>
+            RunOnWindowThread(() =>
             {
-                EventHandler idle = (s, e) =>
+                var main = MainWindow(out var ctx, new[] { ModulesName.ZEUS, ModulesName.ZEUS_KEDU_DO_IMPORTU }, c =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f.Visible && f.Name == "KomunikatForm")
-                        {
-                            komunikaty.Add(f.Controls.Find("komunikatLabel", true).Single().Text);
-                            var tak = f.Controls.Find(odpowiedz == DialogResult.Yes ? "takButton" : "nieButton", true).FirstOrDefault();
-                            ((Button)(tak ?? f.Controls.Find("okButton", true).Single())).PerformClick();
-                            return;
-                        }
-                    }
-                };
-                Application.Idle += idle;
-                var zegar = new System.Windows.Forms.Timer { Interval = 200 };
-                zegar.Tick += idle;
-                zegar.Start();
-                try
-                {
-                    var main = MainWindow(out var ctx, new[] { ModulesName.ZEUS, ModulesName.ZEUS_KEDU_DO_IMPORTU }, c =>
-                    {
-                        c.LicencjaOnline.ZeusAccess = true;
-                        przygotuj(c);
-                    });
-                    OpenModule(main, modul);
-                    okno = main.MdiChildren.SingleOrDefault();
-                    if (okno != null)
-                        graj(okno);
-                    main.Close();
-                    ctx.CloseDb();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                finally
-                {
-                    zegar.Stop();
-                    Application.Idle -= idle;
-                }
-                gotowe.Set();
-            });
-            Assert.True(gotowe.Wait(120000), "UI thread did not finish");
-            if (error != null)
-                throw new Exception("UI thread failed", error);
+                    c.LicencjaOnline.ZeusAccess = true;
+                    przygotuj(c);
+                });
+                OpenModule(main, modul);
+                okno = main.MdiChildren.SingleOrDefault();
+                if (okno != null)
+                    graj(okno);
+                main.Close();
+                ctx.CloseDb();
+            }, f =>
+            {
+                if (f.Name != "KomunikatForm")
+                    return false;
+                komunikaty.Add(Find(f, "komunikatLabel").Text);
+                var tak = f.Controls.Find(odpowiedz == DialogResult.Yes ? "takButton" : "nieButton", true).FirstOrDefault();
+                ((Button)(tak ?? Find(f, "okButton"))).PerformClick();
+                return true;
+            }, 200);
             otwarte = okno;
             return komunikaty;
         }
