@@ -94,7 +94,7 @@ namespace Common.Audyt.View.Tests
                 // the VAT register tab (the KPiR tab has fields of the same names)
                 var rejestry = grid.Parent.Parent;
                 ((DevExpress.XtraEditors.DateEdit)Find(rejestry, "okresEdit")).DateTime = new DateTime(2024, 3, 1);
-                Przycisk(view, Common.Audyt.Langs.Audyt.PobierzDane).PerformClick();
+                RibbonItem(view, Common.Audyt.Langs.Audyt.PobierzDane).PerformClick();
                 Application.DoEvents();
                 var gridView = (GridView)grid.MainView;
                 dzialanie(rejestry, gridView);
@@ -109,13 +109,12 @@ namespace Common.Audyt.View.Tests
                     f.Tag = "wypełniony";
                     Find(f, "operatorEdit").Text = OptimaFixture.Operator;
                     Find(f, "hasloEdit").Text = OptimaFixture.Haslo;
-                    ((Button)Find(f, "okButton")).PerformClick();
+                    Click(f, "okButton");
                     return true;
                 }
                 if (f.Name == "KomunikatForm")
                 {
-                    wynik.Komunikaty.Add(Find(f, "komunikatLabel").Text);
-                    ((Button)Find(f, "okButton")).PerformClick();
+                    wynik.Komunikaty.Add(CloseMessage(f));
                     return true;
                 }
                 return false;
@@ -136,7 +135,7 @@ namespace Common.Audyt.View.Tests
             var wynik = Uruchom((view, rejestr) =>
             {
                 ((RejestryVat)rejestr.GetRow(0)).Poprawny = true;
-                ((Button)Find(view, "zapiszButton")).PerformClick();
+                Click(view, "zapiszButton");
             });
 
             Assert.Empty(wynik.Komunikaty);
@@ -162,31 +161,12 @@ namespace Common.Audyt.View.Tests
             var wynik = Uruchom((view, rejestr) =>
             {
                 rejestr.FocusedRowHandle = 1;
-                ((Button)Find(view, "showDocButton")).PerformClick();
+                Click(view, "showDocButton");
             });
 
             Assert.Equal(new[] { Meltalix.Lang.MainLang.FileNameIsEmpty }, wynik.Komunikaty);
             Assert.Equal(2, wynik.Wiersze.Count);
             Assert.Empty(wynik.Sprawdzone);
-        }
-
-        private static ToolStripItem Przycisk(Form view, string text)
-        {
-            var ribbon = (ToolStrip)view.GetType().GetProperty("Ribbon").GetValue(view);
-            return Wszystkie(ribbon.Items).First(i => i.Text == text);
-        }
-
-        private static IEnumerable<ToolStripItem> Wszystkie(ToolStripItemCollection items)
-        {
-            foreach (ToolStripItem i in items)
-            {
-                yield return i;
-                if (i is ToolStripDropDownItem dd)
-                {
-                    foreach (var j in Wszystkie(dd.DropDownItems))
-                        yield return j;
-                }
-            }
         }
     }
 }

@@ -72,7 +72,7 @@ namespace Common.Konektor.View.Tests
                 RepositoryFixture.OpenModule(main, "Faktury online");
                 var view = (FakturyOnlinePanel)main.MdiChildren.Single();
                 var mainView = (GridView)typeof(Common.Core.View.Views.BaseGridFkView).GetField("mainView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-                Przycisk(view, Langs.Konektor.DodajDoFk).PerformClick();
+                RepositoryFixture.RibbonItem(view, Langs.Konektor.DodajDoFk).PerformClick();
                 Application.DoEvents();
                 wynik.Wiersze = Enumerable.Range(0, mainView.DataRowCount).Select(h => (FakturyOnline)mainView.GetRow(h)).ToList();
                 main.Close();
@@ -128,25 +128,6 @@ namespace Common.Konektor.View.Tests
                 return false;
             });
             return wynik;
-        }
-
-        private static ToolStripItem Przycisk(Form view, string text)
-        {
-            var ribbon = (ToolStrip)view.GetType().GetProperty("Ribbon").GetValue(view);
-            return Wszystkie(ribbon.Items).First(i => i.Text == text);
-        }
-
-        private static IEnumerable<ToolStripItem> Wszystkie(ToolStripItemCollection items)
-        {
-            foreach (ToolStripItem i in items)
-            {
-                yield return i;
-                if (i is ToolStripDropDownItem dd)
-                {
-                    foreach (var j in Wszystkie(dd.DropDownItems))
-                        yield return j;
-                }
-            }
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace Common.Repository.Tests
                 var mainView = (GridView)typeof(RepositoryView).BaseType.GetField("mainView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
                 wynik.Zalogowano = mainView.DataRowCount > 0;
                 wybierz(mainView);
-                Przycisk(view, "Wyślij dokumenty").PerformClick();
+                RepositoryFixture.RibbonItem(view, "Wyślij dokumenty").PerformClick();
                 Application.DoEvents();
                 wynik.Wiersze = Enumerable.Range(0, mainView.DataRowCount).Select(h => (RepositoryItem)mainView.GetRow(h)).ToList();
                 main.Close();
@@ -85,13 +85,13 @@ namespace Common.Repository.Tests
                     f.Tag = "wypełniony";
                     RepositoryFixture.Find(f, "operatorEdit").Text = RepositoryFixture.Operator;
                     RepositoryFixture.Find(f, "hasloEdit").Text = RepositoryFixture.Haslo;
-                    ((Button)RepositoryFixture.Find(f, "okButton")).PerformClick();
+                    RepositoryFixture.Click(f, "okButton");
                     return true;
                 }
                 if (f is SendDialog send && RepositoryFixture.Find(f, "closeButton").Enabled)
                 {
                     wynik.Wysylka = send.Log.ToList();
-                    ((Button)RepositoryFixture.Find(f, "closeButton")).PerformClick();
+                    RepositoryFixture.Click(f, "closeButton");
                     return true;
                 }
                 if (f.Name == "KomunikatForm")
@@ -102,25 +102,6 @@ namespace Common.Repository.Tests
                 return false;
             });
             return wynik;
-        }
-
-        private static ToolStripItem Przycisk(Form view, string text)
-        {
-            var ribbon = (ToolStrip)view.GetType().GetProperty("Ribbon").GetValue(view);
-            return Wszystkie(ribbon.Items).First(i => i.Text == text);
-        }
-
-        private static IEnumerable<ToolStripItem> Wszystkie(ToolStripItemCollection items)
-        {
-            foreach (ToolStripItem i in items)
-            {
-                yield return i;
-                if (i is ToolStripDropDownItem dd)
-                {
-                    foreach (var j in Wszystkie(dd.DropDownItems))
-                        yield return j;
-                }
-            }
         }
 
         private static DateTime Miesiac => DateTime.Today.AddMonths(-1);

@@ -192,6 +192,26 @@ namespace Meltalix.Tests.Shared
             }
         }
 
+        /// <summary>The item of that text in a module window's ribbon (drop-down items included).</summary>
+        public static ToolStripItem RibbonItem(Form view, string text)
+        {
+            var ribbon = (ToolStrip)view.GetType().GetProperty("Ribbon").GetValue(view);
+            return Items(ribbon.Items).First(i => i.Text == text);
+        }
+
+        private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem i in items)
+            {
+                yield return i;
+                if (i is ToolStripDropDownItem dd)
+                {
+                    foreach (var j in Items(dd.DropDownItems))
+                        yield return j;
+                }
+            }
+        }
+
         public static Control Find(Control parent, string name)
         {
             return parent.Controls.Find(name, true).First();
