@@ -82,7 +82,7 @@ namespace TelteVia.Windykacja.Tests
                     Ok(f);
                     wciazOtwarte = dialog.Visible && dialog.DialogResult == DialogResult.None;
                     blad = Field<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(dialog, "m_ErrorProvider").GetError(Find(f, "nazwaEdit"));
-                    ((Button)Find(f, "cancelButton")).PerformClick();
+                    Click(f, "cancelButton");
                     return true;
                 }
                 return false;
@@ -169,9 +169,9 @@ namespace TelteVia.Windykacja.Tests
                     Find(f, "nazwaEdit").Text = "Standardowy";
                     var typEtapu = (ComboBoxEdit)Find(f, "typEtapuEdit");
                     typEtapu.EditValue = TypDzialania.Email;
-                    ((Button)Find(f, "dodajEtapButton")).PerformClick();
+                    Click(f, "dodajEtapButton");
                     typEtapu.EditValue = TypDzialania.Dluznik;
-                    ((Button)Find(f, "dodajEtapButton")).PerformClick();
+                    Click(f, "dodajEtapButton");
                     Ok(f);
                     return true;
                 }
