@@ -8,7 +8,6 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Meltalix.Business;
-using Meltalix.Business.Items;
 using Meltalix.Business.Tests;
 using Meltalix.DB.Model;
 using Meltalix.EVA.View.Modules;
@@ -112,28 +111,11 @@ namespace Meltalix.EVA.View.Modules.Tests
             {
                 ScreenFixture.RunUi(() =>
                 {
-                    var main = new MainForm();
-                    var ctx = fx.Context;
-                    ctx.LoadLicencja();
-                    ctx.Licencja.ServiceEvaUrl = eva.Url;
-                    var rule = new Rules
+                    var main = ScreenFixture.MainWindow(new MainForm(), fx.Context, new[] { ModulesName.EVA }, c =>
                     {
-                        Name = "Ksiegowa",
-                        Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.EVA, ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString()
-                    };
-                    var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
-                    using (var tr = ctx.DbSession.BeginTransaction())
-                    {
-                        ctx.DbSession.Save(rule);
-                        ctx.DbSession.Save(user);
-                        tr.Commit();
-                    }
-                    ctx.InitLoginUser(user);
-                    ctx.LicencjaOnline.EvaAccess = true;
-                    main.Init(ctx);
-                    main.Show();
-                    Application.DoEvents();
-
+                        c.Licencja.ServiceEvaUrl = eva.Url;
+                        c.LicencjaOnline.EvaAccess = true;
+                    });
                     ScreenFixture.OpenModule(main, ModulesName.EVA);
                     var view = (BaseModuleView)main.MdiChildren.Single();
                     var grid = view.Controls.Find("mainGrid", true).OfType<GridControl>().First();

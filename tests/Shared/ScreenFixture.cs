@@ -30,6 +30,12 @@ namespace Meltalix.Tests.Shared
             var main = new MainForm();
             ctx = new ContextApp(main);
             ctx.InitDbSession();
+            return MainWindow(main, ctx, moduly, przygotuj, imieNazwisko);
+        }
+
+        /// <summary>The same on a context the test has opened already (its session shared with the test).</summary>
+        public static MainForm MainWindow(MainForm main, ContextApp ctx, IEnumerable<string> moduly, Action<ContextApp> przygotuj = null, string imieNazwisko = null)
+        {
             ctx.LoadLicencja();
             var rule = new Rules
             {
