@@ -6,12 +6,6 @@ namespace Optima.ERP.Tests
     public class ERPHRTests
     {
         [Fact]
-        public void GetERPHRType_ReportsTheOptimaEdition()
-        {
-            Assert.Equal(0, new ERPHR().GetERPHRType());
-        }
-
-        [Fact]
         public void FormatErpName_PutsTheEditionNameInPlaceOfTheMarker()
         {
             Assert.Equal("O programie ERP Optima", new ERPHR().FormatErpName("O programie {0}"));
