@@ -8,12 +8,11 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Meltalix.Business;
-using Meltalix.Business.Items;
 using Meltalix.Business.Tests;
 using Meltalix.DB.Model;
 using Meltalix.EVA.View.Modules;
 using Meltalix.Lang;
-using Meltalix.Tests;
+using Meltalix.Tests.Shared;
 using NHibernate.Linq;
 using System;
 using System.Collections.Generic;
@@ -110,32 +109,14 @@ namespace Meltalix.EVA.View.Modules.Tests
                 ? Tuple.Create(200, "application/json", "{\"token\":\"t1\"}")
                 : Tuple.Create(404, "text/plain", "")))
             {
-                ProgramFixture.RunUi(() =>
+                ScreenFixture.RunUi(() =>
                 {
-                    var main = new MainForm();
-                    var ctx = fx.Context;
-                    ctx.LoadLicencja();
-                    ctx.Licencja.ServiceEvaUrl = eva.Url;
-                    var rule = new Rules
+                    var main = ScreenFixture.MainWindow(new MainForm(), fx.Context, new[] { ModulesName.EVA }, c =>
                     {
-                        Name = "Ksiegowa",
-                        Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.EVA, ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString()
-                    };
-                    var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
-                    using (var tr = ctx.DbSession.BeginTransaction())
-                    {
-                        ctx.DbSession.Save(rule);
-                        ctx.DbSession.Save(user);
-                        tr.Commit();
-                    }
-                    ctx.InitLoginUser(user);
-                    ctx.LicencjaOnline.EvaAccess = true;
-                    main.Init(ctx);
-                    main.Show();
-                    Application.DoEvents();
-
-                    ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == ModulesName.EVA).PerformClick();
-                    Application.DoEvents();
+                        c.Licencja.ServiceEvaUrl = eva.Url;
+                        c.LicencjaOnline.EvaAccess = true;
+                    });
+                    ScreenFixture.OpenModule(main, ModulesName.EVA);
                     var view = (BaseModuleView)main.MdiChildren.Single();
                     var grid = view.Controls.Find("mainGrid", true).OfType<GridControl>().First();
                     wiersze = ((BindingSource)grid.DataSource).List.Cast<ScanDataClass>().ToList();
@@ -147,14 +128,14 @@ namespace Meltalix.EVA.View.Modules.Tests
                 {
                     if (f.Name == "KomunikatForm")
                     {
-                        komunikaty.Add(ProgramFixture.CloseMessage(f));
+                        komunikaty.Add(ScreenFixture.CloseMessage(f));
                         return true;
                     }
                     if (f is OptimaLoginModDlg dlg)
                     {
-                        ProgramFixture.Find(dlg, "operatorEdit").Text = OptimaFixture.Operator;
-                        ProgramFixture.Find(dlg, "hasloEdit").Text = OptimaFixture.Haslo;
-                        ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                        ScreenFixture.Find(dlg, "operatorEdit").Text = OptimaFixture.Operator;
+                        ScreenFixture.Find(dlg, "hasloEdit").Text = OptimaFixture.Haslo;
+                        ScreenFixture.Click(dlg, "okButton");
                         if (dlg.DialogResult != DialogResult.OK)
                             dlg.DialogResult = DialogResult.Cancel;
                         return true;

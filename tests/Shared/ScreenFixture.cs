@@ -30,6 +30,12 @@ namespace Meltalix.Tests.Shared
             var main = new MainForm();
             ctx = new ContextApp(main);
             ctx.InitDbSession();
+            return MainWindow(main, ctx, moduly, przygotuj, imieNazwisko);
+        }
+
+        /// <summary>The same on a context the test has opened already (its session shared with the test).</summary>
+        public static MainForm MainWindow(MainForm main, ContextApp ctx, IEnumerable<string> moduly, Action<ContextApp> przygotuj = null, string imieNazwisko = null)
+        {
             ctx.LoadLicencja();
             var rule = new Rules
             {
@@ -137,6 +143,78 @@ namespace Meltalix.Tests.Shared
             if (error != null)
             {
                 throw new Exception("UI thread failed", error);
+            }
+        }
+
+        /// <summary>
+        /// RunUi on the windows' thread (WatekOkien); with a tick (ms) onIdle is also called on a
+        /// timer, as idle comes only after messages and a dialog may wait for its background work.
+        /// </summary>
+        public static void RunOnWindowThread(Action work, Func<Form, bool> onIdle, int tick = 0)
+        {
+            Exception error = null;
+            var koniec = new ManualResetEventSlim();
+            WatekOkien.Add(() =>
+            {
+                EventHandler idle = (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.Visible && onIdle(f))
+                        {
+                            return;
+                        }
+                    }
+                };
+                Application.Idle += idle;
+                var zegar = new System.Windows.Forms.Timer { Interval = Math.Max(tick, 1) };
+                zegar.Tick += idle;
+                if (tick > 0)
+                {
+                    zegar.Start();
+                }
+                try
+                {
+                    work();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                finally
+                {
+                    zegar.Stop();
+                    Application.Idle -= idle;
+                    koniec.Set();
+                }
+            });
+            if (!koniec.Wait(120000))
+            {
+                throw new TimeoutException("UI thread did not finish");
+            }
+            if (error != null)
+            {
+                throw new Exception("UI thread failed", error);
+            }
+        }
+
+        /// <summary>The item of that text in a module window's ribbon (drop-down items included).</summary>
+        public static ToolStripItem RibbonItem(Form view, string text)
+        {
+            var ribbon = (ToolStrip)view.GetType().GetProperty("Ribbon").GetValue(view);
+            return Items(ribbon.Items).First(i => i.Text == text);
+        }
+
+        private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem i in items)
+            {
+                yield return i;
+                if (i is ToolStripDropDownItem dd)
+                {
+                    foreach (var j in Items(dd.DropDownItems))
+                        yield return j;
+                }
             }
         }
 
