@@ -127,7 +127,7 @@ namespace Common.CRM.Tests
             }
             Assert.Equal(EODStatus.EoEDoAkceptacji, doc.StatusEOD);
 
-            var zakupy = Path.Combine(dir, "Zakupy");
+            var zakupy = dir;
             controller.ZatwierdzDokument(doc, anna);
             s.Flush();
             Assert.Equal(EODStatus.EoEDoAkceptacji, doc.StatusEOD);

@@ -106,7 +106,7 @@ namespace Common.CRM.View.Tests
                 "SELECT u.name || '|' || a.isaccept FROM eodtoaccepts a JOIN users u ON u.id = a.userid"));
             var eod = CrmViewFixture.QueryScalar("SELECT filepath FROM eoddocuments");
             Assert.StartsWith(Path.Combine(dir, "EOD"), eod);
-            var skan = Assert.Single(Directory.GetFiles(Path.Combine(dir, "Zakupy")));
+            var skan = Assert.Single(Directory.GetFiles(dir));
             Assert.Equal(File.ReadAllBytes(eod), File.ReadAllBytes(skan));
         }
 

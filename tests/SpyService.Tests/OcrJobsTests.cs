@@ -31,7 +31,7 @@ namespace SpyService.Tests
             public void Report(ProgressItem value) => Labels.Add(value.Label);
         }
 
-        static string[] Pliki(Kontrahenci k, string folder) => Directory.GetFiles(Path.Combine(k.FolderPath, folder), "*", SearchOption.AllDirectories);
+        static string[] Pliki(Kontrahenci k, string folder) => Directory.GetFiles(Path.Combine(k.FolderPath, folder), "*", SearchOption.AllDirectories).Where(p => Path.GetFileName(Path.GetDirectoryName(p)) != "OcrResults").ToArray();
 
         /// <summary>
         /// One invoice alone, then one between a start and a stop sheet: two documents saved, the
@@ -40,8 +40,8 @@ namespace SpyService.Tests
         [Fact]
         public void GalmeLixCzytaFolderZakupowKlienta()
         {
-            var k = fx.Klient("GALME", false, ("Zakupy", "skan_1.pdf", Faktura("FV/11/2026")), ("Zakupy", "skan_2.pdf", Karta("SKANSTART")),
-                ("Zakupy", "skan_3.pdf", Faktura("FV/22/2026")), ("Zakupy", "skan_4.pdf", Karta("SKANSTOP")));
+            var k = fx.Klient("GALME", false, ("", "skan_1.pdf", Faktura("FV/11/2026")), ("", "skan_2.pdf", Karta("SKANSTART")),
+                ("", "skan_3.pdf", Faktura("FV/22/2026")), ("", "skan_4.pdf", Karta("SKANSTOP")));
             string logs = Path.Combine(fx.Dir, "galme-logs");
 
             typeof(GalmeLix.OcrClientWork).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "-k", k.ID.ToString(), "-c", Db.Database, "-l", logs } });
@@ -50,8 +50,8 @@ namespace SpyService.Tests
             Assert.Equal(2, faktury.Count);
             Assert.Contains("<NrFaktury>FV/11/2026</NrFaktury>", faktury[0].Xml);
             Assert.Contains("<NrFaktury>FV/22/2026</NrFaktury>", faktury[1].Xml);
-            Assert.All(faktury, f => Assert.Equal(Path.Combine(k.FolderPath, "Zakupy", "Przetworzone"), Path.GetDirectoryName(f.PdfName)));
-            Assert.Equal(faktury.Select(f => f.PdfName).OrderBy(p => p), Pliki(k, "Zakupy").OrderBy(p => p));
+            Assert.All(faktury, f => Assert.Equal(Path.Combine(k.FolderPath, "Przetworzone"), Path.GetDirectoryName(f.PdfName)));
+            Assert.Equal(faktury.Select(f => f.PdfName).OrderBy(p => p), Pliki(k, "").OrderBy(p => p));
             Assert.Equal(2, Directory.GetFiles(Path.Combine(k.FolderPath, "OcrResults"), "*.xml").Length);
             Assert.False(Odczytaj(k).Zczytuje);
             Assert.Contains("Odblokowano kontrahenta", File.ReadAllText(Path.Combine(logs, $"GALME_{DateTime.Today:yyyy-MM-dd}.log")));
@@ -66,14 +66,14 @@ namespace SpyService.Tests
         [Fact]
         public void GalmeLixCzytaSkanZObrazu()
         {
-            var k = fx.Klient("OBRAZ", false, ("Zakupy", "skan.png", Obraz("FV/123/2026")));
+            var k = fx.Klient("OBRAZ", false, ("", "skan.png", Obraz("FV/123/2026")));
 
             GalmeLix(k, Path.Combine(fx.Dir, "galme-logs"));
 
-            Assert.False(Directory.Exists(Path.Combine(k.FolderPath, "Zakupy", "Bledne")));
+            Assert.False(Directory.Exists(Path.Combine(k.FolderPath, "Bledne")));
             var f = Faktury(k).Single();
             Assert.Contains("<NrFaktury>FV/123/2026</NrFaktury>", f.Xml);
-            Assert.Equal(Path.Combine(k.FolderPath, "Zakupy", "Przetworzone"), Path.GetDirectoryName(f.PdfName));
+            Assert.Equal(Path.Combine(k.FolderPath, "Przetworzone"), Path.GetDirectoryName(f.PdfName));
         }
 
         /// <summary>
@@ -84,8 +84,8 @@ namespace SpyService.Tests
         public void DwieStronyZachowujaTerminZPierwszej()
         {
             DateTime termin = DateTime.Today.AddDays(9);
-            var k = fx.Klient("DWIE", false, ("Zakupy", "skan_1.pdf", Karta("SKANSTART")), ("Zakupy", "skan_2.pdf", FakturaZTerminem("FV/88/2026", termin)),
-                ("Zakupy", "skan_3.pdf", DrugaStrona), ("Zakupy", "skan_4.pdf", Karta("SKANSTOP")));
+            var k = fx.Klient("DWIE", false, ("", "skan_1.pdf", Karta("SKANSTART")), ("", "skan_2.pdf", FakturaZTerminem("FV/88/2026", termin)),
+                ("", "skan_3.pdf", DrugaStrona), ("", "skan_4.pdf", Karta("SKANSTOP")));
 
             GalmeLix(k, Path.Combine(fx.Dir, "galme-logs"));
 
@@ -105,7 +105,7 @@ namespace SpyService.Tests
         public void UslugaKonczySiePoZatrzymaniuWTrakcieZadania()
         {
             string login = "STOP" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var k = fx.Klient(login, false, Enumerable.Range(1, 4).Select(i => ("Zakupy", $"skan_{i}.pdf", Skan($"FV/9{i}/2026"))).ToArray());
+            var k = fx.Klient(login, false, Enumerable.Range(1, 4).Select(i => ("", $"skan_{i}.pdf", Skan($"FV/9{i}/2026"))).ToArray());
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             string log = Path.Combine(bin, "logs", $"{login}_{DateTime.Today:yyyy-MM-dd}.log");
             string lockFile = Path.Combine(fx.Dir, "SpyService.lock");
@@ -148,13 +148,13 @@ namespace SpyService.Tests
         [Fact]
         public void OcrJobCzytaKlientowZUstawien()
         {
-            var k = fx.Klient("SERWIS", true, ("Zakupy", "a.pdf", Faktura("FV/33/2026")), ("Sprzedaz", "b.pdf", Faktura("FS/44/2026")));
+            var k = fx.Klient("SERWIS", true, ("", "a.pdf", Faktura("FV/33/2026")), ("Sale", "b.pdf", Faktura("FS/44/2026")));
 
             new OcrJob2().Execute();
             Polacz();
 
             var faktury = Faktury(k);
-            Assert.Equal(new[] { "Zakupy", "Sprzedaz" }, faktury.Select(f => Directory.GetParent(Path.GetDirectoryName(f.PdfName)).Name));
+            Assert.Equal(new[] { k.FolderPath, Path.Combine(k.FolderPath, "Sale") }, faktury.Select(f => Directory.GetParent(Path.GetDirectoryName(f.PdfName)).FullName));
             Assert.Contains("FS/44/2026", faktury[1].Xml);
             Assert.False(Constants.WORKING);
             Assert.False(Odczytaj(k).Zczytuje);
@@ -168,7 +168,7 @@ namespace SpyService.Tests
         [Fact]
         public void BlokadaKlienta()
         {
-            var k = fx.Klient("BLOKADA", false, ("Zakupy", "a.pdf", Faktura("FV/55/2026")));
+            var k = fx.Klient("BLOKADA", false, ("", "a.pdf", Faktura("FV/55/2026")));
             using (var s = DbCore.GetCurrentSession())
             {
                 var knt = s.Get<Kontrahenci>(k.ID);
@@ -181,7 +181,7 @@ namespace SpyService.Tests
                 knt.OcrBegin = DateTime.Now.AddHours(-5);
                 var gen = new ClientMainPathGenerator(knt).ZakupPath;
                 Assert.Empty(reader.GetKlientDocs(gen));
-                Assert.True(File.Exists(Path.Combine(k.FolderPath, "Zakupy", "a.pdf")));
+                Assert.True(File.Exists(Path.Combine(k.FolderPath, "a.pdf")));
 
                 knt.OcrBegin = DateTime.Now.AddHours(-7);
                 Assert.Single(reader.GetKlientDocs(gen));
@@ -195,7 +195,7 @@ namespace SpyService.Tests
         [Fact]
         public void TaSamaNazwaWPrzetworzonych()
         {
-            var k = fx.Klient("NAZWA", false, ("Zakupy/Tmp", "fv.pdf", Faktura("FV/66/2026")), ("Zakupy/Przetworzone", "fv.pdf", Faktura("FV/65/2026")));
+            var k = fx.Klient("NAZWA", false, ("Tmp", "fv.pdf", Faktura("FV/66/2026")), ("Przetworzone", "fv.pdf", Faktura("FV/65/2026")));
             using (var s = DbCore.GetCurrentSession())
             using (var ocr = new DalreFen.OcrMainClass())
             {
@@ -204,7 +204,7 @@ namespace SpyService.Tests
                 new ReadFaktury(s, knt).ReadCurrentFolder(new List<string> { Path.Combine(gen.TmpDirFull, "fv.pdf") }, gen, ocr, new DalreFen.Core.OcrParams(false));
             }
 
-            string expected = Path.Combine(k.FolderPath, "Zakupy", "Przetworzone", $"fv_{DateTime.Now:yyyyMMdd}.pdf");
+            string expected = Path.Combine(k.FolderPath, "Przetworzone", $"fv_{DateTime.Now:yyyyMMdd}.pdf");
             Assert.Equal(expected, Faktury(k).Single().PdfName);
             Assert.True(File.Exists(expected));
         }
@@ -216,7 +216,7 @@ namespace SpyService.Tests
         [Fact]
         public void OdczytWyciagu()
         {
-            var k = fx.Klient("WYCIAG", false, ("Wyciagi", "wyciag.pdf", Wyciag));
+            var k = fx.Klient("WYCIAG", false, ("Wyciag", "wyciag.pdf", Wyciag));
             var dialog = new Dialog();
             using (var s = DbCore.GetCurrentSession())
                 new ScanWyciagWorkManual(s).Start(dialog, new ScanWyciagOcrParam { Klient = s.Get<Kontrahenci>(k.ID) }, dialog);
@@ -228,9 +228,9 @@ namespace SpyService.Tests
             Assert.Equal(new DateTime(2026, 11, 1), w.OkresOd);
             Assert.Equal(new DateTime(2026, 11, 30), w.OkresDo);
             Assert.Contains("\"NrKontaWlasciciela\":\"61109010140000071219812874\"", w.WyciagJson);
-            Assert.Equal(Path.Combine(k.FolderPath, "Wyciagi", "Przetworzone"), Path.GetDirectoryName(w.PdfName));
+            Assert.Equal(Path.Combine(k.FolderPath, "Wyciag", "Przetworzone"), Path.GetDirectoryName(w.PdfName));
             Assert.True(File.Exists(w.PdfName));
-            Assert.Contains("Saldo końcowe: 11 200,00", File.ReadAllText(Path.Combine(k.FolderPath, "Wyciagi", "OcrWyciagResults", $"{w.ID}_0.txt")));
+            Assert.Contains("Saldo końcowe: 11 200,00", File.ReadAllText(Path.Combine(k.FolderPath, "Wyciag", "OcrWyciagResults", $"{w.ID}_0.txt")));
         }
     }
 }

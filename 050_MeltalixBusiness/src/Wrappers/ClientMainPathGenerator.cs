@@ -5,8 +5,9 @@ using System.IO;
 namespace Meltalix.Business.Wrappers
 {
     /// <summary>
-    /// Katalogi dokumentów klienta w jego folderze (Kontrahenci.FolderPath): Zakupy, Sprzedaz
-    /// i Wyciagi, każdy ze swoimi podkatalogami (ClientPathGenerator).
+    /// Katalogi dokumentów klienta, które zakłada kartoteka klienta (KontrahenciObject): zakupy w
+    /// samym folderze klienta (Kontrahenci.FolderPath), sprzedaż w Sale, wyciągi w Wyciag, każdy
+    /// ze swoimi podkatalogami (ClientPathGenerator).
     /// </summary>
     public class ClientMainPathGenerator : IDisposable
     {
@@ -16,9 +17,9 @@ namespace Meltalix.Business.Wrappers
 
         public ClientMainPathGenerator(Kontrahenci kontrahent)
         {
-            ZakupPath = new ClientPathGenerator(kontrahent, Path.Combine(kontrahent.FolderPath, "Zakupy"), false);
-            SprzedazPath = new ClientPathGenerator(kontrahent, Path.Combine(kontrahent.FolderPath, "Sprzedaz"), true);
-            WyciagPath = new ClientPathGenerator(kontrahent, Path.Combine(kontrahent.FolderPath, "Wyciagi"), false);
+            ZakupPath = new ClientPathGenerator(kontrahent, kontrahent.FolderPath, false);
+            SprzedazPath = new ClientPathGenerator(kontrahent, Path.Combine(kontrahent.FolderPath, "Sale"), true);
+            WyciagPath = new ClientPathGenerator(kontrahent, Path.Combine(kontrahent.FolderPath, "Wyciag"), false);
         }
 
         public void Dispose()
