@@ -133,6 +133,7 @@ namespace Meltalix
             Add(info, ModulesName.REPOZUTORIUM, typeof(Common.Repository.Modules.RepositoryView), LicenseType.Basic, ProgramView.Wszyscy);
             Add(info, "Faktury online", typeof(Common.Konektor.View.Modules.FakturyOnlinePanel), LicenseType.Basic, ProgramView.Wszyscy);
             Add(info, ModulesName.SKANY, ScanPanelProgramu(ContextApp.PROGRAM_TYP), LicenseType.Basic, ProgramView.All);
+            Add(info, "Transakcje bankowe", typeof(Common.Scan.View.Modules.ScanPanelWyciagBase), LicenseType.Basic, ProgramView.All);
             Add(info, "Teczki klientów", typeof(Common.CRM.View.Module.ClientsViewV2), LicenseType.Basic, ProgramView.All);
             // Kalendarz dostaje kontrolkę kalendarza, która zostaje między otwarciami okna, i datę startu.
             Add(info, "Kalendarz", typeof(Common.CRM.View.Module.KalendarzPanel), LicenseType.Basic, ProgramView.All).Parameters =

@@ -1691,6 +1691,8 @@ namespace DevExpress.XtraEditors
         private readonly List<RadioButton> buttons = new List<RadioButton>();
         private int selectedIndex = -1;
         private bool syncing;
+        // A value set before its item exists (a designer sets EditValue before Items): chosen once the item is added.
+        private object pendingValue;
 
         public RadioGroup()
         {
@@ -1745,6 +1747,7 @@ namespace DevExpress.XtraEditors
                         if (RepositoryItemLookUpEditBase.ValuesEqual(properties.Items[i].Value, value)) { index = i; break; }
                     }
                 }
+                pendingValue = index < 0 ? value : null;
                 SelectedIndex = index;
             }
         }
@@ -1768,6 +1771,8 @@ namespace DevExpress.XtraEditors
                 buttons.Add(button);
                 Controls.Add(button);
             }
+            if (pendingValue != null)
+                EditValue = pendingValue;
             syncing = true;
             try
             {

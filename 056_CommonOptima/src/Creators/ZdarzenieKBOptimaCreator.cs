@@ -14,6 +14,44 @@ namespace Common.Optima.Creators
         }
 
         /// <summary>
+        /// Adds the entry (KP in, KW out) to the cash/bank report IdRaportKB with its counterparty,
+        /// when known; with Rozlicz it is settled against the counterparty's event numbered Numer.
+        /// On success IdFk is the new entry's id; on failure the reason is in Error.
+        /// </summary>
+        public override bool Create(IAddedObject add_object)
+        {
+            ZapisKBItem zkb = (ZapisKBItem)add_object;
+            try
+            {
+                AdoSession sesja = Optima.CreateAdoSession();
+                MelnoRio.ICollection zapisy = (MelnoRio.ICollection)sesja.CreateObject("CDN.ZapisyKB", null);
+                ZapisKB zapis = (ZapisKB)zapisy.AddNew(null);
+                zapis.RaportID = zkb.IdRaportKB;
+                zapis.DataDok = zkb.Data;
+                zapis.Kierunek = zkb.TypDokumentu == "KP" ? 1 : -1;
+                zapis.Kwota = zkb.Kwota;
+                zapis.Opis = zkb.Opis;
+                zapis.NumerObcy = zkb.NumerObcy;
+                zapis.PodmiotID = zkb.Podmiot?.ID ?? 0;
+                zapis.RachunekNr = zkb.Podmiot?.KontoBankowe ?? zkb.RachunekBankowy;
+                sesja.Save();
+                IdFk = zapis.ID.ToString();
+                ReturnObject = zapis.ID;
+                AddEvent("Dodano zapis KB " + zapis.NumerPelny);
+                int? id_zd = zkb.Rozlicz ? GetZdarzenieKBByNumerAndPodmiot(zkb.Numer, zkb.Podmiot?.ID ?? 0) : null;
+                if (id_zd.HasValue)
+                    RozliczZapisKB(zapis, id_zd.Value, sesja);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Error = ErrorText(ex);
+                ErrorSource = zkb.NumerObcy;
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Settles a bank entry against the event with id_zd and saves at once; failures are
         /// reported as events, not thrown.
         /// </summary>

@@ -66,8 +66,16 @@ namespace OP_KASBOLib
 
     public interface IZapisKB
     {
+        int ID { get; }
         dynamic NumerPelny { get; set; }
         dynamic NumerObcy { get; set; }
+        dynamic RaportID { get; set; }
+        dynamic DataDok { get; set; }
+        dynamic Kierunek { get; set; }
+        dynamic Kwota { get; set; }
+        dynamic Opis { get; set; }
+        dynamic PodmiotID { get; set; }
+        dynamic RachunekNr { get; set; }
     }
     public interface ZapisKB : IZapisKB { }
 
@@ -78,6 +86,13 @@ namespace OP_KASBOLib
         protected override string Klucz => "BZp_BZpID";
         public dynamic NumerPelny { get => Get("BZp_NumerPelny"); set => Set("BZp_NumerPelny", (object)value); }
         public dynamic NumerObcy { get => Get("BZp_NumerObcy"); set => Set("BZp_NumerObcy", (object)value); }
+        public dynamic RaportID { get => GetInt("BZp_BRpID"); set => Set("BZp_BRpID", (object)value); }
+        public dynamic DataDok { get => GetDate("BZp_DataDok"); set => Set("BZp_DataDok", (object)value); }
+        public dynamic Kierunek { get => GetInt("BZp_Kierunek"); set => Set("BZp_Kierunek", (object)value); }
+        public dynamic Kwota { get => GetDecimal("BZp_Kwota"); set => Set("BZp_Kwota", (object)value); }
+        public dynamic Opis { get => Get("BZp_Opis"); set => Set("BZp_Opis", (object)value); }
+        public dynamic PodmiotID { get => GetInt("BZp_PodmiotID"); set => Set("BZp_PodmiotID", (object)value); }
+        public dynamic RachunekNr { get => Get("BZp_RachunekNr"); set => Set("BZp_RachunekNr", (object)value); }
     }
 
     public interface IDokumentKB

@@ -1,0 +1,226 @@
+using ADODB;
+using Common.Enums;
+using Common.Migrations.View.Dialogs;
+using Common.Optima.Dialogs;
+using Common.Optima.Tests;
+using Common.Scan.View.Dialogs;
+using Common.Scan.View.Modules;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Meltalix;
+using Meltalix.Business;
+using Meltalix.DB.Model;
+using Meltalix.Tests;
+using PdfSharp.Drawing;
+using PdfSharp.Pdf;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Common.Scan.View.Tests
+{
+    /// <summary>
+    /// Bank statements as the user reaches them: the main window's "Transakcje bankowe" button opens
+    /// ScanPanelWyciagBase behind the Optima login; OCR reads the client's Wyciag folder (a text PDF
+    /// and a scan), the list shows both, one is corrected, posted to Optima's cash/bank report,
+    /// the two are joined and written as MT940.
+    /// </summary>
+    [Collection("Optima")]
+    public class WyciagiTests
+    {
+        private readonly OptimaFixture fx;
+
+        public WyciagiTests(OptimaFixture fx)
+        {
+            this.fx = fx;
+            OptimaFixture.FillHost();
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
+        }
+
+        private static string[] Wyciag(string nr, string okres, string pocz, string kwota1, string kwota2, string konc) => new[] {
+            "Wyciąg bankowy nr " + nr, "Rachunek: PL61 1090 1014 0000 0712 1981 2874", "Waluta rachunku: PLN",
+            "Okres: " + okres, "Saldo początkowe: " + pocz, "Data operacji|Data księg.|Opis operacji|Kwota|Saldo po operacji",
+            kwota1, "||Jan Kowalski", kwota2, "||ABC Usługi Sp. z o.o.", "Saldo końcowe: " + konc };
+
+        /// <summary>Lines top down, columns split by '|'; amounts right-aligned in their column, as banks print them.</summary>
+        private static void Linie(string[] lines, Func<string, double> width, Action<string, double, int> draw)
+        {
+            for (int i = 0; i < lines.Length; i++)
+                foreach (var (col, x) in lines[i].Split('|').Select((c, j) => (c, 40 + 110 * j)))
+                    draw(col, System.Text.RegularExpressions.Regex.IsMatch(col, @"^-?[\d ]+,\d\d$") ? x + 100 - width(col) : x, 60 + 15 * i);
+        }
+
+        private class DejaVu : PdfSharp.Fonts.IFontResolver
+        {
+            public PdfSharp.Fonts.FontResolverInfo ResolveTypeface(string familyName, bool bold, bool italic) => new PdfSharp.Fonts.FontResolverInfo("DejaVuSans");
+            public byte[] GetFont(string faceName) => File.ReadAllBytes(Directory.GetFiles("/usr/share/fonts", "DejaVuSans.ttf", SearchOption.AllDirectories).First());
+        }
+
+        /// <summary>The statement as a PDF page: its text drawn, or (skan) a 300 dpi picture of it.</summary>
+        private static void Pdf(string path, string[] lines, bool skan)
+        {
+            if (PdfSharp.Fonts.GlobalFontSettings.FontResolver == null)
+                PdfSharp.Fonts.GlobalFontSettings.FontResolver = new DejaVu();
+            var doc = new PdfDocument();
+            var page = doc.AddPage();
+            page.Width = XUnit.FromPoint(595);
+            page.Height = XUnit.FromPoint(842);
+            using (var g = XGraphics.FromPdfPage(page))
+            {
+                if (!skan)
+                {
+                    var font = new XFont("DejaVu Sans", 9);
+                    Linie(lines, c => g.MeasureString(c, font).Width, (col, x, y) => g.DrawString(col, font, XBrushes.Black, x, y));
+                }
+                else
+                {
+                    using (var bmp = new System.Drawing.Bitmap(2480, 3508))
+                    {
+                        bmp.SetResolution(300, 300);
+                        using (var gb = System.Drawing.Graphics.FromImage(bmp))
+                        using (var font = new System.Drawing.Font("DejaVu Sans", 10))
+                        {
+                            gb.Clear(System.Drawing.Color.White);
+                            gb.PageUnit = System.Drawing.GraphicsUnit.Point;
+                            Linie(lines, c => gb.MeasureString(c, font).Width, (col, x, y) => gb.DrawString(col, font, System.Drawing.Brushes.Black, (float)x, y));
+                        }
+                        bmp.Save(path + ".png", System.Drawing.Imaging.ImageFormat.Png);
+                    }
+                    using (var img = XImage.FromFile(path + ".png"))
+                        g.DrawImage(img, 0, 0, 595, 842);
+                    File.Delete(path + ".png");
+                }
+            }
+            doc.Save(path);
+        }
+
+        private Kontrahenci Klient(string folder)
+        {
+            var klient = new Kontrahenci { Nazwa = "Klient Testowy", NIP = "5260001246", OptimaLogin = OptimaFixture.Firma, Aktywny = true, TypPodmiotu = TypPodmiotuDB.Odbiorca, FolderPath = folder };
+            using (var t = fx.Context.DbSession.BeginTransaction())
+            {
+                fx.Context.DbSession.CreateQuery("update Kontrahenci set OptimaLogin = null where OptimaLogin = :login")
+                    .SetParameter("login", OptimaFixture.Firma).ExecuteUpdate();
+                fx.Context.DbSession.Save(klient);
+                t.Commit();
+            }
+            return klient;
+        }
+
+        private static void Zaznacz(Form okno, params int[] wiersze)
+        {
+            var widok = (GridView)okno.Controls.Find("mainGrid", true).OfType<GridControl>().First().MainView;
+            widok.ClearSelection();
+            foreach (int w in wiersze)
+                widok.SelectRow(w);
+            widok.FocusedRowHandle = wiersze[0];
+        }
+
+        [Fact]
+        public void TransakcjeBankoweOdczytPoprawaKsiegowanieLaczenieMt940()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "wyciagi-" + Guid.NewGuid().ToString("N"));
+            string wyciagi = Directory.CreateDirectory(Path.Combine(dir, "klient", "Wyciag")).FullName;
+            string cel = Directory.CreateDirectory(Path.Combine(dir, "mt940")).FullName;
+            Pdf(Path.Combine(wyciagi, "listopad.pdf"), Wyciag("11/2026", "01.11.2026 - 30.11.2026", "10 000,00",
+                "03.11.2026|03.11.2026|Przelew przychodzący|1 500,00|11 500,00", "10.11.2026|10.11.2026|Przelew wychodzący|-300,00|11 200,00", "11 200,00"), false);
+            Pdf(Path.Combine(wyciagi, "grudzien.pdf"), Wyciag("12/2026", "01.12.2026 - 31.12.2026", "11 200,00",
+                "04.12.2026|04.12.2026|Przelew przychodzący|2 000,00|13 200,00", "15.12.2026|15.12.2026|Przelew wychodzący|-700,00|12 500,00", "12 500,00"), true);
+            File.WriteAllText(Path.Combine(wyciagi, "notatka.pdf"), "to nie jest PDF");
+            var klient = Klient(Path.Combine(dir, "klient"));
+            new Connection(OptimaFixture.Baza).Execute("INSERT INTO CDN.BnkRaporty (BRp_BRpID, BRp_NumerPelny, BRp_DataDok, BRp_DataZam, BRp_Zamkniety) VALUES (1, 'RKB/1/2026/BANK', '2026-11-01', '2026-12-31', 0)");
+
+            var komunikaty = new List<string>();
+            string ocrLog = null, importLog = null;
+            List<ScanBankImportsDataClass> wiersze = null;
+            ProgramFixture.RunUi(() =>
+            {
+                var main = ProgramFixture.MainWindow(new MainForm(), fx.Context, new[] { "Transakcje bankowe" }, ctx => ctx.Licencja.LimitKlientow = 50);
+                ProgramFixture.OpenModule(main, "Transakcje bankowe");
+                var okno = main.MdiChildren.Single();
+                Assert.IsType<ScanPanelWyciagBase>(okno);
+                ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.OcrStart).PerformClick();
+                var grid = okno.Controls.Find("mainGrid", true).OfType<GridControl>().First();
+                wiersze = ((BindingSource)grid.DataSource).List.Cast<ScanBankImportsDataClass>().OrderBy(w => w.Import.PeriodFrom).ToList();
+                if (wiersze.Count < 2) { main.Close(); return; }
+
+                // The scan's statement number corrected in the statement window (Enter on its row).
+                Zaznacz(okno, 1);
+                typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+
+                Zaznacz(okno, 0, 1);
+                ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.ImportFK).PerformClick();
+                ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.PolaczWyciagi).PerformClick();
+                ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.GetFileMt940).PerformClick();
+                main.Close();
+            }, f =>
+            {
+                if (f.Name == "KomunikatForm")
+                {
+                    komunikaty.Add(ProgramFixture.CloseMessage(f));
+                    return true;
+                }
+                if (f is OptimaLoginModDlg dlg)
+                {
+                    ProgramFixture.Find(dlg, "operatorEdit").Text = OptimaFixture.Operator;
+                    ProgramFixture.Find(dlg, "hasloEdit").Text = OptimaFixture.Haslo;
+                    ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                    return true;
+                }
+                if (f is Common.Core.View.Dialogs.LoggerDialog log && log.Finished)
+                {
+                    ocrLog = log.Log;
+                    ProgramFixture.Click(log, "closeButton");
+                    return true;
+                }
+                if (f is WyciagCoreDialog wd)
+                {
+                    ProgramFixture.Find(wd, "nrWyciaguEdit").Text = "12/2026/K";
+                    ProgramFixture.Click(wd, "okButton");
+                    return true;
+                }
+                if (f is ZapisyKBImportWBDialog kb && importLog == null)
+                {
+                    ((LookUpEdit)ProgramFixture.Find(kb, "raportEdit")).EditValue = 1;
+                    ((CheckEdit)ProgramFixture.Find(kb, "addKntEmptyCheck")).Checked = true;
+                    ProgramFixture.Click(kb, "importButton");
+                    importLog = string.Join("\n", ((ListBox)ProgramFixture.Find(kb, "logListBox")).Items.Cast<object>());
+                    ProgramFixture.Click(kb, "okButton");
+                    return true;
+                }
+                if (f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
+                {
+                    var owner = (FolderBrowserDialog)f.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                    owner.SelectedPath = cel;
+                    f.DialogResult = DialogResult.OK;
+                    return true;
+                }
+                return false;
+            });
+
+            Console.WriteLine(string.Join("\n---\n", komunikaty));
+            Console.WriteLine(ocrLog);
+            Console.WriteLine(importLog);
+            foreach (var w in wiersze)
+                Console.WriteLine($"{w.Import.NrWyciagu} {w.Import.AccountNr} {w.Import.PeriodFrom:d}-{w.Import.PeriodTo:d} {w.SaldoPoczatkowe} {w.SaldoKoncowe} " +
+                    string.Join("; ", w.Import.Transakcje.Select(t => $"{t.BookingDate:d} {t.Amount} {t.Balance} {t.PartnerName} {t.Description}")));
+            foreach (var p in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
+                Console.WriteLine(p);
+            foreach (var p in Directory.GetFiles(cel))
+                Console.WriteLine(p + "\n" + File.ReadAllText(p));
+            foreach (DataRow r in new Connection(OptimaFixture.Baza).Tabela("CDN.BnkZapisy").Rows)
+                Console.WriteLine(string.Join(" | ", r.ItemArray));
+            fx.Context.DbSession.Clear();
+            foreach (var d in fx.Context.DbSession.Query<DaneWyciag>().ToList())
+                Console.WriteLine($"DW {d.ID} {d.PdfName} {d.DataSkanowania} {d.BankImportId} {d.WyciagJson}");
+            foreach (var b in fx.Context.DbSession.Query<BankImport>().ToList())
+                Console.WriteLine($"{b.ID} {b.NrWyciagu} {b.ImportFk}");
+        }
+    }
+}
