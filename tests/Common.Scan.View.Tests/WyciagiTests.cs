@@ -115,10 +115,9 @@ namespace Common.Scan.View.Tests
         private static void Zaznacz(Form okno, params int[] wiersze)
         {
             var widok = (GridView)okno.Controls.Find("mainGrid", true).OfType<GridControl>().First().MainView;
-            widok.ClearSelection();
+            widok.FocusedRowHandle = wiersze[0];
             foreach (int w in wiersze)
                 widok.SelectRow(w);
-            widok.FocusedRowHandle = wiersze[0];
         }
 
         [Fact]
@@ -138,6 +137,7 @@ namespace Common.Scan.View.Tests
             var komunikaty = new List<string>();
             string ocrLog = null, importLog = null;
             List<ScanBankImportsDataClass> wiersze = null;
+            ScanBankImportsDataClass poprawiony = null;
             ProgramFixture.RunUi(() =>
             {
                 var main = ProgramFixture.MainWindow(new MainForm(), fx.Context, new[] { "Transakcje bankowe" }, ctx => ctx.Licencja.LimitKlientow = 50);
@@ -147,10 +147,11 @@ namespace Common.Scan.View.Tests
                 ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.OcrStart).PerformClick();
                 var grid = okno.Controls.Find("mainGrid", true).OfType<GridControl>().First();
                 wiersze = ((BindingSource)grid.DataSource).List.Cast<ScanBankImportsDataClass>().OrderBy(w => w.Import.PeriodFrom).ToList();
-                if (wiersze.Count < 2) { main.Close(); return; }
+                Assert.Equal(2, wiersze.Count);
 
-                // The scan's statement number corrected in the statement window (Enter on its row).
+                // The second row's statement number corrected in the statement window (Enter on its row).
                 Zaznacz(okno, 1);
+                poprawiony = (ScanBankImportsDataClass)((BindingSource)grid.DataSource).List[1];
                 typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
 
@@ -181,7 +182,7 @@ namespace Common.Scan.View.Tests
                 }
                 if (f is WyciagCoreDialog wd)
                 {
-                    ProgramFixture.Find(wd, "nrWyciaguEdit").Text = "12/2026/K";
+                    ProgramFixture.Find(wd, "nrWyciaguEdit").Text = "K/" + ProgramFixture.Find(wd, "nrWyciaguEdit").Text;
                     ProgramFixture.Click(wd, "okButton");
                     return true;
                 }
@@ -204,23 +205,32 @@ namespace Common.Scan.View.Tests
                 return false;
             });
 
-            Console.WriteLine(string.Join("\n---\n", komunikaty));
-            Console.WriteLine(ocrLog);
-            Console.WriteLine(importLog);
-            foreach (var w in wiersze)
-                Console.WriteLine($"{w.Import.NrWyciagu} {w.Import.AccountNr} {w.Import.PeriodFrom:d}-{w.Import.PeriodTo:d} {w.SaldoPoczatkowe} {w.SaldoKoncowe} " +
-                    string.Join("; ", w.Import.Transakcje.Select(t => $"{t.BookingDate:d} {t.Amount} {t.Balance} {t.PartnerName} {t.Description}")));
-            foreach (var p in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
-                Console.WriteLine(p);
-            foreach (var p in Directory.GetFiles(cel))
-                Console.WriteLine(p + "\n" + File.ReadAllText(p));
-            foreach (DataRow r in new Connection(OptimaFixture.Baza).Tabela("CDN.BnkZapisy").Rows)
-                Console.WriteLine(string.Join(" | ", r.ItemArray));
+            // OCR: both statements read (the scan through Tesseract), the non-PDF file set aside.
+            Assert.Contains("Zakończono odczyt wyciągów bankowych", ocrLog);
+            Assert.Single(Directory.GetFiles(Path.Combine(wyciagi, "Bledne")));
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(wyciagi, "Przetworzone")).Length);
+            Assert.All(wiersze, w => Assert.Equal("61109010140000071219812874", w.Import.AccountNr));
+            Assert.Equal(new[] { 10000m, 11200m }, wiersze.Select(w => w.SaldoPoczatkowe));
+            Assert.Equal(new[] { 11200m, 12500m }, wiersze.Select(w => w.SaldoKoncowe));
+            Assert.Equal(new DateTime(2026, 12, 31), wiersze[1].Import.PeriodTo);
+            Assert.All(wiersze, w => Assert.Equal(2, w.Import.Transakcje.Count));
+            // The corrected number is saved.
             fx.Context.DbSession.Clear();
-            foreach (var d in fx.Context.DbSession.Query<DaneWyciag>().ToList())
-                Console.WriteLine($"DW {d.ID} {d.PdfName} {d.DataSkanowania} {d.BankImportId} {d.WyciagJson}");
-            foreach (var b in fx.Context.DbSession.Query<BankImport>().ToList())
-                Console.WriteLine($"{b.ID} {b.NrWyciagu} {b.ImportFk}");
+            string numer = "K/" + poprawiony.Import.DaneWyciag.WyciagJson.Split(new[] { "\"NrWyciagu\":\"" }, StringSplitOptions.None)[1].Split('"')[0];
+            Assert.Equal(numer, fx.Context.DbSession.Get<BankImport>(poprawiony.Import.ID).NrWyciagu);
+            // Both statements' four entries posted to the open cash/bank report, numbered by Optima.
+            var zapisy = new Connection(OptimaFixture.Baza).Tabela("CDN.BnkZapisy").Rows.Cast<DataRow>().ToList();
+            Assert.True(zapisy.Count == 4, importLog);
+            Assert.All(zapisy, r => Assert.Equal(1, Convert.ToInt32(r["BZp_BRpID"])));
+            Assert.Contains(zapisy, r => Convert.ToString(r["BZp_NumerPelny"]).EndsWith("/1/RKB/1/2026/BANK"));
+            // The joined statement and one MT940 file per statement, each with its entries.
+            var pliki = Directory.GetFiles(cel).Select(Path.GetFileName).OrderBy(n => n).ToArray();
+            Assert.Equal(new[] { "wyciag_SantanderBP__.sta", "wyciag_SantanderBP_011126_301126.sta", "wyciag_SantanderBP_011226_311226.sta" }, pliki);
+            Assert.Equal(4, System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(Path.Combine(cel, pliki[0])), ":61:").Count);
+            string mt940 = File.ReadAllText(Path.Combine(cel, $"wyciag_SantanderBP_{poprawiony.Import.PeriodFrom:ddMMyy}_{poprawiony.Import.PeriodTo:ddMMyy}.sta"));
+            Assert.Contains(":28C: " + numer, mt940);
+            Assert.Contains($":60F:C{poprawiony.Import.PeriodTo:yyMMdd}PLN{poprawiony.SaldoPoczatkowe.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}", mt940);
+            Assert.Contains($":62F:C{poprawiony.Import.PeriodTo:yyMMdd}PLN{poprawiony.SaldoKoncowe.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}", mt940);
         }
     }
 }
