@@ -56,6 +56,10 @@ namespace MelnoRio
                     return Activator.CreateInstance((Type)k.GetValue(null), this, type, table);
                 return new Kolekcja(this, type, table);
             }
+            // a class whose callers filter on other column names maps the filter (Filtr)
+            MethodInfo filtr = type.GetMethod("Filtr", BindingFlags.Public | BindingFlags.Static);
+            if (filtr != null)
+                where = filtr.Invoke(null, new object[] { Convert.ToString(where) });
             DataRow row;
             try
             {

@@ -7,7 +7,7 @@ namespace Common.Optima
     public partial class KadryOptima
     {
         /// <summary>
-        /// Employees (PRI_Typ 1) and, when asked, owners (PRI_Typ 2) of the company.
+        /// Employees (PRI_Typ 1) and, when asked, owners (PRI_Typ 2) of the company, each with his contracts.
         /// </summary>
         public List<PracownikItem> GetPracownicy(bool withWlasciciele = false)
         {
@@ -17,6 +17,7 @@ namespace Common.Optima
             {
                 return list;
             }
+            ADODB.Recordset umowy = Optima.GetOptimaValue("select UMW_PraID, UMW_NumerPelny, UMW_Tytul, UMW_DataOd, UMW_DataDo from CDN.Umowy");
             for (int i = 0; i < rs.RecordCount; i++)
             {
                 list.Add(new PracownikItem
@@ -28,7 +29,37 @@ namespace Common.Optima
                     PESEL = rs.Fields["PRI_Pesel"].Value.ToString(),
                     TypPracownika = Convert.ToInt32(rs.Fields["PRI_Typ"].Value) == 2 ? Common.Enums.TypPracownika.Wlasciciel : Common.Enums.TypPracownika.Pracownik
                 });
+                list[list.Count - 1].UmowyZlecenie = GetUmowyZlecenie(umowy, list[list.Count - 1]);
                 rs.MoveNext();
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The employee's contracts (CDN.Umowy rows of his id) among all contracts read.
+        /// </summary>
+        private List<UmowaZlecenieItem> GetUmowyZlecenie(ADODB.Recordset umowy, PracownikItem p)
+        {
+            List<UmowaZlecenieItem> list = new List<UmowaZlecenieItem>();
+            if (umowy == null)
+            {
+                return list;
+            }
+            umowy.MoveFirst();
+            for (int i = 0; i < umowy.RecordCount; i++)
+            {
+                if (Convert.ToInt32(umowy.Fields["UMW_PraID"].Value) == (int)p.Id)
+                {
+                    list.Add(new UmowaZlecenieItem
+                    {
+                        NumerUmowy = umowy.Fields["UMW_NumerPelny"].Value.ToString(),
+                        PracownikAkronik = p.Akronim,
+                        TytulUmowy = umowy.Fields["UMW_Tytul"].Value.ToString(),
+                        DataZawarcia = Convert.ToDateTime(umowy.Fields["UMW_DataOd"].Value),
+                        DataRozwiazania = umowy.Fields["UMW_DataDo"].Value == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(umowy.Fields["UMW_DataDo"].Value)
+                    });
+                }
+                umowy.MoveNext();
             }
             return list;
         }

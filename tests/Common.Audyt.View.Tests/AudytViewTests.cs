@@ -41,6 +41,7 @@ namespace Common.Audyt.View.Tests
         {
             public List<string> Komunikaty = new List<string>();
             public List<RejestryVat> Wiersze;
+            public List<ZapisyKPiR> Zapisy;
             public List<AudytCheck> Sprawdzone;
         }
 
@@ -64,7 +65,7 @@ namespace Common.Audyt.View.Tests
         /// Opens the audit from its menu button, logs into Optima, lists March 2024 of ZAKUP, then
         /// lets the user act on the register view (dzialanie) and reads the rows and stored checks.
         /// </summary>
-        private static Przebieg Uruchom(Action<Control, GridView> dzialanie)
+        private static Przebieg Uruchom(Action<Control, GridView> dzialanie, string siatka = "rejestryGrid")
         {
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
             var wynik = new Przebieg();
@@ -90,16 +91,20 @@ namespace Common.Audyt.View.Tests
 
                 OpenModule(main, ModulesName.AUDYT);
                 var view = (AudytViewPanel)main.MdiChildren.Single();
-                var grid = (GridControl)Find(view, "rejestryGrid");
-                // the VAT register tab (the KPiR tab has fields of the same names)
+                var grid = (GridControl)Find(view, siatka);
+                // the VAT register tab or the KPiR tab (their fields have the same names)
                 var rejestry = grid.Parent.Parent;
+                for (Control c = grid; c != null; c = c.Parent)
+                    if (c is DevExpress.XtraTab.XtraTabPage strona)
+                        ((DevExpress.XtraTab.XtraTabControl)strona.Parent).SelectedTabPage = strona;
                 ((DevExpress.XtraEditors.DateEdit)Find(rejestry, "okresEdit")).DateTime = new DateTime(2024, 3, 1);
                 RibbonItem(view, Common.Audyt.Langs.Audyt.PobierzDane).PerformClick();
                 Application.DoEvents();
                 var gridView = (GridView)grid.MainView;
                 dzialanie(rejestry, gridView);
                 Application.DoEvents();
-                wynik.Wiersze = Enumerable.Range(0, gridView.DataRowCount).Select(h => (RejestryVat)gridView.GetRow(h)).ToList();
+                wynik.Wiersze = Enumerable.Range(0, gridView.DataRowCount).Select(h => gridView.GetRow(h)).OfType<RejestryVat>().ToList();
+                wynik.Zapisy = Enumerable.Range(0, gridView.DataRowCount).Select(h => gridView.GetRow(h)).OfType<ZapisyKPiR>().ToList();
                 wynik.Sprawdzone = ctx.DbSession.Query<AudytCheck>().ToList();
                 main.Close();
             }, f =>
@@ -167,6 +172,28 @@ namespace Common.Audyt.View.Tests
             Assert.Equal(new[] { Meltalix.Lang.MainLang.FileNameIsEmpty }, wynik.Komunikaty);
             Assert.Equal(2, wynik.Wiersze.Count);
             Assert.Empty(wynik.Sprawdzone);
+        }
+
+        /// <summary>
+        /// Tab "Zapisy KPiR": the month's book entries listed by the product's own query are shown
+        /// with the amounts and contractor of their Optima entries.
+        /// </summary>
+        [Fact]
+        public void AuditOfKpirListsTheMonthsEntries()
+        {
+            Przygotuj();
+            var db = new Connection(OptimaFixture.Baza);
+            db.Execute("INSERT INTO CDN.ZapisyKPR (KPR_KPRID, KPR_RokMies, KPR_Lp, KPR_DataOpe, KPR_Dokument, KPR_PodmiotID, KPR_NipE, KPR_KategoriaOpis, KPR_Towary) VALUES (1, '202403', 1, '2024-03-04', 'FZ 7/03/2024', 1, '7010002137', 'Towary handlowe', '150.50')");
+            db.Execute("INSERT INTO CDN.ZapisyKPR (KPR_KPRID, KPR_RokMies, KPR_Lp, KPR_DataOpe, KPR_Dokument, KPR_PodmiotID, KPR_NipE, KPR_KategoriaOpis, KPR_Towary) VALUES (2, '202402', 9, '2024-02-04', 'FZ 9/02/2024', 1, '7010002137', 'Towary handlowe', '10')");
+
+            var wynik = Uruchom((view, zapisy) => { }, "kpirGrid");
+
+            Assert.Empty(wynik.Komunikaty);
+            var zapis = Assert.Single(wynik.Zapisy);
+            Assert.Equal("FZ 7/03/2024", zapis.NrDokumentu);
+            Assert.Equal("Alfa S.A.", zapis.NazwaKnt);
+            Assert.Equal(150.50m, zapis.Towary);
+            Assert.Equal(new DateTime(2024, 3, 4), zapis.DataOpe);
         }
     }
 }

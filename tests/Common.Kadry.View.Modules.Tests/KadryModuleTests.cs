@@ -2,6 +2,7 @@ using ADODB;
 using Common.Core.View.Dialogs;
 using Common.Enums;
 using Common.Functions;
+using Common.Kadry.View.Dialogs;
 using Common.Kadry.View.Modules;
 using Common.Optima.Dialogs;
 using Common.Optima.Tests;
@@ -64,13 +65,20 @@ namespace Common.Kadry.View.Modules.Tests
             public string Dziennik;
             public bool BledyWDzienniku;
             public List<string> Komunikaty = new List<string>();
+            public List<List<string>> Umowy = new List<List<string>>();
+        }
+
+        private Przebieg OtworzIWyslij()
+        {
+            return Uruchom(null, Langs.Kadry.WyslijListePracownikow);
         }
 
         /// <summary>
         /// Opens the HR module from the main window's menu button, logs into Optima through the
-        /// login dialog, checks all employees and clicks "Wyślij listę pracowników".
+        /// login dialog, checks all employees and clicks the ribbon's buttons in turn; dialog handles
+        /// the dialogs they open.
         /// </summary>
-        private Przebieg OtworzIWyslij()
+        private Przebieg Uruchom(Func<Form, bool> dialog, params string[] przyciski)
         {
             var wynik = new Przebieg();
             RunOnWindowThread(() =>
@@ -92,6 +100,7 @@ namespace Common.Kadry.View.Modules.Tests
                 var grid = (GridControl)modul.Controls.Find("mainGrid", true).Single();
                 var zrodlo = (BindingSource)grid.DataSource;
                 wynik.Pracownicy = zrodlo.List.Cast<PracownikItem>().Select(x => x.ImieNazwisko).ToList();
+                wynik.Umowy = zrodlo.List.Cast<PracownikItem>().Select(x => x.UmowyZlecenie.Select(u => u.NumerUmowy).ToList()).ToList();
                 var manager = (BarManager)typeof(KadryModuleView).BaseType.BaseType.BaseType
                     .GetField("ribbonBarManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(modul);
                 wynik.Zalogowano = manager.Items.Cast<BarItem>().OfType<BarStaticItem>().Select(x => x.Caption).FirstOrDefault(x => x.StartsWith("Zalogowano"))
@@ -99,7 +108,8 @@ namespace Common.Kadry.View.Modules.Tests
 
                 var widok = grid.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
                 widok.SelectAll();
-                manager.Items.Cast<BarItem>().Single(x => x.Caption == Langs.Kadry.WyslijListePracownikow).PerformClick();
+                foreach (string przycisk in przyciski)
+                    manager.Items.Cast<BarItem>().Single(x => x.Caption == przycisk).PerformClick();
                 main.Close();
             }, f =>
             {
@@ -114,6 +124,10 @@ namespace Common.Kadry.View.Modules.Tests
                     Find(dlg, "operatorEdit").Text = OptimaFixture.Operator;
                     Find(dlg, "hasloEdit").Text = OptimaFixture.Haslo;
                     Click(dlg, "okButton");
+                    return true;
+                }
+                if (dialog != null && dialog(f))
+                {
                     return true;
                 }
                 if (f is ProgressWithLogDialog p)
@@ -158,6 +172,154 @@ namespace Common.Kadry.View.Modules.Tests
             Assert.True(w.BledyWDzienniku);
             Assert.Contains("BŁĄD: Jan Kowalski: Pracownik KOWALSKI odrzucony: brak daty zatrudnienia", w.Dziennik);
             Assert.Equal(new[] { "NOWAK" }, platforma.Wysylki.Select(x => x.Value["acronym"]));
+        }
+        /// <summary>A contract of Jan Kowalski in Optima (CDN.Umowy).</summary>
+        private static void Umowa()
+        {
+            new Connection(OptimaFixture.Baza).Execute("INSERT INTO CDN.Umowy (UMW_UmwID, UMW_PraID, UMW_NumerPelny, UMW_Tytul, UMW_DataOd, UMW_DataDo) VALUES (1, 1, 'UZ/1/2024', 'Sprzątanie biura', '2024-03-01', '2024-12-31')");
+        }
+
+        [Fact]
+        public void UmowyZleceniaPracownikowIdaNaPlatforme()
+        {
+            Umowa();
+
+            var w = Uruchom(null, Langs.Kadry.WyslijListeUmowZlecen);
+
+            Assert.Empty(w.Komunikaty);
+            Assert.Equal(new[] { "UZ/1/2024" }, w.Umowy[0]);
+            Assert.False(w.BledyWDzienniku, w.Dziennik);
+            var umowa = Assert.Single(platforma.Wysylki.Where(x => x.Key == "hrParttimerInsertOrUpdate")).Value;
+            Assert.Equal("KOWALSKI", umowa["acronym"]);
+            Assert.Equal("UZ/1/2024", umowa["sign"]);
+            Assert.Equal("Jan Kowalski", umowa["name"]);
+            Assert.Equal("Sprzątanie biura", umowa["title"]);
+            Assert.Equal("2024-03-01", umowa["date_employment"]);
+            Assert.Equal("2024-12-31", umowa["date_termination"]);
+        }
+
+        [Fact]
+        public void CzasPracyZPlatformyTrafiaDoUmowyWOptimie()
+        {
+            Umowa();
+            platforma.CzasPracy["UZ/1/2024"] = new List<int[]> { new[] { 2024, 3, 40, 30 } };
+
+            var w = Uruchom(null, Langs.Kadry.PobierzEwidencjeCzasuPracy);
+
+            Assert.Empty(w.Komunikaty);
+            Assert.False(w.BledyWDzienniku, w.Dziennik);
+            var zestawienie = new Connection(OptimaFixture.Baza).Execute("SELECT UZC_UmwID, UZC_Rok, UZC_Miesiac, UZC_Czas FROM CDN.UmowyZestCzas");
+            Assert.Equal(1, zestawienie.RecordCount);
+            Assert.Equal(1, Convert.ToInt32(zestawienie.Fields["UZC_UmwID"].Value));
+            Assert.Equal(2024, Convert.ToInt32(zestawienie.Fields["UZC_Rok"].Value));
+            Assert.Equal(3, Convert.ToInt32(zestawienie.Fields["UZC_Miesiac"].Value));
+            Assert.Equal(new TimeSpan(40, 30, 0), Convert.ToDateTime(zestawienie.Fields["UZC_Czas"].Value) - new DateTime(1899, 12, 30));
+        }
+
+        /// <summary>"Pobierz nieobecności" for the previous month (the dialog's default), noted in Grafik kadry.</summary>
+        private Przebieg PobierzNieobecnosci()
+        {
+            return Uruchom(f =>
+            {
+                if (f is OkresNieobecnDialog d && d.DialogResult == DialogResult.None)
+                {
+                    Click(d, "okButton");
+                    return true;
+                }
+                return false;
+            }, Langs.Kadry.PobierzNieobecnosci);
+        }
+
+        /// <summary>Grafik kadry's rows: period and absences' state.</summary>
+        private static string Grafiki()
+        {
+            return ProgramDatabase.QueryScalar(ConnectionString, "SELECT string_agg(okres || '|' || pobranoniebecnosci, ';') FROM grafikkadry");
+        }
+
+        [Fact]
+        public void NieobecnosciZPlatformyTrafiajaDoOptimyIGrafiku()
+        {
+            var miesiac = DateTime.Today.AddMonths(-1);
+            string od = new DateTime(miesiac.Year, miesiac.Month, 3).ToString("yyyy-MM-dd"), ddo = new DateTime(miesiac.Year, miesiac.Month, 5).ToString("yyyy-MM-dd");
+            platforma.Nieobecnosci["NOWAK"] = new List<string[]> { new[] { od, ddo, "2" } };
+
+            var w = PobierzNieobecnosci();
+
+            Assert.Empty(w.Komunikaty);
+            Assert.False(w.BledyWDzienniku, w.Dziennik);
+            var n = new Connection(OptimaFixture.Baza).Execute("SELECT PNB_PraId, PNB_OkresOd, PNB_OkresDo, PNB_Typ FROM CDN.PracNieobec");
+            Assert.Equal(1, n.RecordCount);
+            Assert.Equal(2, Convert.ToInt32(n.Fields["PNB_PraId"].Value));
+            Assert.Equal(od, Convert.ToDateTime(n.Fields["PNB_OkresOd"].Value).ToString("yyyy-MM-dd"));
+            Assert.Equal(2, Convert.ToInt32(n.Fields["PNB_Typ"].Value));
+            Assert.Equal(miesiac.ToString("yyyyMM") + "|" + (int)GrafikCheck.Pobrano, Grafiki());
+        }
+
+        [Fact]
+        public void BezNieobecnosciGrafikNieJestOznaczony()
+        {
+            var w = PobierzNieobecnosci();
+
+            Assert.False(w.BledyWDzienniku, w.Dziennik);
+            Assert.Equal(string.Empty, Grafiki());
+        }
+
+        /// <summary>
+        /// "Dodaj wzór raportu" lists Optima's payroll-list printouts (not those of Wdr_Typ 3), the
+        /// first is added to the client's templates; "Wyślij raport" prints it for the checked
+        /// employees and sends the PDF to the platform.
+        /// </summary>
+        [Fact]
+        public void WzorRaportuDodanyIWyslany()
+        {
+            var knf = new Connection("CDN_KNF_Konfiguracja");
+            knf.Execute("INSERT INTO CDN.WdrPodlaczeniaZestawow (WdPZ_Standardowy, WdPZ_WdZID, WdPZ_ProcID) VALUES (1, 1, 10)");
+            knf.Execute("INSERT INTO CDN.WdrZestawy (WdZ_Standardowy, WdZ_ID, WdZ_Nazwa) VALUES (1, 1, 'Listy płac')");
+            knf.Execute("INSERT INTO CDN.WdrPodlaczeniaWydrukow (WdPW_Standardowy, WdPW_WdZID, WdPW_WdrID, WdPW_Lp) VALUES (1, 1, 7, 1)");
+            knf.Execute("INSERT INTO CDN.WdrPodlaczeniaWydrukow (WdPW_Standardowy, WdPW_WdZID, WdPW_WdrID, WdPW_Lp) VALUES (1, 1, 8, 2)");
+            knf.Execute("INSERT INTO CDN.Wydruki (Wdr_Standardowy, Wdr_ID, Wdr_Nazwa, Wdr_Typ, Wdr_RpWID, Wdr_RpFID) VALUES (1, 7, 'Lista płac', 1, 0, 0)");
+            knf.Execute("INSERT INTO CDN.Wydruki (Wdr_Standardowy, Wdr_ID, Wdr_Nazwa, Wdr_Typ, Wdr_RpWID, Wdr_RpFID) VALUES (1, 8, 'Zestawienie', 3, 0, 0)");
+            string definicja = Path.Combine(Directory.GetCurrentDirectory(), "7");
+            File.WriteAllLines(definicja, new[] { "Lista płac", "Pracownicy firmy" });
+            var listaFk = new List<string>();
+            var wzory = new List<string>();
+            try
+            {
+                var w = Uruchom(f =>
+                {
+                    if (f is WzoryWydkurowDialog d && d.DialogResult == DialogResult.None)
+                    {
+                        var fk = (ListBox)Find(d, "wydrukiFkList");
+                        listaFk.AddRange(fk.Items.Cast<object>().Select(x => x.ToString()));
+                        fk.SelectedIndex = 0;
+                        Click(d, "dodajButton");
+                        wzory.AddRange(((ListBox)Find(d, "wzoryList")).Items.Cast<object>().Select(x => x.ToString()));
+                        Click(d, "okButton");
+                        return true;
+                    }
+                    if (f is ChooseWydrukDialog c && c.DialogResult == DialogResult.None)
+                    {
+                        ((CheckedListBox)Find(c, "wydrukiList")).SetItemChecked(0, true);
+                        Click(c, "okButton");
+                        return true;
+                    }
+                    return false;
+                }, Langs.Kadry.DodajWzorRaportu, Langs.Kadry.WyślijRaport);
+
+                Assert.Empty(w.Komunikaty);
+                Assert.Equal(new[] { "Listy płac/Lista płac [7]" }, listaFk);
+                Assert.Equal(new[] { "Listy płac/Lista płac" }, wzory);
+                Assert.False(w.BledyWDzienniku, w.Dziennik);
+                var raport = Assert.Single(platforma.Wysylki.Where(x => x.Key == "sendHrDocument")).Value;
+                Assert.Equal("5260001246", raport["company_nip"]);
+                Assert.Equal("Listy płac/Lista płac", raport["subject"]);
+                Assert.Equal("10", raport["type"]);
+                Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(raport["document_data"])));
+            }
+            finally
+            {
+                File.Delete(definicja);
+            }
         }
     }
 }

@@ -2,7 +2,7 @@
 // SELECT [TOP n] columns|*|count(*) FROM table [alias] [INNER|LEFT [OUTER] JOIN table [alias] ON a = b [AND ...]]
 // [WHERE filter] [ORDER BY ...]; INSERT INTO table (columns) VALUES (values). The WHERE filter is
 // handed to DataTable.Select, whose syntax (=, <>, AND, OR, LIKE, IN, quoted strings) it shares,
-// with REPLACE(column, 'a', 'b') and convert(datetime, 'yyyy-MM-dd', n) done first; what that
+// with != read as <>, REPLACE(column, 'a', 'b') and convert(datetime, 'yyyy-MM-dd', n) done first; what that
 // syntax lacks otherwise fails, as a query the server refuses would.
 using System;
 using System.Collections.Generic;
@@ -119,6 +119,8 @@ namespace ADODB
                 throw new InvalidOperationException("Niepoprawne zapytanie: " + sql);
             DataTable source = From(cn, m.Groups["from"].Value);
             string where = m.Groups["where"].Success ? Daty(StripAliases(m.Groups["where"].Value)) : string.Empty;
+            // != (outside quoted strings: an even number of quotes follows) is the row filter's <>
+            where = Regex.Replace(where, @"!=(?=(?:[^']*'[^']*')*[^']*$)", "<>");
             string order = m.Groups["order"].Success ? StripAliases(m.Groups["order"].Value) : string.Empty;
             where = SqlFunctions(source, where);
             DataRow[] rows = source.Select(where, order);

@@ -185,6 +185,16 @@ namespace CDNHeal
 
             public int Count => Wiersze.Count() + nowe.Count;
 
+            /// <summary>The child whose row matches the filter (row filter syntax), null when none.</summary>
+            public object this[object filtr]
+            {
+                get
+                {
+                    DataRow r = tabela.Select(Convert.ToString(filtr)).FirstOrDefault(x => Wiersze.Contains(x));
+                    return r == null ? null : rodzic.Sesja.Bind(typ, tabela, r, InitializeType.itLoad);
+                }
+            }
+
             public object AddNew(object vKey)
             {
                 var o = (ObiektSesji)rodzic.Sesja.Bind(typ, tabela, tabela.NewRow(), InitializeType.itNew);

@@ -30,7 +30,7 @@ namespace CDNKPRR
     [ProgId("CDN.ZapisyKPR")]
     public partial class ZapisKPRClass : ObiektSesji, IZapisKPR
     {
-        public static readonly string Tabela = "CDN.ZapKPR";
+        public static readonly string Tabela = "CDN.ZapisyKPR";
         protected override string Klucz => "KPR_KPRID";
         public dynamic Lp { get => GetInt("KPR_Lp"); set => Set("KPR_Lp", (object)value); }
         public dynamic DataOpe { get => GetDate("KPR_DataOpe"); set => Set("KPR_DataOpe", (object)value); }

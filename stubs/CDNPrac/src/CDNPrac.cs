@@ -21,6 +21,8 @@ namespace CDNPrac
     {
         public static readonly string Tabela = "CDN.Pracidx";
         protected override string Klucz => "PRI_PraId";
+        /// <summary>Callers find an employee by the object's PRA_ columns: those of CDN.Pracidx are PRI_.</summary>
+        public static string Filtr(string where) => System.Text.RegularExpressions.Regex.Replace(where, @"\bPRA_", "PRI_", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
         public dynamic Historia { get => Dzieci(typeof(global::CDNPrac.HistoriaClass), "CDN.PracEtaty", "PRE_PraId"); set { } }
         public dynamic Umowy { get => Dzieci(typeof(global::CDNPrac.UmowaClass), "CDN.Umowy", "UMW_PraID"); set { } }
         public dynamic Nieobecnosci { get => Dzieci(typeof(global::CDNPrac.NieobecnoscClass), "CDN.PracNieobec", "PNB_PraId"); set { } }
@@ -124,9 +126,23 @@ namespace CDNPrac
     {
         public static readonly string Tabela = "CDN.UmowyZestCzas";
         protected override string Klucz => "UZC_UZCID";
-        public dynamic Czas { get => Get("UZC_Czas"); set => Set("UZC_Czas", (object)value); }
+        public dynamic Czas { get => new CzasPracy(this); set => Set("UZC_Czas", (object)value); }
         public dynamic Miesiac { get => Get("UZC_Miesiac"); set => Set("UZC_Miesiac", (object)value); }
         public dynamic Rok { get => Get("UZC_Rok"); set => Set("UZC_Rok", (object)value); }
+
+        /// <summary>The entry's time (UZC_Czas, a time of day from 1899-12-30 as the host keeps it); Add adds to it.</summary>
+        public class CzasPracy
+        {
+            private readonly UmowaZestCzasClass zestawienie;
+
+            internal CzasPracy(UmowaZestCzasClass zestawienie) { this.zestawienie = zestawienie; }
+
+            public void Add(TimeSpan czas)
+            {
+                object teraz = zestawienie.Get("UZC_Czas");
+                zestawienie.Set("UZC_Czas", (teraz == null ? new DateTime(1899, 12, 30) : Convert.ToDateTime(teraz)) + czas);
+            }
+        }
     }
 
 }

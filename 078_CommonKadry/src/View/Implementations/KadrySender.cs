@@ -91,7 +91,7 @@ namespace Common.Kadry.View.Implementations
 
         /// <summary>
         /// Nieobecności zaznaczonych pracowników z miesiąca item.Okres dopisane w programie FK;
-        /// z AddToGrafik pobranie odnotowane w grafiku kadr klienta za ten miesiąc.
+        /// z AddToGrafik pobranie odnotowane w grafiku kadr klienta za ten miesiąc, gdy dopisano choć jedną.
         /// </summary>
         public void DownloadNieobecnosci(IProgress<ProgressItem> progress, object p)
         {
@@ -128,7 +128,7 @@ namespace Common.Kadry.View.Implementations
                     }
                 }
             }
-            if (item.AddToGrafik)
+            if (item.AddToGrafik && dodane > 0)
             {
                 string okres = item.Okres.ToString("yyyyMM");
                 var grafik = context.DbSession.Query<GrafikKadry>().FirstOrDefault(a => a.Kontrahent.ID == klient.ID && a.Okres == okres)
