@@ -186,7 +186,7 @@ namespace Common.Audyt.View.Tests
             db.Execute("INSERT INTO CDN.ZapisyKPR (KPR_KPRID, KPR_RokMies, KPR_Lp, KPR_DataOpe, KPR_Dokument, KPR_PodmiotID, KPR_NipE, KPR_KategoriaOpis, KPR_Towary) VALUES (1, '202403', 1, '2024-03-04', 'FZ 7/03/2024', 1, '7010002137', 'Towary handlowe', '150.50')");
             db.Execute("INSERT INTO CDN.ZapisyKPR (KPR_KPRID, KPR_RokMies, KPR_Lp, KPR_DataOpe, KPR_Dokument, KPR_PodmiotID, KPR_NipE, KPR_KategoriaOpis, KPR_Towary) VALUES (2, '202402', 9, '2024-02-04', 'FZ 9/02/2024', 1, '7010002137', 'Towary handlowe', '10')");
 
-            var wynik = Uruchom((view, zapisy) => { }, "kpirGrid");
+            var wynik = Uruchom((view, zapisy) => { }, "zapisyGrid");
 
             Assert.Empty(wynik.Komunikaty);
             var zapis = Assert.Single(wynik.Zapisy);
