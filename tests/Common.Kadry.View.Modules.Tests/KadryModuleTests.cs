@@ -189,7 +189,7 @@ namespace Common.Kadry.View.Modules.Tests
             Assert.Empty(w.Komunikaty);
             Assert.Equal(new[] { "UZ/1/2024" }, w.Umowy[0]);
             Assert.False(w.BledyWDzienniku, w.Dziennik);
-            var umowa = Assert.Single(platforma.Wysylki.Where(x => x.Key == "hrParttimerInsertOrUpdate")).Value;
+            var umowa = Assert.Single(platforma.Wysylki, x => x.Key == "hrParttimerInsertOrUpdate").Value;
             Assert.Equal("KOWALSKI", umowa["acronym"]);
             Assert.Equal("UZ/1/2024", umowa["sign"]);
             Assert.Equal("Jan Kowalski", umowa["name"]);
@@ -310,7 +310,7 @@ namespace Common.Kadry.View.Modules.Tests
                 Assert.Equal(new[] { "Listy płac/Lista płac [7]" }, listaFk);
                 Assert.Equal(new[] { "Listy płac/Lista płac" }, wzory);
                 Assert.False(w.BledyWDzienniku, w.Dziennik);
-                var raport = Assert.Single(platforma.Wysylki.Where(x => x.Key == "sendHrDocument")).Value;
+                var raport = Assert.Single(platforma.Wysylki, x => x.Key == "sendHrDocument").Value;
                 Assert.Equal("5260001246", raport["company_nip"]);
                 Assert.Equal("Listy płac/Lista płac", raport["subject"]);
                 Assert.Equal("10", raport["type"]);
