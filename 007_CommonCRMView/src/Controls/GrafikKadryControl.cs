@@ -19,6 +19,7 @@ using Common.FK.Core;
 using Common.Synchronizacja.Classes;
 using Common.Core.Sign;
 using Common.Synchronizacja.Helpers;
+using Common.Synchronizacja.View.Dialogs;
 using Common.Core.View;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -134,7 +135,7 @@ namespace Common.CRM.View.Controls
                             KontrhaneName = grafik.Klient.Nazwa,
                             Podatek = podatek,
                         };
-                        var dialog = new System.Windows.Forms.Form(); // LOCALHACK
+                        var dialog = new SendDialog(new List<ItemToSend>() { it }, Program, new Signer(), false) { Context = Context };
                         dialog.ShowDialog();
                         break;
                 }

@@ -9,7 +9,7 @@ using Meltalix.DB.Model;
 namespace Common.CRM.View.Dialogs
 {
     /// <summary>
-    /// Zmiana folderu dokumentów klienta; zapis od razu w bazie.
+    /// Zmiana folderu skanów klienta; zapis od razu w bazie.
     /// </summary>
     public class EditClientPathDialog : BaseOkCancelDialog
     {
@@ -19,9 +19,9 @@ namespace Common.CRM.View.Dialogs
         public EditClientPathDialog(Kontrahenci knt) : base("Zapisz")
         {
             this.knt = knt;
-            Text = "Folder dokumentów klienta [" + knt.Nazwa + "]";
+            Text = "Folder skanów klienta [" + knt.Nazwa + "]";
             Size = new System.Drawing.Size(560, 170);
-            folderEdit = mainPanel.Wiersz("Folder dokumentów", new TextEdit { Name = "folderEdit", Text = knt.FolderDokumentow });
+            folderEdit = mainPanel.Wiersz("Folder skanów", new TextEdit { Name = "folderEdit", Text = knt.FolderPath });
             var wybierz = new SimpleButton { Name = "wybierzButton", Text = "Wybierz..." };
             wybierz.Click += (s, e) =>
             {
@@ -40,7 +40,7 @@ namespace Common.CRM.View.Dialogs
         {
             m_ErrorProvider.ClearErrors();
             if (string.IsNullOrEmpty(Folder))
-                m_ErrorProvider.SetError(folderEdit, "Podaj folder dokumentów");
+                m_ErrorProvider.SetError(folderEdit, "Podaj folder skanów");
             return !m_ErrorProvider.HasErrors;
         }
 
@@ -53,7 +53,7 @@ namespace Common.CRM.View.Dialogs
                 {
                     if (!Directory.Exists(Folder))
                         Directory.CreateDirectory(Folder);
-                    knt.FolderDokumentow = Folder;
+                    knt.FolderPath = Folder;
                     knt.EditUser = Context.LoginUser?.Name;
                     knt.EditDate = DateTime.Now;
                     Context.DbSession.Update(knt);
