@@ -62,12 +62,13 @@ namespace Common.Enova.Logic
         }
 
         /// <summary>
-        /// Logs in only once. Later calls keep the first login even if the credentials differ. A
+        /// Logs in once per database: a call after a change of database logs in to the new one;
+        /// later calls for the same database keep its login even if the credentials differ. A
         /// login failure is rethrown after being written to the console.
         /// </summary>
         internal void LogIn(string user, string pwd)
         {
-            if (this.login_this == null)
+            if (this.login_this == null || this.login_this.Database != this.Db)
             {
                 try
                 {
@@ -95,6 +96,7 @@ namespace Common.Enova.Logic
             if (this.login_this != null)
             {
                 this.login_this.Database.Logout();
+                this.login_this = null;
             }
         }
 

@@ -102,14 +102,15 @@ namespace Meltalix.Business
         }
 
         /// <summary>
-        /// Jednorazowe uruchomienie zadania T w harmonogramie o podanym czasie.
+        /// Jednorazowe uruchomienie zadania T w harmonogramie o podanym czasie, w imieniu
+        /// użytkownika programu o nazwie user (dane zadania "User").
         /// </summary>
-        public static void AddJob<T>(DateTime startTime) where T : IJob
+        public static void AddJob<T>(DateTime startTime, string user) where T : IJob
         {
             IScheduler scheduler = StdSchedulerFactory.GetDefaultScheduler().GetAwaiter().GetResult();
             scheduler.Start().GetAwaiter().GetResult();
 
-            IJobDetail job = JobBuilder.Create<T>().Build();
+            IJobDetail job = JobBuilder.Create<T>().UsingJobData("User", user).Build();
             ITrigger trigger = TriggerBuilder.Create().StartAt(startTime).Build();
             scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
         }

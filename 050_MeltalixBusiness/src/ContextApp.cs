@@ -194,6 +194,17 @@ namespace Meltalix.Business
         public void InitLoginUser(Users user)
         {
             LoginUser = user;
+            // Poczta użytkownika: jego ustawienia (UserConfig), hasło zaszyfrowane.
+            USER_MAIL_SETTING = new MailSetting
+            {
+                Server = DbSession.GetUserConfigValue<string>(UserConfigKey.SMTPServer, user),
+                User = DbSession.GetUserConfigValue<string>(UserConfigKey.SMTPUser, user),
+                Password = Converters.Decrypt(DbSession.GetUserConfigValue<string>(UserConfigKey.SMTPPass, user)),
+                Port = DbSession.GetUserConfigValue<int>(UserConfigKey.SMTPPort, user, 0),
+                SSL = DbSession.GetUserConfigValue<bool>(UserConfigKey.SMTPSsl, user, false),
+                MailFooter = DbSession.GetUserConfigValue<string>(UserConfigKey.Footer, user),
+                Nadawca = DbSession.GetUserConfigValue<string>(UserConfigKey.SMTPNadawca, user)
+            };
             var wynpr = user.WynagrodzeniaPrac.FirstOrDefault(q => !q.DataDo.HasValue);
             if (wynpr != null)
             {

@@ -33,8 +33,6 @@ namespace Meltalix
             this.context_app = context_app;
 
             InitializeComponent();
-
-            userEdit.Text = ContextApp.LastLoginUser;
         }
 
         private void InitializeComponent()
@@ -72,7 +70,6 @@ namespace Meltalix
                 return;
             }
 
-            ContextApp.LastLoginUser = nazwa;
             User = user;
             DialogResult = DialogResult.OK;
         }

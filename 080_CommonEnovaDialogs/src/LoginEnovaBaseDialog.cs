@@ -138,6 +138,11 @@ namespace Common.Enova.Dialogs
             string err;
             if (program.Zaloguj(string.Empty, firmaComboBox.Text, operatorComboBox.Text, hasloTextEdit.Text, false, null, out err))
             {
+                // Okno ponownego logowania (ZmienFirme) nie ma Context; program jest już zainicjowany.
+                if (Context != null)
+                {
+                    program.Init(Context);
+                }
                 DialogItemResult = new LoginFkDialogResult { ProgramFK = program };
                 DialogResult = DialogResult.OK;
             }

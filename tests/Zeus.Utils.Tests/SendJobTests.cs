@@ -58,7 +58,7 @@ namespace Zeus.Utils.Tests
             }
 
             var termin = DateTime.Now.AddSeconds(3);
-            Meltalix.Business.AppLoader.AddJob<Zeus.Utils.Jobs.SendJob>(termin);
+            Meltalix.Business.AppLoader.AddJob<Zeus.Utils.Jobs.SendJob>(termin, fx.Context.LoginUser.Name);
             var pc = new PlatnikClass(s);
             for (int i = 0; i < 120 && !pc.IsZestawSend(pk.ZestawPlatnikId.Value); i++)
                 Thread.Sleep(500);

@@ -89,7 +89,6 @@ namespace Zeus.Utils.Tests
             }
 
             Context.InitLoginUser(user);
-            ContextApp.LastLoginUser = user.Name;
             s.SaveUserConfigValue(UserConfigKey.PlatnikLogin, user, "ADMINISTRATOR");
             s.SaveUserConfigValue(UserConfigKey.PlatnikHaslo, user, "haslo".Encrypt());
             s.SaveUserConfigValue(UserConfigKey.PlatnikPin, user, "1234".Encrypt());

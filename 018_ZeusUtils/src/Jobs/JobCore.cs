@@ -32,14 +32,14 @@ namespace Zeus.Utils.Jobs
 
         public Task Execute(IJobExecutionContext context)
         {
-            return RunByConfig();
+            return RunByConfig(context.MergedJobDataMap.GetString("User"));
         }
 
         /// <summary>
         /// Builds a fresh application context for every trigger. Errors are logged only; the
         /// returned task always completes successfully, so Quartz never sees a failure.
         /// </summary>
-        private Task RunByConfig()
+        private Task RunByConfig(string userName)
         {
             LogFile.AddLog2("Serwis ZEUS rozpoczął działanie>>>>");
 
@@ -51,8 +51,8 @@ namespace Zeus.Utils.Jobs
                 ctx.LoadLicencja();
                 AppLoader.Load(ctx, false);
                 AppLoader.LoadProgramFkTyp();
-                // The workers act for a user: the one last logged into the program.
-                var user = ctx.DbSession.Query<Users>().FirstOrDefault(u => u.Name == ContextApp.LastLoginUser);
+                // The workers act for a user: the program user who scheduled the job.
+                var user = ctx.DbSession.Query<Users>().FirstOrDefault(u => u.Name == userName);
                 if (user != null)
                     ctx.InitLoginUser(user);
 

@@ -100,10 +100,12 @@ namespace Common.Core.View.Views
         }
 
         /// <summary>
-        /// Wywoływana po udanym zalogowaniu: przycisk logowania gaśnie, wylogowanie i zmiana firmy są dostępne.
+        /// Wywoływana po udanym zalogowaniu: przycisk logowania gaśnie, wylogowanie i zmiana firmy są dostępne,
+        /// zalogowany program trafia do Context.ProgramFk.
         /// </summary>
         protected virtual void LoginFkSuccess()
         {
+            Context.ProgramFk = program;
             SetLoginItems(false);
         }
 

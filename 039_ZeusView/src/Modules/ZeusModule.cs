@@ -382,7 +382,7 @@ namespace Zeus.View.Modules
             // The job is scheduled only when ZeUS is enabled. The chosen times are still handled
             // by the dialog either way.
             if(Context.Vars.ZeusEnable)
-                Task.Factory.StartNew(() => Meltalix.Business.AppLoader.AddJob<SendJob>(dlg.TerminWysylki.AddSeconds(10)));
+                Task.Factory.StartNew(() => Meltalix.Business.AppLoader.AddJob<SendJob>(dlg.TerminWysylki.AddSeconds(10), Context.LoginUser.Name));
 
             mainView.RefreshData();
         }
