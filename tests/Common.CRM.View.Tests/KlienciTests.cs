@@ -83,6 +83,58 @@ namespace Common.CRM.View.Tests
             Assert.Equal("Piekarnia Kłos sp. z o.o.|anna", CrmViewFixture.QueryScalar("SELECT nazwa || '|' || edituser FROM kontrahenci WHERE optimalogin = 'KLOS'"));
         }
 
+        /// <summary>
+        /// The administrator's "Zmień folder skanów" on a client shows its scan folder (the one OCR reads) and saves
+        /// the new one there; the documents folder stays as it was.
+        /// </summary>
+        [Fact]
+        public void ZmienFolderSkanowZapisujeFolderSkanowKlienta()
+        {
+            CrmViewFixture.PrepareDatabase();
+            var nowy = Path.Combine(Path.GetTempPath(), "i42-skany-klos");
+            string pokazany = null;
+            var komunikaty = new List<string>();
+            CrmViewFixture.RunUi(() =>
+            {
+                var main = CrmViewFixture.StartMain(out var ctx);
+                using (var tr = ctx.DbSession.BeginTransaction())
+                {
+                    ctx.DbSession.Save(new Kontrahenci { Nazwa = "Piekarnia Kłos", NIP = "5260001246", OptimaLogin = "KLOS", Aktywny = true, TypPodmiotu = TypPodmiotuDB.Klient, FolderPath = "/skany/klos", FolderDokumentow = "/dokumenty/klos" });
+                    tr.Commit();
+                }
+                // The folder buttons are the administrator's.
+                ctx.LoginUser.Rules.Name = "Administrator";
+                CrmViewFixture.OpenModule(main, "Teczki klientów");
+                var modul = main.MdiChildren.OfType<ClientsViewV2>().Single();
+                var teczki = (TeczkiKlientowView)CrmViewFixture.Find(modul, "teczkiKlientowView");
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(Common.Core.View.Controls.BaseGridView)
+                    .GetField("mainView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(teczki);
+                view.FocusedRowHandle = 0;
+                CrmViewFixture.RibbonItem(modul, Common.CRM.Langs.CRM.ZmienFolderSkanow).PerformClick();
+                main.Close();
+            }, f =>
+            {
+                if (f.Name == "KomunikatForm")
+                {
+                    komunikaty.Add(CrmViewFixture.CloseMessage(f));
+                    return true;
+                }
+                if (f is EditClientPathDialog)
+                {
+                    pokazany = CrmViewFixture.Find(f, "folderEdit").Text;
+                    CrmViewFixture.Find(f, "folderEdit").Text = nowy;
+                    CrmViewFixture.Click(f, "okButton");
+                    return true;
+                }
+                return false;
+            });
+
+            Assert.Empty(komunikaty);
+            Assert.Equal("/skany/klos", pokazany);
+            Assert.Equal(nowy + "|/dokumenty/klos", CrmViewFixture.QueryScalar("SELECT folderpath || '|' || folderdokumentow FROM kontrahenci WHERE optimalogin = 'KLOS'"));
+            Directory.Delete(nowy);
+        }
+
         /// <summary>The client form with an empty name is refused: message, nothing saved.</summary>
         [Fact]
         public void FormularzKlientaBezNazwyNieZapisuje()

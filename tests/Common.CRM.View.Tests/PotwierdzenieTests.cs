@@ -97,7 +97,12 @@ namespace Common.CRM.View.Tests
                         ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiPass, "tajne".Encrypt(), ctx.DbSession);
                         ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiSenderName, "Biuro", ctx.DbSession);
                         ctx.MailSystem = new Meltalix.Data.Items.MailSytemItem();
-                        ctx.USER_MAIL_SETTING = new Mailer.MailSetting { Server = "127.0.0.1", Port = smtp.Port, User = "biuro@example.com", Password = "haslo" };
+                        // Anna's own mail server (her user configuration), read when she logs in.
+                        ctx.DbSession.SaveUserConfigValue(UserConfigKey.SMTPServer, ctx.LoginUser, "127.0.0.1");
+                        ctx.DbSession.SaveUserConfigValue(UserConfigKey.SMTPPort, ctx.LoginUser, smtp.Port);
+                        ctx.DbSession.SaveUserConfigValue(UserConfigKey.SMTPUser, ctx.LoginUser, "biuro@example.com");
+                        ctx.DbSession.SaveUserConfigValue(UserConfigKey.SMTPPass, ctx.LoginUser, "haslo".Encrypt());
+                        ctx.InitLoginUser(ctx.LoginUser);
                         CrmViewFixture.OpenModule(main, Common.CRM.Langs.CRM.PotwierdzenieOdbioruDokumentow);
                         main.Close();
                     }, f =>

@@ -124,6 +124,23 @@ namespace Common.Enova.Logic.Tests
             Assert.Same(enova, dlg.DialogItemResult.ProgramFK);
         }
 
+        /// <summary>"Zmień firmę" to another company's database: its data is read, not the first company's.</summary>
+        [Fact]
+        public void ZmienFirme_NaInnaBaze_CzytaJejDane()
+        {
+            string a = NowaBaza(), b = NowaBaza();
+            using (var s = BusApplication.Instance[b].Login(false, Operator, Haslo).CreateSession(false, true))
+            {
+                CoreModule.GetInstance(s).Config.Firma.Pieczątka.NIP = "777-000-33-44";
+                s.Save();
+            }
+            var enova = Zaloguj(a);
+
+            Assert.True(enova.ZmienFirme(b, true));
+            Assert.Equal("7770003344", enova.Firma.NIP);
+            Assert.Equal(b, enova.Firma.NazwaProgramFK);
+        }
+
         [Fact]
         public void Kontrahent_Dodany_JestNaLiscieIZnajdowanyPoNip()
         {

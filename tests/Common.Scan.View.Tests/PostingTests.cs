@@ -234,6 +234,79 @@ namespace Common.Scan.View.Tests
             Assert.False(enova.RejestrExist("FZ 32/03/2024"));
         }
 
+        /// <summary>
+        /// "Zmień firmę" in the enova panel offers the office's clients and moves the panel to the
+        /// chosen client's own enova database: the panel shows that company's NIP, not the first one's.
+        /// </summary>
+        [Fact]
+        public void ZmianaFirmyWPaneluEnovyPrzechodziDoBazyWybranejFirmy()
+        {
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Enova;
+            string a = BazaEnova(), b = BazaEnova();
+            using (var s = BusApplication.Instance[b].Login(false, EnovaOperator, EnovaHaslo).CreateSession(false, true))
+            {
+                CoreModule.GetInstance(s).Config.Firma.Pieczątka.NIP = "701-000-21-37";
+                s.Save();
+            }
+            Skan(a, "FZ 33/03/2024", "7010002137");
+            Skan(b, "FZ 34/03/2024", "7010002137");
+            var komunikaty = new List<string>();
+            List<string> oferowane = null;
+            string status = null;
+            using (var panel = new LocalHttpStandIn((path, body) => Tuple.Create(200, "application/json", path.StartsWith("/login") ? "{\"token\":\"t1\"}" : "[]")))
+            {
+                ProgramFixture.RunUi(() =>
+                {
+                    var main = new MainForm();
+                    var ctx = fx.Context;
+                    ctx.LoadLicencja();
+                    ctx.Licencja.ServiceUrl = panel.Url;
+                    var rule = new Rules { Name = "Ksiegowa", Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.SKANY, ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString() };
+                    var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
+                    using (var tr = ctx.DbSession.BeginTransaction())
+                    {
+                        ctx.DbSession.Save(rule);
+                        ctx.DbSession.Save(user);
+                        tr.Commit();
+                    }
+                    ctx.InitLoginUser(user);
+                    ctx.LicencjaOnline.ScanAccess = true;
+                    main.Init(ctx);
+                    main.Show();
+                    Application.DoEvents();
+                    ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == ModulesName.SKANY).PerformClick();
+                    Application.DoEvents();
+                    var okno = main.MdiChildren.Single();
+                    ProgramFixture.RibbonItem(okno, "Zmień firmę").PerformClick();
+                    status = ((DevExpress.XtraBars.BarStaticItem)typeof(ScanPanelBase).GetField("loginStatuaLabel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno)).Caption;
+                    main.Close();
+                }, f =>
+                {
+                    if (f.Name == "KomunikatForm")
+                    {
+                        komunikaty.Add(ProgramFixture.CloseMessage(f));
+                        return true;
+                    }
+                    if (f is Common.FK.Core.Dialogs.ChangeFirmDialog)
+                    {
+                        var firma = (DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(f, "firmaEdit");
+                        oferowane = firma.Properties.Items.Cast<object>().Select(o => o.ToString()).ToList();
+                        firma.Text = b;
+                        ((Button)ProgramFixture.Find(f, "okButton")).PerformClick();
+                        if (f.Visible && f.DialogResult != DialogResult.OK)
+                            f.DialogResult = DialogResult.Cancel;
+                        return true;
+                    }
+                    return ZalogujEnove(f, a);
+                });
+            }
+
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            Assert.Contains(a, oferowane);
+            Assert.Contains(b, oferowane);
+            Assert.EndsWith(b + " [NIP: 7010002137]", status);
+        }
+
         private static bool ZalogujEnove(Form f, string baza)
         {
             if (f is LoginEnovaDialog dlg)

@@ -35,7 +35,7 @@ namespace Zeus.Utils.Tests
 
         /// <summary>
         /// SendJob scheduled through AppLoader.AddJob runs at its time in a context of its own and
-        /// sends the due set.
+        /// sends the due set, acting for the program user who scheduled it.
         /// </summary>
         [Fact]
         public void SendJobWysylaOZadanymCzasie()
@@ -57,6 +57,8 @@ namespace Zeus.Utils.Tests
                 tx.Commit();
             }
 
+            // An operator's login to Optima since the program's login (the FK login's statics) changes nothing.
+            Meltalix.Business.ContextApp.LastLoginUser = "ADMIN";
             var termin = DateTime.Now.AddSeconds(3);
             Meltalix.Business.AppLoader.AddJob<Zeus.Utils.Jobs.SendJob>(termin, fx.Context.LoginUser.Name);
             var pc = new PlatnikClass(s);
