@@ -67,9 +67,9 @@ namespace Common.Audyt.Tests
         }
 
         /// <summary>
-        /// Two purchase entries of March: the one whose invoice the OCR check flagged is reported as
-        /// wrong, with the amounts of its Optima document; the checker names what the invoice text
-        /// lacks (the booked amount).
+        /// Two purchase entries of March, only the wrong ones asked for: the one whose invoice the OCR
+        /// check flagged is the only one reported, with the amounts of its Optima document; the
+        /// checker names what the invoice text lacks (the booked amount).
         /// </summary>
         [Fact]
         public void RejestrVat_JedenBlednyZapisZgloszony()
@@ -94,10 +94,7 @@ namespace Common.Audyt.Tests
 
             loader.LoadData(new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), true, false, "ZAKUP");
 
-            var wiersze = source.List.Cast<RejestryVat>().OrderBy(r => r.IDProgramFK).ToList();
-            Assert.Equal(2, wiersze.Count);
-            Assert.False(wiersze[0].OcrError);
-            var bledny = wiersze[1];
+            var bledny = Assert.Single(source.List.Cast<RejestryVat>());
             Assert.True(bledny.OcrError);
             Assert.Equal("FZ 2/03/2024", bledny.NrDokumentu);
             Assert.Equal(246m, bledny.Brutto);

@@ -52,7 +52,7 @@ namespace Common.Audyt.DataLoaders
                     {
                         AddToSource(ele, niesprawdzone);
                     }
-                    else
+                    else if (!is_error)
                     {
                         AddToSource(ele, niesprawdzone);
                     }

@@ -120,7 +120,7 @@ namespace Common.Audyt.DataLoaders
                 {
                     AddToSource(ztmp, niesprawdzone);
                 }
-                else
+                else if (!is_error)
                 {
                     AddToSource(ztmp, niesprawdzone);
                 }
