@@ -318,7 +318,7 @@ namespace Common.CRM.Langs {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Przypisz u?ytkownika.
+        ///   Looks up a localized string similar to Przypisz użytkownika.
         /// </summary>
         public static string PrzypiszUzytkownika {
             get {
