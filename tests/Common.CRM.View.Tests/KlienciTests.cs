@@ -2,6 +2,7 @@ using Common.CRM.View.Controls;
 using Common.CRM.View.Dialogs;
 using Common.CRM.View.Module;
 using Common.Enums;
+using Common.Optima.Tests;
 using Meltalix.Business;
 using Meltalix.DB.Model;
 using System;
@@ -130,6 +131,69 @@ namespace Common.CRM.View.Tests
             Assert.True(anulowano);
             Assert.Equal(new[] { "Formularz zwiera błędy, przejrzyj wszystkie formularze i zakładki i popraw błędy." }, komunikaty);
             Assert.Equal("0", CrmViewFixture.QueryScalar("SELECT count(*) FROM kontrahenci WHERE nazwa = '' OR edituser IS NOT NULL"));
+        }
+
+        /// <summary>
+        /// "Dodaj klienta" on Optima offers the FK program's companies no client has yet (KLOS is
+        /// taken); the chosen one is saved as a new client with the company's name.
+        /// </summary>
+        [Fact]
+        public void DodajKlientaOferujeWolneFirmyProgramuFK()
+        {
+            CrmViewFixture.PrepareDatabase();
+            var program = ContextApp.PROGRAM_TYP;
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
+            OptimaFixture.FillHost();
+            new ADODB.Connection("CDN_KNF_Konfiguracja").Execute("INSERT INTO CDN.Bazy (Baz_Nazwa, Baz_NazwaBazy, Baz_Nieaktywna) VALUES ('KLOS', 'CDN_KLOS', 0)");
+            var komunikaty = new List<string>();
+            var firmy = new List<string>();
+            try
+            {
+                CrmViewFixture.RunUi(() =>
+                {
+                    var main = CrmViewFixture.StartMain(out var ctx);
+                    DodajKlientow(ctx);
+                    CrmViewFixture.OpenModule(main, "Teczki klientów");
+                    CrmViewFixture.RibbonItem(main.MdiChildren.Single(), Common.CRM.Langs.CRM.DodajKlienta).PerformClick();
+                    main.Close();
+                }, f =>
+                {
+                    if (f.Name == "KomunikatForm")
+                    {
+                        komunikaty.Add(CrmViewFixture.CloseMessage(f));
+                        return true;
+                    }
+                    if (f is Common.Optima.Dialogs.LoginOptimaDialog)
+                    {
+                        CrmViewFixture.Find(f, "operatorEdit").Text = OptimaFixture.Operator;
+                        CrmViewFixture.Find(f, "hasloEdit").Text = OptimaFixture.Haslo;
+                        CrmViewFixture.Click(f, "okButton");
+                        return true;
+                    }
+                    if (f is AddKntDialog)
+                    {
+                        var firma = (ComboBox)CrmViewFixture.Find(f, "firmaEdit");
+                        firmy.AddRange(firma.Items.Cast<string>());
+                        if (firma.Items.Count == 0)
+                        {
+                            CrmViewFixture.Click(f, "cancelButton");
+                            return true;
+                        }
+                        firma.SelectedIndex = 0;
+                        CrmViewFixture.Click(f, "okButton");
+                        return true;
+                    }
+                    return false;
+                });
+            }
+            finally
+            {
+                ContextApp.PROGRAM_TYP = program;
+            }
+
+            Assert.Empty(komunikaty);
+            Assert.Equal(new[] { OptimaFixture.Firma }, firmy);
+            Assert.Equal("Biuro Testowe Sp. z o.o.", CrmViewFixture.QueryScalar("SELECT nazwa FROM kontrahenci WHERE optimalogin = 'FIRMA_TEST'"));
         }
     }
 }

@@ -43,7 +43,7 @@ namespace Common.CRM.View.Dialogs
         {
             base.LoadForm();
             var zajete = Context.DbSession.Query<Kontrahenci>().Select(a => a.OptimaLogin).ToList();
-            firmaEdit.Items.AddRange((program.Firmy ?? new System.Collections.Generic.List<string>()).Where(f => !zajete.Contains(f)).Cast<object>().ToArray());
+            firmaEdit.Items.AddRange((program.FirmyAll ?? new System.Collections.Generic.List<string>()).Where(f => !zajete.Contains(f)).Cast<object>().ToArray());
         }
 
         private void WczytajFirme()
