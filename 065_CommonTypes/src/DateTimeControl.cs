@@ -6,29 +6,39 @@ using DevExpress.XtraEditors;
 namespace Common.Types
 {
     /// <summary>
-    /// Date and time in one editor. DateTimeChangeHandler is raised whenever the value changes;
-    /// an inactive control (Active = false) cannot be edited.
+    /// The date in dateEdit and the time in an editor of its own; DateTime combines both.
+    /// DateTimeChangeHandler is raised when the date changes; an inactive control (Active = false)
+    /// cannot be edited.
     /// </summary>
     public class DateTimeControl : XtraUserControl
     {
         public DateEdit dateEdit;
+        private readonly DateEdit timeEdit;
         private bool active = true;
 
         public DateTimeControl()
         {
             dateEdit = new DateEdit();
             dateEdit.Dock = DockStyle.Fill;
-            dateEdit.Properties.DisplayFormat.FormatString = "dd.MM.yyyy HH:mm";
+            dateEdit.Properties.DisplayFormat.FormatString = "dd.MM.yyyy";
             dateEdit.EditValueChanged += DateEdit_EditValueChanged;
+            timeEdit = new DateEdit { Name = "timeEdit", Dock = DockStyle.Right, Width = 70 };
+            timeEdit.Properties.DisplayFormat.FormatString = "HH:mm";
+            timeEdit.Properties.Mask.EditMask = "HH:mm";
             Controls.Add(dateEdit);
+            Controls.Add(timeEdit);
         }
 
         public event DateTimeChangeDelegate DateTimeChangeHandler;
 
         public DateTime DateTime
         {
-            get { return dateEdit.DateTime; }
-            set { dateEdit.DateTime = value; }
+            get { return dateEdit.DateTime.Date + timeEdit.DateTime.TimeOfDay; }
+            set
+            {
+                timeEdit.DateTime = value;
+                dateEdit.DateTime = value.Date;
+            }
         }
 
         public bool Active
@@ -38,6 +48,7 @@ namespace Common.Types
             {
                 active = value;
                 dateEdit.Enabled = value && !ReadOnly;
+                timeEdit.Enabled = dateEdit.Enabled;
             }
         }
 
@@ -47,7 +58,9 @@ namespace Common.Types
             set
             {
                 dateEdit.Properties.ReadOnly = value;
+                timeEdit.Properties.ReadOnly = value;
                 dateEdit.Enabled = active && !value;
+                timeEdit.Enabled = dateEdit.Enabled;
             }
         }
 

@@ -13,7 +13,8 @@ namespace Common.CRM.View.Tests
         /// <summary>
         /// "Kalendarz" from the menu: "Dodaj zdarzenie" opens the event form; with the end before the
         /// start it stays open and writes nothing; with the dates in order saving writes the event of
-        /// the logged-in user (type as subject, start, location, creator) to the Appointments table.
+        /// the logged-in user (type as subject, start, its end an hour and a half later, location,
+        /// creator) to the Appointments table.
         /// </summary>
         [Fact]
         public void DodaneZdarzenieZapisujeSieWBazie()
@@ -52,7 +53,7 @@ namespace Common.CRM.View.Tests
                     else
                     {
                         start.DateTime = new DateTime(2026, 12, 14, 10, 0, 0);
-                        koniec.DateTime = new DateTime(2026, 12, 14, 10, 0, 0);
+                        koniec.DateTime = new DateTime(2026, 12, 14, 11, 30, 0);
                     }
                     CrmViewFixture.Click(f, "okButton");
                     if (dialogow == 1)
@@ -67,8 +68,8 @@ namespace Common.CRM.View.Tests
 
             Assert.Empty(komunikaty);
             Assert.Equal(2, dialogow);
-            Assert.Equal("anna|2026-12-14 10:00|1", CrmViewFixture.QueryScalar(
-                "SELECT a.location || '|' || to_char(a.startdate, 'YYYY-MM-DD HH24:MI') || '|' || count(*) FROM appointments a JOIN users u ON u.id::text = a.createuser GROUP BY a.location, a.startdate"));
+            Assert.Equal("anna|2026-12-14 10:00|11:30|1", CrmViewFixture.QueryScalar(
+                "SELECT a.location || '|' || to_char(a.startdate, 'YYYY-MM-DD HH24:MI') || '|' || to_char(a.enddate, 'HH24:MI') || '|' || count(*) FROM appointments a JOIN users u ON u.id::text = a.createuser GROUP BY a.location, a.startdate, a.enddate"));
         }
 
         private static IEnumerable<ToolStripItem> Wszystkie(ToolStripItem i)

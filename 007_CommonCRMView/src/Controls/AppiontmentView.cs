@@ -305,7 +305,7 @@ namespace Common.CRM.View.Controls
         }
 
         /// <summary>
-        /// While the task is new, every change of the end is reset to the start value.
+        /// While the task is new, every change of the end's date is reset to the start's date.
         /// </summary>
         private void EdtEndDate_DateTimeChangeHandler(DateTimeChangeEvent e)
         {
