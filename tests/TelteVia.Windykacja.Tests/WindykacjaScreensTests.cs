@@ -137,7 +137,7 @@ namespace TelteVia.Windykacja.Tests
 
         /// <summary>
         /// "Schematy": "Dodaj" builds a sales-invoice scheme with an e-mail stage (its template
-        /// chosen) and a debtor stage; the scheme and both stages are stored together.
+        /// chosen) and a debtor stage, listed by term; the scheme and both stages are stored together.
         /// </summary>
         [Fact]
         public void SchemeWithStagesBuiltOnItsScreen()
@@ -146,6 +146,7 @@ namespace TelteVia.Windykacja.Tests
             var komunikaty = new List<string>();
             int wierszy = 0;
             bool wypelniony = false;
+            List<string> etapy = null;
             RunUi(() =>
             {
                 var main = MainWindow(ModulesName.SCHEMATY);
@@ -172,6 +173,8 @@ namespace TelteVia.Windykacja.Tests
                     Click(f, "dodajEtapButton");
                     typEtapu.EditValue = TypDzialania.Dluznik;
                     Click(f, "dodajEtapButton");
+                    var lista = (ListBox)Find(f, "etapyList");
+                    etapy = lista.Items.Cast<object>().Select(lista.GetItemText).ToList();
                     Ok(f);
                     return true;
                 }
@@ -204,6 +207,7 @@ namespace TelteVia.Windykacja.Tests
 
             Assert.Empty(komunikaty);
             Assert.Equal(1, wierszy);
+            Assert.Equal(new[] { "3 dni: E1 - Pierwszy monit (E-mail)", "30 dni: DLU - Wpis na listę dłużników (Dłużnik)" }, etapy);
             Assert.Equal("STD|Standardowy|0", QueryScalar("SELECT kod || '|' || nazwa || '|' || typschematu FROM schematywindykacji"));
             Assert.Equal("DLU|3|30|;E1|0|3|Monit", QueryScalar(
                 "SELECT string_agg(e.kod || '|' || e.typ || '|' || e.termin || '|' || coalesce(sz.nazwa, ''), ';' ORDER BY e.kod) " +

@@ -48,7 +48,7 @@ namespace TelteVia.Windykacja.Dialogs
             domyslnyEdit = new CheckEdit { Name = "domyslnyEdit", Text = "Domyślny", AutoSize = true };
             nieaktywnyEdit = new CheckEdit { Name = "nieaktywnyEdit", Text = "Nieaktywny", AutoSize = true };
             mailAfterPayEdit = new CheckEdit { Name = "mailAfterPayEdit", Text = "E-mail po zapłacie", AutoSize = true };
-            etapyList = new ListBoxControl { Name = "etapyList", Location = new Point(Uklad.Lewa, 200), Size = new Size(560, 180) };
+            etapyList = new ListBoxControl { Name = "etapyList", FormattingEnabled = true, Location = new Point(Uklad.Lewa, 200), Size = new Size(560, 180) };
             typEtapuEdit = new ComboBoxEdit { Name = "typEtapuEdit", Location = new Point(Uklad.Lewa, 390), Width = 200, DropDownStyle = ComboBoxStyle.DropDownList };
             dodajEtapButton = new SimpleButton { Name = "dodajEtapButton", Text = "Dodaj etap", Location = new Point(220, 389), Size = new Size(110, 26) };
             edytujEtapButton = new SimpleButton { Name = "edytujEtapButton", Text = "Edytuj etap", Location = new Point(340, 389), Size = new Size(110, 26) };
