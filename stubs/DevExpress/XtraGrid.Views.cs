@@ -813,8 +813,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var lines = new List<string> { string.Join(",", columns.Select(c => q(c.GetCaption()))) };
             for (int i = 0; i < RowCount; i++)
             {
-                int handle = HandleOfIndex(i);
-                lines.Add(string.Join(",", columns.Select(c => q(GetRowCellDisplayText(handle, c)))));
+                lines.Add(string.Join(",", columns.Select(c => q(GetRowCellDisplayText(i, c)))));
             }
             File.WriteAllLines(filePath, lines, System.Text.Encoding.UTF8);
         }

@@ -311,5 +311,70 @@ namespace TelteVia.Windykacja.Tests
             Assert.Empty(wynik.Komunikaty);
             Assert.True(stron > 0);
         }
+
+        /// <summary>
+        /// "Eksportuj do CSV" with the days filter hiding rows (an ALFA invoice 3 days late, first
+        /// on the list, and BETA's): the file holds the header and exactly the two rows shown.
+        /// </summary>
+        [Fact]
+        public void PreliminarzExportsTheShownRowsToCsv()
+        {
+            PrepareDatabase();
+            WypelnijOptime();
+            Zdarzenie(new Connection("CDN_" + Firma), 10, 100, "FS/0/2026", 1, 1, DateTime.Today.AddDays(-10), DateTime.Today.AddDays(-3), 100m, 0m);
+            string plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            var wynik = Uruchom((main, modul) =>
+            {
+                ((DevExpress.XtraEditors.SpinEdit)Find(modul, "dniEdit")).Value = 10;
+                Button(modul, "Eksportuj do CSV");
+            }, f => FileDialog(f, plik));
+
+            var wiersze = System.IO.File.ReadAllLines(plik).Skip(1).ToList();
+            System.IO.File.Delete(plik);
+            Assert.Single(wynik.Komunikaty);
+            var numery = new[] { "FS/0/2026", "FS/1/2026", "FS/7/2026", "FS/9/2026" };
+            Assert.Equal(new[] { "FS/1/2026", "FS/7/2026" }, wiersze.Select(w => numery.FirstOrDefault(w.Contains)).OrderBy(n => n));
+        }
+
+        /// <summary>
+        /// The debtor report prints each debtor's invoices with their dates, days late and amounts,
+        /// the debtor's sum, then the totals by delay and the grand total.
+        /// </summary>
+        [Fact]
+        public void DebtorReportPrintsInvoicesAndTotals()
+        {
+            var report = new TelteVia.Reports.DluznicyReport();
+            report.DataSource = new List<TelteVia.Reports.Items.DluznikItem>
+            {
+                new TelteVia.Reports.Items.DluznikItem
+                {
+                    NazwaKnt = "ALFA_KPIR (Alfa S.A.)", NipKnt = "7010002137", Opiekun = "anna",
+                    Pozycje = new List<TelteVia.Reports.Items.PozycjeDluznikItem>
+                    {
+                        new TelteVia.Reports.Items.PozycjeDluznikItem { NumerFaktury = "FS/1/2026", DataWystawienia = "01.01.2026", TerminPlatnosci = "31.01.2026", DniPoTerminie = 45, Brutto = 1230m },
+                        new TelteVia.Reports.Items.PozycjeDluznikItem { NumerFaktury = "FS/7/2026", DataWystawienia = "05.02.2026", TerminPlatnosci = "05.03.2026", DniPoTerminie = 10, Brutto = 500m }
+                    }
+                }
+            };
+            report.objectDataSource2.DataSource = new List<TelteVia.Reports.Items.ChartItem>
+            {
+                new TelteVia.Reports.Items.ChartItem { Label = "0-30 dni", RazemBrutto = 500m },
+                new TelteVia.Reports.Items.ChartItem { Label = "30-60 dni", RazemBrutto = 1230m }
+            };
+
+            var wiersze = ((System.Collections.IEnumerable)((DevExpress.XtraReports.UI.XtraReport)report).DataSource).Cast<TelteVia.Reports.DluznicyReport.WierszDluznika>()
+                .Select(w => string.Join("|", w.Dluznik, w.Faktura, w.TerminPlatnosci, w.DniPoTerminie, w.Brutto)).ToList();
+
+            var pl = CultureInfo.CurrentCulture;
+            Assert.Equal(new[]
+            {
+                "ALFA_KPIR (Alfa S.A.)|FS/1/2026|31.01.2026|45|" + 1230m.ToString("N2", pl),
+                "ALFA_KPIR (Alfa S.A.)|FS/7/2026|05.03.2026|10|" + 500m.ToString("N2", pl),
+                "ALFA_KPIR (Alfa S.A.)|Razem|||" + 1730m.ToString("N2", pl),
+                "Zwłoka 0-30 dni||||" + 500m.ToString("N2", pl),
+                "Zwłoka 30-60 dni||||" + 1230m.ToString("N2", pl),
+                "Razem||||" + 1730m.ToString("N2", pl),
+            }, wiersze);
+        }
     }
 }
