@@ -204,5 +204,21 @@ namespace Aml.View.Tests
             Assert.Equal(folder, katalog);
             Assert.Equal(new[] { "procedura_aml.txt 25" }, pliki);
         }
+
+        /// <summary>
+        /// "Szkolenie dla pracowników" and "Materiały szkoleniowe RODO" open AmlDocs/szkolenie.pdf
+        /// and AmlDocs/ebook_rodo.pdf beside the program: both are shipped there as PDF documents.
+        /// </summary>
+        [Fact]
+        public void MaterialySzkolenioweLezaObokProgramu()
+        {
+            foreach (var plik in new[] { "szkolenie.pdf", "ebook_rodo.pdf" })
+            {
+                var tekst = System.Text.Encoding.ASCII.GetString(System.IO.File.ReadAllBytes(System.IO.Path.Combine(ContextApp.START_APP_PATH, "AmlDocs", plik)));
+                Assert.StartsWith("%PDF-", tekst);
+                Assert.Contains("/Type /Page ", tekst);
+                Assert.EndsWith("%%EOF\n", tekst);
+            }
+        }
     }
 }
