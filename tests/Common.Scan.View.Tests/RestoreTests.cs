@@ -146,6 +146,19 @@ namespace Common.Scan.View.Tests
 
         private static string Status(Form okno) => Widok(okno).GetRowCellDisplayText(0, "DaneFaktury.Status");
 
+        /// <summary>Right-clicks the grid's first row; the caption its menu gives the set-aside item.</summary>
+        private static string PozycjaOdkladania(Form okno)
+        {
+            var grid = okno.Controls.Find("mainGrid", true).OfType<GridControl>().First();
+            var komorka = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 0, false);
+            typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, komorka.X + 2, komorka.Y + 2, 0) });
+            Application.DoEvents();
+            var menu = (List<DXMenuItem>)typeof(ScanPanelBase)
+                .GetField("menu_items", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno);
+            return menu.Single(m => Equals(m.Tag, "NieKsiegowacItem")).Caption;
+        }
+
         [Fact]
         public void NieDoKsiegowaniaOdkladaSkanATaSamaPozycjaGoPrzywraca()
         {
@@ -153,18 +166,23 @@ namespace Common.Scan.View.Tests
             var komunikaty = new List<string>();
             string odlozony = null, przywrocony = null;
             string naEkranie = null, poPrzywroceniu = null;
+            var pozycje = new List<string>();
 
             Otworz(komunikaty, okno =>
             {
                 WybierzZMenu(okno, Common.Scan.Langs.Scan.DokumentNieDoKsiegowania);
                 naEkranie = Status(okno);
                 odlozony = Odczytaj(df.ID);
-                WybierzZMenu(okno, Common.Scan.Langs.Scan.DokumentNieDoKsiegowania);
+                pozycje.Add(PozycjaOdkladania(okno));
+                WybierzZMenu(okno, pozycje[0]);
+                pozycje.Add(PozycjaOdkladania(okno));
                 poPrzywroceniu = Status(okno);
                 przywrocony = Odczytaj(df.ID);
             });
 
             Assert.Empty(komunikaty);
+            // The row menu names the way back, then (restored) the setting aside.
+            Assert.Equal(new[] { "Przywróć dokument do księgowania", "Odłóż dokument (nie do księgowania)" }, pozycje);
             // Set aside: "Nie do księgowania", counted as processed.
             Assert.Equal(DaneFakturyStatus.NieDoKsiegowania.ToString(), naEkranie);
             Assert.Equal((int)DaneFakturyStatus.NieDoKsiegowania + "/true/true", odlozony);
