@@ -314,7 +314,8 @@ namespace TelteVia.Windykacja.Tests
 
         /// <summary>
         /// "Eksportuj do CSV" with the days filter hiding rows (an ALFA invoice 3 days late, first
-        /// on the list, and BETA's): the file holds the header and exactly the two rows shown.
+        /// on the list, and BETA's) while FS/1 has focus: the file holds the header and exactly the
+        /// two rows shown.
         /// </summary>
         [Fact]
         public void PreliminarzExportsTheShownRowsToCsv()
@@ -325,6 +326,8 @@ namespace TelteVia.Windykacja.Tests
             string plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".csv");
             var wynik = Uruchom((main, modul) =>
             {
+                var view = MainView(modul);
+                view.FocusedRowHandle = Enumerable.Range(0, view.DataRowCount).First(h => ((PreliminarzItem)view.GetRow(h)).NumerFaktury == "FS/1/2026");
                 ((DevExpress.XtraEditors.SpinEdit)Find(modul, "dniEdit")).Value = 10;
                 Button(modul, "Eksportuj do CSV");
             }, f => FileDialog(f, plik));
