@@ -15,7 +15,8 @@ namespace MelnoRio
     /// stand-in. CreateObject finds the class registered under the ProgId (ProgIdAttribute, as COM
     /// does) in the loaded stand-in libraries; such a class names its table in a public static
     /// field Tabela and is bound to one row through IInitializeRS. Save writes every object the
-    /// session handed out (new rows are added, changed ones are already in their table).
+    /// session handed out (new rows are added, changed ones are already in their table) and
+    /// commits the changed databases to their files.
     /// </summary>
     public class AdoSession : ISession, IAdoSession
     {
@@ -87,6 +88,7 @@ namespace MelnoRio
                 s.OnSave(SaveType.stUpdate);
             foreach (ISaveable s in obiekty.ToList())
                 s.OnSave(SaveType.stComplete);
+            ADODB.Connection.ZapiszZmiany();
         }
 
         private static Type FindType(string progId)

@@ -1,6 +1,7 @@
-// Stand-in for ADODB.Connection: a connection to one of the in-memory SQL databases that the
-// Optima stand-in keeps (one DataSet per database name, shared by every connection to it).
-// Execute runs INSERT statements (the way the databases are filled) and SELECTs.
+// Stand-in for ADODB.Connection: a connection to one of the SQL databases that the Optima stand-in
+// keeps (one DataSet per database name, shared by every connection to it, read from its file on
+// first use: PlikBazy). Execute runs INSERT statements (the way the databases are filled; each is
+// committed to the file at once) and SELECTs.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -52,17 +53,32 @@ namespace ADODB
                 if (!bazy.TryGetValue(name ?? string.Empty, out DataSet ds))
                 {
                     ds = new DataSet(name ?? string.Empty) { CaseSensitive = false };
+                    PlikBazy.Wczytaj(ds);
                     bazy[name ?? string.Empty] = ds;
                 }
                 return ds;
             }
         }
 
-        /// <summary>Drops every database (a fresh host).</summary>
+        /// <summary>
+        /// Drops every database (a fresh host): their files are kept from now on in a new empty
+        /// folder in the temp folder (OPTIMA_DATA_DIR of this process and the programs it starts).
+        /// </summary>
         public static void UsunWszystkieBazy()
         {
             lock (bazy)
+            {
                 bazy.Clear();
+                Environment.SetEnvironmentVariable("OPTIMA_DATA_DIR", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Optima-" + Guid.NewGuid().ToString("N")));
+            }
+        }
+
+        /// <summary>Writes every database changed since it was read or last written (a commit).</summary>
+        public static void ZapiszZmiany()
+        {
+            lock (bazy)
+                foreach (DataSet ds in bazy.Values.Where(x => x.HasChanges()))
+                    PlikBazy.Zapisz(ds);
         }
 
         /// <summary>The table (schema.name, brackets and database prefix allowed) of this connection's database.</summary>
@@ -100,6 +116,7 @@ namespace ADODB
             if (Regex.IsMatch(commandText, @"^\s*insert\s", RegexOptions.IgnoreCase))
             {
                 rs.Load(SqlEngine.Insert(this, commandText));
+                ZapiszZmiany();
                 return rs;
             }
             rs.Open(commandText, this);

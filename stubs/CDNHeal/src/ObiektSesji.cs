@@ -193,13 +193,14 @@ namespace CDNHeal
                 return o;
             }
 
-            /// <summary>Removes the object's row (at once; new objects are dropped before Save).</summary>
+            /// <summary>Removes the object's row (at once, in the file too; new objects are dropped before Save).</summary>
             public void Delete(object obiekt)
             {
                 var o = (ObiektSesji)obiekt;
                 nowe.Remove(o);
                 if (!o.nowy && o.wiersz.RowState != DataRowState.Detached)
                     o.wiersz.Delete();
+                ADODB.Connection.ZapiszZmiany();
                 tabela.AcceptChanges();
             }
 
