@@ -1,11 +1,13 @@
 // Stand-in for enova's Soneta.Business, Soneta.Business.App and Soneta.Business.Db (written from the
-// product's callers): the program keeps its databases in memory; an operator logs in with a
+// product's callers): the program keeps its databases in memory, each read from its file when
+// first opened and written back when committed (PlikBazy.cs); an operator logs in with a
 // password, opens sessions, adds rows inside transactions and saves the session. A transaction
 // disposed without CommitUI drops the rows added in it; a session disposed without Save drops all
 // of its rows.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using Soneta.Business.App;
@@ -420,6 +422,11 @@ namespace Soneta.Business.App
                 lock (databases)
                 {
                     var db = databases.FirstOrDefault(d => d.Name == name);
+                    if (db == null && File.Exists(Database.Plik(name)))
+                    {
+                        db = Database.Wczytaj(name);
+                        databases.Add(db);
+                    }
                     if (db == null)
                     {
                         throw new KeyNotFoundException(string.Format("Nie znaleziono bazy danych '{0}'.", name));
@@ -434,12 +441,13 @@ namespace Soneta.Business.App
         {
             lock (databases)
             {
-                if (databases.Any(d => d.Name == name))
+                if (databases.Any(d => d.Name == name) || File.Exists(Database.Plik(name)))
                 {
                     throw new InvalidOperationException(string.Format("Baza danych '{0}' już istnieje.", name));
                 }
                 var db = new Database(name);
                 databases.Add(db);
+                db.Zapisz();
                 return db;
             }
         }
@@ -449,6 +457,16 @@ namespace Soneta.Business.App
         {
             lock (databases)
             {
+                if (Directory.Exists(Database.Katalog))
+                {
+                    foreach (var name in Directory.GetFiles(Database.Katalog, "*.json").Select(Path.GetFileNameWithoutExtension).OrderBy(n => n))
+                    {
+                        if (!databases.Any(d => d.Name == name))
+                        {
+                            databases.Add(Database.Wczytaj(name));
+                        }
+                    }
+                }
                 return databases.ToList().GetEnumerator();
             }
         }
@@ -456,7 +474,7 @@ namespace Soneta.Business.App
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class Database
+    public partial class Database
     {
         private readonly Dictionary<string, string> operators = new Dictionary<string, string>();
         private readonly Dictionary<string, List<Row>> tables = new Dictionary<string, List<Row>>();
@@ -506,6 +524,7 @@ namespace Soneta.Business.App
             {
                 operators[name] = password ?? string.Empty;
             }
+            Zapisz();
         }
 
         public int LoggedIn { get; private set; }
@@ -564,6 +583,7 @@ namespace Soneta.Business.App
                     p.Value.OnSave();
                 }
             }
+            Zapisz();
         }
     }
 

@@ -28,6 +28,12 @@ namespace Common.Enova.Logic.Tests
         private const string Operator = "Administrator";
         private const string Haslo = "tajne1";
 
+        /// <summary>The stand-in's database files go to a folder of these tests in the temp folder.</summary>
+        static EnovaTests()
+        {
+            Environment.SetEnvironmentVariable("ENOVA_DATA_DIR", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "enova-tests-" + Guid.NewGuid().ToString("N")));
+        }
+
         /// <summary>A company database of the stand-in, filled the way the program's user fills it.</summary>
         private static string NowaBaza()
         {

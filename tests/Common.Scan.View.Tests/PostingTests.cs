@@ -49,6 +49,12 @@ namespace Common.Scan.View.Tests
     {
         private readonly OptimaFixture fx;
 
+        /// <summary>The enova stand-in's database files go to a folder of these tests in the temp folder.</summary>
+        static PostingTests()
+        {
+            Environment.SetEnvironmentVariable("ENOVA_DATA_DIR", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "enova-tests-" + Guid.NewGuid().ToString("N")));
+        }
+
         public PostingTests(OptimaFixture fx)
         {
             this.fx = fx;

@@ -62,16 +62,22 @@ namespace ADODB
 
         /// <summary>
         /// Drops every database (a fresh host): their files are kept from now on in a new empty
-        /// folder in the temp folder (OPTIMA_DATA_DIR of this process and the programs it starts).
+        /// folder in the temp folder (OPTIMA_DATA_DIR of this process and the programs it starts);
+        /// the folder of the previous fresh host goes.
         /// </summary>
         public static void UsunWszystkieBazy()
         {
             lock (bazy)
             {
                 bazy.Clear();
-                Environment.SetEnvironmentVariable("OPTIMA_DATA_DIR", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Optima-" + Guid.NewGuid().ToString("N")));
+                if (swiezyKatalog != null && System.IO.Directory.Exists(swiezyKatalog))
+                    System.IO.Directory.Delete(swiezyKatalog, true);
+                swiezyKatalog = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Optima-" + Guid.NewGuid().ToString("N"));
+                Environment.SetEnvironmentVariable("OPTIMA_DATA_DIR", swiezyKatalog);
             }
         }
+
+        private static string swiezyKatalog;
 
         /// <summary>Writes every database changed since it was read or last written (a commit).</summary>
         public static void ZapiszZmiany()
