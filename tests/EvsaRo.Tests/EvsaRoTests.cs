@@ -6,8 +6,9 @@ using Xunit;
 namespace EvsaRo.Tests
 {
     /// <summary>
-    /// EvsaRo's command line (-l -p -k -t -f) run through its Main on the Optima host stand-in; the
-    /// printout definition with id 7 is the file "7" in the working folder.
+    /// EvsaRo's command line (-l -p -k -t -f) run through its Main on the Optima host stand-in, and
+    /// as a process of its own over the stand-in's files; the printout definition with id 7 is the
+    /// file "7" in the working folder.
     /// </summary>
     public class EvsaRoTests : IDisposable
     {
@@ -77,6 +78,30 @@ namespace EvsaRo.Tests
             Assert.Contains("OKRES: 2024-03", tekst);
             Assert.Contains("PRI_PraId IN (3,5)", tekst);
             File.Delete(plik);
+        }
+
+        /// <summary>EvsaRo started on its own (mono EvsaRo.exe) reads the host that FillHost wrote to its files.</summary>
+        [Fact]
+        public void AsItsOwnProcess_PrintsFromTheHostFiles_AndRefusesAWrongPassword()
+        {
+            Func<string, string> uruchom = haslo =>
+            {
+                File.WriteAllText(Path.Combine(katalog, "zlecenie2.json"), File.ReadAllText(zlecenie));
+                var psi = new System.Diagnostics.ProcessStartInfo("mono", $"\"{new Uri(typeof(Print).Assembly.CodeBase).LocalPath}\" -l {OptimaFixture.Operator} -p {haslo} -k {OptimaFixture.Firma} -t 0 -f zlecenie2.json")
+                { RedirectStandardOutput = true, UseShellExecute = false, WorkingDirectory = katalog, StandardOutputEncoding = new System.Text.UTF8Encoding(false) };
+                using (var p = System.Diagnostics.Process.Start(psi))
+                {
+                    string linia = p.StandardOutput.ReadToEnd().Trim('\uFEFF', ' ', '\r', '\n');
+                    p.WaitForExit();
+                    return linia;
+                }
+            };
+
+            string wynik = uruchom(OptimaFixture.Haslo);
+            Assert.StartsWith("OK|", wynik);
+            Assert.True(File.Exists(wynik.Substring(3)));
+            File.Delete(wynik.Substring(3));
+            Assert.StartsWith("ERR|Nieprawidłowy identyfikator operatora lub hasło", uruchom("zle"));
         }
 
         [Fact]
