@@ -179,6 +179,36 @@ namespace Common.Scan.View.Tests
             Assert.Equal("anna", zapisany.Zatwierdzil);
         }
 
+        /// <summary>
+        /// Optima as a program started on its own finds it: the host only in its files (written before,
+        /// nothing of it in memory); the module's Optima login takes the company from them and the
+        /// posted document is in the company's file afterwards.
+        /// </summary>
+        [Fact]
+        public void OptimaZPlikowPrzyjmujeLogowanieIZapisujeDokumentWPliku()
+        {
+            var df = Skan("7010002137");
+            global::Optima.Common.Logic.OptimaContext.Instance.Slowniki.StatusyDostawcy[0] = "Krajowa";
+            var pliki = System.IO.Directory.GetFiles(Environment.GetEnvironmentVariable("OPTIMA_DATA_DIR")).ToDictionary(System.IO.Path.GetFileName, System.IO.File.ReadAllText);
+            Connection.UsunWszystkieBazy();
+            string katalog = System.IO.Directory.CreateDirectory(Environment.GetEnvironmentVariable("OPTIMA_DATA_DIR")).FullName;
+            foreach (var p in pliki)
+                System.IO.File.WriteAllText(System.IO.Path.Combine(katalog, p.Key), p.Value);
+            var komunikaty = new List<string>();
+
+            Otworz(komunikaty, out GridControl grid, okno => OtworzDokument(okno, dlg =>
+            {
+                Ok(dlg);
+                if (dlg.DialogResult != DialogResult.OK) dlg.Close();
+            }));
+
+            Assert.Equal(new[] { Meltalix.Lang.MainLang.doc_date_no_period_quest }, komunikaty);
+            var plik = Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(katalog, OptimaFixture.Baza + ".json")));
+            Assert.Equal(new[] { "FZ 21/03/2024" }, plik["CDN.VatNag"].Select(w => (string)w["VaN_Dokument"]));
+            fx.Context.DbSession.Clear();
+            Assert.Equal(DaneFakturyStatus.Sended, fx.Context.DbSession.Get<DaneFaktury>(df.ID).Status);
+        }
+
         [Fact]
         public void PustyNumerFakturyNieJestZapisywany()
         {
