@@ -219,6 +219,29 @@ namespace Common.Scan.View.Tests
             Assert.Equal(23m, rv.RazemVat);
         }
 
+        /// <summary>
+        /// An enova database only in its file (a copy of one written before, never opened by this
+        /// program): the panel's login lists and opens it, and the posted scan is in the file's VAT register.
+        /// </summary>
+        [Fact]
+        public void EnovaZPlikuPrzyjmujeLogowanieIZapisujeDokumentWPliku()
+        {
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Enova;
+            string katalog = Environment.GetEnvironmentVariable("ENOVA_DATA_DIR");
+            string baza = "Plik_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            System.IO.File.Copy(System.IO.Path.Combine(katalog, BazaEnova() + ".json"), System.IO.Path.Combine(katalog, baza + ".json"));
+            var df = Skan(baza, "FZ 33/03/2024", "7010002137");
+            var komunikaty = new List<string>();
+
+            Zaksieguj(komunikaty, f => ZalogujEnove(f, baza));
+
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            var plik = Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(katalog, baza + ".json")));
+            Assert.Equal(new[] { "FZ 33/03/2024" }, plik["Tabele"]["DokEwidencja"].Select(d => (string)d["NumerDokumentu"]));
+            fx.Context.DbSession.Clear();
+            Assert.Equal(DaneFakturyStatus.Sended, fx.Context.DbSession.Get<DaneFaktury>(df.ID).Status);
+        }
+
         /// <summary>A supplier that enova doesn't know stops the posting: the view says so and the scan stays new.</summary>
         [Fact]
         public void FakturaDostawcySpozaEnovyNieJestKsiegowana()
