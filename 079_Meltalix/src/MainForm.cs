@@ -23,6 +23,8 @@ namespace Meltalix
         private RibbonControl ribbon;
         private RibbonPage modulyPage;
         private RibbonPageGroup modulyGroup;
+        private RibbonPageGroup programGroup;
+        private BarButtonItem konfiguracjaButton;
         private readonly BarManager barManager = new BarManager();
 
         public ContextApp ContextApp { get; private set; }
@@ -41,7 +43,13 @@ namespace Meltalix
             modulyPage = new RibbonPage("Moduły") { Name = "modulyPage" };
             modulyGroup = new RibbonPageGroup("Moduły") { Name = "modulyGroup", ShowCaptionButton = false };
 
+            programGroup = new RibbonPageGroup("Program") { Name = "programGroup", ShowCaptionButton = false };
+            konfiguracjaButton = new BarButtonItem(barManager, "Konfiguracja") { Name = "konfiguracjaButton" };
+            konfiguracjaButton.ItemClick += KonfiguracjaButton_ItemClick;
+            programGroup.ItemLinks.Add(konfiguracjaButton);
+
             modulyPage.Groups.Add(modulyGroup);
+            modulyPage.Groups.Add(programGroup);
             ribbon.Pages.Add(modulyPage);
 
             Ribbon = ribbon;
@@ -82,6 +90,15 @@ namespace Meltalix
             if (e.CloseApp)
             {
                 BeginInvoke(new Action(Close));
+            }
+        }
+
+        /// <summary>Okno konfiguracji programu (strony z ConfigurationController).</summary>
+        private void KonfiguracjaButton_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (KonfiguracjaForm form = new KonfiguracjaForm(ContextApp))
+            {
+                form.ShowDialog(this);
             }
         }
 
@@ -134,9 +151,12 @@ namespace Meltalix
             Add(info, "Faktury online", typeof(Common.Konektor.View.Modules.FakturyOnlinePanel), LicenseType.Basic, ProgramView.Wszyscy);
             Add(info, ModulesName.SKANY, ScanPanelProgramu(ContextApp.PROGRAM_TYP), LicenseType.Basic, ProgramView.All);
             Add(info, "Teczki klientów", typeof(Common.CRM.View.Module.ClientsViewV2), LicenseType.Basic, ProgramView.All);
-            // Kalendarz dostaje kontrolkę kalendarza, która zostaje między otwarciami okna, i datę startu.
+            // Kalendarz dostaje kontrolkę kalendarza, która zostaje między otwarciami okna, i datę startu;
+            // ta sama kontrolka przyjmuje zadania CRM z innych modułów (ContextApp.KalendarzScheluder).
+            var kalendarz = new Common.CRM.View.Controls.KalendarzScheluderControlV2 { Context = ContextApp };
+            ContextApp.KalendarzScheluder = kalendarz;
             Add(info, "Kalendarz", typeof(Common.CRM.View.Module.KalendarzPanel), LicenseType.Basic, ProgramView.All).Parameters =
-                new List<object> { new Common.CRM.View.Controls.KalendarzScheluderControlV2(), DateTime.MinValue };
+                new List<object> { kalendarz, DateTime.MinValue };
             Add(info, "Grafik", typeof(Common.CRM.View.Module.GrafikPanel), LicenseType.Basic, ProgramView.All);
             Add(info, "Grafik kadry", typeof(Common.CRM.View.Module.GrafikKadryView), LicenseType.Basic, ProgramView.All);
             Add(info, "EOD", typeof(Common.CRM.View.Module.EODModule), LicenseType.Basic, ProgramView.All);

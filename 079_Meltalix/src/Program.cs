@@ -49,6 +49,7 @@ namespace Meltalix
             }
 
             context_app.InitLoginUser(login.User);
+            AppLoader.Load(context_app, false);
             main_form.Init(context_app);
 
             Application.Run(main_form);

@@ -14,6 +14,41 @@ namespace DevExpress.XtraNavBar
         }
 
         public NavBarGroupCollection Groups { get; }
+
+        /// <summary>Raised when an item (not a group) is chosen.</summary>
+        public event NavBarLinkEventHandler LinkClicked;
+
+        protected override void OnAfterSelect(TreeViewEventArgs e)
+        {
+            base.OnAfterSelect(e);
+            if (e.Node is NavBarItem item)
+            {
+                LinkClicked?.Invoke(this, new NavBarLinkEventArgs(new NavBarItemLink(item)));
+            }
+        }
+    }
+
+    public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
+
+    public class NavBarLinkEventArgs : System.EventArgs
+    {
+        public NavBarLinkEventArgs(NavBarItemLink link)
+        {
+            Link = link;
+        }
+
+        public NavBarItemLink Link { get; }
+    }
+
+    /// <summary>An item's place in a group.</summary>
+    public class NavBarItemLink
+    {
+        public NavBarItemLink(NavBarItem item)
+        {
+            Item = item;
+        }
+
+        public NavBarItem Item { get; }
     }
 
     public class NavBarGroupCollection : Collection<NavBarGroup>

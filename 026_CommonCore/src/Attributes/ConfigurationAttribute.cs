@@ -18,8 +18,8 @@ namespace Common.Core.Attributes
 
         /// <summary>
         /// Sets the remaining properties; the entry goes under the "Konfiguracja" caption with the
-        /// path as its own caption. Without program views it shows in every program; no license types
-        /// until the caller sets them.
+        /// path as its own caption. Without program views it shows in every program; without licence
+        /// types for every licence tier (Light, Standard, Full).
         /// </summary>
         public ConfigurationAttribute(string path, bool not_admin_visible, int main_category_lp, int sub_category_lp, bool only_on_server_visible)
         {
@@ -31,7 +31,7 @@ namespace Common.Core.Attributes
             this.MainCategory = Langs.Core.Konfiguracja;
             this.SubCategory = path;
             this.ProgramyFk = new List<ProgramView> { ProgramView.Wszyscy };
-            this.TypLicencji = new LicenseType[0];
+            this.TypLicencji = new[] { LicenseType.Light, LicenseType.Stadard, LicenseType.Full };
         }
 
         public string Path { get; private set; }
