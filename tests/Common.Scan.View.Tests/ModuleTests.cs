@@ -91,8 +91,6 @@ namespace Common.Scan.View.Tests
                 var ctx = fx.Context;
                 ctx.LoadLicencja();
                 ctx.Licencja.ServiceUrl = panelUrl;
-                // The office's own company data (saved in its settings).
-                ctx.Licencja.DaneFirmy = new Common.Settings.CompanyConfig { Nip = "5250001009" };
                 var rule = new Rules
                 {
                     Name = "Ksiegowa",

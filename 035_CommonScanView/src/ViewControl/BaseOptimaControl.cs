@@ -342,8 +342,9 @@ namespace Common.Scan.View.ViewControl
 			kontrahentInput.Context = context_app;
 			kodyJpkInput.Context = context_app;
             // The items tab is shown only when the licensed company's NIP equals this exact value;
-            // any other licence hides the tab, though the control is still initialised.
-            pozycjeTabPage2.PageVisible = Context.Licencja.DaneFirmy.Nip == "6572837794";
+            // any other licence, or company data never saved, hides the tab, though the control is
+            // still initialised.
+            pozycjeTabPage2.PageVisible = Context.Licencja.DaneFirmy?.Nip == "6572837794";
             GridTools.LoadGridLayout(pozycjeGrid, pozycjeGridFileName);
         }
 
