@@ -33,6 +33,8 @@ namespace SpyService
                 try
                 {
                     context.InitDbSession(conn);
+                    // stan licencji bazy, jak program po starcie (InitAuthorize), zanim zadania ruszą
+                    context.LoadLicencja();
                     var workers = context.DbSession.Query<WorkerData>().Where(w => w.Active).ToList();
 
                     foreach (var w in workers.Where(q => Termin(q, DateTime.Now)))

@@ -2,12 +2,14 @@ using Common.Enums;
 using Common.SimpleLogger;
 using Meltalix.Data.Items;
 using Meltalix.DB;
+using Meltalix.Business.Tests;
 using Meltalix.DB.Model;
 using Meltalix.Mailing.Tests;
 using Newtonsoft.Json;
 using System;
 using System.IO;
 using System.Linq;
+using NHibernate.Linq;
 using Xunit;
 using static SpyService.Tests.SpyFixture;
 
@@ -83,6 +85,56 @@ namespace SpyService.Tests
             var r = Odczytaj(w);
             Assert.NotNull(r.LastRun);
             Assert.False(r.WorkerHistory.Single().IsError);
+        }
+
+        /// <summary>
+        /// Common.Scan's ScanDownloaderWorker, shipped beside the service, through the service's job:
+        /// the licence state (the OCR panel's address, Konfiguracja UrlOcr) is loaded before the run,
+        /// so the client's waiting invoice comes from the online panel (stand-in) into DaneFaktury
+        /// with its PDF, and the panel is told it was taken.
+        /// </summary>
+        [Fact]
+        public void WorkerJobPobieraFakturyKlientaZPaneluOnline()
+        {
+            var k = fx.Klient("pobieranie");
+            k.NIP = "5250001009";
+            using (var s = DbCore.GetCurrentSession())
+            using (var t = s.BeginTransaction())
+            {
+                s.Update(k);
+                t.Commit();
+            }
+            string url = null;
+            string xml = DalreFen.DaneFaktury.Faktura.SerializeObject(new DalreFen.DaneFaktury.Faktura());
+            using (var panel = new LocalHttpStandIn((path, body) =>
+            {
+                if (path.StartsWith("/login"))
+                    return Tuple.Create(200, "application/json", "{\"token\":\"t1\"}");
+                if (path.StartsWith("/invoices?nip=5250001009"))
+                    return Tuple.Create(200, "application/json", "[\"IDX-1\"]");
+                if (path.StartsWith("/invoice?nip=5250001009&indeks=IDX-1"))
+                    return Tuple.Create(200, "application/json", JsonConvert.SerializeObject(new { Indeks = "IDX-1", DataSkanowania = "01.03.2024 10:00:00", DocUrl = url + "pliki/IDX-1.pdf", TypeDoc = 0, Xml = xml, RecognaizeQual = 90m, Catalog = "Zakupy" }));
+                if (path.StartsWith("/pliki/"))
+                    return Tuple.Create(200, "application/pdf", "%PDF-1.4 skan");
+                return Tuple.Create(200, "application/json", path.StartsWith("/invoices") ? "[]" : "{}");
+            }))
+            {
+                url = panel.Url;
+                KonfiguracjaTableHelper.UrlOcr = panel.Url;
+                var w = Zadanie("Pobieranie", "Common.Scan", "Common.Scan.ScanDownloaderWorker");
+
+                new WorkerJob().Execute();
+                Polacz();
+
+                Assert.Contains(panel.Requests, r => r.StartsWith("/invoice/commit"));
+                Assert.NotNull(Odczytaj(w).LastRun);
+            }
+            using (var s = DbCore.GetCurrentSession())
+            {
+                var df = s.Query<DaneFaktury>().Single(d => d.Kontrahent.ID == k.ID);
+                Assert.Equal("IDX-1", df.WebIndeks);
+                Assert.Equal("%PDF-1.4 skan", File.ReadAllText(df.PdfName));
+            }
         }
 
         /// <summary>
