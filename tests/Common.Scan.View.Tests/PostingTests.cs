@@ -290,6 +290,88 @@ namespace Common.Scan.View.Tests
             }
         }
 
+        private const string GtOperator = "Jan Kowalski";
+        private const string GtHaslo = "haslo1";
+
+        /// <summary>
+        /// A GT company on the SQL Server stand-in: its store (stubs/InsertGT) filled through Entities, plus the rows
+        /// GT's installation keeps beside them (the company, VAT rates, VAT registers, the database's properties);
+        /// GT's server, login and password in DbSettings.
+        /// </summary>
+        private string FirmaInsertu(SqlServerStandIn sql)
+        {
+            string baza = "Firma_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var conn = new System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder
+            {
+                Provider = Common.Insert.DB.V173.Entities.GetProviderName(),
+                ProviderConnectionString = new SqlConnectionStringBuilder { DataSource = sql.Server, InitialCatalog = baza, UserID = SqlServerStandIn.User, Password = SqlServerStandIn.Password }.ConnectionString,
+                Metadata = Common.Insert.DB.V173.Entities.GetModelName()
+            }.ConnectionString;
+            string plik;
+            using (var db = new Common.Insert.DB.V173.Entities(conn))
+            {
+                db.pd_Uzytkownik.Add(new Common.Insert.DB.V173.pd_Uzytkownik { uz_Id = 1, uz_Imie = "Jan", uz_Nazwisko = "Kowalski", uz_Haslo = new InsERT.Dodatki().Szyfruj(GtHaslo), uz_Identyfikator = "JK" });
+                db.adr__Ewid.Add(new Common.Insert.DB.V173.adr__Ewid { adr_Id = 1, adr_IdObiektu = 1, adr_TypAdresu = 8, adr_Symbol = "KLIENT", adr_Nazwa = "Klient Testowy", adr_NazwaPelna = "Klient Testowy Sp. z o.o.", adr_NIP = "526-000-12-46", adr_Miejscowosc = "Warszawa", adr_Kod = "00-001" });
+                db.kh__Kontrahent.Add(new Common.Insert.DB.V173.kh__Kontrahent { kh_Id = 10, kh_Symbol = "DOSTAWCA" });
+                db.adr__Ewid.Add(new Common.Insert.DB.V173.adr__Ewid { adr_Id = 2, adr_IdObiektu = 10, adr_TypAdresu = 1, adr_Nazwa = "DOSTAWCA", adr_NazwaPelna = "Dostawca Sp. z o.o.", adr_Symbol = "DOSTAWCA", adr_NIP = "701-000-21-37" });
+                db.SaveChanges();
+                plik = db.FilePath;
+            }
+            var data = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(plik));
+            // GT's column of an active operator, which the model leaves out
+            foreach (var u in data["pd_Uzytkownik"])
+                u["uz_Status"] = 1;
+            data["pd__Podmiot"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { pd_Id = 1, pd_TypKsiegowosci = 1, pd_Email = "biuro@klient.pl", pd_Regon = "012345678", pd_OsobaFizyczna = 0 } });
+            data["sl_StawkaVAT"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { vat_Id = 100001, vat_Symbol = "23", vat_Stawka = 23m }, new { vat_Id = 100002, vat_Symbol = "8", vat_Stawka = 8m } });
+            data["sl_TypEwidVAT"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { te_Id = 1, te_Nazwa = "Zakupy krajowe", te_Rodzaj = 1, te_TransakcjaVAT = 0 }, new { te_Id = 2, te_Nazwa = "Sprzedaż krajowa", te_Rodzaj = 0, te_TransakcjaVAT = 0 } });
+            data["pk_Kartoteka"] = new Newtonsoft.Json.Linq.JArray();
+            data["vwFinanseRozDokumentyWszystkie"] = new Newtonsoft.Json.Linq.JArray();
+            data["sys.extended_properties"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { name = "inspdm", value = "true" }, new { name = "wer", value = "1.73" } });
+            File.WriteAllText(plik, data.ToString());
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.JsonFormat, true, fx.Context.DbSession);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.DbSettings, JsonConvert.SerializeObject(new InsertSetting { Server = sql.Server, UserID = SqlServerStandIn.User, Password = SqlServerStandIn.Password.Encrypt() }), fx.Context.DbSession);
+            return baza;
+        }
+
+        [Fact]
+        public void FakturaZPaneluInsertuTrafiaDoRejestruVat()
+        {
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Insert;
+            var dir = Path.Combine(Path.GetTempPath(), "gt-" + Guid.NewGuid().ToString("N"));
+            using (var sql = new SqlServerStandIn(dir, dir))
+            {
+                Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
+                string baza = FirmaInsertu(sql);
+                var df = Skan(baza, "FZ 61/03/2024", "7010002137");
+                var komunikaty = new List<string>();
+                Common.Insert.InsertClass zalogowany = null;
+
+                var okno = Zaksieguj(komunikaty, f =>
+                {
+                    if (f is Common.Insert.Dialogs.LoginInsertDialog dlg)
+                    {
+                        ((DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(dlg, "firmaComboBox")).EditValue = baza;
+                        ProgramFixture.Find(dlg, "hasloEdit").Text = GtHaslo;
+                        ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                        if (dlg.Visible && dlg.DialogResult != DialogResult.OK)
+                            dlg.DialogResult = DialogResult.Cancel;
+                        zalogowany = dlg.Insert;
+                        return true;
+                    }
+                    return false;
+                });
+
+                Assert.IsType<ScanPanelInsert>(okno);
+                Assert.Contains(baza, zalogowany.FirmyAll);
+                Assert.Equal("1.73", zalogowany.VersionFK);
+                Assert.Equal("Klient Testowy Sp. z o.o.", zalogowany.Firma.Nazwa1);
+                Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+                fx.Context.DbSession.Clear();
+                var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+                Assert.Equal(DaneFakturyStatus.Sended, zapisany.Status);
+            }
+        }
+
         private static readonly string SymfoniaDb = Environment.GetEnvironmentVariable("MELTALIX_SCANVIEW_SAGE_TEST_DB")
             ?? "Host=127.0.0.1;Port=5432;Database=meltalix_scanview_sage_test;Username=meltalix;Password=meltalix";
 
