@@ -141,7 +141,8 @@ namespace InsertGT.Database
             foreach (var p in row.GetType().GetProperties().Where(x => GtRow.IsScalar(x.PropertyType)))
             {
                 var v = p.GetValue(row);
-                if (p.GetCustomAttribute<RequiredAttribute>() != null && (v == null || (v is string s && s.Length == 0)))
+                var req = p.GetCustomAttribute<RequiredAttribute>();
+                if (req != null && (v == null || (v is string s && s.Length == 0 && !req.AllowEmptyStrings)))
                     res.Add(new DbValidationError(p.Name, "The " + p.Name + " field is required."));
                 var len = p.GetCustomAttribute<StringLengthAttribute>()?.MaximumLength ?? p.GetCustomAttribute<MaxLengthAttribute>()?.Length;
                 if (len.HasValue && v is string s2 && s2.Length > len.Value)

@@ -17,6 +17,7 @@ namespace Common.Insert.Tests
     /// INSERT_GT_DATA_DIR). The adapter is put in the state Zaloguj leaves it in (its connection
     /// string), since logging in also asks GT's SQL Server for its version.
     /// </summary>
+    [Collection("INSERT_GT_DATA_DIR")]
     public class InsertTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "InsertGT-tests-" + Guid.NewGuid().ToString("N"));

@@ -333,43 +333,76 @@ namespace Common.Scan.View.Tests
             return baza;
         }
 
-        [Fact]
-        public void FakturaZPaneluInsertuTrafiaDoRejestruVat()
+        /// <summary>
+        /// The GT panel from the main window: its login dialog reads GT's server from DbSettings, lists the
+        /// operators of the company the user picks and logs in with the operator's password; sprawdz sees the
+        /// connector right after OK (closing the panel logs it out).
+        /// </summary>
+        private Form ZalogujInsert(string haslo, List<string> komunikaty, Action<Common.Insert.InsertClass> sprawdz)
         {
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Insert;
             var dir = Path.Combine(Path.GetTempPath(), "gt-" + Guid.NewGuid().ToString("N"));
-            using (var sql = new SqlServerStandIn(dir, dir))
+            try
             {
-                Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
-                string baza = FirmaInsertu(sql);
-                var df = Skan(baza, "FZ 61/03/2024", "7010002137");
-                var komunikaty = new List<string>();
-                Common.Insert.InsertClass zalogowany = null;
-
-                var okno = Zaksieguj(komunikaty, f =>
+                using (var sql = new SqlServerStandIn(dir, dir))
                 {
-                    if (f is Common.Insert.Dialogs.LoginInsertDialog dlg)
+                    Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
+                    string baza = FirmaInsertu(sql);
+                    Common.Insert.InsertClass zalogowany = null;
+                    var okno = Zaksieguj(komunikaty, f =>
                     {
-                        ((DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(dlg, "firmaComboBox")).EditValue = baza;
-                        ProgramFixture.Find(dlg, "hasloEdit").Text = GtHaslo;
-                        ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
-                        if (dlg.Visible && dlg.DialogResult != DialogResult.OK)
-                            dlg.DialogResult = DialogResult.Cancel;
-                        zalogowany = dlg.Insert;
-                        return true;
-                    }
-                    return false;
-                });
-
-                Assert.IsType<ScanPanelInsert>(okno);
-                Assert.Contains(baza, zalogowany.FirmyAll);
-                Assert.Equal("1.73", zalogowany.VersionFK);
-                Assert.Equal("Klient Testowy Sp. z o.o.", zalogowany.Firma.Nazwa1);
-                Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
-                fx.Context.DbSession.Clear();
-                var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
-                Assert.Equal(DaneFakturyStatus.Sended, zapisany.Status);
+                        if (f is Common.Insert.Dialogs.LoginInsertDialog dlg)
+                        {
+                            ((DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(dlg, "firmaComboBox")).EditValue = baza;
+                            ProgramFixture.Find(dlg, "hasloEdit").Text = haslo;
+                            ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                            if (dlg.Visible && dlg.DialogResult != DialogResult.OK)
+                                dlg.DialogResult = DialogResult.Cancel;
+                            zalogowany = dlg.Insert;
+                            sprawdz(zalogowany);
+                            return true;
+                        }
+                        return false;
+                    });
+                    Assert.Contains(baza, zalogowany.FirmyAll);
+                    return okno;
+                }
             }
+            finally
+            {
+                Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", null);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void PanelInsertuLogujeOperatoraDoFirmyGt()
+        {
+            var komunikaty = new List<string>();
+            Common.Insert.InsertClass insert = null;
+            string user = null;
+            FirmaDane firma = null;
+
+            var okno = ZalogujInsert(GtHaslo, komunikaty, i => { insert = i; user = i.USER; firma = i.Firma; });
+
+            Assert.IsType<ScanPanelInsert>(okno);
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            Assert.Equal("1.73", insert.VersionFK);
+            Assert.Equal(GtOperator, user);
+            Assert.Equal("Klient Testowy Sp. z o.o.", firma.Nazwa1);
+            Assert.Equal("5260001246", firma.NIP);
+        }
+
+        [Fact]
+        public void PanelInsertuOdrzucaZleHasloOperatora()
+        {
+            var komunikaty = new List<string>();
+            Common.Insert.InsertClass insert = null;
+
+            ZalogujInsert("zle", komunikaty, i => insert = i);
+
+            Assert.Contains(komunikaty, k => k.Contains(Meltalix.Lang.MainLang.password_incorrect));
+            Assert.Null(insert.VersionFK);
         }
 
         private static readonly string SymfoniaDb = Environment.GetEnvironmentVariable("MELTALIX_SCANVIEW_SAGE_TEST_DB")

@@ -25,10 +25,10 @@ namespace Common.Insert.DB.V173
 
         public string adr_NazwaPelna { get; set; }
 
-        [Required]
+        [Required(AllowEmptyStrings = true)]
         public string adr_Symbol { get; set; }
 
-        [Required]
+        [Required(AllowEmptyStrings = true)]
         public string adr_Nazwa { get; set; }
 
         public string adr_NrEORI { get; set; }

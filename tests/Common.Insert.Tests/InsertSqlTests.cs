@@ -1,0 +1,94 @@
+using System;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using Common.Enums;
+using Common.Insert;
+using Common.Insert.Classes;
+using Common.Insert.Creators;
+using Common.Insert.DB.V173;
+using Meltalix.Business.Tests;
+using Meltalix.Data.Items;
+using Xunit;
+
+namespace Common.Insert.Tests
+{
+    /// <summary>
+    /// The connector's jobs that also go to GT's SQL Server (keys drawn by spIdentyfikator, the
+    /// contractor list, statistics), over the SQL Server stand-in whose database is the company's
+    /// store. The adapter is put in the state Zaloguj leaves it in (its connection string). The
+    /// store folder is a process-wide variable, so these run apart from InsertTests.
+    /// </summary>
+    [Collection("INSERT_GT_DATA_DIR")]
+    public class InsertSqlTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "InsertGT-sql-" + Guid.NewGuid().ToString("N"));
+        private readonly SqlServerStandIn sql;
+        private readonly string conn;
+        private readonly InsertClass insert = new InsertClass();
+
+        public InsertSqlTests()
+        {
+            Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
+            sql = new SqlServerStandIn(dir, dir);
+            conn = new EntityConnectionStringBuilder
+            {
+                Provider = Entities.GetProviderName(),
+                ProviderConnectionString = new SqlConnectionStringBuilder { DataSource = sql.Server, InitialCatalog = "Firma_Sql", UserID = SqlServerStandIn.User, Password = SqlServerStandIn.Password }.ConnectionString,
+                Metadata = Entities.GetModelName()
+            }.ConnectionString;
+            typeof(InsertClass).GetProperty("ConnectionString").GetSetMethod(true).Invoke(insert, new object[] { conn });
+
+            using (var db = new Entities(conn))
+            {
+                db.kh_Parametr.Add(new kh_Parametr { khp_Rodzaj = 0 });
+                db.kh__Kontrahent.Add(new kh__Kontrahent { kh_Id = 10, kh_Symbol = "ABC", kh_NrAnalitykaD = "00007", kh_NrAnalitykaO = "00007" });
+                db.adr__Ewid.Add(new adr__Ewid { adr_Id = 1, adr_IdObiektu = 10, adr_TypAdresu = 1, adr_Nazwa = "ABC", adr_NazwaPelna = "ABC Sp. z o.o.", adr_Symbol = "ABC", adr_NIP = "526-000-12-46" });
+                db.vat__EwidVAT.Add(new vat__EwidVAT { ev_Id = 5, ev_IdKh = 10, ev_NrDokumentu = "FZ/1/2024", ev_Rodzaj = 1, ev_DataSZ = new DateTime(2024, 3, 5) });
+                db.vat__EwidVAT.Add(new vat__EwidVAT { ev_Id = 6, ev_IdKh = 10, ev_NrDokumentu = "FZ/2/2024", ev_Rodzaj = 1, ev_DataSZ = new DateTime(2024, 4, 2) });
+                db.vat__EwidVAT.Add(new vat__EwidVAT { ev_Id = 7, ev_IdKh = 10, ev_NrDokumentu = "FS/1/2024", ev_Rodzaj = 0, ev_DataSZ = new DateTime(2024, 3, 9) });
+                db.SaveChanges();
+            }
+            insert.GetKontrahenci();
+        }
+
+        public void Dispose()
+        {
+            sql.Dispose();
+            Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", null);
+            if (Directory.Exists(dir))
+                Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void AddedContractorGetsDrawnKeysAndIsFoundByNip()
+        {
+            var creator = new PodmiotInsertCreator(insert);
+            var knt = new KontrahentInsertItem { Akronim = "NOWY", Nazwa = "Nowy Dostawca S.A.", NazwaSkrot = "Nowy Dostawca", NIP = "7010002137", Miejscowosc = "Płock", KodPocztowy = "09-400", Ulica = "Długa", NrDomu = "5" };
+
+            Assert.True(creator.Create(knt), creator.Error);
+
+            Assert.Equal(11, knt.ID);
+            Assert.Equal("00008", insert.KontaAnalityczne[11].Item2);
+            using (var db = new Entities(conn))
+            {
+                // the main address and the two further ones each drew their own key after the existing one
+                Assert.Equal(new[] { 1, 2, 3, 4 }, db.adr__Ewid.Select(a => a.adr_Id).OrderBy(i => i).ToArray());
+            }
+            var adr = insert.GetKontrahent("7010002137");
+            Assert.Equal(11, adr.adr_IdObiektu);
+            insert.GetKontrahenci();
+            Assert.Equal(new[] { "ABC", "NOWY" }, insert.KontrahenciList.Select(k => k.Akronim).OrderBy(a => a).ToArray());
+        }
+
+        [Fact]
+        public void PurchaseDocumentCountOfPeriodComesFromVatRegister()
+        {
+            var stats = new InsertStats(insert);
+
+            Assert.Equal(1, stats.GetFkDocCount("Firma_Sql", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), TypRejestru.Zakupu));
+            Assert.Equal(1, stats.GetFkDocCount("Firma_Sql", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), TypRejestru.Sprzedazy));
+        }
+    }
+}
