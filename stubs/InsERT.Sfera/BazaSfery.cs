@@ -56,6 +56,10 @@ namespace InsERT.Moria.Sfera
         public List<ZapisWEwidencjiVAT> ZapisyVAT { get; set; } = new List<ZapisWEwidencjiVAT>();
         public List<Deklaracja> Deklaracje { get; set; } = new List<Deklaracja>();
 
+        /// <summary>Other tables of the database, which only its SQL Server reads (stubs/SqlServer).</summary>
+        [JsonExtensionData]
+        public IDictionary<string, Newtonsoft.Json.Linq.JToken> InneTabele { get; set; } = new Dictionary<string, Newtonsoft.Json.Linq.JToken>();
+
         public static string Katalog
         {
             get

@@ -90,5 +90,39 @@ namespace Common.Insert.Tests
             Assert.Equal(1, stats.GetFkDocCount("Firma_Sql", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), TypRejestru.Zakupu));
             Assert.Equal(1, stats.GetFkDocCount("Firma_Sql", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), TypRejestru.Sprzedazy));
         }
+
+        [Fact]
+        public void PurchaseInvoiceEntersVatRegisterUnderDrawnKeys()
+        {
+            var creator = new RejestrVatInsertCretor(insert);
+            var item = new RejestrVatInsertItem
+            {
+                EwidencjaID = 1,
+                Typ = TypRejestru.Zakup,
+                NumerDokumentu = "FZ/9/2024",
+                DataWystawienia = new DateTime(2024, 3, 10),
+                DataOtrzymania = new DateTime(2024, 3, 12),
+                DataZakDostawy = new DateTime(2024, 3, 10),
+                Termin = new DateTime(2024, 3, 24),
+                RokVat = 2024,
+                MiesiacVat = 3,
+                Waluta = "PLN",
+                Podmiot = new KontrahentItem { NIP = "5260001246" },
+                Rodzaj = new DaneClass { Wartosc = 3 },
+                Pozycje = new System.Collections.Generic.List<PozycjaVat> { new PozycjaVat { KwotaNetto = 100m, KwotaVat = 23m } }
+            };
+
+            Assert.True(creator.Create(item), ((Meltalix.Data.Interfaces.ICreatorItem)creator).Error);
+
+            using (var db = new Entities(conn))
+            {
+                var ev = db.vat__EwidVAT.Single(x => x.ev_NrDokumentu == "FZ/9/2024");
+                Assert.Equal(8, ev.ev_Id);
+                Assert.Equal(10, ev.ev_IdKh);
+                Assert.Equal(new[] { 1 }, db.vat_DaneVAT.Where(d => d.dv_IdEwidVAT == 8).Select(d => d.dv_Id).ToArray());
+            }
+            // the next purchase count of March sees it
+            Assert.Equal(2, new InsertStats(insert).GetFkDocCount("Firma_Sql", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), TypRejestru.Zakupu));
+        }
     }
 }

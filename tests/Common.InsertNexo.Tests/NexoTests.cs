@@ -22,6 +22,7 @@ namespace Common.InsertNexo.Tests
     /// The nexo connector against the Sfera stand-in. Each test gets its own company database
     /// (a JSON file under its own SFERA_DATA_DIR) set up as a nexo installation would hold it.
     /// </summary>
+    [Collection("SFERA_DATA_DIR")]
     public class NexoTests : IDisposable
     {
         private const string Serwer = "127.0.0.1";

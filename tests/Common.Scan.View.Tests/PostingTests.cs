@@ -348,6 +348,12 @@ namespace Common.Scan.View.Tests
                 {
                     Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
                     string baza = FirmaInsertu(sql);
+                    // the office's client kept in this company, which the dialog offers
+                    using (var t = fx.Context.DbSession.BeginTransaction())
+                    {
+                        fx.Context.DbSession.Save(new Kontrahenci { Nazwa = "Klient Testowy", NIP = "5260001246", OptimaLogin = baza });
+                        t.Commit();
+                    }
                     Common.Insert.InsertClass zalogowany = null;
                     var okno = Zaksieguj(komunikaty, f =>
                     {
@@ -381,7 +387,7 @@ namespace Common.Scan.View.Tests
             var komunikaty = new List<string>();
             Common.Insert.InsertClass insert = null;
             string user = null;
-            FirmaDane firma = null;
+            Meltalix.Data.Items.FirmaDane firma = null;
 
             var okno = ZalogujInsert(GtHaslo, komunikaty, i => { insert = i; user = i.USER; firma = i.Firma; });
 
