@@ -108,7 +108,7 @@ namespace Common.Insert.Tests
                 MiesiacVat = 3,
                 Waluta = "PLN",
                 Podmiot = new KontrahentItem { NIP = "5260001246" },
-                Rodzaj = new DaneClass { Wartosc = 3 },
+                Rodzaj = new Common.FK.Items.DaneClass { Wartosc = 3 },
                 Pozycje = new System.Collections.Generic.List<PozycjaVat> { new PozycjaVat { KwotaNetto = 100m, KwotaVat = 23m } }
             };
 

@@ -54,16 +54,9 @@ namespace Common.Scan.View.Tests
             this.fx = fx;
         }
 
-        /// <summary>The client whose FK company is the given one and its scanned purchase invoice.</summary>
-        private DaneFaktury Skan(string firmaFk, string numer, string nip)
+        /// <summary>The office's client whose FK company is the given one, with the card filled as logging in asks.</summary>
+        private Kontrahenci Klient(string firmaFk)
         {
-            var f = new Faktura();
-            f.NrFaktury.NrFaktury = numer;
-            f.NrFaktury.FlagaNrFaktury = true;
-            f.Data.Data = DateTime.Today.ToString("dd-MM-yyyy");
-            f.Platnosc.Platnosc = "przelew";
-            f.Kontrahent.NIP = nip;
-            f.PozycjeFvat.PozycjaNr = new[] { new NrPozycjiClass { LpPozycji = 1, KwotaNetto = 100m, KwotaVat = 23m, StawkaVat = "23" } };
             var klient = new Kontrahenci { Nazwa = "Klient Testowy", NIP = "5260001246", OptimaLogin = firmaFk, Email = "biuro@klient.pl", Telefon = "500600700" };
             using (var t = fx.Context.DbSession.BeginTransaction())
             {
@@ -74,6 +67,24 @@ namespace Common.Scan.View.Tests
                 var platnosc = new PlatnosciKnt { Kontrahenci = klient, DataOd = DateTime.Today.AddMonths(-1), DataDo = DateTime.Today.AddMonths(1), Kwota = 300m };
                 fx.Context.DbSession.Save(platnosc);
                 klient.PlatnosciKnt.Add(platnosc);
+                t.Commit();
+            }
+            return klient;
+        }
+
+        /// <summary>The client whose FK company is the given one and its scanned purchase invoice.</summary>
+        private DaneFaktury Skan(string firmaFk, string numer, string nip)
+        {
+            var f = new Faktura();
+            f.NrFaktury.NrFaktury = numer;
+            f.NrFaktury.FlagaNrFaktury = true;
+            f.Data.Data = DateTime.Today.ToString("dd-MM-yyyy");
+            f.Platnosc.Platnosc = "przelew";
+            f.Kontrahent.NIP = nip;
+            f.PozycjeFvat.PozycjaNr = new[] { new NrPozycjiClass { LpPozycji = 1, KwotaNetto = 100m, KwotaVat = 23m, StawkaVat = "23" } };
+            var klient = Klient(firmaFk);
+            using (var t = fx.Context.DbSession.BeginTransaction())
+            {
                 var df = new DaneFaktury { Kontrahent = klient, Xml = Faktura.SerializeObject(f), Status = DaneFakturyStatus.Nowy, TypeDoc = TypRejestruView.Zakup, DataSkanowania = DateTime.Today, PrzetworzonoPlik = false };
                 fx.Context.DbSession.Save(df);
                 t.Commit();
@@ -349,11 +360,7 @@ namespace Common.Scan.View.Tests
                     Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
                     string baza = FirmaInsertu(sql);
                     // the office's client kept in this company, which the dialog offers
-                    using (var t = fx.Context.DbSession.BeginTransaction())
-                    {
-                        fx.Context.DbSession.Save(new Kontrahenci { Nazwa = "Klient Testowy", NIP = "5260001246", OptimaLogin = baza });
-                        t.Commit();
-                    }
+                    Klient(baza);
                     Common.Insert.InsertClass zalogowany = null;
                     var okno = Zaksieguj(komunikaty, f =>
                     {
