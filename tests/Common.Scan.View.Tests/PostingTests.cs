@@ -60,16 +60,9 @@ namespace Common.Scan.View.Tests
             this.fx = fx;
         }
 
-        /// <summary>The client whose FK company is the given one and its scanned purchase invoice.</summary>
-        private DaneFaktury Skan(string firmaFk, string numer, string nip)
+        /// <summary>The office's client whose FK company is the given one, with the card filled as logging in asks.</summary>
+        private Kontrahenci Klient(string firmaFk)
         {
-            var f = new Faktura();
-            f.NrFaktury.NrFaktury = numer;
-            f.NrFaktury.FlagaNrFaktury = true;
-            f.Data.Data = DateTime.Today.ToString("dd-MM-yyyy");
-            f.Platnosc.Platnosc = "przelew";
-            f.Kontrahent.NIP = nip;
-            f.PozycjeFvat.PozycjaNr = new[] { new NrPozycjiClass { LpPozycji = 1, KwotaNetto = 100m, KwotaVat = 23m, StawkaVat = "23" } };
             var klient = new Kontrahenci { Nazwa = "Klient Testowy", NIP = "5260001246", OptimaLogin = firmaFk, Email = "biuro@klient.pl", Telefon = "500600700" };
             using (var t = fx.Context.DbSession.BeginTransaction())
             {
@@ -80,6 +73,24 @@ namespace Common.Scan.View.Tests
                 var platnosc = new PlatnosciKnt { Kontrahenci = klient, DataOd = DateTime.Today.AddMonths(-1), DataDo = DateTime.Today.AddMonths(1), Kwota = 300m };
                 fx.Context.DbSession.Save(platnosc);
                 klient.PlatnosciKnt.Add(platnosc);
+                t.Commit();
+            }
+            return klient;
+        }
+
+        /// <summary>The client whose FK company is the given one and its scanned purchase invoice.</summary>
+        private DaneFaktury Skan(string firmaFk, string numer, string nip)
+        {
+            var f = new Faktura();
+            f.NrFaktury.NrFaktury = numer;
+            f.NrFaktury.FlagaNrFaktury = true;
+            f.Data.Data = DateTime.Today.ToString("dd-MM-yyyy");
+            f.Platnosc.Platnosc = "przelew";
+            f.Kontrahent.NIP = nip;
+            f.PozycjeFvat.PozycjaNr = new[] { new NrPozycjiClass { LpPozycji = 1, KwotaNetto = 100m, KwotaVat = 23m, StawkaVat = "23" } };
+            var klient = Klient(firmaFk);
+            using (var t = fx.Context.DbSession.BeginTransaction())
+            {
                 var df = new DaneFaktury { Kontrahent = klient, Xml = Faktura.SerializeObject(f), Status = DaneFakturyStatus.Nowy, TypeDoc = TypRejestruView.Zakup, DataSkanowania = DateTime.Today, PrzetworzonoPlik = false };
                 fx.Context.DbSession.Save(df);
                 t.Commit();
@@ -390,6 +401,123 @@ namespace Common.Scan.View.Tests
                 Assert.Equal(DaneFakturyStatus.Sended, zapisany.Status);
                 Assert.Equal((string)wydatek["id"], zapisany.IdDokProgramFK);
             }
+        }
+
+        private const string GtOperator = "Jan Kowalski";
+        private const string GtHaslo = "haslo1";
+
+        /// <summary>
+        /// A GT company on the SQL Server stand-in: its store (stubs/InsertGT) filled through Entities, plus the rows
+        /// GT's installation keeps beside them (the company, VAT rates, VAT registers, the database's properties);
+        /// GT's server, login and password in DbSettings.
+        /// </summary>
+        private string FirmaInsertu(SqlServerStandIn sql)
+        {
+            string baza = "Firma_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var conn = new System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder
+            {
+                Provider = Common.Insert.DB.V173.Entities.GetProviderName(),
+                ProviderConnectionString = new SqlConnectionStringBuilder { DataSource = sql.Server, InitialCatalog = baza, UserID = SqlServerStandIn.User, Password = SqlServerStandIn.Password }.ConnectionString,
+                Metadata = Common.Insert.DB.V173.Entities.GetModelName()
+            }.ConnectionString;
+            string plik;
+            using (var db = new Common.Insert.DB.V173.Entities(conn))
+            {
+                db.pd_Uzytkownik.Add(new Common.Insert.DB.V173.pd_Uzytkownik { uz_Id = 1, uz_Imie = "Jan", uz_Nazwisko = "Kowalski", uz_Haslo = new InsERT.Dodatki().Szyfruj(GtHaslo), uz_Identyfikator = "JK" });
+                db.adr__Ewid.Add(new Common.Insert.DB.V173.adr__Ewid { adr_Id = 1, adr_IdObiektu = 1, adr_TypAdresu = 8, adr_Symbol = "KLIENT", adr_Nazwa = "Klient Testowy", adr_NazwaPelna = "Klient Testowy Sp. z o.o.", adr_NIP = "526-000-12-46", adr_Miejscowosc = "Warszawa", adr_Kod = "00-001" });
+                db.kh__Kontrahent.Add(new Common.Insert.DB.V173.kh__Kontrahent { kh_Id = 10, kh_Symbol = "DOSTAWCA" });
+                db.adr__Ewid.Add(new Common.Insert.DB.V173.adr__Ewid { adr_Id = 2, adr_IdObiektu = 10, adr_TypAdresu = 1, adr_Nazwa = "DOSTAWCA", adr_NazwaPelna = "Dostawca Sp. z o.o.", adr_Symbol = "DOSTAWCA", adr_NIP = "701-000-21-37" });
+                db.SaveChanges();
+                plik = db.FilePath;
+            }
+            var data = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(plik));
+            // GT's column of an active operator, which the model leaves out
+            foreach (var u in data["pd_Uzytkownik"])
+                u["uz_Status"] = 1;
+            data["pd__Podmiot"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { pd_Id = 1, pd_TypKsiegowosci = 1, pd_Email = "biuro@klient.pl", pd_Regon = "012345678", pd_OsobaFizyczna = 0 } });
+            data["sl_StawkaVAT"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { vat_Id = 100001, vat_Symbol = "23", vat_Stawka = 23m }, new { vat_Id = 100002, vat_Symbol = "8", vat_Stawka = 8m } });
+            data["sl_TypEwidVAT"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { te_Id = 1, te_Nazwa = "Zakupy krajowe", te_Rodzaj = 1, te_TransakcjaVAT = 0 }, new { te_Id = 2, te_Nazwa = "Sprzedaż krajowa", te_Rodzaj = 0, te_TransakcjaVAT = 0 } });
+            data["pk_Kartoteka"] = new Newtonsoft.Json.Linq.JArray();
+            data["vwFinanseRozDokumentyWszystkie"] = new Newtonsoft.Json.Linq.JArray();
+            data["sys.extended_properties"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { name = "inspdm", value = "true" }, new { name = "wer", value = "1.73" } });
+            File.WriteAllText(plik, data.ToString());
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.JsonFormat, true, fx.Context.DbSession);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.DbSettings, JsonConvert.SerializeObject(new InsertSetting { Server = sql.Server, UserID = SqlServerStandIn.User, Password = SqlServerStandIn.Password.Encrypt() }), fx.Context.DbSession);
+            return baza;
+        }
+
+        /// <summary>
+        /// The GT panel from the main window: its login dialog reads GT's server from DbSettings, lists the
+        /// operators of the company the user picks and logs in with the operator's password; sprawdz sees the
+        /// connector right after OK (closing the panel logs it out).
+        /// </summary>
+        private Form ZalogujInsert(string haslo, List<string> komunikaty, Action<Common.Insert.InsertClass> sprawdz)
+        {
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Insert;
+            var dir = Path.Combine(Path.GetTempPath(), "gt-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                using (var sql = new SqlServerStandIn(dir, dir))
+                {
+                    Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
+                    string baza = FirmaInsertu(sql);
+                    // the office's client kept in this company, which the dialog offers
+                    Klient(baza);
+                    Common.Insert.InsertClass zalogowany = null;
+                    var okno = Zaksieguj(komunikaty, f =>
+                    {
+                        if (f is Common.Insert.Dialogs.LoginInsertDialog dlg)
+                        {
+                            ((DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(dlg, "firmaComboBox")).EditValue = baza;
+                            ProgramFixture.Find(dlg, "hasloEdit").Text = haslo;
+                            ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                            if (dlg.Visible && dlg.DialogResult != DialogResult.OK)
+                                dlg.DialogResult = DialogResult.Cancel;
+                            zalogowany = dlg.Insert;
+                            sprawdz(zalogowany);
+                            return true;
+                        }
+                        return false;
+                    });
+                    Assert.Contains(baza, zalogowany.FirmyAll);
+                    return okno;
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", null);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void PanelInsertuLogujeOperatoraDoFirmyGt()
+        {
+            var komunikaty = new List<string>();
+            Common.Insert.InsertClass insert = null;
+            string user = null;
+            Meltalix.Data.Items.FirmaDane firma = null;
+
+            var okno = ZalogujInsert(GtHaslo, komunikaty, i => { insert = i; user = i.USER; firma = i.Firma; });
+
+            Assert.IsType<ScanPanelInsert>(okno);
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            Assert.Equal("1.73", insert.VersionFK);
+            Assert.Equal(GtOperator, user);
+            Assert.Equal("Klient Testowy Sp. z o.o.", firma.Nazwa1);
+            Assert.Equal("5260001246", firma.NIP);
+        }
+
+        [Fact]
+        public void PanelInsertuOdrzucaZleHasloOperatora()
+        {
+            var komunikaty = new List<string>();
+            Common.Insert.InsertClass insert = null;
+
+            ZalogujInsert("zle", komunikaty, i => insert = i);
+
+            Assert.Contains(komunikaty, k => k.Contains(Meltalix.Lang.MainLang.password_incorrect));
+            Assert.Null(insert.VersionFK);
         }
 
         private static readonly string SymfoniaDb = Environment.GetEnvironmentVariable("MELTALIX_SCANVIEW_SAGE_TEST_DB")
