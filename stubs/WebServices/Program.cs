@@ -1,0 +1,91 @@
+// Stand-in for the outside web services the product calls (none can be reached from here): one
+// HTTP listener on 127.0.0.1 and the port given on the command line, answering from a folder of
+// JSON files that whoever stands in for the outside world fills, and storing there what the
+// product sends. Each service has its own path under the listener, which its address setting names:
+//   /wl/       MF white list (VAT status, bank accounts)          Uslugi.BialaLista
+//   /nbp/      NBP exchange rates (table A)                        Uslugi.Nbp
+//   /bir/      GUS registry, the protocol of stubs/BIRService      Uslugi.Gus
+//   /sms       SMSApi (form post of stubs/SMSApi)                  Uslugi.Sms
+//   /platforma the product's platform SOAP service; its licence calls are always refused  Platforma
+// Usage: mono WebServices.exe <port> <data folder>
+using System;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
+
+namespace WebServices
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            if (args.Length < 2 || !int.TryParse(args[0], out int port))
+            {
+                Console.Error.WriteLine("Użycie: mono WebServices.exe <port> <folder danych>");
+                return 1;
+            }
+            var dane = new Dane(args[1]);
+            var platforma = new Platforma(dane);
+            var uslugi = new Uslugi(dane);
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            Console.WriteLine("Nasłuch: http://127.0.0.1:" + port + "/ dane: " + dane.Folder);
+            while (true)
+            {
+                HttpListenerContext ctx = listener.GetContext();
+                ThreadPool.QueueUserWorkItem(_ => Obsluz(ctx, platforma, uslugi));
+            }
+        }
+
+        private static void Obsluz(HttpListenerContext ctx, Platforma platforma, Uslugi uslugi)
+        {
+            Odpowiedz odp;
+            try
+            {
+                string body;
+                using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
+                {
+                    body = reader.ReadToEnd();
+                }
+                string path = ctx.Request.Url.AbsolutePath;
+                Console.WriteLine(ctx.Request.HttpMethod + " " + ctx.Request.Url.PathAndQuery);
+                if (path.StartsWith("/platforma"))
+                    odp = platforma.Obsluz(body);
+                else
+                    odp = uslugi.Obsluz(ctx.Request, path, body);
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine(ex);
+                odp = new Odpowiedz(500, "text/plain; charset=utf-8", ex.Message);
+            }
+            byte[] bytes = Encoding.UTF8.GetBytes(odp.Tresc);
+            ctx.Response.StatusCode = odp.Status;
+            ctx.Response.ContentType = odp.Typ;
+            ctx.Response.ContentLength64 = bytes.Length;
+            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            ctx.Response.Close();
+        }
+    }
+
+    public class Odpowiedz
+    {
+        public Odpowiedz(int status, string typ, string tresc)
+        {
+            Status = status;
+            Typ = typ;
+            Tresc = tresc;
+        }
+
+        public int Status { get; }
+        public string Typ { get; }
+        public string Tresc { get; }
+
+        public static Odpowiedz Json(object o, int status = 200)
+        {
+            return new Odpowiedz(status, "application/json; charset=utf-8", Newtonsoft.Json.JsonConvert.SerializeObject(o));
+        }
+    }
+}
