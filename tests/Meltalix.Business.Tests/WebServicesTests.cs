@@ -1,0 +1,101 @@
+using Common.Enums;
+using Meltalix.Business.ExternalApi;
+using Meltalix.Business.RESTApi;
+using Meltalix.Tests.Shared;
+using System;
+using System.Web.Services.Protocols;
+using Xunit;
+
+namespace Meltalix.Business.Tests
+{
+    /// <summary>
+    /// The product's clients against the stand-in of the outside web services (stubs/WebServices),
+    /// started as a process with data written by the test, its address put in the settings.
+    /// </summary>
+    [Collection("PostgreSQL")]
+    public class WebServicesTests
+    {
+        private readonly DbFixture db;
+
+        public WebServicesTests(DbFixture db)
+        {
+            this.db = db;
+        }
+
+        /// <summary>
+        /// A contractor's VAT status from the white list: an active subject is ACTIVE, one removed
+        /// from the register before today is INACTIVE, and the account check finds its account.
+        /// </summary>
+        [Fact]
+        public void WhiteListGivesStatusOfTheRegister()
+        {
+            using (var ws = new WebServicesProcess())
+            {
+                ws.Zapisz("wl/podmioty.json", "[{\"nip\":\"5260250274\",\"name\":\"Alfa\",\"statusVat\":\"Czynny\",\"accountNumbers\":[\"12105000997603123456789123\"]},"
+                    + "{\"nip\":\"7010000009\",\"name\":\"Beta\",\"statusVat\":\"Czynny\",\"removalDate\":\"2024-01-31\"}]");
+                Properties.Settings.Default["Meltalix_Business_ExternalApi_RejestrWLApi"] = ws.Url + "wl";
+                var api = new RejestrWLApi();
+
+                Assert.Equal(StatusPodatnikVat.ACTIVE, api.StatusVatPodatnika("5260250274"));
+                Assert.Equal(StatusPodatnikVat.INACTIVE, api.StatusVatPodatnika("7010000009"));
+                Assert.True(api.CheckAccount("5260250274", "12105000997603123456789123"));
+                Assert.False(api.CheckAccount("5260250274", "99105000997603123456789123"));
+            }
+        }
+
+        /// <summary>
+        /// NBP rate of a Sunday: no table that day, so the rate of the Friday before.
+        /// </summary>
+        [Fact]
+        public void NbpGivesRateOfLastTableBeforeTheDate()
+        {
+            using (var ws = new WebServicesProcess())
+            {
+                ws.Zapisz("nbp/kursy.json", "[{\"code\":\"EUR\",\"currency\":\"euro\",\"no\":\"049/A/NBP/2024\",\"effectiveDate\":\"2024-03-08\",\"mid\":4.3012},"
+                    + "{\"code\":\"EUR\",\"currency\":\"euro\",\"no\":\"050/A/NBP/2024\",\"effectiveDate\":\"2024-03-11\",\"mid\":4.3123}]");
+                Properties.Settings.Default["Meltalix_Business_RESTApi_NBPRestApi"] = ws.Url + "nbp/";
+
+                var kurs = new NBPRestApi().GetKursFromDate("EUR", new DateTime(2024, 3, 10));
+
+                Assert.Equal(4.3012m, kurs.Kurs);
+                Assert.Equal(new DateTime(2024, 3, 8), kurs.Data);
+                Assert.Equal("049/A/NBP/2024", kurs.NrTabeli);
+            }
+        }
+
+        /// <summary>
+        /// The first-run wizard's calls with a key: the stand-in's licence service refuses it.
+        /// </summary>
+        [Fact]
+        public void LicenceServiceRefusesTheKey()
+        {
+            using (var ws = new WebServicesProcess())
+            {
+                Properties.Settings.Default["Meltalix_Business_MeltalixService_MeltalixService"] = ws.Url + "platforma";
+                var validator = new LicenseValidator(db.Context);
+
+                var ex = Assert.ThrowsAny<SoapException>(() => validator.GetListOfPrograms(validator.GetSessionKeyByUserKey("ABCD-1234-EFGH")));
+
+                Assert.Contains("Licencja odrzucona", ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// An employee sent to the platform is kept in the stand-in's data and gets its id.
+        /// </summary>
+        [Fact]
+        public void PlatformKeepsSentEmployee()
+        {
+            using (var ws = new WebServicesProcess())
+            {
+                Properties.Settings.Default["Meltalix_Business_MeltalixService_MeltalixService"] = ws.Url + "platforma";
+                var soap = new SOAPMeltalix();
+
+                string id = soap.Service.hrEmployeeInsertOrUpdate(soap.GetSessionKeyTest("ABCD-1234-EFGH"), ContextApp.API_KEY, "JKOW", "Jan", "Kowalski", "2024-01-02", "", "1/1", "umowa o pracę", "0", "26", "księgowy", "5260250274", out string time);
+
+                Assert.Equal("1", id);
+                Assert.Contains("\"acronym\": \"JKOW\"", ws.Wczytaj("platforma/hrEmployeeInsertOrUpdate.json"));
+            }
+        }
+    }
+}
