@@ -177,5 +177,53 @@ namespace Common.MojeBiuro.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Logowanie i wydatek w usłudze zastępczej stubs/WebServices (proces z danymi z plików):
+        /// wydatek zapisany w jej danych, odczytany z netto wyliczonym ze stawki.
+        /// </summary>
+        [Fact]
+        public void WydatekWUsludzeZastepczej()
+        {
+            using (var ws = new WebServicesProcess())
+            {
+                ws.Zapisz("mojebiuro/firmy.json", "[{\"token\":\"tajny-token\",\"id\":11,\"name\":\"Firma Testowa Sp. z o.o.\",\"nip\":\"5260250274\",\"vat_payer\":1}]");
+                ws.Zapisz("mojebiuro/stawki_vat.json", "[{\"id\":1,\"label\":\"23\",\"rate\":23,\"code\":\"23\",\"declaration_country\":{\"id\":0}},{\"id\":2,\"label\":\"8\",\"rate\":8,\"code\":\"8\",\"declaration_country\":{\"id\":0}}]");
+                ws.Zapisz("mojebiuro/kontrahenci.json", "[{\"id\":501,\"company_id\":11,\"name\":\"Hurtownia Nowa\",\"nip\":\"1132853869\",\"city\":\"Łódź\"}]");
+                var ctx = NowaBaza(ws.Url + "mojebiuro", "tajny-token");
+                try
+                {
+                    var login = Zaloguj(ctx, "Firma Testowa Sp. z o.o.");
+                    Assert.Equal(DialogResult.OK, login.wynik);
+                    var mojeBiuro = login.program;
+                    mojeBiuro.GetKontrahenci();
+                    var wydatek = new Expense
+                    {
+                        Fullnumber = "FZ 8/2024",
+                        Date = new DateTime(2024, 3, 6),
+                        TaxregisterDate = new DateTime(2024, 3, 6),
+                        VatregisterDate = new DateTime(2024, 3, 6),
+                        PaymentDate = new DateTime(2024, 3, 20),
+                        Contractor = new IdObj { Id = mojeBiuro.KontrahentExistByNip("1132853869").ItemId.Value },
+                        Description = "cost",
+                        Currency = "PLN",
+                        ExpenseParts = new Dictionary<string, The2>
+                        {
+                            ["0"] = new The2 { ExpensePart = new ExpensePart { VatCode = new IdObj { Id = Convert.ToInt64(mojeBiuro.NazwyStawekVat.Single(s => s.Nazwa == "8").ID) }, Schema = "cost", Brutto = 108m } }
+                        }
+                    };
+                    var creator = new MBWydatekCretor(mojeBiuro);
+                    Assert.True(creator.Create(wydatek), creator.Error);
+
+                    var odczyt = (Expense)mojeBiuro.GetDocumentById(creator.ReturnObject.ToString());
+                    Assert.Equal(100m, odczyt.Netto);
+                    Assert.Contains("FZ 8/2024", ws.Wczytaj("mojebiuro/wydatki.json"));
+                }
+                finally
+                {
+                    ctx.CloseDb();
+                }
+            }
+        }
     }
 }
