@@ -6,6 +6,7 @@
 //   /nbp/      NBP exchange rates (table A)                        Uslugi.Nbp
 //   /bir/      GUS registry, the protocol of stubs/BIRService      Uslugi.Gus
 //   /sms       SMSApi (form post of stubs/SMSApi)                  Uslugi.Sms
+//   /ksef/api  KSeF (API v1 online)                                 Ksef
 //   /mojebiuro/ MojeBiuro REST service                           MojeBiuro
 //   /platforma the product's platform SOAP service; its licence calls are always refused  Platforma
 // Usage: mono WebServices.exe <port> <data folder>
@@ -30,6 +31,7 @@ namespace WebServices
             var platforma = new Platforma(dane);
             var uslugi = new Uslugi(dane);
             var mojeBiuro = new MojeBiuro(dane);
+            var ksef = new Ksef(dane);
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
@@ -37,11 +39,11 @@ namespace WebServices
             while (true)
             {
                 HttpListenerContext ctx = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(_ => Obsluz(ctx, platforma, mojeBiuro, uslugi));
+                ThreadPool.QueueUserWorkItem(_ => Obsluz(ctx, platforma, mojeBiuro, ksef, uslugi));
             }
         }
 
-        private static void Obsluz(HttpListenerContext ctx, Platforma platforma, MojeBiuro mojeBiuro, Uslugi uslugi)
+        private static void Obsluz(HttpListenerContext ctx, Platforma platforma, MojeBiuro mojeBiuro, Ksef ksef, Uslugi uslugi)
         {
             Odpowiedz odp;
             try
@@ -55,6 +57,8 @@ namespace WebServices
                 Console.WriteLine(ctx.Request.HttpMethod + " " + ctx.Request.Url.PathAndQuery);
                 if (path.StartsWith("/platforma"))
                     odp = platforma.Obsluz(body);
+                else if (path.StartsWith("/ksef/api/"))
+                    odp = ksef.Obsluz(ctx.Request, path, body);
                 else if (path.StartsWith("/mojebiuro"))
                     odp = mojeBiuro.Obsluz(ctx.Request, path, body);
                 else

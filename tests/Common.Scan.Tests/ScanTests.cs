@@ -102,6 +102,42 @@ namespace Common.Scan.Tests
             }
         }
 
+        /// <summary>
+        /// KSeF download from the stand-in of stubs/WebServices (a process, its invoices and token
+        /// written as files): the client's received invoice of the month becomes a scan row, the
+        /// one it issued and one of another month are not asked for.
+        /// </summary>
+        [Fact]
+        public void KsefDownload_FromWebServicesStandIn()
+        {
+            const string nip = "5260001247";
+            using (var ws = new WebServicesProcess())
+            {
+                ws.Zapisz("ksef/tokeny.json", "[{\"nip\":\"" + nip + "\",\"token\":\"token-ws\"}]");
+                ws.Zapisz("ksef/faktury/5260300001-20240305-0A1B2C3D4E70-01.xml", FaXml("FV/7/2024", "2024-03-05", "5260300001", "Dostawca A", nip,
+                    "<FaWiersz><P_7>Usługa</P_7><P_8A>szt</P_8A><P_8B>1</P_8B><P_9A>100.00</P_9A><P_11>100.00</P_11><P_12>23</P_12></FaWiersz>",
+                    "<P_13_1>100.00</P_13_1><P_14_1>23.00</P_14_1><P_15>123.00</P_15>", "<FormaPlatnosci>6</FormaPlatnosci>"));
+                ws.Zapisz("ksef/faktury/5260300001-20240405-0A1B2C3D4E71-01.xml", FaXml("FV/9/2024", "2024-04-05", "5260300001", "Dostawca A", nip, "", "<P_15>1.00</P_15>", ""));
+                ws.Zapisz("ksef/faktury/" + nip + "-20240311-0A1B2C3D4E72-03.xml", FaXml("S/1/2024", "2024-03-11", nip, "Klient", "5260300001", "", "<P_15>12.30</P_15>", ""));
+                Environment.SetEnvironmentVariable("KSEF_API_URL", ws.Url + "ksef/api");
+                Environment.SetEnvironmentVariable("KSEF_PUBLIC_KEY", ws.Wczytaj("ksef/klucz_publiczny.xml"));
+                var knt = new Kontrahenci { Nazwa = "Klient WS", NIP = nip, KsefToken = "token-ws",
+                    FolderPath = Path.Combine(Path.GetTempPath(), "scan-ksef-" + Guid.NewGuid().ToString("N")) };
+                using (var t = db.Context.DbSession.BeginTransaction())
+                {
+                    db.Context.DbSession.Save(knt);
+                    t.Commit();
+                }
+                Directory.CreateDirectory(new ClientMainPathGenerator(knt).SprzedazPath.DoneDirFull);
+
+                new KsefDownloaderHelper(knt, db.Context).Download(null, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), TypFakturyKsef.Zakup);
+
+                var row = db.Context.DbSession.Query<DaneFaktury>().Single(x => x.Kontrahent.ID == knt.ID);
+                Assert.Equal("5260300001-20240305-0A1B2C3D4E70-01", row.WebIndeks);
+                Assert.Equal("FV/7/2024", Faktura.DeserializeXml(row.Xml).NrFaktury.NrFaktury);
+            }
+        }
+
         [Fact]
         public void Mt940_StatementWritten()
         {
