@@ -1,6 +1,7 @@
 using BIRService;
 using Common.CRM.Helpers;
 using Meltalix.DB.Model;
+using Meltalix.Tests.Shared;
 using System;
 using System.Linq;
 using System.Net;
@@ -88,6 +89,43 @@ namespace Common.CRM.Tests
             Assert.Equal(new[] { "6201Z", "6920Z" }, pkd.Select(p => p.Kod));
             Assert.Equal(1, pkd.Single(p => p.Kod == "6920Z").Przewazajace);
             context.CloseDb();
+        }
+
+        /// <summary>
+        /// The same download from the registry of the stub/WebServices stand-in (a process whose
+        /// companies and accepted key are files): the company of the client's NIP and its PKD codes.
+        /// </summary>
+        [Fact]
+        public void DanePobraneZUslugiZastepczej()
+        {
+            using (var ws = new WebServicesProcess())
+            {
+                ws.Zapisz("bir/klucze.json", "[\"klucz-ws\"]");
+                ws.Zapisz("bir/podmioty.json", "[{\"Nip\":\"6770317027\",\"Regon\":\"123456786\",\"Nazwa\":\"DRUGI KLIENT SA\",\"Wojewodztwo\":\"MAŁOPOLSKIE\",\"Powiat\":\"Kraków\",\"Gmina\":\"Kraków\",\"Miejscowosc\":\"Kraków\","
+                    + "\"Dane\":{\"Ulica\":\"ul. Krótka\",\"NrDomu\":\"1\",\"NrLokalu\":\"\",\"KodPocztowyKreska\":\"31-148\",\"Telefon\":\"\",\"Email\":\"\",\"Poczta\":\"Kraków\",\"StronaWWW\":\"\",\"DataWpisuDoRejEwid\":\"2016-04-02\",\"DataPowstania\":\"2016-04-01T00:00:00\",\"DataRozpoczeciaDzial\":\"2016-04-01T00:00:00\"},\"PKD\":[{\"Kod\":\"6920Z\",\"Nazwa\":\"DZIAŁALNOŚĆ RACHUNKOWO-KSIĘGOWA\",\"Przewazajace\":1}]}]");
+                Environment.SetEnvironmentVariable("BIR_SERVICE_URL", ws.Url + "bir");
+
+                var context = CrmTestDb.NewContext();
+                var s = context.DbSession;
+                var k = new Kontrahenci { Nazwa = "Drugi", NIP = "6770317027", OptimaLogin = "DRUGI", Aktywny = true };
+                using (var t = s.BeginTransaction())
+                {
+                    s.Save(k);
+                    t.Commit();
+                }
+                using (var t = s.BeginTransaction())
+                {
+                    new RegonGusDownloader(s).DownloadOneKlient(new BIRSearchService("klucz-ws", true), k);
+                    t.Commit();
+                }
+                s.Clear();
+
+                var gus = s.Get<Kontrahenci>(k.ID).KlientGus.Single();
+                Assert.Equal("DRUGI KLIENT SA", gus.Nazwa);
+                Assert.Equal("31-148", gus.KodPocztowy);
+                Assert.Equal("6920Z", gus.KlientPKD.Single().Kod);
+                context.CloseDb();
+            }
         }
     }
 }
