@@ -143,6 +143,33 @@ namespace Meltalix.Utils.Tests
             }
         }
 
+        /// <summary>
+        /// The SMS to the SMSApi of the stub/WebServices stand-in (a process, its account a file):
+        /// sent and kept in its data with the text filled from the template.
+        /// </summary>
+        [Fact]
+        public void SmsSentThroughWebServicesStandIn()
+        {
+            Zapisz(new Szablony { Typ = "SMS", Rodzaj = "Potwierdzenie odbioru faktur", Nazwa = "Odbiór", Tresc = "Odebrano faktury za [OKRES]", TytulMsg = "" });
+            using (var s = DbCore.GetCurrentSession())
+            {
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.MELTALIXSynchronizationConfig, "{}", s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiLogin, "biuro", s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiPass, "tajne".Encrypt(), s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiSenderName, "Biuro", s);
+            }
+            using (var ws = new WebServicesProcess())
+            {
+                ws.Zapisz("sms/konta.json", "[{\"username\":\"biuro\",\"password\":\"tajne\"}]");
+                Environment.SetEnvironmentVariable("SMSAPI_ENDPOINT", ws.Url + "sms");
+                var msgs = Dialogs.Run(() => SmsSender.SendSms(context, RodzajSzablonu.RaportOdbioruDokumentow, "600100201", new Dictionary<string, string> { { "[OKRES]", "06/2024" } }),
+                    f => ((DevExpress.XtraEditors.SimpleButton)Dialogs.Find(f, "okButton")).PerformClick());
+
+                Assert.Equal(new[] { MainLang.message_sent }, msgs);
+                Assert.Contains("\"message\": \"Odebrano faktury za 06/2024\"", ws.Wczytaj("sms/wyslane.json"));
+            }
+        }
+
         [Fact]
         public void TemplateMailIsHandedToTheDesktopMailClient()
         {
