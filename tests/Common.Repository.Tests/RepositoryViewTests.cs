@@ -14,6 +14,7 @@ using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Meltalix.Tests.Shared;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -36,10 +37,10 @@ namespace Common.Repository.Tests
         /// module's button opens its window, the Optima login dialog is filled in, the month's
         /// documents are listed, then the user ticks rows (wybierz) and presses "Wyślij dokumenty".
         /// </summary>
-        private static Przebieg Uruchom(RepositoryServiceStandIn service, Action<GridView> wybierz)
+        private static Przebieg Uruchom(string url, Action<GridView> wybierz)
         {
             var settings = (ApplicationSettingsBase)typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings["Meltalix_Business_MeltalixService_MeltalixService"] = service.Url;
+            settings["Meltalix_Business_MeltalixService_MeltalixService"] = url;
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
             var wynik = new Przebieg();
             RepositoryFixture.RunUi(() =>
@@ -123,7 +124,7 @@ namespace Common.Repository.Tests
             RepositoryFixture.DodajFakture(db, 3, "FS 9/" + wczesniej.Month, new DateTime(wczesniej.Year, wczesniej.Month, 10), 40m);
             using (var service = new RepositoryServiceStandIn())
             {
-                var wynik = Uruchom(service, v => v.SelectAll());
+                var wynik = Uruchom(service.Url, v => v.SelectAll());
 
                 Assert.True(wynik.Zalogowano, string.Join("|", wynik.Komunikaty));
                 Assert.Empty(wynik.Komunikaty);
@@ -140,6 +141,30 @@ namespace Common.Repository.Tests
             }
         }
 
+        /// <summary>
+        /// The same send to the platform of the stub/WebServices stand-in (a process): both
+        /// documents are kept in its data and its ids stored in the send log.
+        /// </summary>
+        [Fact]
+        public void SendsDocumentsToWebServicesStandIn()
+        {
+            RepositoryFixture.PrepareDatabase();
+            var db = RepositoryFixture.FillHost();
+            var m = Miesiac;
+            RepositoryFixture.DodajFakture(db, 1, "FS 3/" + m.Month, new DateTime(m.Year, m.Month, 6), 100m);
+            RepositoryFixture.DodajFakture(db, 2, "FS 4/" + m.Month, new DateTime(m.Year, m.Month, 21), 250m);
+            using (var ws = new WebServicesProcess())
+            {
+                var wynik = Uruchom(ws.Url + "platforma", v => v.SelectAll());
+
+                Assert.True(wynik.Zalogowano, string.Join("|", wynik.Komunikaty));
+                Assert.Equal("R-1,R-2", RepositoryFixture.QueryScalar("SELECT string_agg(id_online, ',' ORDER BY id_online) FROM repositorylog"));
+                var wyslane = ws.Wczytaj("platforma/sendDocumentRepository.json");
+                Assert.Contains("FS 3/" + m.Month, wyslane);
+                Assert.Contains("FS 4/" + m.Month, wyslane);
+            }
+        }
+
         /// <summary>"Wyślij dokumenty" with no row ticked: the screen asks for a row, nothing is sent.</summary>
         [Fact]
         public void SendWithoutSelectedRowIsRefused()
@@ -150,7 +175,7 @@ namespace Common.Repository.Tests
             RepositoryFixture.DodajFakture(db, 1, "FS 1/" + m.Month, new DateTime(m.Year, m.Month, 5), 100m);
             using (var service = new RepositoryServiceStandIn())
             {
-                var wynik = Uruchom(service, v => v.ClearSelection());
+                var wynik = Uruchom(service.Url, v => v.ClearSelection());
 
                 Assert.Equal(new[] { Meltalix.Lang.MainLang.select_row_at_least_one }, wynik.Komunikaty);
                 Assert.Null(wynik.Wysylka);
