@@ -13,6 +13,7 @@ using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Meltalix.Tests.Shared;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -53,10 +54,10 @@ namespace Common.Konektor.View.Tests
         /// downloaded and listed, then "Dodaj do FK" with the import options (payment form
         /// formaPlatnosci, the sales category) imports them.
         /// </summary>
-        private static Przebieg Uruchom(FakturyOnlineStandIn service, string formaPlatnosci)
+        private static Przebieg Uruchom(string url, string formaPlatnosci)
         {
             var settings = (ApplicationSettingsBase)typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings["Meltalix_Business_MeltalixService_MeltalixService"] = service.Url;
+            settings["Meltalix_Business_MeltalixService_MeltalixService"] = url;
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
             var wynik = new Przebieg();
             RepositoryFixture.RunOnWindowThread(() =>
@@ -143,7 +144,7 @@ namespace Common.Konektor.View.Tests
             db.Execute("INSERT INTO CDN.Kontrahenci (Knt_KntId, Knt_Kod, Knt_Nazwa1, Knt_Nip, Knt_Pesel, Knt_Email, Knt_TelefonSms, Knt_KatID, Knt_KatZakID, Knt_Nieaktywny, Knt_Miasto, Knt_Ulica, Knt_KodPocztowy) VALUES (2, 'GAMMA', 'Gamma sp. j.', '5260250274', '', '', '', 2, 2, 0, 'Kraków', 'Długa', '30-001')");
             using (var service = Serwis())
             {
-                var wynik = Uruchom(service, "przelew");
+                var wynik = Uruchom(service.Url, "przelew");
 
                 Assert.Empty(wynik.Komunikaty);
                 Assert.False(wynik.OknoImportuZostalo);
@@ -163,6 +164,33 @@ namespace Common.Konektor.View.Tests
         }
 
         /// <summary>
+        /// Online invoices of the client's month downloaded from the platform of the
+        /// stub/WebServices stand-in (a process, its invoices a file) and imported into Optima.
+        /// </summary>
+        [Fact]
+        public void ImportFromWebServicesStandIn()
+        {
+            RepositoryFixture.PrepareDatabase();
+            Connection db = RepositoryFixture.FillHost();
+            var m = Miesiac;
+            using (var ws = new WebServicesProcess())
+            {
+                string linia = "\"lines\":[{\"pos\":\"1\",\"goodsName\":\"Usługa\",\"quantity\":\"1\",\"unit\":\"szt\",\"vatRate\":\"23\",\"price\":\"100.00\",\"net\":\"100.00\",\"vat\":\"23.00\",\"gross\":\"123.00\"}]";
+                string faktura = "{{\"id\":\"{0}\",\"owner\":\"{1}\",\"type\":\"0\",\"number\":\"{2}\",\"issueDate\":\"{3:yyyy-MM-dd}\",\"saleDate\":\"{3:yyyy-MM-dd}\",\"paymentDate\":\"{3:yyyy-MM-dd}\",\"payMethod\":\"10\",\"place\":\"Warszawa\","
+                    + "\"buyerNip\":\"5250007738\",\"buyerNipType\":\"1\",\"buyerName\":\"Beta sp. z o.o.\",\"buyerStreet\":\"Krótka\",\"buyerNumber\":\"1\",\"buyerFlat\":\"\",\"buyerZip\":\"80-001\",\"buyerCity\":\"Gdańsk\","
+                    + "\"net\":\"100.00\",\"vat\":\"23.00\",\"gross\":\"123.00\",\"paid\":\"0\",\"notes\":\"\",{4}}}";
+                ws.Zapisz("platforma/faktury.json", "[" + string.Format(faktura, "W-21", NipKlienta, "FV 5/" + m.Month, new DateTime(m.Year, m.Month, 4), linia) + ","
+                    + string.Format(faktura, "W-22", "7010002137", "FV 6/" + m.Month, new DateTime(m.Year, m.Month, 5), linia) + "]");
+
+                var wynik = Uruchom(ws.Url + "platforma", "przelew");
+
+                Assert.Empty(wynik.Komunikaty);
+                var wpisy = db.Tabela("CDN.VatNag").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r["VaN_Dokument"])).ToList();
+                Assert.Equal(new[] { "FV 5/" + m.Month }, wpisy);
+            }
+        }
+
+        /// <summary>
         /// A buyer's tax number that is neither a valid NIP nor a PESEL nor a foreign number with
         /// its country code: that invoice is refused with the reason in the log and stays new, the
         /// other one is imported.
@@ -175,7 +203,7 @@ namespace Common.Konektor.View.Tests
             using (var service = Serwis())
             {
                 service.Faktury[0].Nip = "7010002137";
-                var wynik = Uruchom(service, "przelew");
+                var wynik = Uruchom(service.Url, "przelew");
 
                 Assert.Contains("BŁĄD: " + Langs.Konektor.BladDodawaniaFaktury + " FV 1/" + Miesiac.Month + " [Niepoprawny NIP zagraniczny]", wynik.Log);
                 Assert.Contains(Langs.Konektor.DodanoFakture + " FV 2/" + Miesiac.Month, wynik.Log);
@@ -196,7 +224,7 @@ namespace Common.Konektor.View.Tests
             Connection db = RepositoryFixture.FillHost();
             using (var service = Serwis())
             {
-                var wynik = Uruchom(service, "");
+                var wynik = Uruchom(service.Url, "");
 
                 Assert.True(wynik.OknoImportuZostalo);
                 Assert.Null(wynik.Log);
