@@ -159,5 +159,26 @@ namespace Common.Kadry.View.Modules.Tests
             Assert.Contains("BŁĄD: Jan Kowalski: Pracownik KOWALSKI odrzucony: brak daty zatrudnienia", w.Dziennik);
             Assert.Equal(new[] { "NOWAK" }, platforma.Wysylki.Select(x => x.Value["acronym"]));
         }
+
+        /// <summary>
+        /// The employees sent to the platform of the stub/WebServices stand-in (a process): both
+        /// kept in its data.
+        /// </summary>
+        [Fact]
+        public void PracownicyWyslaniDoUslugiZastepczej()
+        {
+            using (var ws = new WebServicesProcess())
+            {
+                var domyslne = (System.Configuration.ApplicationSettingsBase)typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
+                domyslne["Meltalix_Business_MeltalixService_MeltalixService"] = ws.Url + "platforma";
+
+                var w = OtworzIWyslij();
+
+                Assert.False(w.BledyWDzienniku, w.Dziennik);
+                var wyslane = ws.Wczytaj("platforma/hrEmployeeInsertOrUpdate.json");
+                Assert.Contains("\"acronym\": \"KOWALSKI\"", wyslane);
+                Assert.Contains("\"acronym\": \"NOWAK\"", wyslane);
+            }
+        }
     }
 }

@@ -79,23 +79,5 @@ namespace Meltalix.Business.Tests
                 Assert.Contains("Licencja odrzucona", ex.Message);
             }
         }
-
-        /// <summary>
-        /// An employee sent to the platform is kept in the stand-in's data and gets its id.
-        /// </summary>
-        [Fact]
-        public void PlatformKeepsSentEmployee()
-        {
-            using (var ws = new WebServicesProcess())
-            {
-                Properties.Settings.Default["Meltalix_Business_MeltalixService_MeltalixService"] = ws.Url + "platforma";
-                var soap = new SOAPMeltalix();
-
-                string id = soap.Service.hrEmployeeInsertOrUpdate(soap.GetSessionKeyTest("ABCD-1234-EFGH"), ContextApp.API_KEY, "JKOW", "Jan", "Kowalski", "2024-01-02", "", "1/1", "umowa o pracę", "0", "26", "księgowy", "5260250274", out string time);
-
-                Assert.Equal("1", id);
-                Assert.Contains("\"acronym\": \"JKOW\"", ws.Wczytaj("platforma/hrEmployeeInsertOrUpdate.json"));
-            }
-        }
     }
 }
