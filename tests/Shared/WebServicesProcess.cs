@@ -25,8 +25,19 @@ namespace Meltalix.Tests.Shared
             probe.Stop();
             Url = "http://127.0.0.1:" + port + "/";
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebServices.exe");
-            process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + Folder + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            process.StandardOutput.ReadLine();
+            process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + Folder + "\"") { UseShellExecute = false });
+            for (int i = 0; i < 100; i++)
+            {
+                try
+                {
+                    using (new TcpClient("127.0.0.1", port))
+                        return;
+                }
+                catch (SocketException)
+                {
+                    Thread.Sleep(100);
+                }
+            }
         }
 
         /// <summary>
