@@ -953,7 +953,8 @@ namespace DevExpress.XtraEditors
             {
                 DropDownStyle = properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
                 Items.Clear();
-                foreach (var item in properties.Items) Items.Add(item);
+                // a null item is an empty line (WinForms' list takes no null)
+                foreach (var item in properties.Items) Items.Add(item ?? string.Empty);
                 Sorted = properties.Sorted;
                 MaxDropDownItems = Math.Max(1, properties.DropDownRows);
                 Enabled = !properties.ReadOnly;

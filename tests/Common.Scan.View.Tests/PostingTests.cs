@@ -330,7 +330,7 @@ namespace Common.Scan.View.Tests
                     if (f is Common.FK.Core.Dialogs.ChangeFirmDialog)
                     {
                         var firma = (DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(f, "firmaEdit");
-                        oferowane = firma.Properties.Items.Cast<object>().Select(o => o.ToString()).ToList();
+                        oferowane = firma.Properties.Items.Cast<object>().Select(o => Convert.ToString(o)).ToList();
                         firma.Text = b;
                         ((Button)ProgramFixture.Find(f, "okButton")).PerformClick();
                         if (f.Visible && f.DialogResult != DialogResult.OK)
