@@ -221,6 +221,67 @@ namespace TelteVia.Windykacja.Tests
         }
 
         /// <summary>
+        /// "Wyślij dane" with printouts attached: each of ALFA's invoices is printed in Optima
+        /// (stand-in: definition file "7") with the printout its debt-collection scheme prints
+        /// invoices with, and its PDF goes to the portal with the invoice.
+        /// </summary>
+        [Fact]
+        public void PreliminarzSendsInvoicePdfsToThePortal()
+        {
+            PrepareDatabase();
+            WypelnijOptime();
+            System.IO.File.WriteAllText("7", "Faktura sprzedaży");
+            using (var portal = new PortalStandIn())
+            {
+                var settings = (System.Configuration.ApplicationSettingsBase)typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
+                settings["Meltalix_Business_MeltalixService_MeltalixService"] = portal.Url;
+                var wynik = Uruchom((main, modul) =>
+                {
+                    var db = main.ContextApp.DbSession;
+                    var schemat = new SchematWindykacji { Kod = "S1", Nazwa = "Monity", TypSchematu = TypSchematuWindyk.Faktura };
+                    schemat.EtapyWindykacji.Add(new EtapWindykacji { Schemat = schemat, Typ = TypDzialania.Email, Kod = "E1", Nazwa = "Monit", Termin = 7, GenerujWydruk = true, WydrukFkID = "7" });
+                    using (var tr = db.BeginTransaction())
+                    {
+                        db.Save(schemat);
+                        db.Save(schemat.EtapyWindykacji[0]);
+                        db.Query<Kontrahenci>().Single(k => k.BazaBiuraKod == "ALFA").SchematWindykacji = schemat;
+                        tr.Commit();
+                    }
+                    ZaznaczKlienta(modul, "ALFA");
+                    Button(modul, "Wyślij dane");
+                }, f =>
+                {
+                    if (f is SendPreliminarzOptionDialog)
+                    {
+                        ((DevExpress.XtraEditors.CheckEdit)Find(f, "wydrukEdit")).Checked = true;
+                        Ok(f);
+                        return true;
+                    }
+                    return false;
+                });
+                System.IO.File.Delete("7");
+
+                Assert.Empty(wynik.Komunikaty);
+                Assert.Null(wynik.Dziennik);
+                Assert.Equal(new[] { "FS/1/2026|TrN_TrNID = 101", "FS/7/2026|TrN_TrNID = 102" }, portal.Faktury.Select(q => q["sign"] + "|" + PdfFiltr(q["pdf"])).OrderBy(q => q));
+            }
+        }
+
+        /// <summary>The filter line of a PDF sent as base64, read with pdftotext.</summary>
+        private static string PdfFiltr(string base64)
+        {
+            string plik = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(plik, Convert.FromBase64String(base64));
+            using (var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + plik + "\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
+            {
+                string tekst = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                System.IO.File.Delete(plik);
+                return tekst.Split('\n').Select(l => l.Trim()).FirstOrDefault(l => l.StartsWith("CDN_FILTR: "))?.Substring(11);
+            }
+        }
+
+        /// <summary>
         /// A reminder goes to one client at a time: with invoices of ALFA and BETA selected,
         /// "Wyślij SMS" says so and opens no message window.
         /// </summary>

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Common.Core.Items;
 using Common.Enums;
 using Common.FK.Core;
@@ -7,6 +8,7 @@ using Common.FK.Core.WydrukParams;
 using Common.Functions;
 using Meltalix.Business;
 using Meltalix.Business.ExternalApi;
+using Meltalix.DB.Model;
 using TelteVia.Windykacja.Options;
 
 namespace TelteVia.Windykacja.Senders
@@ -46,7 +48,10 @@ namespace TelteVia.Windykacja.Senders
                     string file = string.Empty;
                     if (wydruk)
                     {
-                        string path = new WydrukMain(context.ProgramFk).Drukuj(new WydrukFakturaParam { IdDokumentu = item.DokumentId.ToString(), NrFaktury = item.NumerFaktury }, string.Empty);
+                        // Wydruk FK, którym schemat windykacji klienta drukuje faktury (jak etapy schematu w analizatorze).
+                        var klient = context.DbSession.Query<Kontrahenci>().FirstOrDefault(k => k.BazaBiuraKod == item.PodmiotKod);
+                        string idWydruk = klient?.SchematWindykacji?.EtapyWindykacji.FirstOrDefault(et => et.GenerujWydruk)?.WydrukFkID;
+                        string path = new WydrukMain(context.ProgramFk).Drukuj(new WydrukFakturaParam { IdDokumentu = item.DokumentId.ToString(), NrFaktury = item.NumerFaktury }, idWydruk);
                         file = FileFunctions.GetBase64Doc(new FileInfo(path));
                     }
 
