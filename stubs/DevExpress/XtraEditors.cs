@@ -1644,6 +1644,13 @@ namespace DevExpress.XtraEditors
             set { Value = Math.Max(Minimum, Math.Min(Maximum, value == null || value == DBNull.Value ? 0m : Convert.ToDecimal(value))); }
         }
 
+        /// <summary>A value set in code outside MinValue..MaxValue is brought into the range, as EditValue is.</summary>
+        public new decimal Value
+        {
+            get { return base.Value; }
+            set { base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
+        }
+
         private void ApplyProperties()
         {
             bool unlimited = properties.MinValue == 0 && properties.MaxValue == 0;

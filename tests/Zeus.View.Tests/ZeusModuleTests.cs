@@ -224,6 +224,107 @@ namespace Zeus.View.Tests
         }
 
         /// <summary>
+        /// The main window's "Konfiguracja" → ZeUS page: the administrator turns ZeUS on, sets the KEDU folder,
+        /// the Płatnik login, password, PIN and main payer and saves; then the ZeUS window opens from
+        /// the menu and its Importuj KEDU reads the client's file from the folder saved there.
+        /// </summary>
+        [Fact]
+        public void KonfiguracjaZeusZapisanaUzywanaWOknieZeus()
+        {
+            var logi = new List<string>();
+            var komunikaty = new List<string>();
+            var strony = new List<string>();
+            string keduDir = Path.Combine(katalog, "kedu-konfiguracja");
+            ContextApp ctx = null;
+            Form okno = null;
+            KlientPlatnik kp = null;
+            KeduStatusDb? status = null;
+            string login = null;
+            int krok = 0;
+            RunOnWindowThread(() =>
+            {
+                var main = MainWindow(out ctx, new[] { ModulesName.ZEUS }, c =>
+                {
+                    c.LoginUser.Rules.Name = "Administrator";
+                    c.LicencjaOnline.ZeusAccess = true;
+                    var alfa = ZainstalujPlatnika(c, "5261040828", "ALFA", out _);
+                    using (var tr = c.DbSession.BeginTransaction())
+                    {
+                        var k = new Kontrahenci { Nazwa = "ALFA", NIP = "5261040828", Aktywny = true, ZeusEnable = true };
+                        c.DbSession.Save(k);
+                        kp = new KlientPlatnik { Klient = k, NIP = "5261040828", PlatnikId = alfa.ID, PlatnikSkrot = "ALFA" };
+                        c.DbSession.Save(kp);
+                        tr.Commit();
+                    }
+                });
+                Directory.CreateDirectory(keduDir);
+                File.WriteAllText(Path.Combine(keduDir, "alfa.xml"),
+                    "<?xml version=\"1.0\" encoding=\"UTF-8\"?><KEDU xmlns=\"http://www.zus.pl/2024/KEDU_5_5\" wersja_schematu=\"1\">" +
+                    "<ZUSDRA id_bloku=\"1\"><I><p1><p1>1</p1></p1><p2><p1>01</p1><p2>" + DateTime.Now.AddMonths(-1).ToString("yyyy-MM") + "</p2></p2></I>" +
+                    "<II><p1>5261040828</p1><p2>012345678</p2><p6>ALFA SP Z OO</p6></II><IX><p2>1234.56</p2></IX></ZUSDRA></KEDU>");
+                ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == "Konfiguracja").PerformClick();
+                OpenModule(main, ModulesName.ZEUS);
+                okno = main.MdiChildren.SingleOrDefault();
+                if (okno != null)
+                {
+                    var zegar = OdpowiadajOknom(logi);
+                    Przycisk(okno, "Importuj KEDU").PerformClick();
+                    zegar.Stop();
+                    var widok = (DevExpress.XtraGrid.Views.Grid.GridView)((GridControl)okno.Controls.Find("mainGrid", true).Single()).MainView;
+                    status = Enumerable.Range(0, widok.RowCount).Select(i => (Zeus.Utils.Items.ZeusResultItem)widok.GetRow(i)).Single(x => x.Klient.ID == kp.ID).PlikKedu?.KeduStatus;
+                }
+                login = UserConfigWrapper.GetUserConfigValue<string>(ctx.DbSession, UserConfigKey.PLATNIKLOGIN, ctx.LoginUser, null);
+                main.Close();
+                ctx.CloseDb();
+            }, f =>
+            {
+                if (f.Name == "KomunikatForm")
+                {
+                    komunikaty.Add(CloseMessage(f));
+                    return true;
+                }
+                if (f is KonfiguracjaForm && krok == 0)
+                {
+                    krok++;
+                    var menu = (DevExpress.XtraNavBar.NavBarControl)Find(f, "menuNavBar");
+                    var wezly = menu.Groups.SelectMany(g => g.Nodes.Cast<TreeNode>()).ToList();
+                    strony.AddRange(wezly.Select(n => ((Type)n.Tag).Name));
+                    menu.SelectedNode = wezly.Single(n => (Type)n.Tag == typeof(Zeus.View.Configurations.ZeusConfigView));
+                    return true;
+                }
+                if (f is KonfiguracjaForm && krok == 1)
+                {
+                    // The save's message is answered while the click runs.
+                    krok = -1;
+                    ((DevExpress.XtraEditors.CheckEdit)Find(f, "zeusEnableCheck")).Checked = true;
+                    Find(f, "keduFolderEdit").Text = keduDir;
+                    Find(f, "loginEdit").Text = "ADMINISTRATOR";
+                    Find(f, "platnikHasloEdit").Text = "haslo";
+                    Find(f, "pinEdit").Text = "4321";
+                    Find(f, "pinConfirmEdit").Text = "4321";
+                    ((DevExpress.XtraEditors.LookUpEdit)Find(f, "bazaBiuraPlatnikEdit")).ItemIndex = 0;
+                    ((Button)Find(f, "saveButton")).PerformClick();
+                    krok = 2;
+                    return true;
+                }
+                if (f is KonfiguracjaForm && krok == 2)
+                {
+                    f.Close();
+                    return true;
+                }
+                return false;
+            }, 200);
+
+            Assert.Contains("ZeusConfigView", strony);
+            Assert.Equal(new[] { Meltalix.Lang.MainLang.data_saved }, komunikaty.Take(1));
+            Assert.True(ctx.Vars.ZeusEnable);
+            Assert.Equal("ADMINISTRATOR", login);
+            Assert.IsType<ZeusModule>(okno);
+            Assert.Equal(KeduStatusDb.Importowany, status);
+            Assert.Contains("[Import kedu]", logi);
+        }
+
+        /// <summary>
         /// Answers the ZeUS dialogs while the window's buttons run: option and time dialogs with OK,
         /// the log window with Zamknij once its job ended (its entries kept in logi).
         /// </summary>
