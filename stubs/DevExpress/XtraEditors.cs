@@ -1454,12 +1454,24 @@ namespace DevExpress.XtraEditors
             return CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
         }
 
+        private bool readOnlyOff;
+
         private void ShowValue()
         {
             syncing = true;
             try
             {
-                Enabled = !properties.ReadOnly;
+                // ReadOnly greys the picker; clearing it gives back only what ReadOnly took
+                if (properties.ReadOnly && Enabled)
+                {
+                    Enabled = false;
+                    readOnlyOff = true;
+                }
+                else if (!properties.ReadOnly && readOnlyOff)
+                {
+                    Enabled = true;
+                    readOnlyOff = false;
+                }
                 if (editValue == null)
                 {
                     CustomFormat = " ";

@@ -406,6 +406,17 @@ namespace Common.Scan.View.Tests
         private const string GtOperator = "Jan Kowalski";
         private const string GtHaslo = "haslo1";
 
+        /// <summary>The GT company's store through Entities, over the SQL Server stand-in.</summary>
+        private static Common.Insert.DB.V173.Entities BazaGt(SqlServerStandIn sql, string baza)
+        {
+            return new Common.Insert.DB.V173.Entities(new System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder
+            {
+                Provider = Common.Insert.DB.V173.Entities.GetProviderName(),
+                ProviderConnectionString = new SqlConnectionStringBuilder { DataSource = sql.Server, InitialCatalog = baza, UserID = SqlServerStandIn.User, Password = SqlServerStandIn.Password }.ConnectionString,
+                Metadata = Common.Insert.DB.V173.Entities.GetModelName()
+            }.ConnectionString);
+        }
+
         /// <summary>
         /// A GT company on the SQL Server stand-in: its store (stubs/InsertGT) filled through Entities, plus the rows
         /// GT's installation keeps beside them (the company, VAT rates, VAT registers, the database's properties);
@@ -414,26 +425,22 @@ namespace Common.Scan.View.Tests
         private string FirmaInsertu(SqlServerStandIn sql)
         {
             string baza = "Firma_" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var conn = new System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder
-            {
-                Provider = Common.Insert.DB.V173.Entities.GetProviderName(),
-                ProviderConnectionString = new SqlConnectionStringBuilder { DataSource = sql.Server, InitialCatalog = baza, UserID = SqlServerStandIn.User, Password = SqlServerStandIn.Password }.ConnectionString,
-                Metadata = Common.Insert.DB.V173.Entities.GetModelName()
-            }.ConnectionString;
             string plik;
-            using (var db = new Common.Insert.DB.V173.Entities(conn))
+            using (var db = BazaGt(sql, baza))
             {
                 db.pd_Uzytkownik.Add(new Common.Insert.DB.V173.pd_Uzytkownik { uz_Id = 1, uz_Imie = "Jan", uz_Nazwisko = "Kowalski", uz_Haslo = new InsERT.Dodatki().Szyfruj(GtHaslo), uz_Identyfikator = "JK" });
                 db.adr__Ewid.Add(new Common.Insert.DB.V173.adr__Ewid { adr_Id = 1, adr_IdObiektu = 1, adr_TypAdresu = 8, adr_Symbol = "KLIENT", adr_Nazwa = "Klient Testowy", adr_NazwaPelna = "Klient Testowy Sp. z o.o.", adr_NIP = "526-000-12-46", adr_Miejscowosc = "Warszawa", adr_Kod = "00-001" });
-                db.kh__Kontrahent.Add(new Common.Insert.DB.V173.kh__Kontrahent { kh_Id = 10, kh_Symbol = "DOSTAWCA" });
+                db.kh__Kontrahent.Add(new Common.Insert.DB.V173.kh__Kontrahent { kh_Id = 10, kh_Symbol = "DOSTAWCA", kh_IdEwVATZak = 1 });
                 db.adr__Ewid.Add(new Common.Insert.DB.V173.adr__Ewid { adr_Id = 2, adr_IdObiektu = 10, adr_TypAdresu = 1, adr_Nazwa = "DOSTAWCA", adr_NazwaPelna = "Dostawca Sp. z o.o.", adr_Symbol = "DOSTAWCA", adr_NIP = "701-000-21-37" });
                 db.SaveChanges();
                 plik = db.FilePath;
             }
             var data = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(plik));
-            // GT's column of an active operator, which the model leaves out
+            // GT's columns of an active operator and of a contractor's special VAT case, which the model leaves out
             foreach (var u in data["pd_Uzytkownik"])
                 u["uz_Status"] = 1;
+            foreach (var k in data["kh__Kontrahent"])
+                k["kh_MalyPojazd"] = 0;
             data["pd__Podmiot"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { pd_Id = 1, pd_TypKsiegowosci = 1, pd_Email = "biuro@klient.pl", pd_Regon = "012345678", pd_OsobaFizyczna = 0 } });
             data["sl_StawkaVAT"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { vat_Id = 100001, vat_Symbol = "23", vat_Stawka = 23m }, new { vat_Id = 100002, vat_Symbol = "8", vat_Stawka = 8m } });
             data["sl_TypEwidVAT"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { te_Id = 1, te_Nazwa = "Zakupy krajowe", te_Rodzaj = 1, te_TransakcjaVAT = 0 }, new { te_Id = 2, te_Nazwa = "Sprzedaż krajowa", te_Rodzaj = 0, te_TransakcjaVAT = 0 } });
@@ -451,7 +458,7 @@ namespace Common.Scan.View.Tests
         /// operators of the company the user picks and logs in with the operator's password; sprawdz sees the
         /// connector right after OK (closing the panel logs it out).
         /// </summary>
-        private Form ZalogujInsert(string haslo, List<string> komunikaty, Action<Common.Insert.InsertClass> sprawdz)
+        private Form ZalogujInsert(string haslo, List<string> komunikaty, Action<Common.Insert.InsertClass> sprawdz, Action<DaneFaktury, string, SqlServerStandIn> poOknie = null)
         {
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Insert;
             var dir = Path.Combine(Path.GetTempPath(), "gt-" + Guid.NewGuid().ToString("N"));
@@ -461,8 +468,12 @@ namespace Common.Scan.View.Tests
                 {
                     Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
                     string baza = FirmaInsertu(sql);
-                    // the office's client kept in this company, which the dialog offers
-                    Klient(baza);
+                    // the office's client kept in this company, which the dialog offers, with its scan when it is posted
+                    DaneFaktury df = null;
+                    if (poOknie == null)
+                        Klient(baza);
+                    else
+                        df = Skan(baza, "FZ 61/03/2024", "7010002137");
                     Common.Insert.InsertClass zalogowany = null;
                     var okno = Zaksieguj(komunikaty, f =>
                     {
@@ -480,6 +491,7 @@ namespace Common.Scan.View.Tests
                         return false;
                     });
                     Assert.Contains(baza, zalogowany.FirmyAll);
+                    poOknie?.Invoke(df, baza, sql);
                     return okno;
                 }
             }
@@ -518,6 +530,30 @@ namespace Common.Scan.View.Tests
 
             Assert.Contains(komunikaty, k => k.Contains(Meltalix.Lang.MainLang.password_incorrect));
             Assert.Null(insert.VersionFK);
+        }
+
+        [Fact]
+        public void FakturaZPaneluInsertuTrafiaDoRejestruVatIJestZatwierdzona()
+        {
+            var komunikaty = new List<string>();
+            Common.Insert.DB.V173.vat__EwidVAT wpis = null;
+            DaneFaktury zapisany = null;
+
+            var okno = ZalogujInsert(GtHaslo, komunikaty, i => { }, (df, baza, sql) =>
+            {
+                fx.Context.DbSession.Clear();
+                zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+                using (var db = BazaGt(sql, baza))
+                    wpis = db.vat__EwidVAT.AsEnumerable().SingleOrDefault(v => v.ev_Id.ToString() == zapisany.IdDokProgramFK);
+            });
+
+            Assert.IsType<ScanPanelInsert>(okno);
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            Assert.Equal(DaneFakturyStatus.Sended, zapisany.Status);
+            Assert.Equal("FZ 61/03/2024", wpis.ev_NrDokumentu);
+            Assert.Equal(1, wpis.ev_IdTypuEwidVAT);
+            Assert.Equal(10, wpis.ev_IdKh);
+            Assert.Equal(new[] { 100m, 23m, 123m }, new[] { wpis.ev_Netto, wpis.ev_KwotaVAT, wpis.ev_Brutto });
         }
 
         private static readonly string SymfoniaDb = Environment.GetEnvironmentVariable("MELTALIX_SCANVIEW_SAGE_TEST_DB")

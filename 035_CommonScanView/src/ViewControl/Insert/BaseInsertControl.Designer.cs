@@ -493,6 +493,13 @@ namespace Common.Scan.View.ViewControl.Insert
             this.dniEdit.EditValueChanged += this.DniEdit_EditValueChanged;
             this.korektaVatGroup.EnabledChanged += this.KorektaVatGroup_EnabledChanged;
             this.korektaVatCheck.CheckedChanged += this.KorektaVatCheck_CheckedChanged;
+            this.ewidencjaEdit.Properties.ValueMember = "ID";
+            this.ewidencjaEdit.Properties.DisplayMember = "Nazwa";
+            this.kategoriaEdit.Properties.ValueMember = "ID";
+            this.kategoriaEdit.Properties.DisplayMember = "Kod";
+            this.walutaEdit.Properties.Items.AddRange(new object[] { "PLN", "EUR", "USD" });
+            this.walutaEdit.EditValue = "PLN";
+            this.dataKursyEdit.Enabled = false;
             this.walutaEdit.SelectedIndexChanged += this.WalutaEdit_SelectedIndexChanged;
             this.dataWystawieniaEdit.EditValueChanged += this.DataWystawieniaEdit_EditValueChanged;
             this.dataKursyEdit.EditValueChanged += this.DataKursyEdit_EditValueChanged;
