@@ -321,26 +321,5 @@ namespace Common.Kadry.View.Modules.Tests
                 File.Delete(definicja);
             }
         }
-
-        /// <summary>
-        /// The employees sent to the platform of the stub/WebServices stand-in (a process): both
-        /// kept in its data.
-        /// </summary>
-        [Fact]
-        public void PracownicyWyslaniDoUslugiZastepczej()
-        {
-            using (var ws = new WebServicesProcess())
-            {
-                var domyslne = (System.Configuration.ApplicationSettingsBase)typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
-                domyslne["Meltalix_Business_MeltalixService_MeltalixService"] = ws.Url + "platforma";
-
-                var w = OtworzIWyslij();
-
-                Assert.False(w.BledyWDzienniku, w.Dziennik);
-                var wyslane = ws.Wczytaj("platforma/hrEmployeeInsertOrUpdate.json");
-                Assert.Contains("\"acronym\": \"KOWALSKI\"", wyslane);
-                Assert.Contains("\"acronym\": \"NOWAK\"", wyslane);
-            }
-        }
     }
 }

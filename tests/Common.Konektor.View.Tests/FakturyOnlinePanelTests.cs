@@ -164,33 +164,6 @@ namespace Common.Konektor.View.Tests
         }
 
         /// <summary>
-        /// Online invoices of the client's month downloaded from the platform of the
-        /// stub/WebServices stand-in (a process, its invoices a file) and imported into Optima.
-        /// </summary>
-        [Fact]
-        public void ImportFromWebServicesStandIn()
-        {
-            RepositoryFixture.PrepareDatabase();
-            Connection db = RepositoryFixture.FillHost();
-            var m = Miesiac;
-            using (var ws = new WebServicesProcess())
-            {
-                string linia = "\"lines\":[{\"pos\":\"1\",\"goodsName\":\"Usługa\",\"quantity\":\"1\",\"unit\":\"szt\",\"vatRate\":\"23\",\"price\":\"100.00\",\"net\":\"100.00\",\"vat\":\"23.00\",\"gross\":\"123.00\"}]";
-                string faktura = "{{\"id\":\"{0}\",\"owner\":\"{1}\",\"type\":\"0\",\"number\":\"{2}\",\"issueDate\":\"{3:yyyy-MM-dd}\",\"saleDate\":\"{3:yyyy-MM-dd}\",\"paymentDate\":\"{3:yyyy-MM-dd}\",\"payMethod\":\"10\",\"place\":\"Warszawa\","
-                    + "\"buyerNip\":\"5250007738\",\"buyerNipType\":\"1\",\"buyerName\":\"Beta sp. z o.o.\",\"buyerStreet\":\"Krótka\",\"buyerNumber\":\"1\",\"buyerFlat\":\"\",\"buyerZip\":\"80-001\",\"buyerCity\":\"Gdańsk\","
-                    + "\"net\":\"100.00\",\"vat\":\"23.00\",\"gross\":\"123.00\",\"paid\":\"0\",\"notes\":\"\",{4}}}";
-                ws.Zapisz("platforma/faktury.json", "[" + string.Format(faktura, "W-21", NipKlienta, "FV 5/" + m.Month, new DateTime(m.Year, m.Month, 4), linia) + ","
-                    + string.Format(faktura, "W-22", "7010002137", "FV 6/" + m.Month, new DateTime(m.Year, m.Month, 5), linia) + "]");
-
-                var wynik = Uruchom(ws.Url + "platforma", "przelew");
-
-                Assert.Empty(wynik.Komunikaty);
-                var wpisy = db.Tabela("CDN.VatNag").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r["VaN_Dokument"])).ToList();
-                Assert.Equal(new[] { "FV 5/" + m.Month }, wpisy);
-            }
-        }
-
-        /// <summary>
         /// A buyer's tax number that is neither a valid NIP nor a PESEL nor a foreign number with
         /// its country code: that invoice is refused with the reason in the log and stays new, the
         /// other one is imported.

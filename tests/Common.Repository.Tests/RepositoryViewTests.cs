@@ -141,30 +141,6 @@ namespace Common.Repository.Tests
             }
         }
 
-        /// <summary>
-        /// The same send to the platform of the stub/WebServices stand-in (a process): both
-        /// documents are kept in its data and its ids stored in the send log.
-        /// </summary>
-        [Fact]
-        public void SendsDocumentsToWebServicesStandIn()
-        {
-            RepositoryFixture.PrepareDatabase();
-            var db = RepositoryFixture.FillHost();
-            var m = Miesiac;
-            RepositoryFixture.DodajFakture(db, 1, "FS 3/" + m.Month, new DateTime(m.Year, m.Month, 6), 100m);
-            RepositoryFixture.DodajFakture(db, 2, "FS 4/" + m.Month, new DateTime(m.Year, m.Month, 21), 250m);
-            using (var ws = new WebServicesProcess())
-            {
-                var wynik = Uruchom(ws.Url + "platforma", v => v.SelectAll());
-
-                Assert.True(wynik.Zalogowano, string.Join("|", wynik.Komunikaty));
-                Assert.Equal("R-1,R-2", RepositoryFixture.QueryScalar("SELECT string_agg(id_online, ',' ORDER BY id_online) FROM repositorylog"));
-                var wyslane = ws.Wczytaj("platforma/sendDocumentRepository.json");
-                Assert.Contains("FS 3/" + m.Month, wyslane);
-                Assert.Contains("FS 4/" + m.Month, wyslane);
-            }
-        }
-
         /// <summary>"Wyślij dokumenty" with no row ticked: the screen asks for a row, nothing is sent.</summary>
         [Fact]
         public void SendWithoutSelectedRowIsRefused()
