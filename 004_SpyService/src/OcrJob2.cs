@@ -54,7 +54,7 @@ namespace SpyService
 
                     // OCR is treated as enabled when the setting is absent, because the default is
                     // true.
-                    if (!ConfiguractionWrapper.GetConfigValue<bool>(KonfiguracjaField.OcrWlaczony, context.DbSession, true))
+                    if (!ConfiguractionWrapper.GetConfigValue<bool>(KonfiguracjaField.SpyServiceActive, context.DbSession, true))
                     {
                         LogFile.AddLog2("W konfiguracji [" + conn.Nazwa + "] moduł OCR jest wyłączony", "");
                         // Skips CloseDb, so the session stays open until InitDbSession is called
@@ -120,7 +120,7 @@ namespace SpyService
 
             // Defaults to 1, which means clients are processed one after another.
             // MaxDegreeOfParallelism must be -1 or a positive number, so 0 makes ForEach throw.
-            int MaxParallelJobs = ConfiguractionWrapper.GetConfigValue<int>(KonfiguracjaField.OcrMaxProcesow, session, 1);
+            int MaxParallelJobs = ConfiguractionWrapper.GetConfigValue<int>(KonfiguracjaField.OcrThreads, session, 1);
             LogFile.AddLog2($"Liczba równoległych procesów: {MaxParallelJobs}, ilość procesów do uruchomienia: {clientsWithDocs.Count}", "");
 
             // Blocks until every client is done, so the next connection starts only after this

@@ -90,7 +90,7 @@ namespace Common.Insert
             if (ConfiguractionWrapper.GetConfigValue<bool>(KonfiguracjaField.JsonFormat, contextApp.DbSession, false))
             {
                 // json
-                var str = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.DbSettings, contextApp.DbSession, string.Empty);
+                var str = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.InsertGtSqlConfig, contextApp.DbSession, string.Empty);
                 setttings = InsertSetting.FronJson(str);
             }
             else
@@ -385,7 +385,7 @@ namespace Common.Insert
                     var row1 = dvPersonalData.Rows[0];
                     fd.Nazwa1 = row1["adr_NazwaPelna"].ToString();
                     fd.NazwaProgramFK = LOGIN;
-                    fd.Active = true; fd.RodzajKsiegowosci = RodzajKsiegowosci.KSH;
+                    fd.Active = true; fd.RodzajKsiegowosci = RodzajKsiegowosci.KsiegowoscKontowa;
                     fd.BiezacyOkresObrach = DateTime.Now.Year; fd.NIP = row1["adr_NIP"].ToString().Replace("-", "").Trim();
                     fd.KodPocztowy = row1["adr_Kod"].ToString(); fd.Miejscowosc = row1["adr_Miejscowosc"].ToString(); fd.NrDomu = row1["adr_NrDomu"].ToString();
                     fd.NrLokalu = row1["adr_NrLokalu"].ToString(); fd.Poczta = row1["adr_Poczta"].ToString(); fd.Ulica = row1["adr_Ulica"].ToString();
@@ -1638,7 +1638,7 @@ namespace Common.Insert
                     var rejestr = new RejestrVatItem { NumerDokumentu = vat.ev_NrDokumentu, DataOperacji = vat.ev_DataWpisu, DataWystawienia = vat.ev_DataWpisu, ID = vat.ev_Id, Pozycje = new List<PozycjaRejestruItem>() };
                     foreach (var daneVat in db.vat_DaneVAT.Where(x => x.dv_IdEwidVAT == vat.ev_Id))
                     {
-                        rejestr.AddPozycja(daneVat.dv_Netto, daneVat.dv_KwotaVAT, daneVat.dv_Brutto, daneVat.dv_IdStawkiVAT, StawkiVAT.str23);
+                        rejestr.AddPozycja(daneVat.dv_Netto, daneVat.dv_KwotaVAT, daneVat.dv_Brutto, daneVat.dv_IdStawkiVAT, StawkiVAT.Stawka23);
                     }
 
                     return rejestr as T;
@@ -1682,17 +1682,17 @@ namespace Common.Insert
             switch (v)
             {
                 case "23.00 %":
-                    return StawkaVatSymbol.Dwadziescia_Trzy;
+                    return StawkaVatSymbol.A;
                 case "8.00 %":
-                    return StawkaVatSymbol.Osiem;
+                    return StawkaVatSymbol.B;
                 case "5.00 %":
-                    return StawkaVatSymbol.Piec;
+                    return StawkaVatSymbol.C;
                 case "0.00 %":
-                    return StawkaVatSymbol.Zero;
+                    return StawkaVatSymbol.D;
                 case "ZW":
-                    return StawkaVatSymbol.Ze;
+                    return StawkaVatSymbol.G;
                 default:
-                    return StawkaVatSymbol.Ze;
+                    return StawkaVatSymbol.G;
             }
         }
 
@@ -1701,9 +1701,9 @@ namespace Common.Insert
             switch (typ)
             {
                 case TypRejestru.Zakup:
-                    return base.KodyJpkVat.Where(a => a.Rodzaj == rodzaj && (a.Typ == JpkKodTyp.Zakup || a.Typ == JpkKodTyp.Oba)).ToList();
+                    return base.KodyJpkVat.Where(a => a.Rodzaj == rodzaj && (a.Typ == JpkKodTyp.Zakup || a.Typ == JpkKodTyp.Wszystkie)).ToList();
                 case TypRejestru.Sprzedaz:
-                    return base.KodyJpkVat.Where(a => a.Rodzaj == rodzaj && (a.Typ == JpkKodTyp.Sprzedaz || a.Typ == JpkKodTyp.Oba)).ToList();
+                    return base.KodyJpkVat.Where(a => a.Rodzaj == rodzaj && (a.Typ == JpkKodTyp.Sprzedaz || a.Typ == JpkKodTyp.Wszystkie)).ToList();
                 default:
                     return new List<KodJPKVatItem>();
             }
@@ -1742,19 +1742,19 @@ namespace Common.Insert
         {
             switch (v)
             {
-                case StawkaVatSymbol.Dwadziescia_Trzy:
+                case StawkaVatSymbol.A:
                     return NazwyStawekVat.FirstOrDefault(q => q.Wartosc == 23);
-                case StawkaVatSymbol.Osiem:
+                case StawkaVatSymbol.B:
                     return NazwyStawekVat.FirstOrDefault(q => q.Wartosc == 8);
-                case StawkaVatSymbol.Piec:
+                case StawkaVatSymbol.C:
                     return NazwyStawekVat.FirstOrDefault(q => q.Wartosc == 5);
-                case StawkaVatSymbol.Zero:
+                case StawkaVatSymbol.D:
                     return NazwyStawekVat.FirstOrDefault(q => q.Wartosc == 0);
-                case StawkaVatSymbol.Opodatkowana:
+                case StawkaVatSymbol.N:
                     return NazwyStawekVat.FirstOrDefault(q => q.Nazwa.Equals("oo"));
-                case StawkaVatSymbol.Nie_Podlega:
+                case StawkaVatSymbol.O:
                     return NazwyStawekVat.FirstOrDefault(q => q.Nazwa.Equals("npo"));
-                case StawkaVatSymbol.Ze:
+                case StawkaVatSymbol.G:
                     return NazwyStawekVat.FirstOrDefault(q => q.Nazwa.Equals("zw"));
             }
             throw new Exception(string.Format(MainLang.no_rate_vat, v.ToString()));

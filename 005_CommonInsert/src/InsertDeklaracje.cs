@@ -50,14 +50,14 @@ namespace Common.Insert
                 }
 
                 // Names are matched exactly, so a different name or variant sets the flag to Nie.
-                Vat7.Flag = dekls.Contains("VAT-7") ? BoolDeklFlag.Tak : BoolDeklFlag.Nie;
-                Pit5.Flag = dekls.Contains("PIT-5") ? BoolDeklFlag.Tak : BoolDeklFlag.Nie;
-                Pit5L.Flag = dekls.Contains("PIT-5L") ? BoolDeklFlag.Tak : BoolDeklFlag.Nie;
-                Vat27.Flag = dekls.Contains("VAT-27") ? BoolDeklFlag.Tak : BoolDeklFlag.Nie;
-                VatUE.Flag = dekls.Contains("VAT-UE") ? BoolDeklFlag.Tak : BoolDeklFlag.Nie;
-                Pit4.Flag = dekls.Contains("PIT-4R") ? BoolDeklFlag.Tak : BoolDeklFlag.Nie;
+                Vat7.Flag = dekls.Contains("VAT-7") ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
+                Pit5.Flag = dekls.Contains("PIT-5") ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
+                Pit5L.Flag = dekls.Contains("PIT-5L") ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
+                Vat27.Flag = dekls.Contains("VAT-27") ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
+                VatUE.Flag = dekls.Contains("VAT-UE") ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
+                Pit4.Flag = dekls.Contains("PIT-4R") ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
                 // Any JPK file within the period counts, whatever its type.
-                Jpk.Flag = JpkExist(start, stop) ? BoolDeklFlag.Tak : BoolDeklFlag.Nie;
+                Jpk.Flag = JpkExist(start, stop) ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
             }
             catch { }
         }

@@ -34,7 +34,7 @@ namespace Common.Insert
         public int GetFkDocCount(string baza, DateTime start, DateTime stop, TypRejestru typ)
         {
             // The register kind column holds 1 for purchase registers and 0 for every other type.
-            var t = typ == TypRejestru.Zakupu ? 1 : 0;
+            var t = typ == TypRejestru.Zakup ? 1 : 0;
             // Counts the VAT register rows whose DataSZ falls in the period.
             using (var d = new Entities(((InsertClass)program).ConnectionString))
             {

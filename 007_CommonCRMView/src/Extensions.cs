@@ -35,7 +35,7 @@ namespace Common.CRM.View
         public static IProgramFKClass LoginToFk(ContextApp contextApp)
         {
             // An empty or missing setting stops the login before any connection attempt.
-            string baga = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.PUSTY_PUSTY_DANE_KSIEGOWE, contextApp.DbSession, null);
+            string baga = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.FaktobotFirma, contextApp.DbSession, null);
             if (string.IsNullOrEmpty(baga))
             {
                 Common.UI.CommonDialogs.MessageBoxInfo("Brak ustawionej bazy głównej do wystawienia faktur.\nUstaw bazę w konfiguracji Meltalix(Faktobot)");

@@ -37,15 +37,15 @@ namespace Common.Repository
                 {
                     throw new Exception("Błąd logowania do firmy " + this.workerData.UserFk);
                 }
-                List<Kontrahenci> knts = DataLoaders.LoadKontrahenci(context.DbSession, true, false, TypPodmiotuDB.None).Where(z=>z.SendRepository).ToList();
+                List<Kontrahenci> knts = DataLoaders.LoadKontrahenci(context.DbSession, true, false, TypPodmiotuDB.Wszystkie).Where(z=>z.SendRepository).ToList();
                 Log.Info(string.Format("Ilość klientów do wysłania {0}",knts.Count));
                 // Purchase registers are always loaded; sales registers only when this setting is
                 // true, defaulting to false.
-                bool kor=ConfiguractionWrapper.GetConfigValue<bool>( KonfiguracjaField.WysylajRepositoryZaAktualnyMiesiac, context.DbSession, false);
+                bool kor=ConfiguractionWrapper.GetConfigValue<bool>( KonfiguracjaField.SendRepositorySprzedaz, context.DbSession, false);
                 List<TypRejestru> rejestry = new List<TypRejestru>();
-                rejestry.Add(TypRejestru.Zakupowy);
+                rejestry.Add(TypRejestru.Zakup);
                 if(kor){
-                    rejestry.Add(TypRejestru.Sprzedazy);
+                    rejestry.Add(TypRejestru.Sprzedaz);
                 }
                 foreach (Kontrahenci knt in knts)
                 {

@@ -20,9 +20,9 @@ namespace Common.Repository
         {
             switch (ContextApp.PROGRAM_TYP)
             {
-                case ProgramFKTyp.OptimaSQL:
+                case ProgramFKTyp.Optima:
                     return new Workers.RepositoryOptimaWorker(program,okresy, context) as IRepositoryWorker;
-                case ProgramFKTyp.InsertSQL:
+                case ProgramFKTyp.Insert:
                     return new Workers.RepositoryInsertWorker(program, okresy, context) as IRepositoryWorker;
                 default:                   
                     return null;

@@ -51,9 +51,9 @@ namespace TelteVia.Analizer
             switch (typ)
             {
                 case TypSchematuWindyk.Faktura:
-                    return DokumentTyp.Faktura;
-                case TypSchematuWindyk.Nota:
-                    return DokumentTyp.Nota;
+                    return DokumentTyp.FakturaSprzedazy;
+                case TypSchematuWindyk.NotaOdsetkowa:
+                    return DokumentTyp.NotaOdsetkowa;
             }
             throw new Exception("Nieobsługiwany typ dokumentu");
         }
@@ -86,7 +86,7 @@ namespace TelteVia.Analizer
                 {
                     var faktury = context.DbSession
                         .Query<SchematWindFakturaFk>()
-                        .Where(q => q.StatusFaktury == StatusFaktury.NieZap && q.Kontrahent.ID == kontrahent.ID && q.TypDokumentu == typDokumentu)
+                        .Where(q => q.StatusFaktury == StatusFaktury.Nieoplacona && q.Kontrahent.ID == kontrahent.ID && q.TypDokumentu == typDokumentu)
                         .ToList();
                     bool blokowany = false;
                     foreach (var f in faktury)
@@ -102,7 +102,7 @@ namespace TelteVia.Analizer
                                 using (var ta = context.DbSession.BeginTransaction())
                                 {
                                     AddLog(LogMessageType.Error, "Brak zdarzenie z ID " + f.ZdarzenieIdFk + " u klienta " + kontrahent.OptimaLogin + ", nr faktury " + f.NumerFaktury);
-                                    f.StatusFaktury = StatusFaktury.BrakWFK;
+                                    f.StatusFaktury = StatusFaktury.Usunieta;
                                     context.DbSession.Update(f);
                                     ta.Commit();
                                 }
@@ -128,7 +128,7 @@ namespace TelteVia.Analizer
                             }
                             do_wyslania[kontrahent.ID].Add(f);
                             AddLog(LogMessageType.Info, $"Faktura {f.NumerFaktury} klienta {kontrahent.Nazwa} została opłacona");
-                            f.StatusFaktury = StatusFaktury.Zapl;
+                            f.StatusFaktury = StatusFaktury.Oplacona;
                             context.DbSession.Update(f);
                             ta.Commit();
                         }
@@ -215,7 +215,7 @@ namespace TelteVia.Analizer
                         case TypSchematuWindyk.Faktura:
                             kontrahencis_do_sprawdzenia = swindykacji.Kontrahenci.ToList();
                             break;
-                        case TypSchematuWindyk.Nota:
+                        case TypSchematuWindyk.NotaOdsetkowa:
                             kontrahencis_do_sprawdzenia = swindykacji.KontrahenciNoty.ToList();
                             break;
                     }
@@ -231,7 +231,7 @@ namespace TelteVia.Analizer
                             {
                                 db_fv_fk = new SchematWindFakturaFk()
                                 {
-                                    StatusFaktury = StatusFaktury.NieZap,
+                                    StatusFaktury = StatusFaktury.Nieoplacona,
                                     SchematWindykacji = kontrahent.SchematWindykacji,
                                     TypDokumentu = typDokumentu
                                 };
@@ -247,7 +247,7 @@ namespace TelteVia.Analizer
                             // Only a positive remaining amount resets the status to unpaid. A zero
                             // amount leaves whatever status CheckNieoplacone set, so a row marked
                             // paid is not reopened here.
-                            if (fk.KwotaPozostalo > 0) db_fv_fk.StatusFaktury = StatusFaktury.NieZap;
+                            if (fk.KwotaPozostalo > 0) db_fv_fk.StatusFaktury = StatusFaktury.Nieoplacona;
                             context.DbSession.SaveOrUpdate(db_fv_fk);
                             // Prevents adding the same document twice to the client's collection.
                             // Matching is by document ID, while the lookup above matches by event
@@ -267,7 +267,7 @@ namespace TelteVia.Analizer
                         // jeżeli nie ma dokumentów (faktur) to wyzeruj status podmiotu
                         if (item_fks.Count == 0)
                         {
-                            if (kontrahent.StatusKlienta == StatusKlienta.PoTerminie) kontrahent.StatusKlienta = StatusKlienta.Normal;
+                            if (kontrahent.StatusKlienta == StatusKlienta.Dluznik) kontrahent.StatusKlienta = StatusKlienta.Klient;
                             if (kontrahent.Zablokowany) kontrahent.Zablokowany = false;
                         }
 
@@ -317,7 +317,7 @@ namespace TelteVia.Analizer
                         // faktury do przetworzenia
                         var fakturyDoWyslania = context.DbSession
                             .Query<SchematWindFakturaFk>()
-                            .Where(q => q.Kontrahent.ID == k.ID && q.StatusFaktury == StatusFaktury.NieZap && q.TypDokumentu == typDokumentu)
+                            .Where(q => q.Kontrahent.ID == k.ID && q.StatusFaktury == StatusFaktury.Nieoplacona && q.TypDokumentu == typDokumentu)
                             .ToList();
 
                         // Stages are evaluated only for clients with unpaid documents of this
@@ -582,22 +582,22 @@ namespace TelteVia.Analizer
             // throws.
             switch (et.Typ)
             {
-                case TypDzialania.Wiadomosc:
+                case TypDzialania.SMS:
                     work = new SmsWorker(context, Program);
                     break;
                 case TypDzialania.Email:
                     work = new EmailWorker(context, Program, mailer);
                     break;
-                case TypDzialania.CRM:
+                case TypDzialania.ZadanieCRM:
                     work = new CrmEventWorker(context, Program, mailer);
                     break;
                 case TypDzialania.Dluznik:
                     work = new DluznikWorker(context, Program);
                     break;
-                case TypDzialania.Blokuj_Kontrahenta:
+                case TypDzialania.BlokujKlienta:
                     work = new BlokujKntWorker(context, Program);
                     break;
-                case TypDzialania.Wyslij_Do_Panelu:
+                case TypDzialania.WysylkaNaPanel:
                     work = new WysylkaPanelWorker(context, Program);
                     break;
             }
@@ -686,7 +686,7 @@ namespace TelteVia.Analizer
             DateTime dt = new DateTime(2023, 7, 15);
             var etap = context.DbSession.Get<EtapWindykacji>(10);
 
-            var todowork = context.DbSession.Query<SchematWindFakturaFk>().Where(z => z.TerminPlatnosci >= dt && z.StatusFaktury == StatusFaktury.NieZap).ToList();
+            var todowork = context.DbSession.Query<SchematWindFakturaFk>().Where(z => z.TerminPlatnosci >= dt && z.StatusFaktury == StatusFaktury.Nieoplacona).ToList();
             int ilosc = 0;
             foreach (var item in todowork)
             {

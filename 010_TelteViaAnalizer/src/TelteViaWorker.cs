@@ -27,7 +27,7 @@ namespace TelteVia.Analizer
             {
                 base.DoWork();
 
-                MainAnalizer a = new MainAnalizer(context, TypSchematuWindyk.Default);
+                MainAnalizer a = new MainAnalizer(context, TypSchematuWindyk.Faktura);
                 a.LogAddEvent += A_LogAddEvent;
                 // The stored password is decrypted only for the login call. If the login fails, no
                 // stage runs and the result stays unsuccessful.

@@ -8,8 +8,6 @@ namespace Common.Enums
         NIP = 0,
         PESEL = 1,
         Akronim = 2,
-        // Name the Konektor and Optima parts use (same stored number).
-        AKRONIM = Akronim,
         // Entered by hand (the default of a new contractor item).
         Manualny = 3
     }

@@ -21,12 +21,5 @@ namespace Common.Enums
         StatusNIP = 30,
         [Description("Analiza dat sprzedaży")]
         DatySprzedazy = 40,
-        // Names the analysers use for the same stored numbers.
-        [Description("Analiza transakcji powiązanych")]
-        TPAnalizer = TP,
-        [Description("Analiza statusu NIP")]
-        StatusNip = StatusNIP,
-        [Description("Analiza dat sprzedaży")]
-        DateSprzedazy = DatySprzedazy,
     }
 }

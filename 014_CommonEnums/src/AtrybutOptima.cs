@@ -7,11 +7,6 @@ namespace Common.Enums
         /// </summary>
         Dokument = 0,
         JPK_VAT = 1,
-        JPK_FA = 2,
-
-        // Names the Optima screens use for the kinds above (same values).
-        AtrybutyDocument = Dokument,
-        AtrybutyJpkVat = JPK_VAT,
-        AtrybutyJpkFa = JPK_FA
+        JPK_FA = 2
     }
 }

@@ -12,11 +12,6 @@ namespace Common.Enums
         [Display(Name = "Numer dokumentu")]
         NrDokumentu,
         [Display(Name = "Brak pliku")]
-        BrakPliku,
-        // Names the error checker uses for the kinds above (same values).
-        [Display(Name = "Kwota")]
-        KwotaDoZaplaty = Kwota,
-        [Display(Name = "Numer dokumentu")]
-        NumerFaktury = NrDokumentu
+        BrakPliku
     }
 }

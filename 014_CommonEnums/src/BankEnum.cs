@@ -89,9 +89,6 @@ namespace Common.Enums
         /// This value lies far outside the range of the other codes.
         /// </summary>
         [Description("Bank Spółdzielczy")]
-        BankSpoldzielczy = 8493,
-        // Name the bank account uses for no bank (same stored number).
-        [Description("Brak")]
-        NONE = none
+        BankSpoldzielczy = 8493
     }
 }

@@ -7,10 +7,6 @@ namespace Common.Enums
         /// </summary>
         Add = 0,
         Edit = 1,
-        Delete = 2,
-
-        // Names the other screens use for the clicks above (same values).
-        New = Add,
-        Modify = Edit
+        Delete = 2
     }
 }

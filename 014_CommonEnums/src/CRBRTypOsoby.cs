@@ -18,11 +18,6 @@ namespace Common.Enums
         /// </summary>
         Reprezentant = 2,
 
-        // Names the analysers use for the kinds above (same stored numbers).
-        BeneficjetRzeczywisty = BefenicjentRzeczywisty,
-        FizycznaBeneficjentRzeczywisty = BefenicjentRzeczywisty,
-        FizycznaReprezentant = Reprezentant,
-
         /// <summary>
         /// Zgłaszający
         /// </summary>

@@ -30,44 +30,6 @@ namespace Common.Enums
         [Description("Wymaga uwagi")]
         WymagaUwagi = 103,
 
-        // Names the other parts use for the states above (same stored numbers).
-        [Description("Nowy")]
-        NEW = Nowy,
-        [Description("Nowy")]
-        NieWprowadzone = Nowy,
-        [Description("Nowy")]
-        Niezatwierdzony = Nowy,
-        [Description("Nowy")]
-        Zaimportowano = Nowy,
-        [Description("Nowy")]
-        NieOkreslony = Nowy,
-        [Description("Zatwierdzony")]
-        Sended = Zatwierdzony,
-        [Description("Zatwierdzony")]
-        EvaFkWriteConfirm = Zatwierdzony,
-        [Description("Dokument nieczytelny")]
-        Nieczytelny = DokumentNieczytelny,
-        [Description("Dokument nieczytelny")]
-        Error = DokumentNieczytelny,
-        [Description("Dokument nieczytelny")]
-        Blad = DokumentNieczytelny,
-        [Description("Poprawiony (do zatwierdzenia)")]
-        CorrectionVAT = Poprawiony,
-        [Description("Poprawiony (do zatwierdzenia)")]
-        ArchiwumPoprawione = Poprawiony,
-        [Description("Zatwierdzony")]
-        ZmianyAkceptownaPrzezKlienta = ZatwierdzonyPoprawiony,
-        [Description("Nie do księgowania")]
-        DokumentNieKsiegowalny = NieDoKsiegowania,
-        [Description("Nie do księgowania")]
-        NieKsiegowacDokumentu = NieDoKsiegowania,
-        [Description("Pobrany z www")]
-        FromOCR = PobranyZwww,
-        [Description("Pobrany z www")]
-        PobranySkan = PobranyZwww,
-        [Description("Wysłany")]
-        SendToWww = Wyslany,
-
         [Description("Błąd kontrahenta")]
         ErrorKontrahent = 104,
         [Description("Pobrany skan faktury sprzedaży")]

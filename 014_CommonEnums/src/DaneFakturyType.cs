@@ -9,11 +9,6 @@ namespace Common.Enums
         EVA = 1,
         KSeF = 10,
 
-        // Names the other parts use for the kinds above (same stored numbers).
-        SKAN = Meltalix,
-        faktura = EVA,
-        ksef = KSeF,
-
         SendToKsef = 11,
         ZFTPGuid = 12,
         Import = 13

@@ -14,9 +14,6 @@ namespace Common.Enums
         [Description("Plik pobrany")]
         PlikPobrany = 2,
         [Description("Zaimportowany")]
-        Zaimportowany = 3,
-        // Name Savers uses for a new statement (same stored number).
-        [Description("Nowy")]
-        NEW = Nowy
+        Zaimportowany = 3
     }
 }

@@ -19,14 +19,6 @@ namespace Common.Enums
         [Description("------")]
         Pobrany = 3,
         [Description("Wprowadzony do programu FK")]
-        WprowadzonyDoFK = 4,
-
-        // Names the EVA screen uses for the states above (same stored numbers).
-        [Description("Oczekuje na przetworzenie")]
-        Draft = Nowy,
-        [Description("Do pobrania")]
-        Confirmed = DoPobrania,
-        [Description("------")]
-        MeltalixDownloaded = Pobrany
+        WprowadzonyDoFK = 4
     }
 }

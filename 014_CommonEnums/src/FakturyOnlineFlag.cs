@@ -12,14 +12,6 @@ namespace Common.Enums
         [Description("Zaksięgowany")]
         Eskport = 1,
         [Description("Cofnięta do poprawy")]
-        Cofnieta = 2,
-
-        // Names the Konektor screen uses for the states above (same stored numbers).
-        [Description("Nowy")]
-        NOWA = Nowa,
-        [Description("Zaksięgowany")]
-        ZAPISANA = Eskport,
-        [Description("Cofnięta do poprawy")]
-        ODBLOKOWANA = Cofnieta
+        Cofnieta = 2
     }
 }

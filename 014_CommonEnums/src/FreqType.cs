@@ -10,9 +10,6 @@ namespace Common.Enums
         Minuta = 0,
         Godzina,
         [Description("Dzień")]
-        Dzien,
-        // Name the worker settings use for days (same stored number).
-        [Description("Dzień")]
-        Days = Dzien
+        Dzien
     }
 }

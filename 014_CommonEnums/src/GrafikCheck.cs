@@ -7,12 +7,6 @@ namespace Common.Enums
         /// <summary>
         /// None is 100, set apart from the check values 0 and 1.
         /// </summary>
-        None = 100,
-
-        // Names the HR schedule uses for the values above (same stored numbers).
-        Pobrano = Check,
-        Brak = Uncheck,
-        Nie_Dotyczy = None,
-        Uninitialized = None
+        None = 100
     }
 }

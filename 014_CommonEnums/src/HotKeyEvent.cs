@@ -6,10 +6,6 @@ namespace Common.Enums
         /// Fixed values for the hot-key actions.
         /// </summary>
         OpenPdf = 0,
-        CopyPdf = 1,
-
-        // Names the invoice opener uses for the actions above (same values).
-        AltO = OpenPdf,
-        AltC = CopyPdf
+        CopyPdf = 1
     }
 }

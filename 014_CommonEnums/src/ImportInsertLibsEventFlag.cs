@@ -5,10 +5,6 @@ namespace Common.Enums
         /// <summary>
         /// The members are implicitly numbered 0, 1 and 2.
         /// </summary>
-        Start, Stop, Progress,
-        // Names the Nexo library copy uses for the events above (same values).
-        StartCopyLibs = Start,
-        OnCopyLib = Progress,
-        EndCopyLibs = Stop
+        Start, Stop, Progress
     }
 }

@@ -9,11 +9,6 @@ namespace Common.Enums
         /// </summary>
         [Description("Usługa")]
         Usluga = 0,
-        Godzina = 1,
-
-        // Names the price list dialog uses for the units above (same stored numbers).
-        [Description("Usługa")]
-        zlZaWykonanie = Usluga,
-        zlZaMin = Godzina
+        Godzina = 1
     }
 }

@@ -10,9 +10,6 @@ namespace Common.Enums
         [Description("Złożenie zeznania")]
         Zlozenie = 1,
         [Description("Korekta zeznania")]
-        Korekta = 2,
-        // Name the JPK file uses for a first submission (same stored number).
-        [Description("Złożenie zeznania")]
-        Pierwsze = Zlozenie
+        Korekta = 2
     }
 }

@@ -15,34 +15,6 @@ namespace Common.Enums
         [Description("Typ dokumentu")]
         TypDokumentu = 3,
 
-        // Names the other parts use for the kinds above (same stored numbers).
-        [Description("Kod towarowy")]
-        GTU = KodTowarowy,
-        [Description("Kod towarowy")]
-        Gtu = KodTowarowy,
-        [Description("Kod towarowy")]
-        DostawaTowarow = KodTowarowy,
-        [Description("Kod towarowy")]
-        TowaryUslugi = KodTowarowy,
-        [Description("Kod procedur")]
-        procedura = Procedura,
-        [Description("Kod procedur")]
-        ProceduraVat = Procedura,
-        [Description("Kod procedur")]
-        PrzedmiotowyWew = Procedura,
-        [Description("Typ dokumentu")]
-        Dokument = TypDokumentu,
-        [Description("Typ dokumentu")]
-        Oznaczenie = TypDokumentu,
-        [Description("Typ dokumentu")]
-        OznaczenieDokumentu = TypDokumentu,
-        [Description("Typ dokumentu")]
-        DodatkowyOpisDokumentu = TypDokumentu,
-        [Description("Typ dokumentu")]
-        DziennyTypowy = TypDokumentu,
-        [Description("Typ dokumentu")]
-        Korekta = TypDokumentu,
-
         [Description("Świadczenie usług")]
         Swiadcztwo = 4,
         [Description("Procedura krajowa")]

@@ -17,17 +17,6 @@ namespace Common.Enums
         [Description("Błąd pliku")]
         Blad = 666,
 
-        // Names the Zeus parts use for the states above (same stored numbers).
-        Importowany = Zaimportowany,
-        [Description("Wysłany")]
-        Wyslana = Wyslany,
-        [Description("Wysłany")]
-        KeduStatusWyslany = Wyslany,
-        [Description("Wysłany")]
-        WyslanyDoZUS = Wyslany,
-        [Description("Wysłany")]
-        ZestawWyslany = Wyslany,
-
         [Description("Do wysłania")]
         KeduStatusBelongToSend = 20
     }

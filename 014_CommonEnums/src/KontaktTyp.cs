@@ -10,12 +10,6 @@ namespace Common.Enums
         [Description("Kontrahent")]
         Kontrahenci = 0, 
         [Description("Kontakt")]
-        Kontakty = 10,
-
-        // Names the Kancelaria part uses for the kinds above (same stored numbers).
-        [Description("Kontrahent")]
-        Kontrahent = Kontrahenci,
-        [Description("Kontakt")]
-        Kontakt = Kontakty
+        Kontakty = 10 
     }
 }

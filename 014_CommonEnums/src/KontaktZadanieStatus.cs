@@ -9,9 +9,6 @@ namespace Common.Enums
         /// </summary>
         [Description("W realizacji")]
         Wrealizacji = 0, 
-        Zrealizowane = 1,
-        // Name the CRM worker uses for a new task (same stored number).
-        [Description("W realizacji")]
-        NOWY = Wrealizacji
+        Zrealizowane = 1
     }
 }

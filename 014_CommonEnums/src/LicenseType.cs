@@ -10,11 +10,6 @@ namespace Common.Enums
         Unlimited = 2,
         Eva = 100,
 
-        // Names the other parts use for the tiers above (same stored numbers).
-        Light = Basic,
-        Stadard = Normal50,
-        Full = Unlimited,
-
         Demo = 3,
         FKFree = 4,
         Zeus = 5

@@ -8,10 +8,6 @@ namespace Common.Enums
         StartFirma = 0,
         OK = 1,
         Error = 2,
-        Info = 3,
-
-        // Names the declaration upload uses for the icons above (same values).
-        Ok = OK,
-        Blad = Error
+        Info = 3
     }
 }

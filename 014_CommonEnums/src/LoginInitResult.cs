@@ -8,9 +8,5 @@ namespace Common.Enums
         OK = 0,
         Close,
         Exit,
-
-        // Names InitApp uses for the results above (same values).
-        BreakProcess = Close,
-        CloseApp = Exit,
     }
 }

@@ -9,10 +9,5 @@ namespace Common.Enums
         ReadWrite = 1,
         Denied = 2,
         ReadOnly = 3,
-
-        // Names the user rights use for the levels above (same values).
-        Uprawniony = ReadWrite,
-        Pokazuj_Blokuj = ReadOnly,
-        Ukryj = Denied,
     }
 }

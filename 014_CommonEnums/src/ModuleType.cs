@@ -7,8 +7,6 @@ namespace Common.Enums
         /// </summary>
         View = 0,
         Dialog = 1,
-        Worker = 2,
-        // Name the module base view uses for a view (same value).
-        erp = View
+        Worker = 2
     }
 }

@@ -8,12 +8,6 @@ namespace Common.Enums
         /// Rachmistrz takes the implicit value 1.
         /// </summary>
         Rewizor = 0,
-        Rachmistrz,
-
-        // Names the Nexo adapter uses for the products above (same values).
-        [Description("Rewizor")]
-        REWIZOR_PRO = Rewizor,
-        [Description("Rachmistrz")]
-        RACHMISTRZ_PRO = Rachmistrz
+        Rachmistrz
     }
 }

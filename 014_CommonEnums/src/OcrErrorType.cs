@@ -5,9 +5,6 @@ namespace Common.Enums
         /// <summary>
         /// The members are implicitly numbered 0 and 1.
         /// </summary>
-        BrakSkanStop, BladPliku,
-        // Names the OCR readers use for file errors (same value).
-        Skaner = BladPliku,
-        System = BladPliku
+        BrakSkanStop, BladPliku
     }
 }

@@ -11,11 +11,6 @@ namespace Common.Enums
         [Description("Nie VAT")]
         NieVat = 1,
         [Description("Nie sprawdzono")]
-        NieSprawdzono = 2,
-
-        // Names the audit loaders use for the states above (same stored numbers).
-        TAK = VAT,
-        [Description("Nie VAT")]
-        NIE = NieVat
+        NieSprawdzono = 2
     }
 }

@@ -42,44 +42,6 @@ namespace Common.Enums
         /// </summary>
         Brak = 100,
 
-        // Names the other parts use for the programs above (same stored numbers).
-        [Description("Comarch ERP Optima")]
-        OPTIMA = Optima,
-        [Description("Comarch ERP Optima")]
-        OptimaSQL = Optima,
-        [Description("INSERT GT")]
-        INSERT = Insert,
-        [Description("INSERT GT")]
-        InsertSQL = Insert,
-        [Description("INSERT GT")]
-        IMPORT_ROZRACHUNKOW = Insert,
-        [Description("INSERT GT (Sfera)")]
-        INSERT_DB = InsertSfera,
-        [Description("INSERT GT (Sfera)")]
-        InsertQ1 = InsertSfera,
-        [Description("ENOVA")]
-        ENOVA = Enova,
-        [Description("ENOVA")]
-        WaPRO_OPTIMA = Enova,
-        [Description("Symfonia")]
-        Integrator = Symfonia,
-        [Description("Symfinia Finanase i Księgowość")]
-        Sage_Symfonia = SymfoniaFiK,
-        [Description("Symfinia Finanase i Księgowość")]
-        SYMFONIA_ERP = SymfoniaFiK,
-        [Description("Symfinia Finanase i Księgowość")]
-        SAGE = SymfoniaFiK,
-        [Description("SAGE 50")]
-        Sage = Sage50,
-        [Description("MojeBiuro (WFirma)")]
-        MOJE_BIURO = MojeBiuro,
-        [Description("INSERT Nexo")]
-        OTHER_NEXO = InsertNexo,
-        [Description("Meltalix JPK")]
-        ProgramJpk = MeltalixJpk,
-        [Description("Meltalix JPK")]
-        Jpk = MeltalixJpk,
-
         // Editions of the desktop program (ContextApp.PROGRAM_TYP before an FK program is chosen).
         [Description("Meltalix FK")]
         SpetralFK = 112,

@@ -18,7 +18,6 @@ namespace Common.Enums
         MojeBiuro,
         InsertNexo,
         JpkProgram,
-        Wszyscy = All,
         // Editions: one more than the ProgramFKTyp value of the same name, as above.
         Magazyn = 117,
         HandlowoMagazyn = 118,

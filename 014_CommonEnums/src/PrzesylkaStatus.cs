@@ -14,9 +14,6 @@ namespace Common.Enums
         Wyslana = 2,
         Anulowana = 3,
         [Description("Wysłana na poczcie")]
-        WyslanaPrzezPoczte = 30,
-        // Name e-Nadawca uses for a letter sent there (same stored number).
-        [Description("Wysłana do e-Nadawcy")]
-        WiekszaEnveloppe = Wyslana
+        WyslanaPrzezPoczte = 30
     }
 }

@@ -9,12 +9,6 @@ namespace Common.Enums
         KsiegaPodatkowa = 2,
         KsiegowoscKontowa = 3,
 
-        // Names the FK adapters use for the kinds above (same stored numbers).
-        KSH = KsiegowoscKontowa,
-        Kpir = KsiegaPodatkowa,
-        KPiRD = KsiegaPodatkowa,
-        Uproszczona = KsiegaPodatkowa,
-
         Pit = 4,
         JDG = 5
     }

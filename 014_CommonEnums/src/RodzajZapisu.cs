@@ -7,10 +7,6 @@ namespace Common.Enums
     public enum RodzajZapisu
     {
         RejestrVat = 0,
-        Ksiega = 1,
-
-        // Names the audit loaders use for the kinds above (same stored numbers).
-        VAT = RejestrVat,
-        ZapisKpir = Ksiega
+        Ksiega = 1
     }
 }

@@ -5,10 +5,6 @@ namespace Common.Enums
         /// <summary>
         /// The members are numbered 0 to 3, with OK as 0.
         /// </summary>
-        OK = 0, Blad = 1, Duplikat = 2, NULL = 3,
-        // Names the FK creators use for the states above (same values).
-        Dodano = OK,
-        BładDodania = Blad,
-        NieWysylaj = NULL
+        OK = 0, Blad = 1, Duplikat = 2, NULL = 3
     }
 }

@@ -11,13 +11,6 @@ namespace Common.Enums
         Nieoplacona = 0,
         [Description("Opłacona")]
         Oplacona = 1,
-        Usunieta = 2,
-
-        // Names the TelteVia analyser uses for the states above (same stored numbers).
-        [Description("Nie opłacona")]
-        NieZap = Nieoplacona,
-        [Description("Opłacona")]
-        Zapl = Oplacona,
-        BrakWFK = Usunieta
+        Usunieta = 2
     }
 }

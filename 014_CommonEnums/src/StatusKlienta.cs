@@ -10,12 +10,5 @@ namespace Common.Enums
         Klient = 0,
         [Description("Dłużnik")]
         Dluznik = 1,
-
-        // Names the TelteVia analyser uses for the states above (same stored numbers).
-        Normal = Klient,
-        [Description("Dłużnik")]
-        Debtor = Dluznik,
-        [Description("Dłużnik")]
-        PoTerminie = Dluznik,
     }
 }

@@ -7,11 +7,6 @@ namespace Common.Enums
         /// </summary>
         Czynny = 0,
         Zwolniony = 1,
-        Niezarejestrowany = 2,
-
-        // Names the white-list API client uses for the states above (same values).
-        ACTIVE = Czynny,
-        RELEASED = Zwolniony,
-        INACTIVE = Niezarejestrowany
+        Niezarejestrowany = 2
     }
 }

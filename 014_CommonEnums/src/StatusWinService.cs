@@ -9,8 +9,6 @@ namespace Common.Enums
         Niezainstalowana = 1,
         Uruchomiona = 2,
         Zatrzymana = 3,
-        BrakUprawnien = 4,
-        // Name the scan screen uses for the running state (same value).
-        Running = Uruchomiona
+        BrakUprawnien = 4
     }
 }

@@ -47,86 +47,15 @@ namespace Common.Enums
         [Display(Name = "PPK")]
         PPK = 8,
 
-     // Names the other parts use for the types above (same stored numbers).
-     [Description("Deklaracja VAT-7")]
-     [Display(Name = "VAT-7")]
-     VAT = VAT7,
-     [Description("Deklaracja VAT-7")]
-     [Display(Name = "VAT-7")]
-     Vat = VAT7,
-     [Description("Deklaracja VAT-7")]
-     [Display(Name = "VAT-7")]
-     Vat7 = VAT7,
-     [Description("Rozliczenie ZUS DRA")]
-     [Display(Name = "ZUS")]
-     ZUS = ZUS_DRA,
-     [Description("Rozliczenie ZUS DRA")]
-     [Display(Name = "ZUS")]
-     DRA = ZUS_DRA,
-     [Description("Rozliczenie ZUS DRA")]
-     [Display(Name = "ZUS")]
-     ZusDRA = ZUS_DRA,
-     [Description("Rozliczenie ZUS DRA")]
-     [Display(Name = "ZUS")]
-     Eskladki = ZUS_DRA,
-     [Description("Deklaracja PIT-4")]
-     [Display(Name = "PIT-4")]
-     Pit4 = PIT4,
-     [Description("Deklaracja PIT-4")]
-     [Display(Name = "PIT-4")]
-     PIT4R = PIT4,
-     [Description("Deklaracja PIT-4")]
-     [Display(Name = "PIT-4")]
-     Pit4R = PIT4,
-     [Description("Deklaracja CIT-8")]
-     [Display(Name = "CIT-8")]
-     CIT = CIT8,
-     [Description("Deklaracja PIT-36")]
-     [Display(Name = "PIT-36")]
-     Pit36 = PIT36_L,
-     [Description("Deklaracja PIT-36")]
-     [Display(Name = "PIT-36")]
-     Pit_36 = PIT36_L,
-     [Description("Deklaracja PIT-5")]
-     [Display(Name = "PIT-5")]
-     PIT5 = PIT5_L,
-     [Description("Deklaracja PIT-5")]
-     [Display(Name = "PIT-5")]
-     Pit5 = PIT5_L,
-     [Description("Deklaracja PIT-5")]
-     [Display(Name = "PIT-5")]
-     Pit_5 = PIT5_L,
-     [Description("Deklaracja PIT-5")]
-     [Display(Name = "PIT-5")]
-     PIT_5 = PIT5_L,
-     [Description("Zaliczka na podatek ryczałtowy")]
-     [Display(Name = "Ryczałt")]
-     PPE = PPERyczalt,
-     [Description("Zaliczka na podatek ryczałtowy")]
-     [Display(Name = "Ryczałt")]
-     Pfron = PPERyczalt,
-     [Description("Deklaracja VAT-9M")]
-     [Display(Name = "VAT-9M")]
-     VAT9M = VAT_9M,
-     [Description("Deklaracja VAT-9M")]
-     [Display(Name = "VAT-9M")]
-     Vat9M = VAT_9M,
-
      [Description("Deklaracja PIT")]
      [Display(Name = "PIT")]
      PIT = 9,
      [Description("Deklaracja PIT-28")]
      [Display(Name = "PIT-28")]
      PIT28 = 10,
-     [Description("Deklaracja PIT-28")]
-     [Display(Name = "PIT-28")]
-     Pit28 = PIT28,
      [Description("Informacja PIT-11")]
      [Display(Name = "PIT-11")]
      PIT11 = 11,
-     [Description("Informacja PIT-11")]
-     [Display(Name = "PIT-11")]
-     PIT_11 = PIT11,
      [Description("Informacja PIT-8B")]
      [Display(Name = "PIT-8B")]
      PIT_8B = 12,

@@ -26,23 +26,6 @@ namespace Common.Enums
         /// This action is set apart at 100 from the messaging and debt steps.
         /// </summary>
         [Description("Wysyłka na panel WWW")]
-        WysylkaNaPanel = 100,
-
-        // Names the TelteVia workers use for the actions above (same stored numbers).
-        Wiadomosc = SMS,
-        [Description("Zadanie CRM")]
-        CRM = ZadanieCRM,
-        [Description("Zadanie CRM")]
-        Crm = ZadanieCRM,
-        [Description("Dłużnik")]
-        Debt = Dluznik,
-        [Description("Blokowanie klienta")]
-        Blokuj_Kontrahenta = BlokujKlienta,
-        [Description("Blokowanie klienta")]
-        BlokadaKlienta = BlokujKlienta,
-        [Description("Wysyłka na panel WWW")]
-        Wyslij_Do_Panelu = WysylkaNaPanel,
-        [Description("Wysyłka na panel WWW")]
-        WysylkaPanel = WysylkaNaPanel
+        WysylkaNaPanel = 100
     }
 }

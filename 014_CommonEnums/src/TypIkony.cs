@@ -9,12 +9,6 @@ namespace Common.Enums
         Warning,
         OK,
 
-        // Names the import dialogs use for the icons above (same values).
-        Brak = StartStop,
-        Info = StartStop,
-        Ok = OK,
-        Sukces = OK,
         Blad = 3,
-        Error = Blad
     }
 }

@@ -9,13 +9,6 @@ namespace Common.Enums
         /// </summary>
         [Description("Księgowość")]
         Ksiegowosc = 0,
-        Kadry = 1,
-
-        // Names the other parts use for the kinds above (same stored numbers).
-        [Description("Księgowość")]
-        ksiegowy = Ksiegowosc,
-        [Description("Księgowość")]
-        Prowadzacy = Ksiegowosc,
-        kadrowy = Kadry
+        Kadry = 1
     }
 }

@@ -11,11 +11,6 @@ namespace Common.Enums
         Graficzny = 1,
         [Description("Plik PDF")]
         PDF = 2,
-        Inny = 3,
-
-        // Names Savers uses for the kinds above (same stored numbers).
-        TEXT = Tekstowy,
-        OBRAZEK = Graficzny,
-        INNE = Inny
+        Inny = 3
     }
 }

@@ -11,13 +11,7 @@ namespace Common.Enums
         OsobaFizyczna = 0,
         Firma = 1,
 
-        // Names the other parts use for the kinds above (same stored numbers).
-        Krajowy = Firma,
-        Zwykly = Firma,
-        Prawny = Firma,
-
         // No NIP (e.g. a receipt); the Optima creator books it to the "!NIEOKREŚLONY!" counterparty.
         Brak = 2,
-        Przelewowy = Brak
     }
 }

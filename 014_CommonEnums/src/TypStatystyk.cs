@@ -3,10 +3,5 @@ namespace Common.Enums
     /// <summary>
     /// Numeric values identify the view; reordering members changes stored or passed numbers.
     /// </summary>
-    public enum TypStatystyk { WidokScan = 0, WidokAudyt = 1, WidokScanEva = 2,
-        // Names the screens use for the views above (same stored numbers).
-        Scan = WidokScan,
-        Rozpoznanie = WidokAudyt,
-        tylko_wprowadzanie = WidokScanEva
-    }
+    public enum TypStatystyk { WidokScan = 0, WidokAudyt = 1, WidokScanEva = 2 }
 }

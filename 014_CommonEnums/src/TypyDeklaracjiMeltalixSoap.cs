@@ -14,8 +14,6 @@ namespace Common.Enums
         PPE = 70,
         PPEKwartalny = 80,
         PIT4R = 90,
-        KP = 100,
-        // Name the synchronisation uses for the flat-rate (PIT-28) declaration (same value).
-        Pit28 = PPE
+        KP = 100
     }
 }

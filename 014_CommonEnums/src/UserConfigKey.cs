@@ -26,27 +26,5 @@ namespace Common.Enums
         /// </summary>
         CzasOczekiwaniaOknoNr3Wysylka = 100,
         CzasOczekiwaniaOknoNr6Import = 101,
-
-        // Names the Zeus parts use for the keys above (same stored keys).
-        PLATNIKBAZA = ZeusBazaBiura,
-        PlatnikMainFirma = ZeusBazaBiura,
-        PLATNIKPASS = ZeusHasloPlatnik,
-        PlatnikHaslo = ZeusHasloPlatnik,
-        PLATNIKLOGIN = ZeusLoginPlatnik,
-        PlatnikLogin = ZeusLoginPlatnik,
-        ZEUS_PIN = PodpisPlatnikKod,
-        PlatnikPin = PodpisPlatnikKod,
-        ZEUS_CERTFORM = PlatnikCertDodatkoweOkno,
-        CertDodForm = PlatnikCertDodatkoweOkno,
-        ZEUS_CERTTITLE = PlatnikCertOknoTytul,
-        CertDodFormTxt = PlatnikCertOknoTytul,
-        ZEUS_CERT_CEN = CertyfikatCenCertNowy,
-        CenCert = CertyfikatCenCertNowy,
-        ZEUS_ADMINRAPORT = AdminEmailRaport,
-        ZeusWysylajRaportyDoAdminowEmail = AdminEmailRaport,
-        ZEUS_WAIT_WIN3 = CzasOczekiwaniaOknoNr3Wysylka,
-        CzasOczekiwaniaNaOkno3Wysylka = CzasOczekiwaniaOknoNr3Wysylka,
-        ZEUS_WAIT_WIN6 = CzasOczekiwaniaOknoNr6Import,
-        CzasOczekiwaniaNaOkno6Import = CzasOczekiwaniaOknoNr6Import,
     }
 }

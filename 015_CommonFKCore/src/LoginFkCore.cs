@@ -104,7 +104,7 @@ namespace Common.FK.Core
                         break;
                     }
                 // These packages have no dialog here and always yield a new adapter.
-                case Common.Enums.ProgramFKTyp.Sage_Symfonia:
+                case Common.Enums.ProgramFKTyp.SymfoniaFiK:
                     {
                         program = new SageFiKClass();
                         break;
@@ -119,7 +119,7 @@ namespace Common.FK.Core
                         program = new InsertNexoClass();
                         break;
                     }
-                case ProgramFKTyp.ProgramJpk:
+                case ProgramFKTyp.MeltalixJpk:
                     {
                         program = new JpkProgramClass();
                         break;
@@ -179,7 +179,7 @@ namespace Common.FK.Core
                         Context = loginParams.Context
                     };
                     break;
-                case Common.Enums.ProgramFKTyp.Sage_Symfonia:
+                case Common.Enums.ProgramFKTyp.SymfoniaFiK:
                     {
                         form = new LoginSageSymfoniaFilterDialog
                         {
@@ -187,7 +187,7 @@ namespace Common.FK.Core
                         };
                         break;
                     }
-                case ProgramFKTyp.ProgramJpk:
+                case ProgramFKTyp.MeltalixJpk:
                     {
                         form = new LoginJpkDialog()
                         {
@@ -290,8 +290,8 @@ namespace Common.FK.Core
                     }
                 // Integrator shares the Symfonia dialog and skips preselection when the company is
                 // empty.
-                case Common.Enums.ProgramFKTyp.Integrator:
-                case Common.Enums.ProgramFKTyp.Sage_Symfonia:
+                case Common.Enums.ProgramFKTyp.Symfonia:
+                case Common.Enums.ProgramFKTyp.SymfoniaFiK:
                 {
                         var form = new LoginSageSymfoniaFilterDialog()
                         {

@@ -28,13 +28,13 @@ namespace Common.FK.Core
                     return new PodmiotInsertCreator(program);
                 case ProgramFKTyp.Enova:
                     return new PodmiotEnovaCreator(program);
-                case ProgramFKTyp.Sage_Symfonia:
+                case ProgramFKTyp.SymfoniaFiK:
                     return new PodmiotSageSymfoniaCreator(program);
                 case ProgramFKTyp.MojeBiuro:
                     return new PodmiotMojeBiuroCreator(program);
                 case ProgramFKTyp.InsertNexo:
                     return new PodmiotInsertNexoCreator(program);
-                case ProgramFKTyp.ProgramJpk:
+                case ProgramFKTyp.MeltalixJpk:
                     return new PodmiotJpkMeltalixCreator(program);
                 default:
                     // An unsupported type throws, so callers never receive null.

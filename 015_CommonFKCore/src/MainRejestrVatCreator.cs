@@ -26,11 +26,11 @@ namespace Common.FK.Core
                     return new RejestrVatCretor(program);
                 case ProgramFKTyp.Insert:
                     return new RejestrVatInsertCretor(program);
-                case ProgramFKTyp.Sage_Symfonia:
+                case ProgramFKTyp.SymfoniaFiK:
                     return new RejestrVatSageSymfoniaCretor(program);
                 case ProgramFKTyp.Enova:
                     return new RejestrVatEnovaCretor(program);
-                case ProgramFKTyp.ProgramJpk:
+                case ProgramFKTyp.MeltalixJpk:
                     return new RejestrVatJpkMeltalixCretor(program);
                 case ProgramFKTyp.InsertNexo:
                     return new RejestrVatInsertNexoCretor(program);

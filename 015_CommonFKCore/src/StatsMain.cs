@@ -20,7 +20,7 @@ namespace Common.FK.Core
                     return new OptimaStats(program);
                 case ProgramFKTyp.Insert:
                     return new InsertStats(program);
-                case ProgramFKTyp.Sage_Symfonia:
+                case ProgramFKTyp.SymfoniaFiK:
                     return new SageStats(program);
                 default:
                     return null;

@@ -1188,18 +1188,18 @@ namespace Common.Enova.Logic
         {
             switch (v)
             {
-                case StawkaVatSymbol.prfz23:
+                case StawkaVatSymbol.A:
                     return NazwyStawekVat.FirstOrDefault(t => t.Nazwa == "23%");
-                case StawkaVatSymbol.prfz8:
+                case StawkaVatSymbol.B:
                     return NazwyStawekVat.FirstOrDefault(t => t.Nazwa == "8%");
-                case StawkaVatSymbol.prfz5:
+                case StawkaVatSymbol.C:
                     return NazwyStawekVat.FirstOrDefault(t => t.Nazwa == "5%");
-                case StawkaVatSymbol.prfz0:
+                case StawkaVatSymbol.D:
                     return NazwyStawekVat.FirstOrDefault(t => t.Nazwa == "0%");
-                case StawkaVatSymbol.prfz_zw:
+                case StawkaVatSymbol.G:
                     return NazwyStawekVat.FirstOrDefault(t => t.Nazwa.ToLower() == "zw");
-                case StawkaVatSymbol.prfz_np1:
-                case StawkaVatSymbol.prfz_np2:
+                case StawkaVatSymbol.O:
+                case StawkaVatSymbol.StawkaNPUE:
 
                     return NazwyStawekVat.FirstOrDefault(t => t.Nazwa.ToLower() == "np");
                 default:
@@ -1307,29 +1307,29 @@ namespace Common.Enova.Logic
                 foreach (ProceduraVAT p in procs)
                 {
                     Common.Enums.JpkKodRodzaj rodzaj = JpkKodRodzaj.Span;
-                    Common.Enums.JpkKodTyp type = JpkKodTyp.Z;
+                    Common.Enums.JpkKodTyp type = JpkKodTyp.Zakup;
 
                     switch (p.Typ)
                     {
                         case TypProceduryVAT.ImportTowarow:
                             rodzaj = JpkKodRodzaj.Towar;
-                            type = JpkKodTyp.Z;
+                            type = JpkKodTyp.Zakup;
                             break;
                         case TypProceduryVAT.SprzedażEksportowa:
                             rodzaj = JpkKodRodzaj.Eksport;
-                            type = JpkKodTyp.ZS;
+                            type = JpkKodTyp.Wszystkie;
                             break;
                         case TypProceduryVAT.ZakupEksportowy:
                             rodzaj = JpkKodRodzaj.Eksport;
-                            type = JpkKodTyp.S;
+                            type = JpkKodTyp.Sprzedaz;
                             break;
                         case TypProceduryVAT.SprzedażKrajowa:
                             rodzaj = JpkKodRodzaj.Usługa;
-                            type = JpkKodTyp.ZS;
+                            type = JpkKodTyp.Wszystkie;
                             break;
                         case TypProceduryVAT.ZakupKrajowy:
                             rodzaj = JpkKodRodzaj.Usługa;
-                            type = JpkKodTyp.S;
+                            type = JpkKodTyp.Sprzedaz;
                             break;
 
                     }
@@ -1379,7 +1379,7 @@ namespace Common.Enova.Logic
                 var cm = CoreModule.GetInstance(session);
                 SubTable st = null;
 
-                if (typ == TypRejestru.S)
+                if (typ == TypRejestru.Sprzedaz)
                 {
                     st = cm.DokEwidencja.WgTyp[TypDokumentu.HandZwk];
                 }

@@ -60,14 +60,14 @@ namespace Common.Enova.Logic
                         {
                             case Soneta.Deklaracje.TypDeklaracji.VAT7: //VAT 7
                                 VAT7 vat7 = (VAT7)d;
-                                p.Typ = Common.Enums.TypDeklaracji.VAT;
+                                p.Typ = Common.Enums.TypDeklaracji.VAT7;
                                 p.Kwota = vat7.Wartosc.Value;
                                 p.UrzadSkarbowy = vat7.UrządSkarbowy;
                                 p.Elementy = evdata.GetVat7Dane(vat7);
                                 add = true;
                                 break;
                             case Soneta.Deklaracje.TypDeklaracji.CIT:
-                                p.Typ = Common.Enums.TypDeklaracji.CIT;
+                                p.Typ = Common.Enums.TypDeklaracji.CIT8;
                                 // CIT produces only zero-valued items, because GetCITDane reads
                                 // nothing from the declaration.
                                 p.Elementy = evdata.GetCITDane(d);
@@ -82,7 +82,7 @@ namespace Common.Enova.Logic
                                 break;
                             case Soneta.Deklaracje.TypDeklaracji.DRA:
                                 DRA dra = (DRA)d;
-                                p.Typ = Common.Enums.TypDeklaracji.ZUS;
+                                p.Typ = Common.Enums.TypDeklaracji.ZUS_DRA;
                                 // Defaults to false and is switched to true below only when an
                                 // owner is found on the DRA.
                                 p.AddZmienna("wspolnik", false);
@@ -107,7 +107,7 @@ namespace Common.Enova.Logic
                                 break;
                             case Soneta.Deklaracje.TypDeklaracji.PIT5:
                             case Soneta.Deklaracje.TypDeklaracji.PIT5L:
-                                p.Typ = Common.Enums.TypDeklaracji.PIT5;
+                                p.Typ = Common.Enums.TypDeklaracji.PIT5_L;
                                 PIT5 d5 = (PIT5)d;
                                 // The owner's NIP is read as of today's date, not as of the
                                 // declaration period.

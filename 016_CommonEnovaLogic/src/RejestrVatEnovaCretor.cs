@@ -105,7 +105,7 @@ namespace Common.Enova.Logic
                         }
 
                         // Only the first daily-typical code is used as the JPK document type.
-                        KodJPKVatItem dj = rvat_item.KodyJpkVat.FirstOrDefault(a => a.Rodzaj == JpkKodRodzaj.DziennyTypowy);
+                        KodJPKVatItem dj = rvat_item.KodyJpkVat.FirstOrDefault(a => a.Rodzaj == JpkKodRodzaj.TypDokumentu);
 
                         if (dj != null)
                         {

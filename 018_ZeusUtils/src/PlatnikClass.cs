@@ -188,10 +188,10 @@ namespace Zeus.Utils
             // Every connection setting is read from the meltalix session's configuration; this
             // class opens its own session factory against the payer database and never uses that
             // session for queries.
-            DbType t = (DbType)ConfiguractionWrapper.GetConfigValue<int>(KonfiguracjaField.TYP_PLATNIK_DB, meltalixSession, 0);
+            DbType t = (DbType)ConfiguractionWrapper.GetConfigValue<int>(KonfiguracjaField.PlatnikDbType, meltalixSession, 0);
             
-            string jsonConn = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.TABLE_CONNECTION_OBJECT, meltalixSession, null);
-            string defCat = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.PLATNIK_DB_NAME, meltalixSession, null);
+            string jsonConn = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.PlatnikSqlConfig, meltalixSession, null);
+            string defCat = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.PlatnikSqlDbName, meltalixSession, null);
 
             // Without a stored connection object no connection string can be built, so
             // construction fails and names the meltalix database that was checked.

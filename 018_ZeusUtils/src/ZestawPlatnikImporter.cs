@@ -45,7 +45,7 @@ namespace Zeus.Utils
 
                 // Only records still marked as imported are re-matched to a set; sent or other
                 // records keep the set id they already hold.
-                if (pk.KeduStatus == KeduStatusDb.Importowany)
+                if (pk.KeduStatus == KeduStatusDb.Zaimportowany)
                 {
                     var zestaw = platnikClass.GetZestawByOkres(okres, klient.PlatnikId);
 
@@ -190,7 +190,7 @@ namespace Zeus.Utils
             {
                 session.Refresh(pk);
 
-                if (pk.KeduStatus == KeduStatusDb.Importowany)
+                if (pk.KeduStatus == KeduStatusDb.Zaimportowany)
                 {                    
                     var zestaw = platnikClass.GetZestawByOkres(okres, klient.PlatnikId);
 
@@ -292,11 +292,11 @@ namespace Zeus.Utils
         {
             if (platnikClass.IsZestawSend(zestaw))
             {
-                pk.KeduStatus = KeduStatusDb.WyslanyDoZUS;
+                pk.KeduStatus = KeduStatusDb.Wyslany;
                 pk.DataWyslania = zestaw.DataWys;
             }
             else
-                pk.KeduStatus = KeduStatusDb.Importowany;
+                pk.KeduStatus = KeduStatusDb.Zaimportowany;
 
             // The stored status text must parse as an integer; an empty value leaves the current
             // status unchanged.

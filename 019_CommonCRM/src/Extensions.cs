@@ -21,20 +21,20 @@ namespace Common.CRM
         {
             switch (f)
             {
-                case BoolDeklFlag.POTWIERDZONY:
+                case BoolDeklFlag.Potwierdzony:
                     // The MemoryStream is not disposed because GDI+ needs the stream readable for
                     // the image's whole lifetime.
                     return Image.FromStream(new MemoryStream(Resources.potwierdzony));
-                case BoolDeklFlag.DO_WYS_UPO:
+                case BoolDeklFlag.DoWyslania:
                     return Image.FromStream(new MemoryStream(Resources.do_wslania));
              
-                case BoolDeklFlag.NIE_DOTYCZY:
+                case BoolDeklFlag.NieDotyczy:
                     return Image.FromStream(new MemoryStream(Resources.nie_dotyczy));
-                case BoolDeklFlag.WYSLANA:
+                case BoolDeklFlag.Wyslany:
                     return Image.FromStream(new MemoryStream(Resources.wyslany));
-                case BoolDeklFlag.ALL:
+                case BoolDeklFlag.Blad:
                     return Image.FromStream(new MemoryStream(Resources.wykrzyknik_));
-                case BoolDeklFlag.NIE_GOTOWE_DO_WYS:
+                case BoolDeklFlag.Niegotowy:
                     return Image.FromStream(new MemoryStream(Resources.nie_gotowy));
                 default:
                     return null;
@@ -74,13 +74,13 @@ namespace Common.CRM
         /// </summary>
         public static TypDeklaracjiDzialFirmy GetTypDekl(this TypDeklaracji t)
         {
-            if (t==TypDeklaracji.PIT_11||t==TypDeklaracji.PIT_8B||t== TypDeklaracji.INNE)
+            if (t==TypDeklaracji.PIT11||t==TypDeklaracji.PIT_8B||t== TypDeklaracji.INNE)
             {
-                return TypDeklaracjiDzialFirmy.INNE;
+                return TypDeklaracjiDzialFirmy.Kadry;
             }
             else
             {
-                return TypDeklaracjiDzialFirmy.DEKLARACJA;
+                return TypDeklaracjiDzialFirmy.Ksiegowosc;
             }
 
         }

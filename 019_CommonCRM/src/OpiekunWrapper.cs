@@ -30,7 +30,7 @@ namespace Common.CRM
         public Users GetOpiekunByDate(TypOpiekuna typOpiekuna, DateTime data_aktualn)
         {
             var opiekun = klient.Opiekunowie.FirstOrDefault(q => q.TypOpiekuna == typOpiekuna && data_aktualn >= q.DataPoczatkowa && data_aktualn <= q.DataKoncowa);
-            if (typOpiekuna == TypOpiekuna.ksiegowy)
+            if (typOpiekuna == TypOpiekuna.Ksiegowosc)
             {
                 if (opiekun == null) return klient.Users;
                 return opiekun.User;
@@ -53,7 +53,7 @@ namespace Common.CRM
         {
             // Reloads the client from the database and discards unsaved in-memory changes to it.
             context.DbSession.Refresh(klient);
-            var current = typOpiekuna == TypOpiekuna.ksiegowy ? klient.Users : klient.OpiekunKadry;
+            var current = typOpiekuna == TypOpiekuna.Ksiegowosc ? klient.Users : klient.OpiekunKadry;
             var ostatni_wpis = klient.Opiekunowie.FirstOrDefault(q => q.TypOpiekuna == typOpiekuna && !q.Historyczny);
             if (current != null)
             {
@@ -71,12 +71,12 @@ namespace Common.CRM
             }
             switch (typOpiekuna)
             {
-                case TypOpiekuna.ksiegowy:
+                case TypOpiekuna.Ksiegowosc:
                     if (klient.Users == user) return;
                     klient.Users = user;
                     break;
 
-                case TypOpiekuna.kadrowy:
+                case TypOpiekuna.Kadry:
                     if (klient.OpiekunKadry == user) return;
                     klient.OpiekunKadry = user;
                     break;

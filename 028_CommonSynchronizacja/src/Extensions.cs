@@ -13,12 +13,12 @@ namespace Common.Synchronizacja
         {
             switch (t)
             {
-                case TypDeklaracji.ZUS:
-                case TypDeklaracji.Pit4:
+                case TypDeklaracji.ZUS_DRA:
+                case TypDeklaracji.PIT4:
                 case TypDeklaracji.PPK:
-                    return TypDeklaracjiDzialFirmy.Podatki;
+                    return TypDeklaracjiDzialFirmy.Kadry;
                 default:
-                    return TypDeklaracjiDzialFirmy.Deklaracje;
+                    return TypDeklaracjiDzialFirmy.Ksiegowosc;
             }
         }
     }

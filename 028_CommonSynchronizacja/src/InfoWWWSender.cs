@@ -69,16 +69,16 @@ namespace Common.Synchronizacja
                     // items are logged and skipped.
                     if (doc == null)
                     {
-                        OnInfoWWWSend(new InfoWWWSenderEvent("Błąd tworzenia nowej instancji obiektu " + item.Podatek.Typ.ToString(), LogImage.Blad));
+                        OnInfoWWWSend(new InfoWWWSenderEvent("Błąd tworzenia nowej instancji obiektu " + item.Podatek.Typ.ToString(), LogImage.Error));
                         continue;
                     }
 
                     var result = doc.Send(sign);
 
                     if (result.IsError)
-                        OnInfoWWWSend(new InfoWWWSenderEvent(result.Msg, LogImage.Blad));
+                        OnInfoWWWSend(new InfoWWWSenderEvent(result.Msg, LogImage.Error));
                     else
-                        OnInfoWWWSend(new InfoWWWSenderEvent(result.Msg, LogImage.Ok));
+                        OnInfoWWWSend(new InfoWWWSenderEvent(result.Msg, LogImage.OK));
 
                     // The schedule is only updated after a successful upload, so a failed item can
                     // be picked up again on the next run.

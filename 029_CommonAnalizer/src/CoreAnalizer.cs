@@ -134,7 +134,7 @@ namespace Common.Analizer
                             Nazwisko = CRBRApi.GetValue(row, ItemsChoiceType1.ImieNazwiskoNowe_Nazwisko),
                             PESEL = CRBRApi.GetValue(row, ItemsChoiceType1.ImieNazwiskoNowe_Pesel),
                             NIPKontrahenta = nip,
-                            TypOsoby = CRBRTypOsoby.BeneficjetRzeczywisty
+                            TypOsoby = CRBRTypOsoby.BefenicjentRzeczywisty
                         };
 
                         session.Save(nowyBenef);

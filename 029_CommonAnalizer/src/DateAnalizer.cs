@@ -8,10 +8,10 @@ namespace Common.Analizer
     {
         public AnalizeType AnalizeType
         {
-            get => AnalizeType.DateSprzedazy;
+            get => AnalizeType.DatySprzedazy;
         }
 
-        public string AnalizerName => Common.Functions.Tools.DescriptionAttr(AnalizeType.DateSprzedazy);
+        public string AnalizerName => Common.Functions.Tools.DescriptionAttr(AnalizeType.DatySprzedazy);
 
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace Common.Analizer
         /// </summary>
         public void Load(string loginFK, DateTime dataOd, DateTime okres)
         {
-            var catalog = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.JpkPLikCatalog, session);
+            var catalog = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.JpkFolder, session);
             if (string.IsNullOrEmpty(catalog))
             {
                 throw new Exception("Brak katalogu JPK");

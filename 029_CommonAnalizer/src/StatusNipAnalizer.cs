@@ -11,10 +11,10 @@ namespace Common.Analizer
     {
         public AnalizeType AnalizeType
         {
-            get => AnalizeType.StatusNip;
+            get => AnalizeType.StatusNIP;
         }
 
-        public string AnalizerName => Common.Functions.Tools.DescriptionAttr(AnalizeType.StatusNip);
+        public string AnalizerName => Common.Functions.Tools.DescriptionAttr(AnalizeType.StatusNIP);
 
         /// <summary>
         /// Checks each row's tax number by country: a number that is missing or reads BRAK, a

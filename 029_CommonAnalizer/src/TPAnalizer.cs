@@ -34,8 +34,8 @@ namespace Common.Analizer
         private BIRSearchService gus;
         private DanePodmiotu klientDaneGus;
 
-        public string AnalizerName => Common.Functions.Tools.DescriptionAttr(AnalizeType.TPAnalizer);
-        public AnalizeType AnalizeType => AnalizeType.TPAnalizer;
+        public string AnalizerName => Common.Functions.Tools.DescriptionAttr(AnalizeType.TP);
+        public AnalizeType AnalizeType => AnalizeType.TP;
 
         //Metoda wywalana na poczatku
         public override void Init(ISession session, Kontrahenci knt)
@@ -58,7 +58,7 @@ namespace Common.Analizer
         {
             // Only the purchase register is checked. The client is the buyer and jpkRow names the
             // seller.
-            foreach (var jpkRow in jpkItem.Items.Where(z => z.TypRejestru == TypRejestru.Zakupy))
+            foreach (var jpkRow in jpkItem.Items.Where(z => z.TypRejestru == TypRejestru.Zakup))
             {
                 // A stored shareholding outranks every register-based check. A matching row gets
                 // this one result and none of the name, address or PESEL checks.
@@ -203,7 +203,7 @@ namespace Common.Analizer
         /// </summary>
         private void CheckOsobaFiz2OsobaPraw(DanePodmiotu sprz, JpkRowItem jpkRow, List<Beneficjent> listBenef)
         {
-            foreach (var z in listBenef.Where(a => a.TypOsoby == CRBRTypOsoby.FizycznaBeneficjentRzeczywisty).ToList())
+            foreach (var z in listBenef.Where(a => a.TypOsoby == CRBRTypOsoby.BefenicjentRzeczywisty).ToList())
             {
                 var message = string.Empty;
                 bool isNameEquals = Tools.IsEqual(sprz.Dane.Imie, z.Imie);
@@ -224,7 +224,7 @@ namespace Common.Analizer
                     return;
                 }
             }
-            foreach (var z in listBenef.Where(a => a.TypOsoby == CRBRTypOsoby.FizycznaReprezentant).ToList())
+            foreach (var z in listBenef.Where(a => a.TypOsoby == CRBRTypOsoby.Reprezentant).ToList())
             {
                 var message = string.Empty;
                 bool isNameEquals = Tools.IsEqual(sprz.Dane.Imie, z.Imie);
@@ -271,7 +271,7 @@ namespace Common.Analizer
         {
             // Porównujemy do beneficjentów rzeczywistych Klienta
             // Beneficjenci rzeczywisci
-            foreach (var z in Klient.Beneficjenci.Where(a => a.TypOsoby == CRBRTypOsoby.FizycznaBeneficjentRzeczywisty).ToList())
+            foreach (var z in Klient.Beneficjenci.Where(a => a.TypOsoby == CRBRTypOsoby.BefenicjentRzeczywisty).ToList())
             {
                 var message = string.Empty;
                 bool isNameEquals = Tools.IsEqual(pd.Dane.Imie, z.Imie);
@@ -291,7 +291,7 @@ namespace Common.Analizer
                 }
             }
             // Reprezentanci
-            foreach (var z in Klient.Beneficjenci.Where(a => a.TypOsoby == CRBRTypOsoby.FizycznaReprezentant).ToList())
+            foreach (var z in Klient.Beneficjenci.Where(a => a.TypOsoby == CRBRTypOsoby.Reprezentant).ToList())
             {
                 var message = string.Empty;
                 bool isNameEquals = Tools.IsEqual(pd.Dane.Imie, z.Imie);
@@ -329,24 +329,24 @@ namespace Common.Analizer
                     // types that match on PESEL are ignored.
                     if (Tools.IsEqual(z.PESEL, t.PESEL))
                     {
-                        if (z.TypOsoby == CRBRTypOsoby.FizycznaBeneficjentRzeczywisty)
+                        if (z.TypOsoby == CRBRTypOsoby.BefenicjentRzeczywisty)
                         {
-                            if (t.TypOsoby == CRBRTypOsoby.FizycznaBeneficjentRzeczywisty)
+                            if (t.TypOsoby == CRBRTypOsoby.BefenicjentRzeczywisty)
                             {
                                 message = "PESEL beneficjenta rzeczywistego sprzedawcy jest taki sam jak PESEL beneficjenta rzeczywistego nabywcy.";
                             }
-                            else if (t.TypOsoby == CRBRTypOsoby.FizycznaReprezentant)
+                            else if (t.TypOsoby == CRBRTypOsoby.Reprezentant)
                             {
                                 message = "PESEL reprezentanta nabywcy jest taki sam jak PESEL beneficjenta rzeczywistego sprzedawcy.";
                             }
                         }
-                        else if (z.TypOsoby == CRBRTypOsoby.FizycznaReprezentant)
+                        else if (z.TypOsoby == CRBRTypOsoby.Reprezentant)
                         {
-                            if (t.TypOsoby == CRBRTypOsoby.FizycznaReprezentant)
+                            if (t.TypOsoby == CRBRTypOsoby.Reprezentant)
                             {
                                 message = "PESEL reprezentanta sprzedawcy jest taki sam jak PESEL reprezentanta nabywcy.";
                             }
-                            else if (t.TypOsoby == CRBRTypOsoby.FizycznaBeneficjentRzeczywisty)
+                            else if (t.TypOsoby == CRBRTypOsoby.BefenicjentRzeczywisty)
                             {
                                 message = "PESEL reprezentanta sprzedawcy jest taki sam jak PESEL beneficjenta rzeczywistego nabywcy.";
                             }

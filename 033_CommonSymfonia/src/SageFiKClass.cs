@@ -1302,21 +1302,21 @@ namespace Common.Symfonia
 		{
 			switch (v)
 			{
-			case StawkaVatSymbol.St23:
+			case StawkaVatSymbol.A:
 				// Value 0 also matches ZW and NP. St0 relies on "0 %" coming first among
 				// zero-valued entries in list order.
 				return this.NazwyStawekVat.FirstOrDefault((StawkaVat q) => q.Wartosc == 23m);
-			case StawkaVatSymbol.St8:
+			case StawkaVatSymbol.B:
 				return this.NazwyStawekVat.FirstOrDefault((StawkaVat q) => q.Wartosc == 8m);
-			case StawkaVatSymbol.St5:
+			case StawkaVatSymbol.C:
 				return this.NazwyStawekVat.FirstOrDefault((StawkaVat q) => q.Wartosc == 5m);
-			case StawkaVatSymbol.St0:
+			case StawkaVatSymbol.D:
 				return this.NazwyStawekVat.FirstOrDefault((StawkaVat q) => q.Wartosc == 0m);
-			case StawkaVatSymbol.NP:
+			case StawkaVatSymbol.O:
 			// OO is mapped to the NP rate.
-			case StawkaVatSymbol.OO:
+			case StawkaVatSymbol.N:
 				return this.NazwyStawekVat.FirstOrDefault((StawkaVat q) => q.Nazwa.Equals("NP"));
-			case StawkaVatSymbol.ZW:
+			case StawkaVatSymbol.G:
 				return this.NazwyStawekVat.FirstOrDefault((StawkaVat q) => q.Nazwa.Equals("ZW"));
 			default:
 				throw new Exception(string.Format(MainLang.no_rate_vat, v.ToString()));
@@ -1338,9 +1338,9 @@ namespace Common.Symfonia
 			switch (typ)
 			{
 			case TypRejestru.Zakup:
-				return base.KodyJpkVat.Where((Meltalix.Data.Items.KodJPKVatItem a) => a.Rodzaj == rodzaj && (a.Typ == JpkKodTyp.Zakup || a.Typ == JpkKodTyp.Oba)).ToList<Meltalix.Data.Items.KodJPKVatItem>();
+				return base.KodyJpkVat.Where((Meltalix.Data.Items.KodJPKVatItem a) => a.Rodzaj == rodzaj && (a.Typ == JpkKodTyp.Zakup || a.Typ == JpkKodTyp.Wszystkie)).ToList<Meltalix.Data.Items.KodJPKVatItem>();
 			case TypRejestru.Sprzedaz:
-				return base.KodyJpkVat.Where((Meltalix.Data.Items.KodJPKVatItem a) => a.Rodzaj == rodzaj && (a.Typ == JpkKodTyp.Sprzedaz || a.Typ == JpkKodTyp.Oba)).ToList<Meltalix.Data.Items.KodJPKVatItem>();
+				return base.KodyJpkVat.Where((Meltalix.Data.Items.KodJPKVatItem a) => a.Rodzaj == rodzaj && (a.Typ == JpkKodTyp.Sprzedaz || a.Typ == JpkKodTyp.Wszystkie)).ToList<Meltalix.Data.Items.KodJPKVatItem>();
 			default:
 				return new List<Meltalix.Data.Items.KodJPKVatItem>();
 			}
@@ -1358,8 +1358,8 @@ namespace Common.Symfonia
 					Id = stelements.ElementId,
 					Nazwa = stelements.Title,
 					Kod = stelements.Shortcut,
-					Rodzaj = JpkKodRodzaj.TowaryUslugi,
-					Typ = JpkKodTyp.Oba
+					Rodzaj = JpkKodRodzaj.KodTowarowy,
+					Typ = JpkKodTyp.Wszystkie
 				};
 				base.KodyJpkVat.Add(kodJPKVatItem);
 			}
@@ -1370,8 +1370,8 @@ namespace Common.Symfonia
 					Id = stelements2.ElementId,
 					Nazwa = stelements2.Title,
 					Kod = stelements2.Shortcut,
-					Rodzaj = JpkKodRodzaj.Korekta,
-					Typ = JpkKodTyp.Oba
+					Rodzaj = JpkKodRodzaj.TypDokumentu,
+					Typ = JpkKodTyp.Wszystkie
 				};
 				base.KodyJpkVat.Add(kodJPKVatItem2);
 			}

@@ -106,7 +106,7 @@ namespace Common.Symfonia
             ud.Nazwa1 = firma.Nazwa;
             ud.NazwaProgramFK = this.LOGIN;
             ud.Active = true;
-            ud.RodzajKsiegowosci = RodzajKsiegowosci.Uproszczona;
+            ud.RodzajKsiegowosci = RodzajKsiegowosci.KsiegaPodatkowa;
             // The accounting period is taken from the current system year, not from the company
             // data.
             ud.BiezacyOkresObrach = DateTime.Now.Year;

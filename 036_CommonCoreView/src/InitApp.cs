@@ -22,7 +22,7 @@ namespace Common.Core.View
                 if (fw.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 {
                     // Cancelling the wizard stops the process rather than closing the application.
-                    return LoginInitResult.BreakProcess;
+                    return LoginInitResult.Close;
                 }
             }
             else
@@ -39,7 +39,7 @@ namespace Common.Core.View
                             // asks for it; otherwise start-up continues after the message.
                             if (lv.CloseApp)
                             {
-                                return LoginInitResult.CloseApp;
+                                return LoginInitResult.Exit;
                             }
                         }
                     }
@@ -47,7 +47,7 @@ namespace Common.Core.View
                     {
                         CommonDialogs.MessageBoxError(ex);
 
-                        return LoginInitResult.CloseApp;
+                        return LoginInitResult.Exit;
                     }
             }
 

@@ -32,7 +32,7 @@ namespace Common.InsertNexo
                 Edit = false,
                 WplywNaRozliczenieVat = true,
                 NumerDokumentu = f.Numer,
-                Typ = TypRejestru.Sprzedazy,
+                Typ = TypRejestru.Sprzedaz,
                 Podmiot = k
             };
 
@@ -61,7 +61,7 @@ namespace Common.InsertNexo
             {
                 // One line per VAT rate entry; every amount and the rate symbol must be non-null
                 // or .Value throws.
-                var item = new PozycjaVatInsertNexo(context, TypRejestru.Sprzedazy, context.NazwyStawekVat)
+                var item = new PozycjaVatInsertNexo(context, TypRejestru.Sprzedaz, context.NazwyStawekVat)
                 {
                     KwotaBrutto = pV.WartoscBrutto.Value,
                     IdStawka = context.StawkaVatBySymbol(pV.StawkaVat.Value).ID,

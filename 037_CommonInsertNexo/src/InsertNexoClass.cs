@@ -118,14 +118,14 @@ namespace Common.InsertNexo
 
         public override void Init(Meltalix.Data.Interfaces.IContextApp contextApp)
         {
-            Common.Enums.KonfiguracjaField v = Common.Enums.KonfiguracjaField.NEXO_Bazy;
+            Common.Enums.KonfiguracjaField v = Common.Enums.KonfiguracjaField.NexoSqlConnectionStr;
             string configValue = Meltalix.DB.ConfiguractionWrapper.GetConfigValue<string>(v, contextApp.DbSession, null);
             if (string.IsNullOrEmpty(configValue))
             {
                 throw new Exception("Brak ustawień serwera SQL programu Insert Nexo.\nPrzejdź do konfiguracji aby ustawić.");
             }
 
-            sqlConnectionVars = new Meltalix.Data.Items.SqlConnectionVars(Common.Enums.DbType.SQL_SERVER);
+            sqlConnectionVars = new Meltalix.Data.Items.SqlConnectionVars(Common.Enums.DbType.SqlServer);
             sqlConnectionVars.LoadJsonObject(configValue);
             KontrahenciList = new List<Meltalix.Data.Interfaces.IKontrahentItem>();
             base.Init(contextApp);
@@ -181,7 +181,7 @@ namespace Common.InsertNexo
                     list.Add(new KeyValueItem
                     {
                         Id = 1,
-                        Value = Tools.DescriptionAttr(NexoProducts.RACHMISTRZ_PRO)
+                        Value = Tools.DescriptionAttr(NexoProducts.Rachmistrz)
                     });
                 }
                 else if (item["Key"].ToString().Equals("RewizorLicence") && item["Value"].ToString() != "nieaktywny" && IsProProduct(dt, "RewizorProductLevel"))
@@ -189,7 +189,7 @@ namespace Common.InsertNexo
                     list.Add(new KeyValueItem
                     {
                         Id = 0,
-                        Value = Tools.DescriptionAttr(NexoProducts.REWIZOR_PRO)
+                        Value = Tools.DescriptionAttr(NexoProducts.Rewizor)
                     });
                 }
             }
@@ -271,7 +271,7 @@ namespace Common.InsertNexo
             }
 
             // Any product other than RACHMISTRZ_PRO connects as Rewizor.
-            ProductId product = ((p != NexoProducts.RACHMISTRZ_PRO) ? ProductId.Rewizor : ProductId.Rachmistrz);
+            ProductId product = ((p != NexoProducts.Rachmistrz) ? ProductId.Rewizor : ProductId.Rachmistrz);
             // Sfera must be set here before Zaloguj, PobierzUzytkownikow or any loader runs; they
             // all dereference it without a null check.
             Sfera = new MenedzerPolaczen().Polacz(danePolaczenia, product);
@@ -926,7 +926,7 @@ namespace Common.InsertNexo
 
             RejestrVatInsertNexoItem rejestrVatInsertNexoItem = new RejestrVatInsertNexoItem
             {
-                Typ = ((zapisWEwidencjiVAT.TypEwidencji == 1) ? Common.Enums.TypRejestru.Sprzedazy : Common.Enums.TypRejestru.Zakupu),
+                Typ = ((zapisWEwidencjiVAT.TypEwidencji == 1) ? Common.Enums.TypRejestru.Sprzedaz : Common.Enums.TypRejestru.Zakup),
                 DataWystawienia = zapisWEwidencjiVAT.DataWystawienia,
                 NumerDokumentu = zapisWEwidencjiVAT.NumerDokumentu,
                 Id = zapisWEwidencjiVAT.Id,
@@ -971,7 +971,7 @@ namespace Common.InsertNexo
 
             // Transaction, register and JPK document type are looked up in the purchase or sales
             // list according to Typ set above, so an id from the other side yields null.
-            if (rejestrVatInsertNexoItem2.Typ == Common.Enums.TypRejestru.Zakupu)
+            if (rejestrVatInsertNexoItem2.Typ == Common.Enums.TypRejestru.Zakup)
             {
                 rejestrVatInsertNexoItem2.Transakcja = TransakcjeZakupu.FirstOrDefault((TransakcjaVatNexoItem x) => x.ID == zapisWEwidencjiVAT.DaneDodatkowe.Transakcja_Id);
                 rejestrVatInsertNexoItem2.Rejestr = RejestryVatZakupu.FirstOrDefault((RejestrVatNexoItem x) => x.ID == zapisWEwidencjiVAT.DaneDodatkowe.Rejestr_Id);
@@ -1065,22 +1065,22 @@ namespace Common.InsertNexo
         {
             switch (v)
             {
-                case Common.Enums.StawkaVatSymbol.S_23:
+                case Common.Enums.StawkaVatSymbol.A:
                     // Compares with the percentage values produced by GetStawkiVat; returns null
                     // when no rate with that value exists.
                     return NazwyStawekVat.FirstOrDefault((Meltalix.Data.Items.StawkaVat q) => q.Wartosc == new decimal(23));
-                case Common.Enums.StawkaVatSymbol.S_8:
+                case Common.Enums.StawkaVatSymbol.B:
                     return NazwyStawekVat.FirstOrDefault((Meltalix.Data.Items.StawkaVat q) => q.Wartosc == new decimal(8));
-                case Common.Enums.StawkaVatSymbol.S_5:
+                case Common.Enums.StawkaVatSymbol.C:
                     return NazwyStawekVat.FirstOrDefault((Meltalix.Data.Items.StawkaVat q) => q.Wartosc == new decimal(5));
-                case Common.Enums.StawkaVatSymbol.S_0:
+                case Common.Enums.StawkaVatSymbol.D:
                     return NazwyStawekVat.FirstOrDefault((Meltalix.Data.Items.StawkaVat q) => q.Wartosc == decimal.Zero);
-                case Common.Enums.StawkaVatSymbol.OO:
+                case Common.Enums.StawkaVatSymbol.N:
                 case Common.Enums.StawkaVatSymbol.OO_BIS:
                     // Both OO symbols map to the same rate, looked up by its symbol text rather
                     // than by value.
                     return NazwyStawekVat.FirstOrDefault((Meltalix.Data.Items.StawkaVat q) => q.Nazwa.Equals("nieop."));
-                case Common.Enums.StawkaVatSymbol.NP:
+                case Common.Enums.StawkaVatSymbol.O:
                     return NazwyStawekVat.FirstOrDefault((Meltalix.Data.Items.StawkaVat q) => q.Nazwa.Equals("zw"));
                 default:
                     // Any symbol not listed above is rejected rather than returning null.

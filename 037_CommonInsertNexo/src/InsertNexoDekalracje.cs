@@ -28,8 +28,8 @@ namespace Common.InsertNexo
             var nazwy = Nexo.Sfera.Deklaracje().Dane
                 .Wszystkie(d => d.Okres.DataPoczatkowa >= start && d.Okres.DataKoncowa <= stop)
                 .Select(d => d.Nazwa).ToList();
-            Vat7.Flag = nazwy.Contains("VAT-7") ? BoolDeklFlag.Tak : BoolDeklFlag.Nie;
-            Pit5.Flag = nazwy.Contains("Zaliczka miesięczna PIT") ? BoolDeklFlag.Tak : BoolDeklFlag.Nie;
+            Vat7.Flag = nazwy.Contains("VAT-7") ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
+            Pit5.Flag = nazwy.Contains("Zaliczka miesięczna PIT") ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
         }
     }
 }

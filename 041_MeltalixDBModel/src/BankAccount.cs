@@ -8,7 +8,7 @@ namespace Meltalix.DB.Model
     [Class(Table = "BankAccount")]
     public class BankAccount : EntityCore
     {
-        private BankEnum _bank = BankEnum.NONE;
+        private BankEnum _bank = BankEnum.none;
 
         [Property(Length = 100)]
         public virtual string Name { get; set; }
@@ -23,7 +23,7 @@ namespace Meltalix.DB.Model
         /// </summary>
         [Property]
         public virtual BankEnum Bank { get {
-                if (_bank == BankEnum.NONE 
+                if (_bank == BankEnum.none 
                         && Number.Length > 10
                         && int.TryParse(Number.Replace(" ", "").Substring(2, 4), out int a))
                 {

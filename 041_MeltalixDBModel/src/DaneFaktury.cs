@@ -218,7 +218,7 @@ namespace Meltalix.DB.Model
         {
             get
             {
-                return Status == DaneFakturyStatus.PobranySkan || Status == DaneFakturyStatus.PobranySkanFakturaSprzedazy || Status == DaneFakturyStatus.PobranyEDI
+                return Status == DaneFakturyStatus.PobranyZwww || Status == DaneFakturyStatus.PobranySkanFakturaSprzedazy || Status == DaneFakturyStatus.PobranyEDI
                         || Status == DaneFakturyStatus.PobranyPDF;
             }
         }

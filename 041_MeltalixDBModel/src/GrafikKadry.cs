@@ -27,12 +27,12 @@ namespace Meltalix.DB.Model
         /// been checked yet.
         /// </summary>
         [Property(NotNull = true)]
-        public virtual GrafikCheck PobranoNiebecnosci { get; set; } = GrafikCheck.Uninitialized;
+        public virtual GrafikCheck PobranoNiebecnosci { get; set; } = GrafikCheck.None;
 
         [Property]
         public virtual DateTime? DataPobraniaCzasuUZ { get; set; }
         [Property(NotNull = true)]
-        public virtual GrafikCheck PobranoCzasPracyUZ { get; set; } = GrafikCheck.Uninitialized;
+        public virtual GrafikCheck PobranoCzasPracyUZ { get; set; } = GrafikCheck.None;
 
         /// <summary>
         /// The declaration flags have no initialiser, so they start at the enum's zero value.
@@ -45,9 +45,9 @@ namespace Meltalix.DB.Model
         public virtual BoolDeklFlag DeklaracjaPPK { get; set; }
 
         [Property(NotNull = true)]
-        public virtual GrafikCheck RaportGUS { get; set; } = GrafikCheck.Uninitialized;
+        public virtual GrafikCheck RaportGUS { get; set; } = GrafikCheck.None;
         [Property(NotNull = true)]
-        public virtual GrafikCheck PFRON { get; set; } = GrafikCheck.Uninitialized;
+        public virtual GrafikCheck PFRON { get; set; } = GrafikCheck.None;
 
         [Property(NotNull = true)]
         public virtual bool SendWWWOnline { get; set; }

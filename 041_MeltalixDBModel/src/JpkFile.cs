@@ -36,7 +36,7 @@ namespace Meltalix.DB.Model
         /// Defaults to Pierwsze rather than the enum's zero value.
         /// </summary>
         [Property]
-        public virtual JpkCelZlozenia CelZlozenia { get; set; } = JpkCelZlozenia.Pierwsze;
+        public virtual JpkCelZlozenia CelZlozenia { get; set; } = JpkCelZlozenia.Zlozenie;
         /// <summary>
         /// The results load lazily by subselect, so they are fetched for all files of one query
         /// together; they must be saved separately since there is no cascade.

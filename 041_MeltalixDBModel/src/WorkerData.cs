@@ -30,7 +30,7 @@ namespace Meltalix.DB.Model
         /// null.
         /// </summary>
         [Property]
-        public virtual FreqType? FreqType { get; set; } = Common.Enums.FreqType.Days;
+        public virtual FreqType? FreqType { get; set; } = Common.Enums.FreqType.Dzien;
 
         /// <summary>
         /// Stored as a long; the unit is not fixed here.

@@ -315,7 +315,7 @@ namespace Meltalix.EVA.View.Modules
 				statystyka.User = Context.LoginUser.Name;
 				this.statystyka.CzasLogowania = DateTime.Now;
 				this.statystyka.CzasWylogowania = DateTime.Now;
-				this.statystyka.Typ = TypStatystyk.tylko_wprowadzanie;
+				this.statystyka.Typ = TypStatystyk.WidokScanEva;
 				session.Save(statystyka);
 				transaction.Commit();
 			}
@@ -420,7 +420,7 @@ namespace Meltalix.EVA.View.Modules
 				var files = m.ScanToDir(Context, "_AI");
 				foreach (var pdf in files)
 				{
-					Savers.AddDaneFaktury(Context.DbSession, login_knt, pdf, "", 0, false, DaneFakturyType.faktura, Context.LoginUser, null);
+					Savers.AddDaneFaktury(Context.DbSession, login_knt, pdf, "", 0, false, DaneFakturyType.EVA, Context.LoginUser, null);
 				}
 				if (files.Count > 0)
 				{
@@ -462,7 +462,7 @@ namespace Meltalix.EVA.View.Modules
 
 		private void DoWork(ProgressDialog2 dlg, object obj)
 		{
-			dlg.SetProgress(new ProgressItem(ProgressDialogFlag.caption_and_label) { Value = 0, Label = EVA.ZaczynamDzialanie });
+			dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = 0, Label = EVA.ZaczynamDzialanie });
 			Cursor.Current = Cursors.WaitCursor;
 			scanDataClassBindingSource.Clear();
 			if (this.login_knt == null)
@@ -474,14 +474,14 @@ namespace Meltalix.EVA.View.Modules
 			// time on that end date are included; because the comparison is <=, a document stamped
 			// exactly at midnight of the following day is also included.
 			var data_do = ((DateTime)this.edit_date_do.EditValue).Date.AddDays(1);
-			var baza = this.Context.DbSession.Query<DaneFaktury>().Where(r => r.DataSkanowania >= data_od && r.DataSkanowania <= data_do && r.Kontrahent.ID == this.login_knt.ID && r.DaneFakturyType == DaneFakturyType.faktura).ToList();
+			var baza = this.Context.DbSession.Query<DaneFaktury>().Where(r => r.DataSkanowania >= data_od && r.DataSkanowania <= data_do && r.Kontrahent.ID == this.login_knt.ID && r.DaneFakturyType == DaneFakturyType.EVA).ToList();
 			if (tylko_niezatwierdzone)
 			{
-				baza = baza.Where(x => x.Status != DaneFakturyStatus.EvaFkWriteConfirm).ToList();
+				baza = baza.Where(x => x.Status != DaneFakturyStatus.Zatwierdzony).ToList();
 			}
 			
 
-			dlg.SetProgress(new ProgressItem(ProgressDialogFlag.caption_and_marquee_progress_bar) { MaxValue = baza.Count });
+			dlg.SetProgress(new ProgressItem(ProgressDialogFlag.MaxValueSet) { MaxValue = baza.Count });
 			var errors = new List<string>();
 
 			var kosz_sek = Calculators.GetKosztPracyEvaSek(this.Context.DbSession);
@@ -498,12 +498,12 @@ namespace Meltalix.EVA.View.Modules
 				{
 					errors.Add($"{baza[j].PdfName} - {e.Message}");
 				}
-				dlg.SetProgress(new ProgressItem(ProgressDialogFlag.caption_and_label) { Value = j, Label = String.Format(EVA.PobieramDokumetyZLokalnejBazy, j + 1, baza.Count) });
+				dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = j, Label = String.Format(EVA.PobieramDokumetyZLokalnejBazy, j + 1, baza.Count) });
 				Faktura dane = !string.IsNullOrEmpty(baza[j].Xml) ? Faktura.DeserializeXml(baza[j].Xml): new Faktura();
 				ScanDataClass s = GetScanData(baza[j], dane);
 				this.AddToSource(s);
 			}
-			dlg.SetProgress(new ProgressItem(ProgressDialogFlag.caption_and_label) { Value = 0, Label = EVA.PobieramDokumentyZBazyMeltalix });
+			dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = 0, Label = EVA.PobieramDokumentyZBazyMeltalix });
 			mainView.RefreshData();
 			this.Context.DbSession.Flush();
 		}
@@ -513,13 +513,13 @@ namespace Meltalix.EVA.View.Modules
 			// Only documents that were sent and have a service id are polled; the download result
 			// is applied only once the service reports Confirmed, otherwise just the remote status
 			// is stored.
-			if (!string.IsNullOrEmpty(j.WebIndeks) && j.Status == DaneFakturyStatus.SendToWww)
+			if (!string.IsNullOrEmpty(j.WebIndeks) && j.Status == DaneFakturyStatus.Wyslany)
 			{
 				using (var trans = session.BeginTransaction())
 				{
 					var res = api.DownloadCorrectInvoice(j.WebIndeks);
 					j.StatusEva = (DocumentStatusWWW)res.StatusEva;
-					if (j.StatusEva == DocumentStatusWWW.Confirmed)
+					if (j.StatusEva == DocumentStatusWWW.DoPobrania)
 					{
 						j.Xml = res.CorrectXml;
 						j.Status = (DaneFakturyStatus)res.Status;
@@ -527,7 +527,7 @@ namespace Meltalix.EVA.View.Modules
 						j.WorkingTimeBySpr = res.WorkingTime;
 						// Marking the document downloaded, together with the new status from the
 						// service, keeps the next list refresh from downloading it again.
-						j.StatusEva = DocumentStatusWWW.MeltalixDownloaded;
+						j.StatusEva = DocumentStatusWWW.Pobrany;
 						// Labour cost accumulates, so each confirmed download adds the cost of the
 						// reported working time to the cost already stored.
 						j.KosztPracowniczy += Calculators.PoliczKosztPracy(kosz_sek, res.WorkingTime);
@@ -555,7 +555,7 @@ namespace Meltalix.EVA.View.Modules
 			int id_wpis = -1;
 			// Amounts and register data are read from the program FK only for confirmed documents;
 			// others show zeros and -1.
-			if (d.DaneFaktury.Status == DaneFakturyStatus.EvaFkWriteConfirm)
+			if (d.DaneFaktury.Status == DaneFakturyStatus.Zatwierdzony)
 			{
 				var rvat = program.GetRVatByID<RejestrVatItem>(id);
 				if (rvat != null)
@@ -614,26 +614,26 @@ namespace Meltalix.EVA.View.Modules
 
 		private void SendInvioces(ProgressDialog2 dlg, object o)
 		{
-			dlg.SetProgress(new ProgressItem(ProgressDialogFlag.caption_and_label) { Value = 0, Label = EVA.ZaczynamDzialanie });
+			dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = 0, Label = EVA.ZaczynamDzialanie });
 			Cursor.Current = Cursors.WaitCursor;
 			var fak = this.GetSelectedRows();
 			// Only documents that were never entered are sent; rows in any other status are
 			// silently skipped.
-			fak = fak.Where(q => q.DaneFaktury.Status == DaneFakturyStatus.NieWprowadzone).ToList();
+			fak = fak.Where(q => q.DaneFaktury.Status == DaneFakturyStatus.Nowy).ToList();
 
 			if (fak.Count == 0)
 			{
 				return;
 			}
 
-			dlg.SetProgress(new ProgressItem(ProgressDialogFlag.caption_and_marquee_progress_bar) { MaxValue = fak.Count });
+			dlg.SetProgress(new ProgressItem(ProgressDialogFlag.MaxValueSet) { MaxValue = fak.Count });
 			int licznik = 1;
 			try
 			{
 				this.Context.AddLog("Ilość dokumentów do wysłania: " + fak.Count.ToString());
 				foreach (var d in fak)
 				{
-					dlg.SetProgress(new ProgressItem(ProgressDialogFlag.caption_and_label) { Value = licznik, Label = EVA.WysylanieDokumentow + $" {d.DaneFaktury.PdfName}" });
+					dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = licznik, Label = EVA.WysylanieDokumentow + $" {d.DaneFaktury.PdfName}" });
 					using (var transaction = Context.DbSession.BeginTransaction())
 					{
 						var s = api.AddInvoice(login_knt, d.DaneFaktury.ID, d.DaneFaktury.WebIndeks, d.DaneFaktury.TypeDoc, d.DaneFaktury.PdfName, only_ocr, d.DaneFaktury.DataSkanowania);
@@ -643,7 +643,7 @@ namespace Meltalix.EVA.View.Modules
 							// keep their committed SendToWww status.
 							throw new Exception("Brak ID z usługi REST EVA");
 						}
-						d.DaneFaktury.Status = DaneFakturyStatus.SendToWww;
+						d.DaneFaktury.Status = DaneFakturyStatus.Wyslany;
 						d.DaneFaktury.WebIndeks = s;
 						Context.DbSession.Update(d.DaneFaktury);
 						transaction.Commit();
@@ -666,7 +666,7 @@ namespace Meltalix.EVA.View.Modules
 		{
 			// Resends documents already marked as sent, reusing their current service index;
 			// only_ocr keeps the value from the last normal send.
-			var fak = this.GetSelectedRows().Where(x => x.DaneFaktury.Status == DaneFakturyStatus.SendToWww).ToList();
+			var fak = this.GetSelectedRows().Where(x => x.DaneFaktury.Status == DaneFakturyStatus.Wyslany).ToList();
 			int licznik = 1;
 			try
 			{
@@ -680,7 +680,7 @@ namespace Meltalix.EVA.View.Modules
 						{
 							throw new Exception("Brak ID z usługi REST EVA");
 						}
-						d.DaneFaktury.Status = DaneFakturyStatus.SendToWww;
+						d.DaneFaktury.Status = DaneFakturyStatus.Wyslany;
 						d.DaneFaktury.WebIndeks = s;
 						Context.DbSession.Update(d.DaneFaktury);
 						transaction.Commit();
@@ -742,7 +742,7 @@ namespace Meltalix.EVA.View.Modules
 				{
 					foreach (var f in o.Value)
 					{
-						Savers.AddDaneFaktury(Context.DbSession, login_knt, f, "", 0, false, DaneFakturyType.faktura, Context.LoginUser, null, Context.ImapGlobalSettings.User, o.Key);
+						Savers.AddDaneFaktury(Context.DbSession, login_knt, f, "", 0, false, DaneFakturyType.EVA, Context.LoginUser, null, Context.ImapGlobalSettings.User, o.Key);
 					}
 				}
 				if (dlg.Files.Count > 0)
@@ -835,7 +835,7 @@ namespace Meltalix.EVA.View.Modules
 
 		private void Search_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			SearchInInvoicesDialog dlg = new SearchInInvoicesDialog(scanDataClassBindingSource.Cast<ScanDataClass>().ToList(), DaneFakturyType.faktura) { Context = this.Context };
+			SearchInInvoicesDialog dlg = new SearchInInvoicesDialog(scanDataClassBindingSource.Cast<ScanDataClass>().ToList(), DaneFakturyType.EVA) { Context = this.Context };
 			if (dlg.ShowDialog() != DialogResult.OK)
 			{
 				return;
@@ -919,13 +919,13 @@ namespace Meltalix.EVA.View.Modules
 				var row = this.GetSelectedRow();					
 				// The flag is true only for already confirmed documents and is passed to the edit
 				// dialog.
-				bool nowy = row.DaneFaktury.Status == DaneFakturyStatus.EvaFkWriteConfirm;
+				bool nowy = row.DaneFaktury.Status == DaneFakturyStatus.Zatwierdzony;
 				switch (row.DaneFaktury.Status)
 				{					
-					case DaneFakturyStatus.EvaFkWriteConfirm:
-					case DaneFakturyStatus.Nieczytelny:
+					case DaneFakturyStatus.Zatwierdzony:
+					case DaneFakturyStatus.DokumentNieczytelny:
 					case DaneFakturyStatus.PoprawiaProgramFK:
-					case DaneFakturyStatus.NieKsiegowacDokumentu:
+					case DaneFakturyStatus.NieDoKsiegowania:
 					case DaneFakturyStatus.WymagaUwagi:
 						var f = new FakturaCoreDialog(row, nowy, program, ocr, okres_roboczy, faster_input, default_rejestr, gus, odwzorowanie_kategorii, scan_settings, false, Context, false, false);
 						if (f.ShowDialog(this) == DialogResult.OK)
@@ -939,8 +939,8 @@ namespace Meltalix.EVA.View.Modules
 						break;					
 					// Documents not yet processed by the service only open in the viewer, without
 					// editing.
-					case DaneFakturyStatus.NieWprowadzone:
-					case DaneFakturyStatus.SendToWww:
+					case DaneFakturyStatus.Nowy:
+					case DaneFakturyStatus.Wyslany:
 						PdfViewDialog dialog = new PdfViewDialog(row.DaneFaktury.PdfName);
 						dialog.ShowDialog();
 						break;
@@ -962,11 +962,11 @@ namespace Meltalix.EVA.View.Modules
 				{
 					// A document marked as not to post is only flagged unreadable; its XML,
 					// approver and counters are left unchanged.
-					sdc.DaneFaktury.Status = DaneFakturyStatus.Nieczytelny;
+					sdc.DaneFaktury.Status = DaneFakturyStatus.DokumentNieczytelny;
 				}
 				else
 				{
-					sdc.DaneFaktury.Status = DaneFakturyStatus.EvaFkWriteConfirm;
+					sdc.DaneFaktury.Status = DaneFakturyStatus.Zatwierdzony;
 					faktura_xml = Faktura.SerializeObject(commit_item.FaktutaNew); //zamieniamy na xml poprawiona fakture
 
 					sdc.DaneFaktury.Xml = faktura_xml;
@@ -1009,7 +1009,7 @@ namespace Meltalix.EVA.View.Modules
 			for (int i = focus; i < this.mainView.RowCount; i++)
 			{
 				var row = this.mainView.GetRow(i) as ScanDataClass;
-				if (row != null && row.DaneFaktury.Status == DaneFakturyStatus.EvaFkWriteConfirm)
+				if (row != null && row.DaneFaktury.Status == DaneFakturyStatus.Zatwierdzony)
 				{
 					continue;
 				}
@@ -1075,8 +1075,8 @@ namespace Meltalix.EVA.View.Modules
 				{
 					// Counts waiting documents and confirmed documents for the info panel; it runs
 					// on the worker thread and reads the bound list.
-					int r2 = dane.Count(q => q.DaneFaktury.Status == DaneFakturyStatus.NieWprowadzone || q.DaneFaktury.PobranyzWWW || q.DaneFaktury.Status == DaneFakturyStatus.SendToWww);
-					int r3 = dane.Count(q => q.DaneFaktury.Status == DaneFakturyStatus.EvaFkWriteConfirm);
+					int r2 = dane.Count(q => q.DaneFaktury.Status == DaneFakturyStatus.Nowy || q.DaneFaktury.PobranyzWWW || q.DaneFaktury.Status == DaneFakturyStatus.Wyslany);
+					int r3 = dane.Count(q => q.DaneFaktury.Status == DaneFakturyStatus.Zatwierdzony);
 					String s = string.Format(EVA.alert1, r2, r3);
 				}
 			}
@@ -1111,7 +1111,7 @@ namespace Meltalix.EVA.View.Modules
 				{
 					// Confirmed documents are never deleted here; only the admin permanent delete
 					// removes them.
-					if (row.DaneFaktury.Status != DaneFakturyStatus.EvaFkWriteConfirm)
+					if (row.DaneFaktury.Status != DaneFakturyStatus.Zatwierdzony)
 					{
 						if (File.Exists(row.DaneFaktury.PdfName))
 						{
@@ -1269,9 +1269,9 @@ namespace Meltalix.EVA.View.Modules
 			{
 				// Toggles the flag: a document already marked not-to-post is cleared back to
 				// WymagaUwagi, any other status is marked NieKsiegowacDokumentu.
-				row.DaneFaktury.NieKsiegowac = row.DaneFaktury.Status != DaneFakturyStatus.NieKsiegowacDokumentu;
+				row.DaneFaktury.NieKsiegowac = row.DaneFaktury.Status != DaneFakturyStatus.NieDoKsiegowania;
 				row.DaneFaktury.PrzetworzonoPlik = row.DaneFaktury.NieKsiegowac;
-				row.DaneFaktury.Status = row.DaneFaktury.NieKsiegowac ? DaneFakturyStatus.NieKsiegowacDokumentu : DaneFakturyStatus.WymagaUwagi;
+				row.DaneFaktury.Status = row.DaneFaktury.NieKsiegowac ? DaneFakturyStatus.NieDoKsiegowania : DaneFakturyStatus.WymagaUwagi;
 				Context.DbSession.Update(row.DaneFaktury);
 				transaction.Commit();
 				mainGrid.RefreshDataSource();
@@ -1464,19 +1464,19 @@ namespace Meltalix.EVA.View.Modules
 		{
 			try
 			{
-				dlg.SetProgress(new ProgressItem(ProgressDialogFlag.caption_and_label) { Value = 0, Label = EVA.ZaczynamDzialanie });
+				dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = 0, Label = EVA.ZaczynamDzialanie });
 				// Only documents still in the Draft state at the service are fetched.
-				var selected = GetSelectedRows().Where(x => x.DaneFaktury.StatusEva == DocumentStatusWWW.Draft).ToList();
-				dlg.SetProgress(new ProgressItem(ProgressDialogFlag.caption_and_marquee_progress_bar) { MaxValue = selected.Count });
+				var selected = GetSelectedRows().Where(x => x.DaneFaktury.StatusEva == DocumentStatusWWW.Nowy).ToList();
+				dlg.SetProgress(new ProgressItem(ProgressDialogFlag.MaxValueSet) { MaxValue = selected.Count });
 				var kosz_sek = Calculators.GetKosztPracyEvaSek(this.Context.DbSession);
 				EvaAPI api = new EvaAPI(Context.Licencja.ServiceEvaUrl);
 				api.Login(ContextApp.EvaApiUser, ContextApp.EvaApiPassword);
 				for (int i = 0; i < selected.Count; i++)
 				{
-					dlg.SetProgress(new ProgressItem(ProgressDialogFlag.caption_and_label) { Value = (i + 1), Label = String.Format(EVA.PobieranieDokumentu, i + 1, selected.Count)});
+					dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = (i + 1), Label = String.Format(EVA.PobieranieDokumentu, i + 1, selected.Count)});
 					GetOneDocumentFromEva(selected[i]);
 				}
-				dlg.SetProgress(new ProgressItem(ProgressDialogFlag.marquee_progress_bar_only) { Value = 0, Label = EVA.PobieranieDokumentu });
+				dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = 0, Label = EVA.PobieranieDokumentu });
 			}
 			catch (Exception e1)
 			{
@@ -1627,7 +1627,7 @@ namespace Meltalix.EVA.View.Modules
 			{
 				return;
 			}
-			if (bmw.DaneFaktury.Status == DaneFakturyStatus.EvaFkWriteConfirm)
+			if (bmw.DaneFaktury.Status == DaneFakturyStatus.Zatwierdzony)
 			{
 				e.Appearance.ForeColor = Color.FromArgb(16, 74, 60);
 			}
@@ -1671,7 +1671,7 @@ namespace Meltalix.EVA.View.Modules
 						{
 							menu_items[i].Enabled = false;
 						}
-						else if (fak.DaneFaktury.Status == DaneFakturyStatus.NieKsiegowacDokumentu)
+						else if (fak.DaneFaktury.Status == DaneFakturyStatus.NieDoKsiegowania)
 						{
 							menu_items[i].Caption = EVA.CofnijFlageNieDoKsiegowania;
 						}
@@ -1684,12 +1684,12 @@ namespace Meltalix.EVA.View.Modules
 						// Downloading again is allowed only in the states where the service may
 						// hold newer data.
 						menu_items[i].Enabled = fak.DaneFaktury.Status == DaneFakturyStatus.SafeErrorUpdate ||
-							fak.DaneFaktury.Status == DaneFakturyStatus.SendToWww ||
+							fak.DaneFaktury.Status == DaneFakturyStatus.Wyslany ||
 							fak.DaneFaktury.Status == DaneFakturyStatus.PoprawiaProgramFK;
 						break;
 					case "PrzeniesDoInnegoKlienta":
 						// A document waiting at the service cannot be moved to another client.
-						menu_items[i].Enabled = fak.DaneFaktury.Status != DaneFakturyStatus.SendToWww;
+						menu_items[i].Enabled = fak.DaneFaktury.Status != DaneFakturyStatus.Wyslany;
 						break;
 				}
 				e.Menu.Items.Add(menu_items[i]);

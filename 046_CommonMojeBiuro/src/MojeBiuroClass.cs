@@ -212,7 +212,7 @@ namespace Common.MojeBiuro
                 Nazwa1 = data.Name,
                 NazwaProgramFK = data.Name,
                 Active = true,
-                RodzajKsiegowosci = RodzajKsiegowosci.Kpir,
+                RodzajKsiegowosci = RodzajKsiegowosci.KsiegaPodatkowa,
                 BiezacyOkresObrach = DateTime.Now.Year,
                 NIP = data.Nip,
                 VAT7 = data.VatPayer == 1,

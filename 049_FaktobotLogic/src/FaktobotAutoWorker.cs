@@ -31,7 +31,7 @@ namespace Faktobot.Logic
             this.contextApp=contextApp;
             // An empty or missing price-list setting falls back to a default config in which every
             // Select is false, so only extra services could then add lines.
-            string configVal = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.AutoFakturyCennik, contextApp.DbSession, null);
+            string configVal = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.FaktobotConfig, contextApp.DbSession, null);
             cennikConf = !string.IsNullOrEmpty(configVal) ? Serialization.JsonStringToObject<CennikAutoFakturyConfig>(configVal) : new CennikAutoFakturyConfig();
         }
 
@@ -181,13 +181,13 @@ namespace Faktobot.Logic
 
         private PlatnosciKnt GetPlatnoscMies(Kontrahenci k)
         {
-            return k.PlatnosciKnt.FirstOrDefault(x => x.DataOd<=start && x.DataDo>=start && x.PlatnoscKntTyp==PlatnoscKntTyp.Miesieczna);
+            return k.PlatnosciKnt.FirstOrDefault(x => x.DataOd<=start && x.DataDo>=start && x.PlatnoscKntTyp==PlatnoscKntTyp.Biuro);
         }
 
         private PlatnosciKnt GetPlatnoscKadry(Kontrahenci k)
         {
             DateTime dt = start.AddMonths(-1);
-            return k.PlatnosciKnt.FirstOrDefault(x => x.DataOd<=dt && x.DataDo>=dt && x.PlatnoscKntTyp==PlatnoscKntTyp.Kadry);
+            return k.PlatnosciKnt.FirstOrDefault(x => x.DataOd<=dt && x.DataDo>=dt && x.PlatnoscKntTyp==PlatnoscKntTyp.Kardy);
         }
 
         private void PoliczFvatPonadLimit(RejestrVatItem item, Kontrahenci k, PlatnosciKnt p)

@@ -53,7 +53,7 @@ namespace Meltalix.Business
                 string imap = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.ImapSettings, session, string.Empty);
                 context.ImapGlobalSettings = string.IsNullOrEmpty(imap) ? new MailSetting() : JsonConvert.DeserializeObject<MailSetting>(imap);
 
-                int biuroId = ConfiguractionWrapper.GetConfigValue<int>(KonfiguracjaField.BazaBiuraRachunkowego, session, 0);
+                int biuroId = ConfiguractionWrapper.GetConfigValue<int>(KonfiguracjaField.BiuroRachunkoweID, session, 0);
                 context.BiuroRachunkowe = biuroId > 0 ? session.Get<Kontrahenci>(biuroId) : null;
             }
             finally

@@ -231,7 +231,7 @@ namespace Meltalix.Business
         public void LoadZeusConfigs()
         {
             Vars.ZeusEnable = Settings.Settings.ZeusEnable;
-            Vars.ZeusAccess = Licencja.TypLicencji == LicenseType.Full;
+            Vars.ZeusAccess = Licencja.TypLicencji == LicenseType.Unlimited;
         }
         public void ShowWaiter(string desc, string caption = "Proszę czekać")
         {

@@ -18,7 +18,7 @@ namespace Meltalix.Business
         {
             get
             {
-                return LimitKlientow <= 10 ? LicenseType.Light : LimitKlientow > 10 && LimitKlientow <= 50 ? LicenseType.Stadard : LicenseType.Full;
+                return LimitKlientow <= 10 ? LicenseType.Basic : LimitKlientow > 10 && LimitKlientow <= 50 ? LicenseType.Normal50 : LicenseType.Unlimited;
             }
         }
     }

@@ -109,7 +109,7 @@ namespace Meltalix.Kancelaria
 				return;
 			// Only letters in the WiekszaEnveloppe status are checked, so IdEnvelope is expected
 			// to have a value here.
-			if (r.Przesylka.StatusPrzesylki != PrzesylkaStatus.WiekszaEnveloppe)
+			if (r.Przesylka.StatusPrzesylki != PrzesylkaStatus.Wyslana)
 				return;
 			var przesylkaEnad = eNadawca.Api.getEnvelopeContentShort(r.Przesylka.IdEnvelope.Value);
 			var onePrz = przesylkaEnad.FirstOrDefault(z => z.guid == r.ApiGuid);

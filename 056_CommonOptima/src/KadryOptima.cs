@@ -80,24 +80,24 @@ namespace Common.Optima
                 // and its end date is still in the future.
                 if (h.Zatrudnienie.IsEmpty == 0 && h.Zatrudnienie.Do > DateTime.Now)
                 {
-                    return TypZatrudnienia.Muliti;
+                    return TypZatrudnienia.EtatUmowa;
                 }
-                return TypZatrudnienia.TYLKO_UMOWA_ZLECENIE;
+                return TypZatrudnienia.Umowa;
             }
             else if (h.Zatrudnienie.IsEmpty == 0 && h.Zatrudnienie.Do > DateTime.Now)
             {
-                return TypZatrudnienia.PELNY_ETAT;
+                return TypZatrudnienia.Etat;
             }
             else if (h.Zatrudnienie.IsEmpty == 0)
             {
                 if (h.Zatrudnienie.Do > DateTime.Now.AddMonths(-1))
                 {
-                    return TypZatrudnienia.PELNY_ETAT;
+                    return TypZatrudnienia.Etat;
                 }
             }
             // No contracts and no job record, or a job that ended over a month ago, means
             // dismissed.
-            return Common.Enums.TypZatrudnienia.ZWOLNIONY;
+            return Common.Enums.TypZatrudnienia.Brak;
         }
         public CDNPrac.Pracownik GetPracownikByKod(string kod, MelnoRio.AdoSession session)
         {

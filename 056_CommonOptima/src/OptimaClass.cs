@@ -1751,10 +1751,10 @@ namespace Common.Optima
 			int typ = 1;
 			switch (t)
 			{
-				case DokumentTyp.FakturaKosztowaZakup:
+				case DokumentTyp.FakturaSprzedazy:
 					typ = 1;
 					break;
-				case DokumentTyp.KNPodwyzszenieWartosci:
+				case DokumentTyp.NotaOdsetkowa:
 					typ = 11;
 					break;
 			}
@@ -1872,13 +1872,13 @@ namespace Common.Optima
 						}
 					case "ZW":
 						{
-							StawkiVAT stawka5 = StawkiVAT.Stawkazw;
+							StawkiVAT stawka5 = StawkiVAT.ZW;
 							rejestrVatItem.AddPozycja(item.Netto, item.VAT, item.Brutto, ((ICfgStawka)item.StawkaObj).ID, stawka5);
 							break;
 						}
 					case "NP":
 						{
-							StawkiVAT stawka = StawkiVAT.StawkaNP;
+							StawkiVAT stawka = StawkiVAT.NP;
 							rejestrVatItem.AddPozycja(item.Netto, item.VAT, item.Brutto, ((ICfgStawka)item.StawkaObj).ID, stawka);
 							break;
 						}
@@ -2174,15 +2174,15 @@ namespace Common.Optima
 				// Rozliczono value.
 				if (num2 == 1 && num3 == 1)
 				{
-					zapisKBItem.Rozliczono = ZapisKBRozliczono.Rozliczono;
+					zapisKBItem.Rozliczono = ZapisKBRozliczono.Tak;
 				}
 				else if (num2 == 1 && num3 == 2)
 				{
-					zapisKBItem.Rozliczono = ZapisKBRozliczono.CzescRozliczona;
+					zapisKBItem.Rozliczono = ZapisKBRozliczono.Czesciowo;
 				}
 				else if (num2 == 2 && num3 == 2)
 				{
-					zapisKBItem.Rozliczono = ZapisKBRozliczono.NieRozliczono;
+					zapisKBItem.Rozliczono = ZapisKBRozliczono.Nie;
 				}
 				list.Add(zapisKBItem);
 				optimaValue.MoveNext();
@@ -2205,25 +2205,25 @@ namespace Common.Optima
 			v = v.ToUpper().Replace(",", ".");
 			if (v == "23.00 %")
 			{
-				return StawkaVatSymbol.Stawka23;
+				return StawkaVatSymbol.A;
 			}
 			if (v == "8.00 %")
 			{
-				return StawkaVatSymbol.Stawka8;
+				return StawkaVatSymbol.B;
 			}
 			if (v == "5.00 %")
 			{
-				return StawkaVatSymbol.Stawka5;
+				return StawkaVatSymbol.C;
 			}
 			if (v == "0.00 %")
 			{
-				return StawkaVatSymbol.Stawka0;
+				return StawkaVatSymbol.D;
 			}
 			if (v == "ZW")
 			{
-				return StawkaVatSymbol.Stawkazw;
+				return StawkaVatSymbol.G;
 			}
-			return StawkaVatSymbol.Stawkazw;
+			return StawkaVatSymbol.G;
 		}
 
 		public string GetSqlNameByFirmName(string firma)
@@ -2245,18 +2245,18 @@ namespace Common.Optima
 		{
 			switch (v)
 			{
-				case StawkaVatSymbol.Stawka23:
+				case StawkaVatSymbol.A:
 					return NazwyStawekVat.FirstOrDefault(q => q.Wartosc == 23m);
-				case StawkaVatSymbol.Stawka8:
+				case StawkaVatSymbol.B:
 					return NazwyStawekVat.FirstOrDefault(q => q.Wartosc == 8m);
-				case StawkaVatSymbol.Stawka5:
+				case StawkaVatSymbol.C:
 					return NazwyStawekVat.FirstOrDefault(q => q.Wartosc == 5m);
-				case StawkaVatSymbol.Stawka0:
+				case StawkaVatSymbol.D:
 					return NazwyStawekVat.FirstOrDefault(q => q.Wartosc == 0m);
-				case StawkaVatSymbol.StawkaNP:
+				case StawkaVatSymbol.O:
 				case StawkaVatSymbol.StawkaNPUE:
 					return NazwyStawekVat.FirstOrDefault(q => q.Nazwa.Equals("NP"));
-				case StawkaVatSymbol.Stawkazw:
+				case StawkaVatSymbol.G:
 					return NazwyStawekVat.FirstOrDefault(q => q.Nazwa.Equals("ZW"));
 				default:
 					throw new Exception(string.Format(MainLang.no_rate_vat, v.ToString()));

@@ -39,19 +39,19 @@ namespace Common.Optima
                 var rec = Optima.GetConfigValue(q, true);
                 // Each declaration is first marked Exist or NotExist by whether the database
                 // enables its numeric type; only enabled ones get a filing status below.
-                Vat7.Flag = Optima.DeklaracjaEnable(baza, 1771) ? BoolDeklFlag.Exist : BoolDeklFlag.NotExist;
-                Pit5.Flag = Optima.DeklaracjaEnable(baza, 1773) ? BoolDeklFlag.Exist : BoolDeklFlag.NotExist;
-                Pit5L.Flag = Optima.DeklaracjaEnable(baza, 1774) ? BoolDeklFlag.Exist : BoolDeklFlag.NotExist;
-                Vat27.Flag = Optima.DeklaracjaEnable(baza, 3022) ? BoolDeklFlag.Exist : BoolDeklFlag.NotExist;
-                VatUE.Flag = Optima.DeklaracjaEnable(baza, 1772) ? BoolDeklFlag.Exist : BoolDeklFlag.NotExist;
-                Pit4.Flag = Optima.DeklaracjaEnable(baza, 1768) ? BoolDeklFlag.Exist : BoolDeklFlag.NotExist;
-                Vat9M.Flag = Optima.DeklaracjaEnable(baza, 3000) ? BoolDeklFlag.Exist : BoolDeklFlag.NotExist;
-                ZusDRA.Flag = Optima.DeklaracjaEnable(baza, 1775) ? BoolDeklFlag.Exist : BoolDeklFlag.NotExist;
-                VIU_DO.Flag = Optima.DeklaracjaEnable(baza, 3241) ? BoolDeklFlag.Exist : BoolDeklFlag.NotExist;
-                VAT8.Flag = Optima.DeklaracjaEnable(baza, 3137) ? BoolDeklFlag.Exist : BoolDeklFlag.NotExist;
+                Vat7.Flag = Optima.DeklaracjaEnable(baza, 1771) ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
+                Pit5.Flag = Optima.DeklaracjaEnable(baza, 1773) ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
+                Pit5L.Flag = Optima.DeklaracjaEnable(baza, 1774) ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
+                Vat27.Flag = Optima.DeklaracjaEnable(baza, 3022) ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
+                VatUE.Flag = Optima.DeklaracjaEnable(baza, 1772) ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
+                Pit4.Flag = Optima.DeklaracjaEnable(baza, 1768) ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
+                Vat9M.Flag = Optima.DeklaracjaEnable(baza, 3000) ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
+                ZusDRA.Flag = Optima.DeklaracjaEnable(baza, 1775) ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
+                VIU_DO.Flag = Optima.DeklaracjaEnable(baza, 3241) ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
+                VAT8.Flag = Optima.DeklaracjaEnable(baza, 3137) ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
                 // PPK is not checked for being enabled, so it always takes part in the status
                 // pass.
-                PPK.Flag = BoolDeklFlag.Exist;
+                PPK.Flag = BoolDeklFlag.Niegotowy;
                 // With no rows for the month, enabled declarations stay at Exist and no filing
                 // status is assigned.
                 if (rec != null && rec.RecordCount > 0)
@@ -69,47 +69,47 @@ namespace Common.Optima
                         });
                         rec.MoveNext();
                     }
-                    if (Vat7.Flag != BoolDeklFlag.NotExist)
+                    if (Vat7.Flag != BoolDeklFlag.NieDotyczy)
                     {
                         Vat7.Flag = CheckDeklaracjaStatus(deklaracjeList, TypDeklarEnum.Vat7);
                     }
-                    if (Pit5.Flag != BoolDeklFlag.NotExist)
+                    if (Pit5.Flag != BoolDeklFlag.NieDotyczy)
                     {
                         Pit5.Flag = CheckDeklaracjaStatus(deklaracjeList, TypDeklarEnum.Pit5);
                     }
-                    if (Pit5L.Flag != BoolDeklFlag.NotExist)
+                    if (Pit5L.Flag != BoolDeklFlag.NieDotyczy)
                     {
                         Pit5L.Flag = CheckDeklaracjaStatus(deklaracjeList, TypDeklarEnum.Pit5L);
                     }
-                    if (Vat27.Flag != BoolDeklFlag.NotExist)
+                    if (Vat27.Flag != BoolDeklFlag.NieDotyczy)
                     {
                         Vat27.Flag = CheckDeklaracjaStatus(deklaracjeList, TypDeklarEnum.Vat27);
                     }
-                    if (VatUE.Flag != BoolDeklFlag.NotExist)
+                    if (VatUE.Flag != BoolDeklFlag.NieDotyczy)
                     {
                         VatUE.Flag = CheckDeklaracjaStatus(deklaracjeList, TypDeklarEnum.VatUE);
                     }
-                    if (Pit4.Flag != BoolDeklFlag.NotExist)
+                    if (Pit4.Flag != BoolDeklFlag.NieDotyczy)
                     {
                         Pit4.Flag = CheckDeklaracjaStatus(deklaracjeList, TypDeklarEnum.Pit4);
                     }
-                    if (Vat9M.Flag != BoolDeklFlag.NotExist)
+                    if (Vat9M.Flag != BoolDeklFlag.NieDotyczy)
                     {
                         Vat9M.Flag = CheckDeklaracjaStatus(deklaracjeList, TypDeklarEnum.Vat9M);
                     }
-                    if (ZusDRA.Flag != BoolDeklFlag.NotExist)
+                    if (ZusDRA.Flag != BoolDeklFlag.NieDotyczy)
                     {
                         ZusDRA.Flag = CheckDeklaracjaStatus(deklaracjeList, TypDeklarEnum.ZusDRA);
                     }
-                    if (PPK.Flag != BoolDeklFlag.NotExist)
+                    if (PPK.Flag != BoolDeklFlag.NieDotyczy)
                     {
                         PPK.Flag = CheckDeklaracjaStatus(deklaracjeList, TypDeklarEnum.PPK);
                     }
-                    if (VIU_DO.Flag != BoolDeklFlag.NotExist)
+                    if (VIU_DO.Flag != BoolDeklFlag.NieDotyczy)
                     {
                         VIU_DO.Flag = CheckDeklaracjaStatus(deklaracjeList, TypDeklarEnum.VIU_DO);
                     }
-                    if (VAT8.Flag != BoolDeklFlag.NotExist)
+                    if (VAT8.Flag != BoolDeklFlag.NieDotyczy)
                     {
                         VAT8.Flag = CheckDeklaracjaStatus(deklaracjeList, TypDeklarEnum.VAT8);
                     }
@@ -118,7 +118,7 @@ namespace Common.Optima
                 Jpk.Flag = JpkExist(baza, okres, "JPK_VAT");
                 // The V7 file is only looked for when VAT-7 is enabled; either the quarterly or
                 // the monthly variant counts.
-                JpkV7.Flag = Vat7.Flag == BoolDeklFlag.NotExist ? BoolDeklFlag.NotExist : JpkExist(baza, okres, "JPK_V7K", "JPK_V7M");
+                JpkV7.Flag = Vat7.Flag == BoolDeklFlag.NieDotyczy ? BoolDeklFlag.NieDotyczy : JpkExist(baza, okres, "JPK_V7K", "JPK_V7M");
             }
             catch
             {
@@ -150,28 +150,28 @@ namespace Common.Optima
                     // An empty but non-null recordset makes MoveFirst or the field read throw,
                     // which the catch turns into Null.
                     rec.MoveFirst();
-                    var result = BoolDeklFlag.Null;
+                    var result = BoolDeklFlag.Niewiadomy;
                     switch (rec.Fields[0].Value.ToString())
                     {
                         case "2":
-                            result = BoolDeklFlag.ErrEdek;
+                            result = BoolDeklFlag.Blad;
                             break;
                         case "0":
                         case "":
-                            result = BoolDeklFlag.NoEdek;
+                            result = BoolDeklFlag.DoWyslania;
                             break;
                         case "3":
-                            result = BoolDeklFlag.Edek;
+                            result = BoolDeklFlag.Potwierdzony;
                             break;
                     }
                     return result;
                 }
 
-                return BoolDeklFlag.Exist;
+                return BoolDeklFlag.Niegotowy;
             }
             catch
             {
-                return BoolDeklFlag.Null;
+                return BoolDeklFlag.Niewiadomy;
             }
         }
 
@@ -184,16 +184,16 @@ namespace Common.Optima
         {
             var obj = deklaracjeList.FirstOrDefault(z => z.TypDeklaracji == (int)t);
             if (obj == null)
-                return BoolDeklFlag.Exist;
+                return BoolDeklFlag.Niegotowy;
             if (string.IsNullOrEmpty(obj.StatusEdek))
-                return BoolDeklFlag.NoEdek;
+                return BoolDeklFlag.DoWyslania;
 
             var s = Convert.ToInt32(obj.StatusEdek);
             if (s == 200)
-                return BoolDeklFlag.Edek;
+                return BoolDeklFlag.Potwierdzony;
             if (s >= 300 && s < 400)
-                return BoolDeklFlag.ErrEdek;
-            return BoolDeklFlag.Null;
+                return BoolDeklFlag.Blad;
+            return BoolDeklFlag.Niewiadomy;
         }
 
         /// <summary>

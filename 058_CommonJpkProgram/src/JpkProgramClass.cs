@@ -61,7 +61,7 @@ namespace Common.JpkProgram
 
         public List<RachunekBnkItem> RachunkiBankowe => new List<RachunekBnkItem>();
 
-        public ProgramFKTyp TypProgramu => ProgramFKTyp.Jpk;
+        public ProgramFKTyp TypProgramu => ProgramFKTyp.MeltalixJpk;
 
         public void Dispose()
         {
@@ -176,25 +176,25 @@ namespace Common.JpkProgram
                 // Item0 maps to the rate whose Wartosc is 23, not 0, while Item7 maps by name to
                 // the Item0 description. Keep these pairings when editing either this switch or
                 // GetStawkiVat.
-                case StawkaVatSymbol.Item0:
+                case StawkaVatSymbol.A:
                     return NazwyStawekVat.FirstOrDefault(q => q.Wartosc == 23);
 
-                case StawkaVatSymbol.Item8:
+                case StawkaVatSymbol.B:
                     return NazwyStawekVat.FirstOrDefault(q => q.Wartosc == 8);
 
-                case StawkaVatSymbol.Item5:
+                case StawkaVatSymbol.C:
                     return NazwyStawekVat.FirstOrDefault(q => q.Wartosc == 5);
 
-                case StawkaVatSymbol.Item7:
+                case StawkaVatSymbol.D:
                     return NazwyStawekVat.FirstOrDefault(q => q.Nazwa == DalreFen.DaneFaktury.StawkaVatMob.Item0.DescriptionAttr());
 
-                case StawkaVatSymbol.Zw:
+                case StawkaVatSymbol.G:
                     return NazwyStawekVat.FirstOrDefault(q => q.Nazwa == DalreFen.DaneFaktury.StawkaVatMob.ZW.DescriptionAttr());
 
                 // NP and OO share the NB entry; three entries in GetStawkiVat have Wartosc 0, so
                 // these cases match by Nazwa, not by value.
-                case StawkaVatSymbol.NP:
-                case StawkaVatSymbol.OO:
+                case StawkaVatSymbol.O:
+                case StawkaVatSymbol.N:
                     return NazwyStawekVat.FirstOrDefault(q => q.Nazwa == DalreFen.DaneFaktury.StawkaVatMob.NB.DescriptionAttr());
 
                 default:

@@ -49,7 +49,7 @@ namespace Common.JpkProgram
         {
             // Akronim is filled from OptimaLogin, which is the key GetFirmaDane matches against.
             // Poczta is not copied, so it stays at its default.
-            return DataLoaders.LoadKontrahenci(contextApp.DbSession, true, false, TypPodmiotuDB.Klient).Select(x => new KontrahentItem
+            return DataLoaders.LoadKontrahenci(contextApp.DbSession, true, false, TypPodmiotuDB.KontrahentMob).Select(x => new KontrahentItem
             {
                 Akronim = x.OptimaLogin,
                 Nazwa = x.Nazwa,

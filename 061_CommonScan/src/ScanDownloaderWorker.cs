@@ -24,7 +24,7 @@ namespace Common.Scan
             {
                 base.DoWork();
 
-                List<Kontrahenci> clients = DataLoaders.LoadKontrahenci(Session, true, false, TypPodmiotuDB.klient);
+                List<Kontrahenci> clients = DataLoaders.LoadKontrahenci(Session, true, false, TypPodmiotuDB.KontrahentMob);
                 int i = 1;
                 foreach (var c in clients)
                 {

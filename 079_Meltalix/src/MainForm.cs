@@ -147,8 +147,8 @@ namespace Meltalix
             Add(info, ModulesName.KADRY, typeof(Common.Kadry.View.Modules.KadryModuleView), LicenseType.Basic, ProgramView.All);
             Add(info, ModulesName.ZEUS, typeof(Zeus.View.Modules.ZeusModule), LicenseType.Basic, ProgramView.All);
             Add(info, ModulesName.ZEUS_KEDU_DO_IMPORTU, typeof(Zeus.View.Modules.PlikiKeduModule), LicenseType.Basic, ProgramView.All);
-            Add(info, ModulesName.REPOZUTORIUM, typeof(Common.Repository.Modules.RepositoryView), LicenseType.Basic, ProgramView.Wszyscy);
-            Add(info, "Faktury online", typeof(Common.Konektor.View.Modules.FakturyOnlinePanel), LicenseType.Basic, ProgramView.Wszyscy);
+            Add(info, ModulesName.REPOZUTORIUM, typeof(Common.Repository.Modules.RepositoryView), LicenseType.Basic, ProgramView.All);
+            Add(info, "Faktury online", typeof(Common.Konektor.View.Modules.FakturyOnlinePanel), LicenseType.Basic, ProgramView.All);
             Add(info, ModulesName.SKANY, ScanPanelProgramu(ContextApp.PROGRAM_TYP), LicenseType.Basic, ProgramView.All);
             Add(info, "Transakcje bankowe", typeof(Common.Scan.View.Modules.ScanPanelWyciagBase), LicenseType.Basic, ProgramView.All);
             Add(info, "Teczki klientów", typeof(Common.CRM.View.Module.ClientsViewV2), LicenseType.Basic, ProgramView.All);

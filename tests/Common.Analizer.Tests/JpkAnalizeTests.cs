@@ -46,7 +46,7 @@ namespace Common.Analizer.Tests
             File.WriteAllText(Path.Combine(catalog, login, "jpk_v7m.xml"), jpk);
             using (var s = DbCore.GetCurrentSession())
             {
-                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.JpkPLikCatalog, catalog, s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.JpkFolder, catalog, s);
                 using (var tr = s.BeginTransaction())
                 {
                     var knt = new Kontrahenci { Nazwa = "Klient " + login, OptimaLogin = login, NIP = nip };

@@ -103,7 +103,7 @@ namespace Common.Audyt.Tests
 
             var checker = new ErrorChecker("Faktura FZ 2/03/2024 Razem do zapłaty: 264.00 PLN");
             Assert.True(checker.CheckError(bledny.Brutto, bledny.NrDokumentu));
-            Assert.Equal(((int)AudytTypBledu.KwotaDoZaplaty).ToString(), checker.ErrorType);
+            Assert.Equal(((int)AudytTypBledu.Kwota).ToString(), checker.ErrorType);
         }
     }
 }

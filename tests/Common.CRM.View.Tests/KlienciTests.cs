@@ -22,8 +22,8 @@ namespace Common.CRM.View.Tests
         {
             using (var tr = ctx.DbSession.BeginTransaction())
             {
-                ctx.DbSession.Save(new Kontrahenci { Nazwa = "Piekarnia Kłos", NIP = "5260001246", OptimaLogin = "KLOS", Aktywny = true, TypPodmiotu = TypPodmiotuDB.Klient, Email = "klos@example.com" });
-                ctx.DbSession.Save(new Kontrahenci { Nazwa = "Auto Serwis Nowak", NIP = "7740001454", OptimaLogin = "NOWAK", Aktywny = true, TypPodmiotu = TypPodmiotuDB.Klient });
+                ctx.DbSession.Save(new Kontrahenci { Nazwa = "Piekarnia Kłos", NIP = "5260001246", OptimaLogin = "KLOS", Aktywny = true, TypPodmiotu = TypPodmiotuDB.KontrahentMob, Email = "klos@example.com" });
+                ctx.DbSession.Save(new Kontrahenci { Nazwa = "Auto Serwis Nowak", NIP = "7740001454", OptimaLogin = "NOWAK", Aktywny = true, TypPodmiotu = TypPodmiotuDB.KontrahentMob });
                 tr.Commit();
             }
         }
@@ -100,7 +100,7 @@ namespace Common.CRM.View.Tests
                 var main = CrmViewFixture.StartMain(out var ctx);
                 using (var tr = ctx.DbSession.BeginTransaction())
                 {
-                    ctx.DbSession.Save(new Kontrahenci { Nazwa = "Piekarnia Kłos", NIP = "5260001246", OptimaLogin = "KLOS", Aktywny = true, TypPodmiotu = TypPodmiotuDB.Klient, FolderPath = "/skany/klos", FolderDokumentow = "/dokumenty/klos" });
+                    ctx.DbSession.Save(new Kontrahenci { Nazwa = "Piekarnia Kłos", NIP = "5260001246", OptimaLogin = "KLOS", Aktywny = true, TypPodmiotu = TypPodmiotuDB.KontrahentMob, FolderPath = "/skany/klos", FolderDokumentow = "/dokumenty/klos" });
                     tr.Commit();
                 }
                 // The folder buttons are the administrator's.

@@ -29,7 +29,7 @@ namespace Common.CRM.View.Tests
                 var main = CrmViewFixture.StartMain(out var ctx);
                 using (var tr = ctx.DbSession.BeginTransaction())
                 {
-                    ctx.DbSession.Save(new Kontrahenci { Nazwa = "Piekarnia Kłos", NIP = "5260001246", OptimaLogin = "KLOS", Aktywny = true, TypPodmiotu = TypPodmiotuDB.Klient });
+                    ctx.DbSession.Save(new Kontrahenci { Nazwa = "Piekarnia Kłos", NIP = "5260001246", OptimaLogin = "KLOS", Aktywny = true, TypPodmiotu = TypPodmiotuDB.KontrahentMob });
                     tr.Commit();
                 }
                 ctx.MailSystem = new Meltalix.Data.Items.MailSytemItem();
@@ -87,15 +87,15 @@ namespace Common.CRM.View.Tests
                         var main = CrmViewFixture.StartMain(out var ctx);
                         using (var tr = ctx.DbSession.BeginTransaction())
                         {
-                            ctx.DbSession.Save(new Kontrahenci { Nazwa = "Piekarnia Kłos", NIP = "5260001246", OptimaLogin = "KLOS", Aktywny = true, TypPodmiotu = TypPodmiotuDB.Klient, Email = "klos@example.com", Telefon = "600100200" });
+                            ctx.DbSession.Save(new Kontrahenci { Nazwa = "Piekarnia Kłos", NIP = "5260001246", OptimaLogin = "KLOS", Aktywny = true, TypPodmiotu = TypPodmiotuDB.KontrahentMob, Email = "klos@example.com", Telefon = "600100200" });
                             ctx.DbSession.Save(new Szablony { Typ = "E-mail", Rodzaj = "Potwierdzenie odbioru faktur", Nazwa = "Potwierdzenie", Tresc = "Odebraliśmy dokumenty za {Okres} w dniu {Data}.", TytulMsg = "Potwierdzenie odbioru", Domyslny = true });
                             ctx.DbSession.Save(new Szablony { Typ = "SMS", Rodzaj = "Potwierdzenie odbioru faktur", Nazwa = "SMS potwierdzenie", Tresc = "Dokumenty za {Okres} odebrane", TytulMsg = "" });
                             tr.Commit();
                         }
                         ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.MELTALIXSynchronizationConfig, "{}", ctx.DbSession);
-                        ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiLogin, "biuro", ctx.DbSession);
-                        ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiPass, "tajne".Encrypt(), ctx.DbSession);
-                        ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiSenderName, "Biuro", ctx.DbSession);
+                        ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsUser, "biuro", ctx.DbSession);
+                        ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsPass, "tajne".Encrypt(), ctx.DbSession);
+                        ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsFrom, "Biuro", ctx.DbSession);
                         ctx.MailSystem = new Meltalix.Data.Items.MailSytemItem();
                         // Anna's own mail server (her user configuration), read when she logs in.
                         ctx.DbSession.SaveUserConfigValue(UserConfigKey.SMTPServer, ctx.LoginUser, "127.0.0.1");

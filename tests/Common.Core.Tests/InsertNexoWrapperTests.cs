@@ -42,7 +42,7 @@ namespace Common.Core.Tests
 
                 Assert.Equal("Moria-1.10.0.zip", Path.GetFileName(wrapper.File));
                 Assert.Equal(new[] { "Lib-1.10.0.dll" }, Directory.GetFiles(cel).Select(Path.GetFileName).ToArray());
-                Assert.Equal(new[] { ImportInsertLibsEventFlag.StartCopyLibs, ImportInsertLibsEventFlag.OnCopyLib, ImportInsertLibsEventFlag.OnCopyLib, ImportInsertLibsEventFlag.OnCopyLib, ImportInsertLibsEventFlag.EndCopyLibs }, flagi.ToArray());
+                Assert.Equal(new[] { ImportInsertLibsEventFlag.Start, ImportInsertLibsEventFlag.Progress, ImportInsertLibsEventFlag.Progress, ImportInsertLibsEventFlag.Progress, ImportInsertLibsEventFlag.Stop }, flagi.ToArray());
             }
             finally
             {

@@ -36,15 +36,15 @@ namespace Common.Core.View.Tests
             Action<IProgress<ProgressItem>, object> praca = (progress, options) =>
             {
                 var faktury = (string[])options;
-                progress.Report(new ProgressItem(ProgressDialogFlag.MAX) { MaxValue = faktury.Length });
+                progress.Report(new ProgressItem(ProgressDialogFlag.MaxValueSet) { MaxValue = faktury.Length });
                 for (int i = 0; i < faktury.Length; i++)
                 {
                     if (faktury[i].StartsWith("!"))
-                        progress.Report(new ProgressItem(ProgressDialogFlag.ERROR) { Value = i + 1, Label = "Błąd dodawania faktury " + faktury[i].Substring(1) });
+                        progress.Report(new ProgressItem(ProgressDialogFlag.ProgressWithError) { Value = i + 1, Label = "Błąd dodawania faktury " + faktury[i].Substring(1) });
                     else
-                        progress.Report(new ProgressItem(ProgressDialogFlag.INFO) { Value = i + 1, Label = "Dodano fakturę " + faktury[i] });
+                        progress.Report(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = i + 1, Label = "Dodano fakturę " + faktury[i] });
                 }
-                progress.Report(new ProgressItem(ProgressDialogFlag.CLOSE) { Label = "Koniec działania" });
+                progress.Report(new ProgressItem(ProgressDialogFlag.End) { Label = "Koniec działania" });
             };
 
             using (var ok = new ProgressWithLogDialog("Import", "Import faktur", praca, new[] { "FV/1", "FV/2" }))
@@ -100,8 +100,8 @@ namespace Common.Core.View.Tests
             Action<ProgressDialog2, object> praca = (dlg, obj) =>
             {
                 watekPracy = System.Threading.Thread.CurrentThread.ManagedThreadId;
-                dlg.SetProgress(new ProgressItem(ProgressDialogFlag.PDS31_UPDATE_PROGBAR) { MaxValue = 1 });
-                dlg.SetProgress(new ProgressItem(ProgressDialogFlag.PDS32_UPDATE_TEXT) { Value = 1, Label = "Pobrano " + obj });
+                dlg.SetProgress(new ProgressItem(ProgressDialogFlag.MaxValueSet) { MaxValue = 1 });
+                dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = 1, Label = "Pobrano " + obj });
                 etykieta = dlg.Label;
             };
             using (var dlg = new ProgressDialog2(praca, "GUS") { Caption = "Pobieranie danych z GUS" })

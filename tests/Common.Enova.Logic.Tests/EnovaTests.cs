@@ -284,18 +284,18 @@ namespace Common.Enova.Logic.Tests
             var lista = loader.LoadPodatnikData(dane, new DateTime(2026, 10, 20));
 
             Assert.Equal(3, lista.Count);
-            var v = lista.Single(p => p.Typ == Common.Enums.TypDeklaracji.VAT);
+            var v = lista.Single(p => p.Typ == Common.Enums.TypDeklaracji.VAT7);
             Assert.Equal(1200m, v.Kwota);
             Assert.Equal(2300m, v.Elementy["vat_nalezny"]);
             Assert.Equal(1100m, v.Elementy["vat_naliczony"]);
             Assert.Equal(21, v.Wersjaformularza);
             Assert.Equal("Zatwierdzony", v.Status);
-            var p5 = lista.Single(p => p.Typ == Common.Enums.TypDeklaracji.PIT5);
+            var p5 = lista.Single(p => p.Typ == Common.Enums.TypDeklaracji.PIT5_L);
             Assert.Equal("5L", p5.TypFormularza);
             Assert.Equal(10000m, p5.Elementy["przychod"]);
             Assert.Equal("Bufor", p5.Status);
             Assert.Equal("9990001122", p5.Zmienne["ident_wlasciciela"]);
-            var z = lista.Single(p => p.Typ == Common.Enums.TypDeklaracji.ZUS);
+            var z = lista.Single(p => p.Typ == Common.Enums.TypDeklaracji.ZUS_DRA);
             Assert.Equal(400m, z.Elementy["zdrowotne"]);
             Assert.Equal("ZUS", z.UrzadSkarbowy);
         }

@@ -155,8 +155,8 @@ namespace Common.FK.Core.Tests
             d.LoadDeklaracje(new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), OptimaFixture.Firma);
 
             Assert.IsType<OptimaDeklaracje>(d);
-            Assert.Equal(BoolDeklFlag.Edek, d.Vat7.Flag);
-            Assert.Equal(BoolDeklFlag.NotExist, d.Pit5.Flag);
+            Assert.Equal(BoolDeklFlag.Potwierdzony, d.Vat7.Flag);
+            Assert.Equal(BoolDeklFlag.NieDotyczy, d.Pit5.Flag);
         }
     }
 }

@@ -87,8 +87,8 @@ namespace Common.Insert.Tests
         {
             var stats = new InsertStats(insert);
 
-            Assert.Equal(1, stats.GetFkDocCount("Firma_Sql", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), TypRejestru.Zakupu));
-            Assert.Equal(1, stats.GetFkDocCount("Firma_Sql", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), TypRejestru.Sprzedazy));
+            Assert.Equal(1, stats.GetFkDocCount("Firma_Sql", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), TypRejestru.Zakup));
+            Assert.Equal(1, stats.GetFkDocCount("Firma_Sql", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), TypRejestru.Sprzedaz));
         }
 
         [Fact]
@@ -122,7 +122,7 @@ namespace Common.Insert.Tests
                 Assert.Equal(new[] { 1 }, db.vat_DaneVAT.Where(d => d.dv_IdEwidVAT == 8).Select(d => d.dv_Id).ToArray());
             }
             // the next purchase count of March sees it
-            Assert.Equal(2, new InsertStats(insert).GetFkDocCount("Firma_Sql", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), TypRejestru.Zakupu));
+            Assert.Equal(2, new InsertStats(insert).GetFkDocCount("Firma_Sql", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), TypRejestru.Zakup));
         }
     }
 }

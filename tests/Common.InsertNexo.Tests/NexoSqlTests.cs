@@ -61,13 +61,13 @@ namespace Common.InsertNexo.Tests
         public void CompaniesProductsAndUsersComeFromNexoServer()
         {
             InsertNexoClass nexo = new InsertNexoClass();
-            var vars = new SqlConnectionVars(Common.Enums.DbType.SQL_SERVER) { Server = sql.Server, User = SqlServerStandIn.User, Password = SqlServerStandIn.Password, WinAuth = false };
+            var vars = new SqlConnectionVars(Common.Enums.DbType.SqlServer) { Server = sql.Server, User = SqlServerStandIn.User, Password = SqlServerStandIn.Password, WinAuth = false };
             typeof(InsertNexoClass).GetField("sqlConnectionVars", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(nexo, vars);
 
             var firmy = (System.Collections.Generic.List<string>)typeof(InsertNexoClass).GetMethod("GetFirmyAll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nexo, null);
             Assert.Equal(new[] { "Demo" }, firmy.ToArray());
             Assert.Equal(new[] { 1 }, nexo.GetProductTypes("Demo").Select(p => p.Id).ToArray());
-            nexo.UruchomSfere("Demo", NexoProducts.RACHMISTRZ_PRO);
+            nexo.UruchomSfere("Demo", NexoProducts.Rachmistrz);
             Assert.Equal(new[] { "Asystent", "Szef" }, nexo.PobierzUzytkownikow().Select(u => u.Nazwa).ToArray());
         }
     }

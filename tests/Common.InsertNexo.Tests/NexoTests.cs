@@ -86,7 +86,7 @@ namespace Common.InsertNexo.Tests
         private static InsertNexoClass NowyNexo()
         {
             InsertNexoClass nexo = new InsertNexoClass();
-            SqlConnectionVars vars = new SqlConnectionVars(Common.Enums.DbType.SQL_SERVER) { Server = Serwer, User = "sa", Password = "x", WinAuth = false };
+            SqlConnectionVars vars = new SqlConnectionVars(Common.Enums.DbType.SqlServer) { Server = Serwer, User = "sa", Password = "x", WinAuth = false };
             typeof(InsertNexoClass).GetField("sqlConnectionVars", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(nexo, vars);
             return nexo;
         }
@@ -94,7 +94,7 @@ namespace Common.InsertNexo.Tests
         private static InsertNexoClass Zalogowany()
         {
             InsertNexoClass nexo = NowyNexo();
-            nexo.UruchomSfere("Demo", NexoProducts.REWIZOR_PRO);
+            nexo.UruchomSfere("Demo", NexoProducts.Rewizor);
             Assert.True(nexo.Zaloguj(Serwer, "Demo", "szef", "tajne", false, null, out string err), err);
             return nexo;
         }
@@ -115,7 +115,7 @@ namespace Common.InsertNexo.Tests
         public void Zaloguj_WrongPassword_Refused()
         {
             InsertNexoClass nexo = NowyNexo();
-            nexo.UruchomSfere("Demo", NexoProducts.REWIZOR_PRO);
+            nexo.UruchomSfere("Demo", NexoProducts.Rewizor);
 
             Assert.False(nexo.Zaloguj(Serwer, "Demo", "szef", "zle", false, null, out string err));
             Assert.Equal("Niepoprawne hasło", err);
@@ -184,7 +184,7 @@ namespace Common.InsertNexo.Tests
 
             RejestrVatInsertNexoItem rvat = new RejestrVatInsertNexoItem
             {
-                Typ = TypRejestru.Zakupu,
+                Typ = TypRejestru.Zakup,
                 NumerDokumentu = "FV/12/2024",
                 DataWystawienia = new DateTime(2024, 3, 5),
                 DataDokumentu = new DateTime(2024, 3, 5),
@@ -195,7 +195,7 @@ namespace Common.InsertNexo.Tests
                 Transakcja = nexo.TransakcjeZakupu.Single()
             };
             rvat.KodyJpkVat.Add(nexo.ProceduryJpk.Single(a => a.Kod == "SPLIT_PAYMENT"));
-            PozycjaVatInsertNexo poz = new PozycjaVatInsertNexo(nexo, TypRejestru.Zakupu, nexo.NazwyStawekVat);
+            PozycjaVatInsertNexo poz = new PozycjaVatInsertNexo(nexo, TypRejestru.Zakup, nexo.NazwyStawekVat);
             poz.KwotaNetto = 1000m;
             poz.KwotaVat = 230m;
             rvat.Pozycje.Add(poz);
@@ -205,7 +205,7 @@ namespace Common.InsertNexo.Tests
 
             CreatorRvarReturnItem ret = (CreatorRvarReturnItem)creator.ReturnObject;
             RejestrVatInsertNexoItem back = nexo.GetRejestrVatByID(ret.Id);
-            Assert.Equal(TypRejestru.Zakupu, back.Typ);
+            Assert.Equal(TypRejestru.Zakup, back.Typ);
             Assert.Equal("FV/12/2024", back.NumerDokumentu);
             Assert.Equal(1230m, back.BruttoRazem);
             Assert.Equal("SPLIT_PAYMENT", back.KodyJpkVat.Single().Kod);
@@ -218,8 +218,8 @@ namespace Common.InsertNexo.Tests
         public void RejestrVat_WithoutContractorNumber_RefusedWithSferaMessages()
         {
             InsertNexoClass nexo = Zalogowany();
-            RejestrVatInsertNexoItem rvat = new RejestrVatInsertNexoItem { Typ = TypRejestru.Zakupu, DataWystawienia = new DateTime(2024, 3, 5), Podmiot = new KontrahentItem { ID = 99 } };
-            PozycjaVatInsertNexo poz = new PozycjaVatInsertNexo(nexo, TypRejestru.Zakupu, nexo.NazwyStawekVat);
+            RejestrVatInsertNexoItem rvat = new RejestrVatInsertNexoItem { Typ = TypRejestru.Zakup, DataWystawienia = new DateTime(2024, 3, 5), Podmiot = new KontrahentItem { ID = 99 } };
+            PozycjaVatInsertNexo poz = new PozycjaVatInsertNexo(nexo, TypRejestru.Zakup, nexo.NazwyStawekVat);
             poz.KwotaNetto = 100m;
             rvat.Pozycje.Add(poz);
             RejestrVatInsertNexoCretor creator = new RejestrVatInsertNexoCretor(nexo);

@@ -252,7 +252,7 @@ namespace Common.Kadry.View.Modules.Tests
             Assert.Equal(2, Convert.ToInt32(n.Fields["PNB_PraId"].Value));
             Assert.Equal(od, Convert.ToDateTime(n.Fields["PNB_OkresOd"].Value).ToString("yyyy-MM-dd"));
             Assert.Equal(2, Convert.ToInt32(n.Fields["PNB_Typ"].Value));
-            Assert.Equal(miesiac.ToString("yyyyMM") + "|" + (int)GrafikCheck.Pobrano, Grafiki());
+            Assert.Equal(miesiac.ToString("yyyyMM") + "|" + (int)GrafikCheck.Check, Grafiki());
         }
 
         [Fact]

@@ -157,7 +157,7 @@ namespace Common.Konektor.View.Tests
                 Assert.Equal(Convert.ToString(beta["Knt_KntId"]), Convert.ToString(wpisy["FV 2/" + Miesiac.Month]["VaN_PodID"]));
                 Assert.All(wynik.Wiersze, w =>
                 {
-                    Assert.Equal(FakturyOnlineFlag.ZAPISANA, w.FakturyOnlineFlag);
+                    Assert.Equal(FakturyOnlineFlag.Eskport, w.FakturyOnlineFlag);
                     Assert.Equal(Convert.ToString(wpisy[w.Numer]["VaN_VaNID"]), w.IdFk);
                 });
             }
@@ -180,8 +180,8 @@ namespace Common.Konektor.View.Tests
 
                 Assert.Contains("BŁĄD: " + Langs.Konektor.BladDodawaniaFaktury + " FV 1/" + Miesiac.Month + " [Niepoprawny NIP zagraniczny]", wynik.Log);
                 Assert.Contains(Langs.Konektor.DodanoFakture + " FV 2/" + Miesiac.Month, wynik.Log);
-                Assert.Equal(FakturyOnlineFlag.NOWA, wynik.Wiersze.Single(w => w.Numer == "FV 1/" + Miesiac.Month).FakturyOnlineFlag);
-                Assert.Equal(FakturyOnlineFlag.ZAPISANA, wynik.Wiersze.Single(w => w.Numer == "FV 2/" + Miesiac.Month).FakturyOnlineFlag);
+                Assert.Equal(FakturyOnlineFlag.Nowa, wynik.Wiersze.Single(w => w.Numer == "FV 1/" + Miesiac.Month).FakturyOnlineFlag);
+                Assert.Equal(FakturyOnlineFlag.Eskport, wynik.Wiersze.Single(w => w.Numer == "FV 2/" + Miesiac.Month).FakturyOnlineFlag);
                 Assert.Equal(new[] { "FV 2/" + Miesiac.Month }, db.Tabela("CDN.VatNag").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r["VaN_Dokument"])));
             }
         }
@@ -202,7 +202,7 @@ namespace Common.Konektor.View.Tests
                 Assert.True(wynik.OknoImportuZostalo);
                 Assert.Null(wynik.Log);
                 Assert.Equal(2, wynik.Wiersze.Count);
-                Assert.All(wynik.Wiersze, w => Assert.Equal(FakturyOnlineFlag.NOWA, w.FakturyOnlineFlag));
+                Assert.All(wynik.Wiersze, w => Assert.Equal(FakturyOnlineFlag.Nowa, w.FakturyOnlineFlag));
                 Assert.Equal(0, db.Execute("select * from CDN.VatNag").RecordCount);
             }
         }

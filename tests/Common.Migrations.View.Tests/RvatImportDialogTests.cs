@@ -81,7 +81,7 @@ namespace Common.Migrations.View.Tests
             Assert.Contains("Dodano rejestr VAT numer: FV/123/2024", log);
             Assert.Contains("Dodano rejestr VAT numer: FS 7/2024", log);
             Assert.Equal("STOP", log.Last());
-            Assert.All(conv.Rejestry, r => Assert.Equal(StatusDodaniarejestruVAT.Dodano, r.StatusDodania));
+            Assert.All(conv.Rejestry, r => Assert.Equal(StatusDodaniarejestruVAT.OK, r.StatusDodania));
             Recordset nag = optima.GetOptimaValue("select VaN_Dokument, VaN_Rejestr from CDN.VatNag order by VaN_VaNID");
             Assert.Equal(2, nag.RecordCount);
             Assert.Equal("ZAKUP", nag.Fields["VaN_Rejestr"].Value);
@@ -105,7 +105,7 @@ namespace Common.Migrations.View.Tests
             }
 
             Assert.Empty(log);
-            Assert.DoesNotContain(conv.Rejestry, r => r.StatusDodania == StatusDodaniarejestruVAT.Dodano);
+            Assert.DoesNotContain(conv.Rejestry, r => r.StatusDodania == StatusDodaniarejestruVAT.OK);
         }
     }
 }

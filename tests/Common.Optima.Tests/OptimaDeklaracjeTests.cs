@@ -34,11 +34,11 @@ namespace Common.Optima.Tests
             var d = new OptimaDeklaracje(optima);
             d.LoadDeklaracje(new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), OptimaFixture.Firma);
 
-            Assert.Equal(BoolDeklFlag.Edek, d.Vat7.Flag);
-            Assert.Equal(BoolDeklFlag.ErrEdek, d.Pit4.Flag);
-            Assert.Equal(BoolDeklFlag.NotExist, d.Pit5.Flag);
-            Assert.Equal(BoolDeklFlag.NotExist, d.VatUE.Flag);
-            Assert.Equal(BoolDeklFlag.Edek, d.JpkV7.Flag);
+            Assert.Equal(BoolDeklFlag.Potwierdzony, d.Vat7.Flag);
+            Assert.Equal(BoolDeklFlag.Blad, d.Pit4.Flag);
+            Assert.Equal(BoolDeklFlag.NieDotyczy, d.Pit5.Flag);
+            Assert.Equal(BoolDeklFlag.NieDotyczy, d.VatUE.Flag);
+            Assert.Equal(BoolDeklFlag.Potwierdzony, d.JpkV7.Flag);
         }
     }
 }

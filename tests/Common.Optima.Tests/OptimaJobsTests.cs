@@ -107,7 +107,7 @@ namespace Common.Optima.Tests
             var creator = new RejestrVatCretor(optima);
             Assert.True(creator.Create(rejestr), creator.Error);
 
-            Assert.Equal(StatusDodaniarejestruVAT.Dodano, rejestr.StatusDodania);
+            Assert.Equal(StatusDodaniarejestruVAT.OK, rejestr.StatusDodania);
             Recordset nag = optima.GetOptimaValue("select VaN_VaNID, VaN_Dokument, VaN_Rejestr, VaN_PodID, VaN_DeklRokMies, VaN_FPlID from CDN.VatNag");
             Assert.Equal(1, nag.RecordCount);
             Assert.Equal(creator.IdFk, nag.Fields["VaN_VaNID"].Value.ToString());

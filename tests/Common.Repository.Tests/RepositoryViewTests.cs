@@ -52,7 +52,7 @@ namespace Common.Repository.Tests
                 var rule = new Rules
                 {
                     Name = "Ksiegowa",
-                    Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.REPOZUTORIUM, ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString()
+                    Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.REPOZUTORIUM, ModuleAccess = ModuleAccess.ReadWrite } }.SerializeToString()
                 };
                 var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
                 var klient = new Kontrahenci { OptimaLogin = RepositoryFixture.Firma, NIP = "5260001246", Aktywny = true };

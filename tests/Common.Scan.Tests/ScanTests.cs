@@ -68,7 +68,7 @@ namespace Common.Scan.Tests
 
                 var rows = db.Context.DbSession.Query<DaneFaktury>().Where(x => x.Kontrahent.ID == knt.ID).OrderBy(x => x.WebIndeks).ToList();
                 Assert.Equal(new[] { "5260300001-20240305-0A1B2C3D4E5F-01", "5260300002-20240310-0A1B2C3D4E60-02" }, rows.Select(r => r.WebIndeks));
-                Assert.All(rows, r => Assert.Equal(TypRejestruView.zakupVat, r.TypeDoc));
+                Assert.All(rows, r => Assert.Equal(TypRejestruView.Zakup, r.TypeDoc));
                 Assert.All(rows, r => Assert.StartsWith("%PDF", File.ReadAllText(r.PdfName).Substring(0, 4)));
 
                 var f1 = Faktura.DeserializeXml(rows[0].Xml);

@@ -47,7 +47,7 @@ namespace Common.Scan.View.Tests
             f.Kontrahent.NIP = nip;
             f.PozycjeFvat.PozycjaNr = new[] { new NrPozycjiClass { LpPozycji = 1, KwotaNetto = 100m, KwotaVat = 23m, StawkaVatId = "1", Kategoria = "TOWARY" } };
             var klient = new Kontrahenci { Nazwa = "Klient Testowy", NIP = "5260001246" };
-            var df = new DaneFaktury { Kontrahent = klient, Xml = Faktura.SerializeObject(f), Status = DaneFakturyStatus.ArchiwumPoprawione, TypeDoc = TypRejestruView.Zakup };
+            var df = new DaneFaktury { Kontrahent = klient, Xml = Faktura.SerializeObject(f), Status = DaneFakturyStatus.Poprawiony, TypeDoc = TypRejestruView.Zakup };
             using (var t = fx.Context.DbSession.BeginTransaction())
             {
                 fx.Context.DbSession.Save(klient);
@@ -110,7 +110,7 @@ namespace Common.Scan.View.Tests
             fx.Context.DbSession.Clear();
             var df = fx.Context.DbSession.Get<DaneFaktury>(skan.DaneFaktury.ID);
             Assert.Null(df.IdDokProgramFK);
-            Assert.Equal(DaneFakturyStatus.ArchiwumPoprawione, df.Status);
+            Assert.Equal(DaneFakturyStatus.Poprawiony, df.Status);
         }
     }
 }

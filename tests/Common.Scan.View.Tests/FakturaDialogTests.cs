@@ -175,7 +175,7 @@ namespace Common.Scan.View.Tests
             fx.Context.DbSession.Clear();
             var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
             Assert.Equal(nag.Fields["VaN_VaNID"].Value.ToString(), zapisany.IdDokProgramFK);
-            Assert.Equal(DaneFakturyStatus.Sended, zapisany.Status);
+            Assert.Equal(DaneFakturyStatus.Zatwierdzony, zapisany.Status);
             Assert.Equal("anna", zapisany.Zatwierdzil);
         }
 
@@ -206,7 +206,7 @@ namespace Common.Scan.View.Tests
             var plik = Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(katalog, OptimaFixture.Baza + ".json")));
             Assert.Equal(new[] { "FZ 21/03/2024" }, plik["CDN.VatNag"].Select(w => (string)w["VaN_Dokument"]));
             fx.Context.DbSession.Clear();
-            Assert.Equal(DaneFakturyStatus.Sended, fx.Context.DbSession.Get<DaneFaktury>(df.ID).Status);
+            Assert.Equal(DaneFakturyStatus.Zatwierdzony, fx.Context.DbSession.Get<DaneFaktury>(df.ID).Status);
         }
 
         [Fact]

@@ -94,7 +94,7 @@ namespace Common.Scan.View.Tests
                 var rule = new Rules
                 {
                     Name = "Ksiegowa",
-                    Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.SKANY, ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString()
+                    Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.SKANY, ModuleAccess = ModuleAccess.ReadWrite } }.SerializeToString()
                 };
                 var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
                 using (var tr = ctx.DbSession.BeginTransaction())

@@ -123,7 +123,7 @@ namespace Common.Scan.View.Tests
                 var rule = new Rules
                 {
                     Name = "Ksiegowa",
-                    Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.SKANY, ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString()
+                    Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.SKANY, ModuleAccess = ModuleAccess.ReadWrite } }.SerializeToString()
                 };
                 var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
                 using (var tr = ctx.DbSession.BeginTransaction())
@@ -221,7 +221,7 @@ namespace Common.Scan.View.Tests
             Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
             fx.Context.DbSession.Clear();
             var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
-            Assert.Equal(DaneFakturyStatus.Sended, zapisany.Status);
+            Assert.Equal(DaneFakturyStatus.Zatwierdzony, zapisany.Status);
             var enova = new EnovaClass();
             Assert.True(enova.Zaloguj(string.Empty, baza, EnovaOperator, EnovaHaslo, false, null, out string err), err);
             var rv = enova.GetRVatByID<RejestrVatEnovaItem>(zapisany.IdDokProgramFK);
@@ -250,7 +250,7 @@ namespace Common.Scan.View.Tests
             var plik = Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(katalog, baza + ".json")));
             Assert.Equal(new[] { "FZ 33/03/2024" }, plik["Tabele"]["DokEwidencja"].Select(d => (string)d["NumerDokumentu"]));
             fx.Context.DbSession.Clear();
-            Assert.Equal(DaneFakturyStatus.Sended, fx.Context.DbSession.Get<DaneFaktury>(df.ID).Status);
+            Assert.Equal(DaneFakturyStatus.Zatwierdzony, fx.Context.DbSession.Get<DaneFaktury>(df.ID).Status);
         }
 
         /// <summary>A supplier that enova doesn't know stops the posting: the view says so and the scan stays new.</summary>
@@ -301,7 +301,7 @@ namespace Common.Scan.View.Tests
                     var ctx = fx.Context;
                     ctx.LoadLicencja();
                     ctx.Licencja.ServiceUrl = panel.Url;
-                    var rule = new Rules { Name = "Ksiegowa", Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.SKANY, ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString() };
+                    var rule = new Rules { Name = "Ksiegowa", Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.SKANY, ModuleAccess = ModuleAccess.ReadWrite } }.SerializeToString() };
                     var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
                     using (var tr = ctx.DbSession.BeginTransaction())
                     {
@@ -398,7 +398,7 @@ namespace Common.Scan.View.Tests
                 Assert.Equal(123m, (decimal)wydatek["brutto"]);
                 fx.Context.DbSession.Clear();
                 var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
-                Assert.Equal(DaneFakturyStatus.Sended, zapisany.Status);
+                Assert.Equal(DaneFakturyStatus.Zatwierdzony, zapisany.Status);
                 Assert.Equal((string)wydatek["id"], zapisany.IdDokProgramFK);
             }
         }
@@ -449,7 +449,7 @@ namespace Common.Scan.View.Tests
             data["sys.extended_properties"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { name = "inspdm", value = "true" }, new { name = "wer", value = "1.73" } });
             File.WriteAllText(plik, data.ToString());
             ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.JsonFormat, true, fx.Context.DbSession);
-            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.DbSettings, JsonConvert.SerializeObject(new InsertSetting { Server = sql.Server, UserID = SqlServerStandIn.User, Password = SqlServerStandIn.Password.Encrypt() }), fx.Context.DbSession);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.InsertGtSqlConfig, JsonConvert.SerializeObject(new InsertSetting { Server = sql.Server, UserID = SqlServerStandIn.User, Password = SqlServerStandIn.Password.Encrypt() }), fx.Context.DbSession);
             return baza;
         }
 
@@ -549,7 +549,7 @@ namespace Common.Scan.View.Tests
 
             Assert.IsType<ScanPanelInsert>(okno);
             Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
-            Assert.Equal(DaneFakturyStatus.Sended, zapisany.Status);
+            Assert.Equal(DaneFakturyStatus.Zatwierdzony, zapisany.Status);
             Assert.Equal("FZ 61/03/2024", wpis.ev_NrDokumentu);
             Assert.Equal(1, wpis.ev_IdTypuEwidVAT);
             Assert.Equal(10, wpis.ev_IdKh);
@@ -609,7 +609,7 @@ namespace Common.Scan.View.Tests
         [Fact]
         public void FakturaZPaneluSymfoniiTrafiaDoRejestruVatZDekretemIJestZatwierdzona()
         {
-            ContextApp.PROGRAM_TYP = ProgramFKTyp.Sage_Symfonia;
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.SymfoniaFiK;
             string baza = FirmaSymfonii();
             var df = Skan(baza, "FZ 51/03/2024", "7010002137");
             var komunikaty = new List<string>();
@@ -631,7 +631,7 @@ namespace Common.Scan.View.Tests
             Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
             fx.Context.DbSession.Clear();
             var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
-            Assert.Equal(DaneFakturyStatus.Sended, zapisany.Status);
+            Assert.Equal(DaneFakturyStatus.Zatwierdzony, zapisany.Status);
             var sage = new Common.Symfonia.SageFiKClass();
             sage.Init(fx.Context);
             Assert.True(sage.Zaloguj(string.Empty, baza, string.Empty, string.Empty, false, null, out string err), err);

@@ -75,7 +75,7 @@ namespace Common.Scan.View.Tests
                     var ctx = fx.Context;
                     ctx.LoadLicencja();
                     ctx.Licencja.ServiceUrl = panel.Url;
-                    var rule = new Rules { Name = "Ksiegowa", Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.SKANY, ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString() };
+                    var rule = new Rules { Name = "Ksiegowa", Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.SKANY, ModuleAccess = ModuleAccess.ReadWrite } }.SerializeToString() };
                     var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
                     using (var tr = ctx.DbSession.BeginTransaction())
                     {

@@ -101,7 +101,7 @@ namespace Common.Scan.View.Tests
 
         private Kontrahenci Klient(string folder)
         {
-            var klient = new Kontrahenci { Nazwa = "Klient Testowy", NIP = "5260001246", OptimaLogin = OptimaFixture.Firma, Aktywny = true, TypPodmiotu = TypPodmiotuDB.Odbiorca, FolderPath = folder };
+            var klient = new Kontrahenci { Nazwa = "Klient Testowy", NIP = "5260001246", OptimaLogin = OptimaFixture.Firma, Aktywny = true, TypPodmiotu = TypPodmiotuDB.KontrahentMob, FolderPath = folder };
             using (var t = fx.Context.DbSession.BeginTransaction())
             {
                 fx.Context.DbSession.CreateQuery("update Kontrahenci set OptimaLogin = null where OptimaLogin = :login")

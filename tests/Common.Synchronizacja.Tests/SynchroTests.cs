@@ -162,9 +162,9 @@ namespace Common.Synchronizacja.Tests
         {
             using (var s = DbCore.GetCurrentSession())
             {
-                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiLogin, "biuro", s);
-                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiPass, Converters.Encrypt("sekret"), s);
-                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiSenderName, "Biuro", s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsUser, "biuro", s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsPass, Converters.Encrypt("sekret"), s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsFrom, "Biuro", s);
             }
             string odpowiedz = "OK";
             using (var sms = new Meltalix.Business.Tests.LocalHttpStandIn((path, body) => Tuple.Create(200, "text/plain", odpowiedz)))

@@ -63,7 +63,7 @@ namespace Faktobot.Logic.Tests
         private static Kontrahenci Klient(string login, string nip, string akronim, bool auto, decimal abonament)
         {
             var k = new Kontrahenci { Nazwa = login, OptimaLogin = login, NIP = nip, Aktywny = true, WystawiajFakturyAuto = auto, FaktobotKntAkronim = akronim, DefDokumentuAutoFaktury = "FA" };
-            k.PlatnosciKnt.Add(new PlatnosciKnt { Kontrahenci = k, DataOd = new DateTime(2024, 1, 1), DataDo = new DateTime(2024, 12, 31), Kwota = abonament, PlatnoscKntTyp = PlatnoscKntTyp.Miesieczna });
+            k.PlatnosciKnt.Add(new PlatnosciKnt { Kontrahenci = k, DataOd = new DateTime(2024, 1, 1), DataDo = new DateTime(2024, 12, 31), Kwota = abonament, PlatnoscKntTyp = PlatnoscKntTyp.Biuro });
             return k;
         }
 
@@ -80,7 +80,7 @@ namespace Faktobot.Logic.Tests
         public void IssuesTheMonthsInvoicesForTheClientsDueAndNoneTwice()
         {
             using (var s = DbCore.GetCurrentSession())
-                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.AutoFakturyCennik, "{\"Podstawowa\":{\"Select\":true,\"KodTowarUsluga\":\"OBSLUGA KSIEGOWA\"}}", s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.FaktobotConfig, "{\"Podstawowa\":{\"Select\":true,\"KodTowarUsluga\":\"OBSLUGA KSIEGOWA\"}}", s);
             var alfa = Klient("ALFA_FIRMA", "7010002137", "ALFA", true, 500m);
             var beta = Klient("BETA_FIRMA", "5260250274", "BETA", true, 300m);
             var gamma = Klient("GAMMA_FIRMA", "5260000000", "ALFA", false, 900m);
@@ -111,7 +111,7 @@ namespace Faktobot.Logic.Tests
         public void ClientWithoutAnAcronymInTheFkProgramGetsNoInvoice()
         {
             using (var s = DbCore.GetCurrentSession())
-                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.AutoFakturyCennik, "{\"Podstawowa\":{\"Select\":true,\"KodTowarUsluga\":\"OBSLUGA\"}}", s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.FaktobotConfig, "{\"Podstawowa\":{\"Select\":true,\"KodTowarUsluga\":\"OBSLUGA\"}}", s);
             Zapisz(Klient("DELTA_FIRMA", "5260000001", "DELTA", true, 200m), Klient("EPS_FIRMA", "5260000002", "", true, 200m));
             var optima = (OptimaClass)Common.FK.Core.LoginFkCore.SimpleLogin(OptimaFixture.Operator, OptimaFixture.Haslo, OptimaFixture.Firma, ProgramFKTyp.Optima);
             optima.Init(context);

@@ -8,12 +8,12 @@ using Xunit;
 
 namespace Meltalix.Business.Tests
 {
-    [Configuration("TestConfigView", true, 0, 1, false, ProgramView.Wszyscy, TypLicencji = new[] { LicenseType.Full })]
+    [Configuration("TestConfigView", true, 0, 1, false, ProgramView.All, TypLicencji = new[] { LicenseType.Unlimited })]
     public class TestConfigView
     {
     }
 
-    [Configuration("TestAdminConfigView", false, 0, 2, false, ProgramView.Wszyscy, TypLicencji = new[] { LicenseType.Full })]
+    [Configuration("TestAdminConfigView", false, 0, 2, false, ProgramView.All, TypLicencji = new[] { LicenseType.Unlimited })]
     public class TestAdminConfigView
     {
     }
@@ -24,7 +24,7 @@ namespace Meltalix.Business.Tests
         public void MenuHoldsTheConfigurationTypesTheUserMaySee()
         {
             var nav = new NavBarControl();
-            new ConfigurationController().GetConfigClasses(nav, false, LicenseType.Full, false, false);
+            new ConfigurationController().GetConfigClasses(nav, false, LicenseType.Unlimited, false, false);
 
             var items = nav.Groups.SelectMany(g => g.Nodes.Cast<TreeNode>()).ToList();
             Assert.Contains(items, n => (System.Type)n.Tag == typeof(TestConfigView));

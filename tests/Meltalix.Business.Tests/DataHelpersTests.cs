@@ -23,7 +23,7 @@ namespace Meltalix.Business.Tests
         {
             var codes = FkSources.KodyJpkList();
             Assert.Equal(Enumerable.Range(1, 32), codes.Select(c => c.Id));
-            Assert.All(codes.Take(13), c => Assert.Equal(JpkKodRodzaj.GTU, c.Rodzaj));
+            Assert.All(codes.Take(13), c => Assert.Equal(JpkKodRodzaj.KodTowarowy, c.Rodzaj));
             Assert.Equal("GTU_13", codes[12].Kod);
         }
 
@@ -39,8 +39,8 @@ namespace Meltalix.Business.Tests
                 FormaPlatnosci = "przelewBankowy",
                 Pozycje = new List<PozycjaRejestruItem>
                 {
-                    new PozycjaRejestruItem { Netto = 100m, StawkaVatSymbol = StawkiVAT.WST },
-                    new PozycjaRejestruItem { Netto = 50m, StawkaVatSymbol = StawkiVAT.WST },
+                    new PozycjaRejestruItem { Netto = 100m, StawkaVatSymbol = StawkiVAT.Stawka23 },
+                    new PozycjaRejestruItem { Netto = 50m, StawkaVatSymbol = StawkiVAT.Stawka23 },
                     new PozycjaRejestruItem { Netto = 10m, StawkaVatSymbol = StawkiVAT.ZW }
                 }
             };

@@ -32,10 +32,10 @@ namespace Meltalix.Business.Tests
         {
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Kadry;
             var info = new ModulesInfo();
-            info.Add(NewModule("A", LicenseType.Light, ProgramView.Kadry));
-            info.Add(NewModule(ModulesName.KADRY, LicenseType.Light, ProgramView.Wszyscy));
-            info.Add(NewModule("C", LicenseType.Full, ProgramView.Kadry));
-            info.Add(NewModule("D", LicenseType.Light, ProgramView.FK));
+            info.Add(NewModule("A", LicenseType.Basic, ProgramView.Kadry));
+            info.Add(NewModule(ModulesName.KADRY, LicenseType.Basic, ProgramView.All));
+            info.Add(NewModule("C", LicenseType.Unlimited, ProgramView.Kadry));
+            info.Add(NewModule("D", LicenseType.Basic, ProgramView.FK));
             Assert.Equal(new[] { "A", ModulesName.KADRY, "C" }, ModulesInfo.Modules.Select(m => m.Nazwa));
             Assert.Equal("C", info.GetModule("btnC").Nazwa);
             Assert.Null(info.GetModule("btnD"));
@@ -45,8 +45,8 @@ namespace Meltalix.Business.Tests
                 Name = "Ksiegowa",
                 Authority = new List<UserModuleInfo>
                 {
-                    new UserModuleInfo { Name = "A", ModuleAccess = ModuleAccess.Uprawniony },
-                    new UserModuleInfo { Name = "C", ModuleAccess = ModuleAccess.Uprawniony }
+                    new UserModuleInfo { Name = "A", ModuleAccess = ModuleAccess.ReadWrite },
+                    new UserModuleInfo { Name = "C", ModuleAccess = ModuleAccess.ReadWrite }
                 }.SerializeToString()
             };
             db.Context.LicencjaOnline = new OnlineLicense { KadryAccess = false };
@@ -54,9 +54,9 @@ namespace Meltalix.Business.Tests
 
             var wrapper = new UserWrapper();
             var modules = wrapper.GetUserModules(ModulesInfo.Modules, rights, db.Context);
-            Assert.Equal(new[] { ModuleAccess.Uprawniony, ModuleAccess.Ukryj, ModuleAccess.Uprawniony }, modules.Select(m => m.ModuleAccess).ToArray());
+            Assert.Equal(new[] { ModuleAccess.ReadWrite, ModuleAccess.Denied, ModuleAccess.ReadWrite }, modules.Select(m => m.ModuleAccess).ToArray());
 
-            wrapper.SetModuleAccess(modules, LicenseType.Light);
+            wrapper.SetModuleAccess(modules, LicenseType.Basic);
             var buttons = modules.Select(m => m.Module.ItemButton).ToList();
             Assert.Equal(new[] { BarItemVisibility.Always, BarItemVisibility.Never, BarItemVisibility.Always }, buttons.Select(b => b.Visibility).ToArray());
             Assert.Equal(new[] { true, false, false }, buttons.Select(b => b.Enabled));

@@ -36,8 +36,8 @@ namespace Meltalix.Business.Tests
                 Properties.Settings.Default["Meltalix_Business_ExternalApi_RejestrWLApi"] = ws.Url + "wl";
                 var api = new RejestrWLApi();
 
-                Assert.Equal(StatusPodatnikVat.ACTIVE, api.StatusVatPodatnika("5260250274"));
-                Assert.Equal(StatusPodatnikVat.INACTIVE, api.StatusVatPodatnika("7010000009"));
+                Assert.Equal(StatusPodatnikVat.Czynny, api.StatusVatPodatnika("5260250274"));
+                Assert.Equal(StatusPodatnikVat.Niezarejestrowany, api.StatusVatPodatnika("7010000009"));
                 Assert.True(api.CheckAccount("5260250274", "12105000997603123456789123"));
                 Assert.False(api.CheckAccount("5260250274", "99105000997603123456789123"));
             }

@@ -65,7 +65,7 @@ namespace Meltalix.DB.Tests
                 var df = s.Get<DaneFaktury>(id);
                 Assert.Equal("F " + tag, df.Kontrahent.Nazwa);
                 Assert.Equal("<Faktura/>", df.Xml);
-                Assert.Equal(DaneFakturyStatus.NEW, df.Status);
+                Assert.Equal(DaneFakturyStatus.Nowy, df.Status);
                 Assert.Equal(TypRejestruView.Sprzedaz, df.TypeDoc);
                 Assert.Equal(DaneFakturyType.KSeF, df.DaneFakturyType);
                 Assert.Equal("u" + tag, df.OsobaSkanujaca.Name);
@@ -89,7 +89,7 @@ namespace Meltalix.DB.Tests
                 var dw = s.Get<DaneWyciag>(id);
                 Assert.Equal("W " + tag, dw.Kontrahent.Nazwa);
                 Assert.Equal("{\"saldo\":1}", dw.WyciagJson);
-                Assert.Equal(DaneWyciaguStatus.NEW, dw.Status);
+                Assert.Equal(DaneWyciaguStatus.Nowy, dw.Status);
                 Assert.Equal(new DateTime(2024, 1, 31), dw.OkresDo);
                 Assert.True(dw.Local);
             }
@@ -129,7 +129,7 @@ namespace Meltalix.DB.Tests
                 Assert.Equal("N", Names(DataLoaders.LoadKontrahenci(s, false, false)));
                 Assert.Equal("Z", Names(DataLoaders.LoadKontrahenci(s, true, true)));
                 Assert.Equal("P", Names(DataLoaders.LoadKontrahenci(s, true, false, TypPodmiotuDB.PodmiotAml)));
-                Assert.Equal("A,B,K,P,Z", Names(DataLoaders.LoadKontrahenci(s, true, false, TypPodmiotuDB.All)));
+                Assert.Equal("A,B,K,P,Z", Names(DataLoaders.LoadKontrahenci(s, true, false, TypPodmiotuDB.Wszystkie)));
             }
         }
 

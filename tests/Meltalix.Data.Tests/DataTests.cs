@@ -86,12 +86,12 @@ namespace Meltalix.Data.Tests
         {
             var p = new Podatek(new DaneDeklaracji())
             {
-                Typ = TypDeklaracji.VAT, NIP = "5260001246", Deklaracja = "VAT-7", Kwota = 1234.56m,
+                Typ = TypDeklaracji.VAT7, NIP = "5260001246", Deklaracja = "VAT-7", Kwota = 1234.56m,
                 Rok = "2024", Miesiac = "2", DataDeklaracji = "2024-03-25", Wersjaformularza = 1
             };
             var doc = Serialization.DeserializeXmlString<ExchangeDocument>(p.EdekXml);
             Assert.Equal("VAT-7", doc.Type);
-            Assert.Equal(TypDeklaracji.VAT.DescriptionAttr(), doc.FormType);
+            Assert.Equal(TypDeklaracji.VAT7.DescriptionAttr(), doc.FormType);
             Assert.Equal("5260001246", doc.NipPayer);
             Assert.Equal(1234.56m, doc.TotalSum);
             Assert.Equal("2", doc.MonthDoc);

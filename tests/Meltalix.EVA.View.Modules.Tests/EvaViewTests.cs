@@ -63,7 +63,7 @@ namespace Meltalix.EVA.View.Modules.Tests
                     f.NrFaktury.NrFaktury = "FZ 7/05/2024";
                     f.Data.Data = "05-05-2024";
                     f.Kontrahent.NIP = nip;
-                    fx.Context.DbSession.Save(new DaneFaktury { Kontrahent = klient, Xml = Faktura.SerializeObject(f), Status = DaneFakturyStatus.Nowy, TypeDoc = TypRejestruView.Zakup, DataSkanowania = DateTime.Today, PrzetworzonoPlik = true, DaneFakturyType = DaneFakturyType.faktura });
+                    fx.Context.DbSession.Save(new DaneFaktury { Kontrahent = klient, Xml = Faktura.SerializeObject(f), Status = DaneFakturyStatus.Nowy, TypeDoc = TypRejestruView.Zakup, DataSkanowania = DateTime.Today, PrzetworzonoPlik = true, DaneFakturyType = DaneFakturyType.EVA });
                 }
                 t.Commit();
             }

@@ -31,8 +31,8 @@ namespace Meltalix.Kancelaria.Tests
             }
             var listy = new List<KorespondencjaItem>
             {
-                new KorespondencjaItem(context.DbSession) { Przesylka = new Przesylka { KontaktId = k.ID, KontaktTyp = KontaktTyp.Kontakt } },
-                new KorespondencjaItem(context.DbSession) { Przesylka = new Przesylka { KontaktId = k.ID, KontaktTyp = KontaktTyp.Kontakt } },
+                new KorespondencjaItem(context.DbSession) { Przesylka = new Przesylka { KontaktId = k.ID, KontaktTyp = KontaktTyp.Kontakty } },
+                new KorespondencjaItem(context.DbSession) { Przesylka = new Przesylka { KontaktId = k.ID, KontaktTyp = KontaktTyp.Kontakty } },
             };
 
             byte[] pdf = new EnvelopeCreator().Create(RozmiarKoperty.DL, listy);

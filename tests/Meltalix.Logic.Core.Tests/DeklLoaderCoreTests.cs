@@ -34,9 +34,9 @@ namespace Meltalix.Logic.Core.Tests
                 s.Save(knt);
                 var grafik = new KlientGrafik { Kontrahent = knt, Okres = "202403" };
                 s.Save(grafik);
-                var vat = new GrafikElement { KlientGrafik = grafik, TypDeklaracji = TypDeklaracji.VAT, WyslanoEmail = true };
+                var vat = new GrafikElement { KlientGrafik = grafik, TypDeklaracji = TypDeklaracji.VAT7, WyslanoEmail = true };
                 s.Save(vat);
-                s.Save(new GrafikElement { KlientGrafik = grafik, TypDeklaracji = TypDeklaracji.CIT });
+                s.Save(new GrafikElement { KlientGrafik = grafik, TypDeklaracji = TypDeklaracji.CIT8 });
                 tr.Commit();
                 kntId = knt.ID;
                 vatId = vat.ID;
@@ -45,12 +45,12 @@ namespace Meltalix.Logic.Core.Tests
             using (var s = DbCore.GetCurrentSession())
             {
                 var knt = s.Get<Kontrahenci>(kntId);
-                var found = DeklLoaderCore.GetGrafikElement(s, knt, "202403", TypDeklaracji.VAT);
+                var found = DeklLoaderCore.GetGrafikElement(s, knt, "202403", TypDeklaracji.VAT7);
                 Assert.Equal(vatId, found.ID);
                 Assert.True(found.WyslanoEmail);
 
                 Assert.Equal(0, DeklLoaderCore.GetGrafikElement(s, knt, "202403", TypDeklaracji.PIT4).ID);
-                Assert.Equal(0, DeklLoaderCore.GetGrafikElement(s, knt, "202404", TypDeklaracji.VAT).ID);
+                Assert.Equal(0, DeklLoaderCore.GetGrafikElement(s, knt, "202404", TypDeklaracji.VAT7).ID);
             }
         }
     }

@@ -61,7 +61,7 @@ namespace Meltalix.Tests
 
                 Assert.True(wizard);
                 Assert.Equal("Licencja odrzucona", komunikat);
-                Assert.Equal((int)LoginInitResult.BreakProcess, exit);
+                Assert.Equal((int)LoginInitResult.Close, exit);
                 Assert.Contains(service.Requests, r => r.Contains("getMeltalixSessionKey") && r.Contains("ABCD-1234-EFGH"));
                 Assert.DoesNotContain("LoginForm", forms);
                 Assert.Equal("0", ProgramFixture.QueryScalar("SELECT count(*) FROM konfiguracja"));
@@ -94,7 +94,7 @@ namespace Meltalix.Tests
                 var rule = new Rules
                 {
                     Name = "Ksiegowa",
-                    Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = "Okno modułu", ModuleAccess = ModuleAccess.Uprawniony } }.SerializeToString()
+                    Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = "Okno modułu", ModuleAccess = ModuleAccess.ReadWrite } }.SerializeToString()
                 };
                 var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
                 using (var tr = ctx.DbSession.BeginTransaction())
@@ -106,8 +106,8 @@ namespace Meltalix.Tests
                 ctx.InitLoginUser(user);
                 main.Init(ctx);
 
-                allowed = main.Add(ContextApp.MODULES_INFO, "Okno modułu", typeof(BaseModuleView), LicenseType.Basic, ProgramView.Wszyscy);
-                denied = main.Add(ContextApp.MODULES_INFO, "Bez uprawnień", typeof(BaseModuleView), LicenseType.Basic, ProgramView.Wszyscy);
+                allowed = main.Add(ContextApp.MODULES_INFO, "Okno modułu", typeof(BaseModuleView), LicenseType.Basic, ProgramView.All);
+                denied = main.Add(ContextApp.MODULES_INFO, "Bez uprawnień", typeof(BaseModuleView), LicenseType.Basic, ProgramView.All);
                 main.SetModuleAccess();
                 main.Show();
                 Application.DoEvents();

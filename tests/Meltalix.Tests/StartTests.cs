@@ -49,7 +49,7 @@ namespace Meltalix.Tests
             }
             ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.MELTALIXSerialKey, "KLUCZ-Z-SERWISU", s);
             ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.MELTALIXExpireDate, DateTime.Today.AddMonths(1).DateToString(), s);
-            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.BazaBiuraRachunkowego, biuro.ID, s);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.BiuroRachunkoweID, biuro.ID, s);
             ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SMTPServer, "smtp.biuro.test", s);
             ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsUser, "biuro-sms", s);
             przygotowanie.CloseDb();
@@ -149,7 +149,7 @@ namespace Meltalix.Tests
             Assert.Equal(new[] { Meltalix.Lang.MainLang.data_saved }, komunikaty);
             Assert.Contains("PodstawoweConfigView", pozycje);
             Assert.Contains("ZeusConfigView", pozycje);
-            Assert.Equal(biuro.ID.ToString(), ProgramFixture.QueryScalar("SELECT wartosc FROM konfiguracja WHERE kod = '" + (int)KonfiguracjaField.BazaBiuraRachunkowego + "'"));
+            Assert.Equal(biuro.ID.ToString(), ProgramFixture.QueryScalar("SELECT wartosc FROM konfiguracja WHERE kod = '" + (int)KonfiguracjaField.BiuroRachunkoweID + "'"));
             Assert.Equal(biuro.ID, ctx.BiuroRachunkowe.ID);
         }
     }

@@ -122,9 +122,9 @@ namespace Meltalix.Utils.Tests
             using (var s = DbCore.GetCurrentSession())
             {
                 ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.MELTALIXSynchronizationConfig, "{}", s);
-                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiLogin, "biuro", s);
-                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiPass, "tajne".Encrypt(), s);
-                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiSenderName, "Biuro", s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsUser, "biuro", s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsPass, "tajne".Encrypt(), s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsFrom, "Biuro", s);
             }
             using (var sms = new LocalHttpStandIn((path, body) => Tuple.Create(200, "text/plain", "OK:1:0.16")))
             {
@@ -154,9 +154,9 @@ namespace Meltalix.Utils.Tests
             using (var s = DbCore.GetCurrentSession())
             {
                 ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.MELTALIXSynchronizationConfig, "{}", s);
-                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiLogin, "biuro", s);
-                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiPass, "tajne".Encrypt(), s);
-                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsApiSenderName, "Biuro", s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsUser, "biuro", s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsPass, "tajne".Encrypt(), s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsFrom, "Biuro", s);
             }
             using (var ws = new WebServicesProcess())
             {

@@ -40,7 +40,7 @@ namespace Meltalix.Tests.Shared
             var rule = new Rules
             {
                 Name = "Ksiegowa",
-                Authority = moduly.Select(m => new UserModuleInfo { Name = m, ModuleAccess = ModuleAccess.Uprawniony }).ToList().SerializeToString()
+                Authority = moduly.Select(m => new UserModuleInfo { Name = m, ModuleAccess = ModuleAccess.ReadWrite }).ToList().SerializeToString()
             };
             var user = new Users { Name = "anna", ImieNazwisko = imieNazwisko, Rules = rule, Password = "tajne".ToMd5() };
             using (var tr = ctx.DbSession.BeginTransaction())

@@ -57,7 +57,7 @@ namespace SpyService.Tests
             DalreFen.ExtApi.SlownikApi.ApiUrl = "http://127.0.0.1:9/";
             Polacz();
             using (var s = DbCore.GetCurrentSession())
-                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.CHECK_INDICATOR, true, s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SeparatorPageActive, true, s);
             if (GlobalFontSettings.FontResolver == null)
                 GlobalFontSettings.FontResolver = new DejaVu();
         }

@@ -64,7 +64,7 @@ namespace TelteVia.Analizer.Tests
             Zapisz(biuro);
             using (var s = DbCore.GetCurrentSession())
             {
-                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.BazaBiuraRachunkowego, biuro.ID, s);
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.BiuroRachunkoweID, biuro.ID, s);
                 ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SMTPServer, "127.0.0.1", s);
                 ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SMTPPort, smtp.Port, s);
                 ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SMTPUser, "windykacja@biuro.test", s);
@@ -117,7 +117,7 @@ namespace TelteVia.Analizer.Tests
             var s = new SchematWindykacji { Kod = "STD", Nazwa = "Standardowy", TypSchematu = TypSchematuWindyk.Faktura, EtapyWindykacji = new List<EtapWindykacji>(), Kontrahenci = new List<Kontrahenci>(), KontrahenciNoty = new List<Kontrahenci>() };
             s.EtapyWindykacji.Add(new EtapWindykacji { Schemat = s, Typ = TypDzialania.Email, Kod = "E7", Nazwa = "E-mail 7 dni", Termin = 7, Temat = "Przypomnienie o płatności", SzablonWiadomosci = mail });
             s.EtapyWindykacji.Add(new EtapWindykacji { Schemat = s, Typ = TypDzialania.SMS, Kod = "S7", Nazwa = "SMS 7 dni", Termin = 7, SzablonWiadomosci = smsT, SendWeekend = true });
-            s.EtapyWindykacji.Add(new EtapWindykacji { Schemat = s, Typ = TypDzialania.Blokuj_Kontrahenta, Kod = "B30", Nazwa = "Blokada 30 dni", Termin = 30 });
+            s.EtapyWindykacji.Add(new EtapWindykacji { Schemat = s, Typ = TypDzialania.BlokujKlienta, Kod = "B30", Nazwa = "Blokada 30 dni", Termin = 30 });
             Zapisz(mail, smsT, s);
             using (var ses = DbCore.GetCurrentSession())
             using (var t = ses.BeginTransaction())

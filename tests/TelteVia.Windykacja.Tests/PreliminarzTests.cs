@@ -324,9 +324,9 @@ namespace TelteVia.Windykacja.Tests
                 var wynik = Uruchom((main, modul) =>
                 {
                     var session = main.ContextApp.DbSession;
-                    Meltalix.DB.ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SMS_ApiLogin, "biuro", session);
-                    Meltalix.DB.ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SMS_ApiPass, Common.Functions.Converters.Encrypt("tajne"), session);
-                    Meltalix.DB.ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SMS_FromName, "Biuro", session);
+                    Meltalix.DB.ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsUser, "biuro", session);
+                    Meltalix.DB.ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsPass, Common.Functions.Converters.Encrypt("tajne"), session);
+                    Meltalix.DB.ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.SmsFrom, "Biuro", session);
                     ZaznaczKlienta(modul, "BETA");
                     MenuItem(modul, "Wyślij SMS");
                 }, f =>

@@ -89,13 +89,13 @@ namespace Zeus.Utils.Tests
             }
 
             Context.InitLoginUser(user);
-            s.SaveUserConfigValue(UserConfigKey.PlatnikLogin, user, "ADMINISTRATOR");
-            s.SaveUserConfigValue(UserConfigKey.PlatnikHaslo, user, "haslo".Encrypt());
-            s.SaveUserConfigValue(UserConfigKey.PlatnikPin, user, "1234".Encrypt());
-            s.SaveUserConfigValue(UserConfigKey.PlatnikMainFirma, user, "BIURO");
-            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.TYP_PLATNIK_DB, (int)DbType.MsAccess, s);
-            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.TABLE_CONNECTION_OBJECT, new SqlConnectionVars(DbType.MsAccess) { Server = MdbFile }.GetConnJson(), s);
-            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.KeduPath, KeduDir, s);
+            s.SaveUserConfigValue(UserConfigKey.ZeusLoginPlatnik, user, "ADMINISTRATOR");
+            s.SaveUserConfigValue(UserConfigKey.ZeusHasloPlatnik, user, "haslo".Encrypt());
+            s.SaveUserConfigValue(UserConfigKey.PodpisPlatnikKod, user, "1234".Encrypt());
+            s.SaveUserConfigValue(UserConfigKey.ZeusBazaBiura, user, "BIURO");
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.PlatnikDbType, (int)DbType.MsAccess, s);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.PlatnikSqlConfig, new SqlConnectionVars(DbType.MsAccess) { Server = MdbFile }.GetConnJson(), s);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.KeduFolder, KeduDir, s);
         }
 
         public void Dispose()

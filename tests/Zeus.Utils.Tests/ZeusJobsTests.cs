@@ -95,7 +95,7 @@ namespace Zeus.Utils.Tests
             Assert.True(log.Contains("Zaimportowano zestaw LISTOPAD 2026 klienta ALFA"), string.Join("\n", log));
             var pk = fx.Context.DbSession.Query<PlikKedu>().Single(x => x.Klient.ID == kp.ID);
             fx.Context.DbSession.Refresh(pk);
-            Assert.Equal(KeduStatusDb.Importowany, pk.KeduStatus);
+            Assert.Equal(KeduStatusDb.Zaimportowany, pk.KeduStatus);
             Assert.False(File.Exists(pk.SciezkaPliku));
             Assert.True(File.Exists(Path.Combine(fx.KeduDir, "zly.xml")));
 
@@ -195,7 +195,7 @@ namespace Zeus.Utils.Tests
             var item = ((List<Zeus.Utils.Items.ZeusResultItem>)source.DataSource).Single(x => x.Klient.ID == kp.ID);
             Assert.Equal(zestawId, item.PlikKedu.ZestawPlatnikId);
             Assert.Equal("202611", item.PlikKedu.Okres);
-            Assert.Equal(KeduStatusDb.Importowany, item.PlikKedu.KeduStatus);
+            Assert.Equal(KeduStatusDb.Zaimportowany, item.PlikKedu.KeduStatus);
             Assert.False(item.IsKorekta);
             Assert.Contains(controller.PlatnikClass.Platnicy, p => p.PlatnikId == delta.ID && p.NIP == "9542751668");
         }

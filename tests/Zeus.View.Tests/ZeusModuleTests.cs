@@ -114,8 +114,8 @@ namespace Zeus.View.Tests
             string mdb = Path.Combine(katalog, "Platnik.mdb");
             Directory.CreateDirectory(katalog);
             File.WriteAllText(mdb, ConnectionString);
-            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.TYP_PLATNIK_DB, (int)DbType.MsAccess, ctx.DbSession);
-            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.TABLE_CONNECTION_OBJECT, new SqlConnectionVars(DbType.MsAccess) { Server = mdb }.GetConnJson(), ctx.DbSession);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.PlatnikDbType, (int)DbType.MsAccess, ctx.DbSession);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.PlatnikSqlConfig, new SqlConnectionVars(DbType.MsAccess) { Server = mdb }.GetConnJson(), ctx.DbSession);
         }
 
         private static BarItem Przycisk(Form okno, string nazwa)
@@ -200,13 +200,13 @@ namespace Zeus.View.Tests
 
             var s = ctx.DbSession;
             var user = s.Query<Users>().Single(x => x.Name == "anna");
-            s.SaveUserConfigValue(UserConfigKey.PlatnikLogin, user, "ADMINISTRATOR");
-            s.SaveUserConfigValue(UserConfigKey.PlatnikHaslo, user, "haslo".Encrypt());
-            s.SaveUserConfigValue(UserConfigKey.PlatnikPin, user, "1234".Encrypt());
-            s.SaveUserConfigValue(UserConfigKey.PlatnikMainFirma, user, "BIURO");
-            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.TYP_PLATNIK_DB, (int)DbType.MsAccess, s);
-            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.TABLE_CONNECTION_OBJECT, new SqlConnectionVars(DbType.MsAccess) { Server = mdb }.GetConnJson(), s);
-            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.KeduPath, keduDir, s);
+            s.SaveUserConfigValue(UserConfigKey.ZeusLoginPlatnik, user, "ADMINISTRATOR");
+            s.SaveUserConfigValue(UserConfigKey.ZeusHasloPlatnik, user, "haslo".Encrypt());
+            s.SaveUserConfigValue(UserConfigKey.PodpisPlatnikKod, user, "1234".Encrypt());
+            s.SaveUserConfigValue(UserConfigKey.ZeusBazaBiura, user, "BIURO");
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.PlatnikDbType, (int)DbType.MsAccess, s);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.PlatnikSqlConfig, new SqlConnectionVars(DbType.MsAccess) { Server = mdb }.GetConnJson(), s);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.KeduFolder, keduDir, s);
 
             System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(Path.Combine(platnikDir, "P2Start.exe")) { UseShellExecute = false }).WaitForExit();
             var db = new Platnik.DB.MainDB();
@@ -273,7 +273,7 @@ namespace Zeus.View.Tests
                     var widok = (DevExpress.XtraGrid.Views.Grid.GridView)((GridControl)okno.Controls.Find("mainGrid", true).Single()).MainView;
                     status = Enumerable.Range(0, widok.RowCount).Select(i => (Zeus.Utils.Items.ZeusResultItem)widok.GetRow(i)).Single(x => x.Klient.ID == kp.ID).PlikKedu?.KeduStatus;
                 }
-                login = UserConfigWrapper.GetUserConfigValue<string>(ctx.DbSession, UserConfigKey.PLATNIKLOGIN, ctx.LoginUser, null);
+                login = UserConfigWrapper.GetUserConfigValue<string>(ctx.DbSession, UserConfigKey.ZeusLoginPlatnik, ctx.LoginUser, null);
                 main.Close();
                 ctx.CloseDb();
             }, f =>
@@ -320,7 +320,7 @@ namespace Zeus.View.Tests
             Assert.True(ctx.Vars.ZeusEnable);
             Assert.Equal("ADMINISTRATOR", login);
             Assert.IsType<ZeusModule>(okno);
-            Assert.Equal(KeduStatusDb.Importowany, status);
+            Assert.Equal(KeduStatusDb.Zaimportowany, status);
             Assert.Contains("[Import kedu]", logi);
         }
 
@@ -409,7 +409,7 @@ namespace Zeus.View.Tests
             }, DialogResult.Yes, out Form otwarte);
 
             Assert.IsType<ZeusModule>(otwarte);
-            Assert.True(new[] { KeduStatusDb.Importowany, KeduStatusDb.KeduStatusBelongToSend, KeduStatusDb.Wyslany }.SequenceEqual(statusy), string.Join(", ", statusy) + "\n" + string.Join("\n", logi) + "\n" + string.Join("\n", komunikaty));
+            Assert.True(new[] { KeduStatusDb.Zaimportowany, KeduStatusDb.KeduStatusBelongToSend, KeduStatusDb.Wyslany }.SequenceEqual(statusy), string.Join(", ", statusy) + "\n" + string.Join("\n", logi) + "\n" + string.Join("\n", komunikaty));
             Assert.Contains("[Import kedu]", logi);
             Assert.Contains(logi, l => l.StartsWith("+++ Wysłano zestaw") && l.Contains("ALFA"));
             using (var conn = new NpgsqlConnection(ConnectionString))

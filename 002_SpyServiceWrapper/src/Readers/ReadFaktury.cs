@@ -76,7 +76,7 @@ namespace SpyService.Wrapper.Readers
 
                 if (!CutPdfs(got_files[i], gen.TmpDirFull, ref iter))
                 {
-                    Functions.CopyErrorFile(gen.ErrorDirFull, fi, session, String.Format(MainLang.FileErrorByOCR, got_files[i]), gen.Kontrahent, OcrErrorType.Skaner);
+                    Functions.CopyErrorFile(gen.ErrorDirFull, fi, session, String.Format(MainLang.FileErrorByOCR, got_files[i]), gen.Kontrahent, OcrErrorType.BladPliku);
                 }
             }
 
@@ -106,7 +106,7 @@ namespace SpyService.Wrapper.Readers
 
             // Start and stop sheet detection runs only when the CHECK_INDICATOR setting is on, and
             // it is off by default.
-            var check_start_stop = ConfiguractionWrapper.GetConfigValue<bool>(KonfiguracjaField.CHECK_INDICATOR, session, false);
+            var check_start_stop = ConfiguractionWrapper.GetConfigValue<bool>(KonfiguracjaField.SeparatorPageActive, session, false);
             settings.CheckSkanStartStop = check_start_stop;
 
             // Stays true while a document opened by a start sheet has not been closed. If it is
@@ -126,7 +126,7 @@ namespace SpyService.Wrapper.Readers
 
                     if (file.Length == 0)
                     {
-                        Functions.CopyErrorFile(gen.ErrorDirFull, file, session, "Zerowy rozmiar pliku " + file.FullName, gen.Kontrahent, OcrErrorType.Skaner);
+                        Functions.CopyErrorFile(gen.ErrorDirFull, file, session, "Zerowy rozmiar pliku " + file.FullName, gen.Kontrahent, OcrErrorType.BladPliku);
                         AddEvent("Plik " + file.FullName + " ma zerowy rozmiar", SpyEventType.Iteration);
                     }
                     else
@@ -201,7 +201,7 @@ namespace SpyService.Wrapper.Readers
                 string error;
                 if (!IsPDFHeader(file.FullName, out error))
                 {
-                    Functions.CopyErrorFile(gen.ErrorDirFull, file, session, $"Błąd w pliku: {file.FullName}\n{error}", gen.Kontrahent, OcrErrorType.Skaner);
+                    Functions.CopyErrorFile(gen.ErrorDirFull, file, session, $"Błąd w pliku: {file.FullName}\n{error}", gen.Kontrahent, OcrErrorType.BladPliku);
                     is_multi = false;
                     return;
                 }
@@ -223,7 +223,7 @@ namespace SpyService.Wrapper.Readers
                     {
                         string msg = $"Błąd: {fileOcr.Error} w pliku {file}";
                         AddEvent(msg, SpyEventType.OnlyMsg);
-                        Functions.CopyErrorFile(gen.ErrorDirFull, file, session, msg, gen.Kontrahent, OcrErrorType.Skaner);
+                        Functions.CopyErrorFile(gen.ErrorDirFull, file, session, msg, gen.Kontrahent, OcrErrorType.BladPliku);
                         is_multi = false;
                         return;
                     }
@@ -284,7 +284,7 @@ namespace SpyService.Wrapper.Readers
 
                 ilosc_wprowadzonych++;
 
-                DaneFaktury df = Savers.AddDaneFaktury(session, gen.Kontrahent, new_path, fileOcr.FakturaXml, fileOcr.PdfQuality, gen.IsSale, DaneFakturyType.SKAN, wprowadzajacy);
+                DaneFaktury df = Savers.AddDaneFaktury(session, gen.Kontrahent, new_path, fileOcr.FakturaXml, fileOcr.PdfQuality, gen.IsSale, DaneFakturyType.Meltalix, wprowadzajacy);
 
                 // The results of the earlier page go before the last page's.
                 if (multiFileOcr != null && multiFileOcr != fileOcr)

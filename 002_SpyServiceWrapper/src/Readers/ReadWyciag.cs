@@ -40,7 +40,7 @@ namespace SpyService.Wrapper.Readers
                 // without running recognition.
                 if (!IsPDFHeader(file.FullName, out err))
                 {
-                    Functions.CopyErrorFile(gen.ErrorDirFull, file, session, "Plik: " + file.FullName + " nie jest PDF'em\n" + err, gen.Kontrahent, OcrErrorType.System);
+                    Functions.CopyErrorFile(gen.ErrorDirFull, file, session, "Plik: " + file.FullName + " nie jest PDF'em\n" + err, gen.Kontrahent, OcrErrorType.BladPliku);
                     return;
                 }
 
@@ -48,7 +48,7 @@ namespace SpyService.Wrapper.Readers
                 {
                     string erlog = "Błąd: " + ocr.Error + " w pliku" + file;
                     LogFile.AddLog(erlog);
-                    Functions.CopyErrorFile(gen.ErrorDirFull, file, session, erlog, gen.Kontrahent, OcrErrorType.System);
+                    Functions.CopyErrorFile(gen.ErrorDirFull, file, session, erlog, gen.Kontrahent, OcrErrorType.BladPliku);
                     return;
                 }
                 string objSer = WyciagBankowy.SerializeObject(ocr.Wyciag);
@@ -175,7 +175,7 @@ namespace SpyService.Wrapper.Readers
 
                 if (!CutPdfs(allfiles[i], gen.TmpDirFull, ref bad_files_cnt))
                 {
-                    Functions.CopyErrorFile(gen.ErrorDirFull, f, session, string.Format(MainLang.FileErrorByOCR, allfiles[i]), gen.Kontrahent, Common.Enums.OcrErrorType.System);
+                    Functions.CopyErrorFile(gen.ErrorDirFull, f, session, string.Format(MainLang.FileErrorByOCR, allfiles[i]), gen.Kontrahent, Common.Enums.OcrErrorType.BladPliku);
                 }
             }
             // The second pass reads the temp folder, so it only sees the split output.
@@ -203,7 +203,7 @@ namespace SpyService.Wrapper.Readers
                     // Empty files are sent to the error folder before OCR is attempted.
                     if (f.Length == 0)
                     {
-                        Functions.CopyErrorFile(gen.ErrorDirFull, f, session, "Zerowy rozmiar pliku " + f.FullName, gen.Kontrahent, Common.Enums.OcrErrorType.System);
+                        Functions.CopyErrorFile(gen.ErrorDirFull, f, session, "Zerowy rozmiar pliku " + f.FullName, gen.Kontrahent, Common.Enums.OcrErrorType.BladPliku);
 
                         LogFile.AddLog("Plik " + f.FullName + " ma zerowy rozmiar");
                         continue;

@@ -71,11 +71,11 @@ namespace Common.Insert.Deklaracje
                         case "PIT-36":
                             #region PIT-36
 
-                            oPod.RodzajSzablonu = RodzajSzablonu.Podatki;
+                            oPod.RodzajSzablonu = RodzajSzablonu.PIT;
                             oPod.TypFormularza = "36";
 
                             // Ustawiam typ deklaracji
-                            oPod.Typ = TypDeklaracji.Pit_36;
+                            oPod.Typ = TypDeklaracji.PIT36_L;
 
                             // Dane deklaracji
                             oPod.DeklaracjaItem = oDeklaracja.GetPit36Dane(dekl_typ.dw_WersjaOryg);
@@ -99,10 +99,10 @@ namespace Common.Insert.Deklaracje
                             #region PIT-36L
 
                             oPod.TypFormularza = "36L";
-                            oPod.RodzajSzablonu = RodzajSzablonu.Podatki;
+                            oPod.RodzajSzablonu = RodzajSzablonu.PIT;
 
                             // Ustawiam typ deklaracji
-                            oPod.Typ = TypDeklaracji.Pit_36;
+                            oPod.Typ = TypDeklaracji.PIT36_L;
 
                             // Dane deklaracji
                             oPod.DeklaracjaItem = oDeklaracja.GetPit36LDane(dekl_typ.dw_WersjaOryg);
@@ -122,10 +122,10 @@ namespace Common.Insert.Deklaracje
                             #region PIT-5
 
                             oPod.TypFormularza = "5";
-                            oPod.RodzajSzablonu = RodzajSzablonu.Podatki;
+                            oPod.RodzajSzablonu = RodzajSzablonu.PIT;
 
                             // Ustawiam typ deklaracji
-                            oPod.Typ = TypDeklaracji.Pit_5;
+                            oPod.Typ = TypDeklaracji.PIT5_L;
 
                             // Dane deklaracji
                             oPod.DeklaracjaItem = oDeklaracja.GetPit5Dane(dekl_typ.dw_WersjaOryg);
@@ -144,10 +144,10 @@ namespace Common.Insert.Deklaracje
                             #region PIT-5L
 
                             oPod.TypFormularza = "5L";
-                            oPod.RodzajSzablonu = RodzajSzablonu.Podatki;
+                            oPod.RodzajSzablonu = RodzajSzablonu.PIT;
 
                             // Ustawiam typ deklaracji
-                            oPod.Typ = TypDeklaracji.Pit_5;
+                            oPod.Typ = TypDeklaracji.PIT5_L;
 
                             // Dane deklaracji
                             oPod.DeklaracjaItem = oDeklaracja.GetPit5LDane(dekl_typ.dw_WersjaOryg);
@@ -165,8 +165,8 @@ namespace Common.Insert.Deklaracje
                         case "VAT-7":
                             #region VAT-7
 
-                            oPod.Typ = TypDeklaracji.Vat;
-                            oPod.RodzajSzablonu = RodzajSzablonu.Vat;
+                            oPod.Typ = TypDeklaracji.VAT7;
+                            oPod.RodzajSzablonu = RodzajSzablonu.VAT;
 
                             // Ustawiam typ deklaracji
                             int dzial_data_length = (oDeklaracja.de_OkresDo - oDeklaracja.de_OkresOd).Days;
@@ -194,8 +194,8 @@ namespace Common.Insert.Deklaracje
                         case "JPK-V7M":
                             #region JPK-V7M
 
-                            oPod.Typ = TypDeklaracji.Vat;
-                            oPod.RodzajSzablonu = RodzajSzablonu.Vat;
+                            oPod.Typ = TypDeklaracji.VAT7;
+                            oPod.RodzajSzablonu = RodzajSzablonu.VAT;
 
                             // Dane deklaracji
                             oPod.DeklaracjaItem = oDeklaracja.GetJpkV7MDane(dekl_typ.dw_WersjaOryg);
@@ -212,8 +212,8 @@ namespace Common.Insert.Deklaracje
                         case "VAT-7D":
                             #region VAT-7D
 
-                            oPod.Typ = TypDeklaracji.Vat;
-                            oPod.RodzajSzablonu = RodzajSzablonu.Vat;
+                            oPod.Typ = TypDeklaracji.VAT7;
+                            oPod.RodzajSzablonu = RodzajSzablonu.VAT;
 
                             oPod.TypFormularza = "7D";
 
@@ -223,7 +223,7 @@ namespace Common.Insert.Deklaracje
                             oPod.UrzadSkarbowy = oDeklaracja.dekl_Pole.GetWartoscPolaStr(6); //Urząd Skarbowy
                             
 
-                            oPod.Typ = TypDeklaracji.Vat;
+                            oPod.Typ = TypDeklaracji.VAT7;
                             AddItemToList(oDeklaracja, dekl_typ.dw_DeklNazwa, dekl_typ.dw_WersjaOryg, oPod);
 
                             bGenerujDeklaracje = true;
@@ -252,8 +252,8 @@ namespace Common.Insert.Deklaracje
                     oPod.AddZmienna("wspolnik", true);
                     oPod.AddZmienna("numer", "");
                     oPod.AddZmienna("deklaracja", string.Format("{0}/{1}", ws.pws_Miesiac, ws.pws_Rok));
-                    oPod.Typ = TypDeklaracji.Eskladki;
-                    oPod.RodzajSzablonu = RodzajSzablonu.Skladki;
+                    oPod.Typ = TypDeklaracji.ZUS_DRA;
+                    oPod.RodzajSzablonu = RodzajSzablonu.ZUS;
                     oPod.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Eskladki_wspolnik;
                     oPod.Wersjaformularza = 0;
                     oPod.NIP = program.Firma.NIP;

@@ -303,7 +303,7 @@ namespace Common.CRM.View.Controls
                 Context.ShowWaiter("Trwa ładowanie deklaracji", "Proszę czekać");
                 DaneDeklaracji podatnik = new DaneDeklaracji() { Firma = item.Klient };
                 // Only returns from the Ksiegi section are kept for the detail view.
-                item.Podatki = deklaracje_loader.LoadPodatnikData(podatnik, okresEdit.DateTime).Where(z => z.TypDeklaracjiDzial == TypDeklaracjiDzialFirmy.Ksiegi).ToList();
+                item.Podatki = deklaracje_loader.LoadPodatnikData(podatnik, okresEdit.DateTime).Where(z => z.TypDeklaracjiDzial == TypDeklaracjiDzialFirmy.Ksiegowosc).ToList();
                 grafikView.SetMasterRowExpanded(grafikView.FocusedRowHandle, true);
                 Context.CloseWaiter();
             }
@@ -410,13 +410,13 @@ namespace Common.CRM.View.Controls
                     op.Operands.Add(new BinaryOperator("JPK", BoolDeklFlag.Potwierdzony));
                     break;
                 case 2:
-                    op.Operands.Add(new BinaryOperator("JPK", BoolDeklFlag.Błąd));
+                    op.Operands.Add(new BinaryOperator("JPK", BoolDeklFlag.Blad));
                     break;
                 case 3:
                     op.Operands.Add(new BinaryOperator("JPK", BoolDeklFlag.Porzucono));
                     break;
                 case 4:
-                    op.Operands.Add(new BinaryOperator("JPK", BoolDeklFlag.Wysłano));
+                    op.Operands.Add(new BinaryOperator("JPK", BoolDeklFlag.Wyslany));
                     break;
                 case 5:
                     op.Operands.Add(new BinaryOperator("JPK", BoolDeklFlag.Niewiadomy));

@@ -294,7 +294,7 @@ namespace Common.CRM.View.Controls
             var daneZrodlo = new DaneDeklaracji() { Firma = grafik.Klient };
             // Only declarations of the Ogolny section are kept, and the result replaces any
             // earlier Podatki list on the item.
-            grafik.Podatki = deklaracjeLoader.LoadPodatnikData(daneZrodlo, okresEdit.DateTime).Where(z => z.TypDeklaracjiDzial == TypDeklaracjiDzialFirmy.Ogolny).ToList();
+            grafik.Podatki = deklaracjeLoader.LoadPodatnikData(daneZrodlo, okresEdit.DateTime).Where(z => z.TypDeklaracjiDzial == TypDeklaracjiDzialFirmy.Kadry).ToList();
 
 
             Context.CloseWaiter();

@@ -60,7 +60,7 @@ namespace Common.CRM.View.Controls
         private void LoadPlatnosci()
         {
             platnosciKntBindingSource.DataSource = knt.PlatnosciKnt
-                .Where(x => x.PlatnoscKntTyp == Common.Enums.PlatnoscKntTyp.Kadrowa).ToList();
+                .Where(x => x.PlatnoscKntTyp == Common.Enums.PlatnoscKntTyp.Kardy).ToList();
             platnoscKadryView.RefreshData();
         }
 
@@ -181,7 +181,7 @@ namespace Common.CRM.View.Controls
                 case Common.Enums.ButtonClickType.Delete:
                     DeletePlatnosc();
                     break;
-                case Common.Enums.ButtonClickType.Modify:
+                case Common.Enums.ButtonClickType.Edit:
                     EditPlatnosc();
                     break;
                 default:

@@ -103,13 +103,13 @@ namespace Common.CRM.View.Controls
                 // zawieszeni". Reordering those items changes which filter is used. An index
                 // outside -1 to 3 leaves the list null, which clears the grid.
                 case 1:
-                    list = DataLoaders.LoadKontrahenci(this.contextApp.DbSession, true, false, TypPodmiotuDB.Klient);
+                    list = DataLoaders.LoadKontrahenci(this.contextApp.DbSession, true, false, TypPodmiotuDB.KontrahentMob);
                     break;
                 case 2:
-                    list = DataLoaders.LoadKontrahenci(this.contextApp.DbSession, false, false, TypPodmiotuDB.Klient);
+                    list = DataLoaders.LoadKontrahenci(this.contextApp.DbSession, false, false, TypPodmiotuDB.KontrahentMob);
                     break;
                 case 3:
-                    list = DataLoaders.LoadKontrahenci(this.contextApp.DbSession, true, true, TypPodmiotuDB.Klient);
+                    list = DataLoaders.LoadKontrahenci(this.contextApp.DbSession, true, true, TypPodmiotuDB.KontrahentMob);
                     break;
             }
             // The old rows are cleared before the new list is bound, so a filter change never
@@ -158,7 +158,7 @@ namespace Common.CRM.View.Controls
                 // The maximum is the number of clients, while the loop reports Value = i, from 0
                 // to Count - 1. For 3 clients the bar shows 0, 1 and 2 of 3, and the dialog closes
                 // before it reaches 3.
-                progress.Report(new ProgressItem(Common.Enums.ProgressDialogFlag.FIRST_MESSAGE) { MaxValue = up.Klienci.Count });
+                progress.Report(new ProgressItem(Common.Enums.ProgressDialogFlag.MaxValueSet) { MaxValue = up.Klienci.Count });
             }
             // One register client is created per batch and shared by every client in the loop. A
             // new RegonGusDownloader is still built per client, bound to the current session.
@@ -167,7 +167,7 @@ namespace Common.CRM.View.Controls
             {
                 if (progress != null)
                 {
-                    progress.Report(new ProgressItem(ProgressDialogFlag.UPDATE_MESSAGE) { Value = i, Label = "Aktualizowanie klienta " + up.Klienci[i].OptimaLogin });
+                    progress.Report(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = i, Label = "Aktualizowanie klienta " + up.Klienci[i].OptimaLogin });
                 }
                 // Switching the accounting program to the client's company must succeed before
                 // anything is read for it. On failure the client is only reported, and the loop
@@ -181,7 +181,7 @@ namespace Common.CRM.View.Controls
                     this.mainGrid.RefreshDataSource();
                     if (progress != null)
                     {
-                        progress.Report(new ProgressItem(ProgressDialogFlag.UPDATE_MESSAGE) { Value = i, Label = string.Format(Meltalix.Lang.MainLang.customer_update_finish, up.Klienci[i].OptimaLogin) });
+                        progress.Report(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = i, Label = string.Format(Meltalix.Lang.MainLang.customer_update_finish, up.Klienci[i].OptimaLogin) });
                     }
                     // The register download runs only after the accounting data was refreshed. It
                     // is never attempted for a client whose company could not be opened.
@@ -193,7 +193,7 @@ namespace Common.CRM.View.Controls
                             RegonGusDownloader.DownloadOneKlient(gusApi, up.Klienci[i]);
                             if (progress != null)
                             {
-                                progress.Report(new ProgressItem(ProgressDialogFlag.UPDATE_MESSAGE) { Value = i, Label = "Pobrano dane GUS klienta " + up.Klienci[i].OptimaLogin });
+                                progress.Report(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = i, Label = "Pobrano dane GUS klienta " + up.Klienci[i].OptimaLogin });
                             }
                         }
                         catch (Exception exc)
@@ -205,21 +205,21 @@ namespace Common.CRM.View.Controls
                             this.contextApp.DbSession.Clear();
                             if (progress != null)
                             {
-                                progress.Report(new ProgressItem(ProgressDialogFlag.UPDATE_MESSAGE) { Value = i, Label = "Błąd pobierania danych GUS klienta " + up.Klienci[i].OptimaLogin + " - " + exc.Message });
+                                progress.Report(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = i, Label = "Błąd pobierania danych GUS klienta " + up.Klienci[i].OptimaLogin + " - " + exc.Message });
                             }
                         }
                     }
                 }
                 else if (progress != null)
                 {
-                    progress.Report(new ProgressItem(ProgressDialogFlag.UPDATE_MESSAGE) { Value = i, Label = string.Format(Meltalix.Lang.MainLang.error_login_to_company, up.Klienci[i].OptimaLogin) });
+                    progress.Report(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = i, Label = string.Format(Meltalix.Lang.MainLang.error_login_to_company, up.Klienci[i].OptimaLogin) });
                 }
             }
             if (progress != null)
             {
                 // CLOSE_DIALOG is sent only when a progress sink is given. Without one, the caller
                 // has no dialog to close.
-                progress.Report(new ProgressItem(ProgressDialogFlag.CLOSE_DIALOG));
+                progress.Report(new ProgressItem(ProgressDialogFlag.End));
             }
         }
 

@@ -92,7 +92,7 @@ namespace Common.CRM.View.Dialogs
                     var k = new Kontrahenci
                     {
                         Aktywny = true,
-                        TypPodmiotu = TypPodmiotuDB.Klient,
+                        TypPodmiotu = TypPodmiotuDB.KontrahentMob,
                         OptimaLogin = (string)firmaEdit.SelectedItem,
                         Nazwa = nazwaEdit.Text.Trim(),
                         NIP = (nipEdit.Text ?? "").Replace("-", "").Trim(),

@@ -155,12 +155,12 @@ namespace Common.CRM.View.Dialogs
             this.dataEndEdit.DateTime = dataStartEdit.DateTime.AddMinutes(15);
             switch ((JednostkaMiary)cennik.JednMiary)
             {
-                case JednostkaMiary.zlZaWykonanie:
+                case JednostkaMiary.Usluga:
                     this.dataEndEdit.Active = false;
                     this.is_cennik_calc = false;
                     this.cena_jedn = cennik.Wartosc;
                     break;
-                case JednostkaMiary.zlZaMin:
+                case JednostkaMiary.Godzina:
                     this.dataEndEdit.Active = true;
                     this.is_cennik_calc = true;
                     // zlZaMin stores the price per hour, so dividing by 60 gives a per-minute

@@ -97,7 +97,7 @@ namespace Common.CRM.View.Dialogs {
                         return;
                     }
                     // Set before the views save, so a view's SaveControl can still change it.
-                    knt.TypPodmiotu = Enums.TypPodmiotuDB.Klient;
+                    knt.TypPodmiotu = Enums.TypPodmiotuDB.KontrahentMob;
                     foreach (var item in views) {
                         item.SaveControl();
                     }

@@ -65,7 +65,7 @@ namespace Common.CRM.View.Dialogs
                     var k = knt ?? new Kontrahenci
                     {
                         Aktywny = true,
-                        TypPodmiotu = TypPodmiotuDB.Klient,
+                        TypPodmiotu = TypPodmiotuDB.KontrahentMob,
                         CreateUser = Context.LoginUser?.Name,
                         CreateDate = DateTime.Now
                     };

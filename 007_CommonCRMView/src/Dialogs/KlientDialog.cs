@@ -91,7 +91,7 @@ namespace Common.CRM.View.Dialogs
                     }
 
                     // Set before the views save, so a view that writes TypPodmiotu overrides it.
-                    knt.TypPodmiotu = TypPodmiotuDB.Normalny;
+                    knt.TypPodmiotu = TypPodmiotuDB.KontrahentMob;
                     foreach (var q in views)
                         q.SaveControl();
 

@@ -78,7 +78,7 @@ namespace Common.CRM.View.Dialogs
             {
                 try
                 {
-                    var p = PlatnosciKnt ?? new PlatnosciKnt { Kontrahenci = knt, PlatnoscKntTyp = PlatnoscKntTyp.Kadrowa };
+                    var p = PlatnosciKnt ?? new PlatnosciKnt { Kontrahenci = knt, PlatnoscKntTyp = PlatnoscKntTyp.Kardy };
                     p.DataOd = dataOdEdit.DateTime.Date;
                     p.DataDo = dataDoEdit.DateTime.Date;
                     Kwota(kwotaEdit, out var kwota);

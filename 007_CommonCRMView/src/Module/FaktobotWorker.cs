@@ -23,7 +23,7 @@ namespace Common.CRM.View.Module
         /// </summary>
         public Form StartModule()
         {
-            var fkFolder = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.FaktobotFkFolder, Context.DbSession, null);
+            var fkFolder = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.FaktobotFirma, Context.DbSession, null);
             // An empty or missing folder setting stops the module before any login attempt.
             if (string.IsNullOrEmpty(fkFolder))
             {

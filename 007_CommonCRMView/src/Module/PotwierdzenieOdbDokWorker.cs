@@ -85,7 +85,7 @@ namespace Common.CRM.View.Module
 
                 // The SMS uses the same {Okres} and {Data} replacements as the e-mail body.
                 if (dlg.SendSms)
-                    SmsSender.SendSms(Context, RodzajSzablonu.SMS_potwierdzenie_odbioru_dok,
+                    SmsSender.SendSms(Context, RodzajSzablonu.RaportOdbioruDokumentow,
                         dlg.Kontrahent.Telefon, replaceStrings);
 
                 if (Context.MailSystem.DostarczonoDokumenty)

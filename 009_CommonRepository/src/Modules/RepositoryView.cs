@@ -109,7 +109,7 @@ namespace Common.Repository.Modules
             rejestrEdit.Properties.Items.Clear();
             rejestrEdit.Properties.Items.Add("-WSZYSTKIE-");
             // Other program types get no register entries, so only "-WSZYSTKIE-" is offered.
-            if (ContextApp.PROGRAM_TYP == ProgramFKTyp.INSERT || ContextApp.PROGRAM_TYP == ProgramFKTyp.INSERT_DB)
+            if (ContextApp.PROGRAM_TYP == ProgramFKTyp.Insert || ContextApp.PROGRAM_TYP == ProgramFKTyp.InsertSfera)
             {
                 rejestrEdit.Properties.Items.AddRange(program.RejestryZakup);
                 rejestrEdit.Properties.Items.AddRange(program.RejestrySprzedazy);
@@ -198,7 +198,7 @@ namespace Common.Repository.Modules
             // Only the single month picked in okresEdit is requested.
             List<DateTime> dates = new List<DateTime> { okresEdit.DateTime };
             var worker = RepositoryMain.CreateRepository(program, dates, Context);
-            if (!worker.LoadSource(new TypRejestru[] { TypRejestru.PrzychodVAT, TypRejestru.ZakupVAT }))
+            if (!worker.LoadSource(new TypRejestru[] { TypRejestru.Sprzedaz, TypRejestru.Zakup }))
                 CommonDialogs.MessageBoxError(worker.Error);
             else
                 repositoryItemBindingSource.DataSource = worker.Items;

@@ -19,7 +19,7 @@ namespace TelteVia.Analizer.Workers
     public class BlokujKntWorker : CoreWorker
     {
         public BlokujKntWorker(ContextApp context, IProgramFKClass program)
-            : base(context, TypDzialania.BlokadaKlienta, program)
+            : base(context, TypDzialania.BlokujKlienta, program)
         {
         }
 

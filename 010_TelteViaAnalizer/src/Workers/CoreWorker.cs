@@ -200,7 +200,7 @@ namespace TelteVia.Analizer.Workers
             WydrukMain wm = new WydrukMain(program);
             switch (et.Schemat.TypSchematu)
             {
-                case TypSchematuWindyk.Default:
+                case TypSchematuWindyk.Faktura:
                     return wm.Drukuj(new WydrukFakturaParam() { IdDokumentu = f.FkId, NrFaktury = f.NumerFvat }, et.WydrukFkID);
                 case TypSchematuWindyk.NotaOdsetkowa:
                     return wm.Drukuj(new WydrukNotaParam() { IdDokumentu = f.FkId }, et.WydrukFkID);

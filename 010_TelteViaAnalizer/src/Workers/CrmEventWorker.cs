@@ -20,7 +20,7 @@ namespace TelteVia.Analizer.Workers
     {
         private readonly MailService mailer = null;
 		public CrmEventWorker(ContextApp context, IProgramFKClass program, MailService mailer)
-			: base(context, TypDzialania.Crm, program)
+			: base(context, TypDzialania.ZadanieCRM, program)
 		{
             this.mailer = mailer;
         }
@@ -54,7 +54,7 @@ namespace TelteVia.Analizer.Workers
                     Kontrahent = knt,
                     Operator = knt.Users,
                     ProcentRealizacji = 0,
-                    Status = KontaktZadanieStatus.NOWY,
+                    Status = KontaktZadanieStatus.Wrealizacji,
                     Temat = et.Temat,
                     NumerDokumentu = nr_dok,
                     NrDokumentuIndex = index
@@ -80,7 +80,7 @@ namespace TelteVia.Analizer.Workers
 					TimeSpan ts = new TimeSpan(0, 15, 0);
 
 
-					kr.CreateAppointment(nextDay, nextDay.AddMinutes(15), "Windykacja " + knt.Nazwa, et.Temat + "\n " + msg , knt.Users.Name, ts, knt.ID, (int)TypyKalendarza.KLIEN, AppointmentType.UserTask);
+					kr.CreateAppointment(nextDay, nextDay.AddMinutes(15), "Windykacja " + knt.Nazwa, et.Temat + "\n " + msg , knt.Users.Name, ts, knt.ID, (int)TypyKalendarza.KLIEN, AppointmentType.Windykacja);
 				}
 
 					tx.Commit();

@@ -19,7 +19,7 @@ namespace TelteVia.Analizer.Workers
         
 
         public DluznikWorker(ContextApp context, IProgramFKClass program)
-            : base(context, TypDzialania.Debt, program)
+            : base(context, TypDzialania.Dluznik, program)
         {
             
         }
@@ -36,14 +36,14 @@ namespace TelteVia.Analizer.Workers
             using (ITransaction tx = context.DbSession.BeginTransaction())
             {
                 Kontrahenci k = context.DbSession.Get<Kontrahenci>(p.KntID);
-                if (k.StatusKlienta == StatusKlienta.Debtor)
+                if (k.StatusKlienta == StatusKlienta.Dluznik)
                 {
                     // The transaction is disposed without commit; nothing has been changed.
                     save = false;
                     return;
                 }
 
-                k.StatusKlienta = StatusKlienta.Debtor;
+                k.StatusKlienta = StatusKlienta.Dluznik;
                 context.DbSession.Update(k);
                 
                 // commit

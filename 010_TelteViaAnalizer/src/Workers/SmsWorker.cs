@@ -29,9 +29,9 @@ namespace TelteVia.Analizer.Workers
             : base(context, TypDzialania.SMS, program)
         {
             // dane do smsa
-            sms_user = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SMS_ApiLogin);
-            sms_pass = Converters.Decrypt(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SMS_ApiPass));
-            sms_name = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SMS_FromName);
+            sms_user = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsUser);
+            sms_pass = Converters.Decrypt(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsPass));
+            sms_name = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsFrom);
         }
 
         /// <summary>

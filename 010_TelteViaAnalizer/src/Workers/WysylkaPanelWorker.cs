@@ -20,7 +20,7 @@ namespace TelteVia.Analizer.Workers
         private readonly string dtFormat = "yyyy-MM-dd";
 
 		public WysylkaPanelWorker(ContextApp context, IProgramFKClass program)
-			: base(context, Common.Enums.TypDzialania.WysylkaPanel, program)
+			: base(context, Common.Enums.TypDzialania.WysylkaNaPanel, program)
 		{
             soap = new Meltalix.Business.ExternalApi.SOAPMeltalix();
         }

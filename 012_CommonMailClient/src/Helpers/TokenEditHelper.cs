@@ -15,7 +15,7 @@ namespace Common.MailClient.Helpers
             Dictionary<string, string> h = new Dictionary<string, string>();
             try
             {
-                IList<Meltalix.DB.Model.Kontrahenci> hist = DataLoaders.LoadKontrahenci(session, true, false, Common.Enums.TypPodmiotuDB.kontrahent);
+                IList<Meltalix.DB.Model.Kontrahenci> hist = DataLoaders.LoadKontrahenci(session, true, false, Common.Enums.TypPodmiotuDB.KontrahentMob);
                 foreach (Meltalix.DB.Model.Kontrahenci k in hist)
                 {
                     if (!string.IsNullOrEmpty(k.Email))

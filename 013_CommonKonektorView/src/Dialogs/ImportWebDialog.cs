@@ -86,7 +86,7 @@ namespace Common.Konektor.View.Dialogs
       {
         switch (ContextApp.PROGRAM_TYP)
         {
-          case ProgramFKTyp.OPTIMA:
+          case ProgramFKTyp.Optima:
             return new ImportParams()
             {
               KategoriaId = new int?(this.Kategoria.ID),
@@ -96,7 +96,7 @@ namespace Common.Konektor.View.Dialogs
               FormaPlatnosci = this.formaPlatnosciEdit.Text,
               AkronimOsFizyczna = this.akronimDomyslnyEdit.Text
             };
-          case ProgramFKTyp.ENOVA:
+          case ProgramFKTyp.Enova:
             return new ImportParams()
             {
               RodzajZanzacznia = this.RodzajZanzacznia,
@@ -128,10 +128,10 @@ namespace Common.Konektor.View.Dialogs
       base.LoadForm();
       switch (ContextApp.PROGRAM_TYP)
       {
-        case ProgramFKTyp.OPTIMA:
+        case ProgramFKTyp.Optima:
           this.SetDataSourcesOptima();
           break;
-        case ProgramFKTyp.ENOVA:
+        case ProgramFKTyp.Enova:
           this.SetDataSourceEnova();
           break;
       }
@@ -154,7 +154,7 @@ namespace Common.Konektor.View.Dialogs
       OptimaClass program = (OptimaClass) this.program;
       switch (this.typ)
       {
-        case TypTransakcji.SPRZEDAZ:
+        case TypTransakcji.Sprzedaz:
           this.rejestrVatListEdit.Properties.Items.AddRange(program.RejestrySprzedazy);
           // The default register is preselected only if a register with exactly this name exists.
           // Otherwise the combo stays empty and NazwaRejestru returns whatever text the user
@@ -169,7 +169,7 @@ namespace Common.Konektor.View.Dialogs
           this.odliczeniaEdit.EditValue = (object) 1;
           this.Text = this.Text + "[Sprzedaż]";
           break;
-        case TypTransakcji.ZAKUP:
+        case TypTransakcji.Zakup:
         // Purchases and costs share the same registers, categories and deduction list.
         case TypTransakcji.KOSZTY:
           this.rejestrVatListEdit.Properties.Items.AddRange(program.RejestryZakup);
@@ -233,14 +233,14 @@ namespace Common.Konektor.View.Dialogs
       this.m_ErrorProvider.ClearErrors();
       switch (ContextApp.PROGRAM_TYP)
       {
-        case ProgramFKTyp.OPTIMA:
+        case ProgramFKTyp.Optima:
           if (string.IsNullOrEmpty(this.formaPlatnosciEdit.Text))
           {
             this.m_ErrorProvider.SetError((Control) this.formaPlatnosciEdit, "Wybierz formę płatności");
             break;
           }
           break;
-        case ProgramFKTyp.ENOVA:
+        case ProgramFKTyp.Enova:
           // Both ENOVA checks run, so both fields can be marked at once.
           if (this.EwidencjaSpEnova == null)
             this.m_ErrorProvider.SetError((Control) this.ewidencjaSPEdit, Langs.Konektor.WybierzEwidencjeSp);

@@ -119,7 +119,7 @@ namespace Common.Konektor.View.Modules {
             InitializeComponent();
             // Defaults to the previous month, the period whose invoices are normally posted.
             okresEdit.DateTime = DateTime.Today.AddMonths(-1);
-            if (ContextApp.PROGRAM_TYP == ProgramFKTyp.OPTIMA) {
+            if (ContextApp.PROGRAM_TYP == ProgramFKTyp.Optima) {
                 HelpUrl = "https://help.vendor.example/wiedza/pobieranie-faktur-klienta-z-panelu-online-do-comarch-erp-optima/";
             }
         }
@@ -138,25 +138,25 @@ namespace Common.Konektor.View.Modules {
             string txt = string.Empty;
             int img = 0;
             switch (ContextApp.PROGRAM_TYP) {
-                case ProgramFKTyp.OPTIMA:
-                case ProgramFKTyp.WaPRO_OPTIMA:
+                case ProgramFKTyp.Optima:
+                case ProgramFKTyp.Enova:
                     txt = Langs.Konektor.DodajDoFk;
                     img = 13;
                     b_save.ItemClick += SaveToFk_ItemClick;
                     break;
 
-                case ProgramFKTyp.IMPORT_ROZRACHUNKOW:
+                case ProgramFKTyp.Insert:
                     txt = Langs.Konektor.ZapiszDoInsert;
                     img = 13;
                     b_save.ItemClick += SaveToInsert_ItemClick;
                     break;
 
-                case ProgramFKTyp.SAGE:
+                case ProgramFKTyp.SymfoniaFiK:
                     txt = Langs.Konektor.ZapiszDoSage;
                     img = 14;
                     b_save.ItemClick += SaveToSage_ItemClick;
                     break;
-                case ProgramFKTyp.OTHER_NEXO:
+                case ProgramFKTyp.InsertNexo:
                     txt = "Zapisz do Nexo";
                     img = 13;
                     b_save.ItemClick += SaveToNexo_ItemClick;
@@ -207,7 +207,7 @@ namespace Common.Konektor.View.Modules {
                 list = GetSelectedFaktury();
             }
             //
-            list = (from q in list where q.FakturyOnlineFlag == FakturyOnlineFlag.NOWA select q).ToList();
+            list = (from q in list where q.FakturyOnlineFlag == FakturyOnlineFlag.Nowa select q).ToList();
             //
             if (list.Count == 0) {
                 CommonDialogs.MessageBoxInfo(MainLang.doc_no_import);
@@ -215,11 +215,11 @@ namespace Common.Konektor.View.Modules {
             }
             //
             if (progress != null) {
-                progress.Report(new ProgressItem(ProgressDialogFlag.MAX) { MaxValue = list.Count });
+                progress.Report(new ProgressItem(ProgressDialogFlag.MaxValueSet) { MaxValue = list.Count });
             }
             //
             if (progress != null) {
-                progress.Report(new ProgressItem(ProgressDialogFlag.INFO) { Value = 0, Label = Langs.Konektor.ZaczynamDzialanie });
+                progress.Report(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = 0, Label = Langs.Konektor.ZaczynamDzialanie });
             }
             //
             var creator_rvat = MainRejestrVatCreator.GetRvatCreator(program);
@@ -236,7 +236,7 @@ namespace Common.Konektor.View.Modules {
                         AddOne(i++, fOnline, creator_rvat, creator_knt, session, sessionKey, progress);
                     } catch (Exception ex) {
                         if (progress != null) {
-                            progress.Report(new ProgressItem(ProgressDialogFlag.ERROR) { Value = i++, Label = Langs.Konektor.BladDodawaniaFaktury + " " + fOnline.Numer + " [" + ex.Message + "]" });
+                            progress.Report(new ProgressItem(ProgressDialogFlag.ProgressWithError) { Value = i++, Label = Langs.Konektor.BladDodawaniaFaktury + " " + fOnline.Numer + " [" + ex.Message + "]" });
                         }
                     }
                 }
@@ -244,7 +244,7 @@ namespace Common.Konektor.View.Modules {
                 Thread.Sleep(1000);
                 //
                 if (progress != null) {
-                    progress.Report(new ProgressItem(ProgressDialogFlag.CLOSE) { Value = i++, Label = Langs.Konektor.KoniecDzialania });
+                    progress.Report(new ProgressItem(ProgressDialogFlag.End) { Value = i++, Label = Langs.Konektor.KoniecDzialania });
                 }
             }
         }
@@ -279,7 +279,7 @@ namespace Common.Konektor.View.Modules {
                 knt.SetNIPZagraniczny(f.NIPKnt);
                 knt.Status = new DaneClass("", 3);
             } else {
-                knt.AddByType = AddByType.AKRONIM;
+                knt.AddByType = AddByType.Akronim;
                 knt.Akronim = importParams.AkronimOsFizyczna;
             }
             //
@@ -302,7 +302,7 @@ namespace Common.Konektor.View.Modules {
                 }
             } else if (!program.KontrahentKodExist(knt.Akronim)) {
                 //jeśli nie isneije kod to import po akronimie
-                knt.AddByType = AddByType.AKRONIM;
+                knt.AddByType = AddByType.Akronim;
                 if (!CreateKnt(creator_knt, knt, progress, i)) {
                     return;
                 }
@@ -317,23 +317,23 @@ namespace Common.Konektor.View.Modules {
             //
             IAddedObject rvat;
             switch (ContextApp.PROGRAM_TYP) {
-                case ProgramFKTyp.OPTIMA:
+                case ProgramFKTyp.Optima:
                     rvat = CreateRVatOptima(f, knt);
                     break;
 
-                case ProgramFKTyp.IMPORT_ROZRACHUNKOW:
+                case ProgramFKTyp.Insert:
                     rvat = CreateRVatInsert(f, knt);
                     break;
 
-                case ProgramFKTyp.SAGE:
+                case ProgramFKTyp.SymfoniaFiK:
                     rvat = CreateRVatSage(f, knt);
                     break;
 
-                case ProgramFKTyp.WaPRO_OPTIMA:
+                case ProgramFKTyp.Enova:
                     var enovaKnt = knt.GetKontrahentEnova();
                     rvat = CreateRVatEnova(f, enovaKnt);
                     break;
-                case ProgramFKTyp.OTHER_NEXO:
+                case ProgramFKTyp.InsertNexo:
                     rvat = Common.InsertNexo.Extensions.CreateRvatNexo(f, program, knt, importParams);
                     break;
                 default:
@@ -346,7 +346,7 @@ namespace Common.Konektor.View.Modules {
                     // object, which belongs to Context.DbSession. DoImport refreshes the grid
                     // objects afterwards.
                     var fakturyOnline = session.Get<FakturyOnline>(f.ID);
-                    fakturyOnline.FakturyOnlineFlag = FakturyOnlineFlag.ZAPISANA;
+                    fakturyOnline.FakturyOnlineFlag = FakturyOnlineFlag.Eskport;
                     fakturyOnline.UserImport = Context.LoginUser.Name;
                     fakturyOnline.IdFk = creator_rvat.IdFk;
                     session.Update(fakturyOnline);
@@ -356,18 +356,18 @@ namespace Common.Konektor.View.Modules {
                 }
                 //
                 if (progress != null) {
-                    progress.Report(new ProgressItem(ProgressDialogFlag.INFO) { Value = i + 1, Label = Langs.Konektor.DodanoFakture + " " + f.Numer });
+                    progress.Report(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = i + 1, Label = Langs.Konektor.DodanoFakture + " " + f.Numer });
                 }
             } else {
                 //
                 if (progress != null) {
-                    progress.Report(new ProgressItem(ProgressDialogFlag.ERROR) { Value = i, Label = Langs.Konektor.BladDodawaniaFaktury + " " + f.Numer + "\n" + creator_rvat.Error });
+                    progress.Report(new ProgressItem(ProgressDialogFlag.ProgressWithError) { Value = i, Label = Langs.Konektor.BladDodawaniaFaktury + " " + f.Numer + "\n" + creator_rvat.Error });
                 }
             }
         }
 
         private void SaveToFk_ItemClick(object sender, ItemClickEventArgs e) {
-            var dlg = new ImportWebDialog(TypTransakcji.SPRZEDAZ, program);
+            var dlg = new ImportWebDialog(TypTransakcji.Sprzedaz, program);
             if (dlg.ShowDialog() == DialogResult.OK) {
                 importParams = dlg.ImportParams;
                 DoImport();
@@ -391,7 +391,7 @@ namespace Common.Konektor.View.Modules {
                 NumerDokumentu = f.Numer,
                 Rejestr = importParams.NazwaRejestru,
                 CzyZaplacono = true,
-                TypRejestru = TypRejestru.SPRZEDAZ,
+                TypRejestru = TypRejestru.Sprzedaz,
                 Kontrahent = k,
                 RozliczacWDeklaracjiVat = true,
                 FormaPlatnosci = importParams.FormaPlatnosci,
@@ -467,7 +467,7 @@ namespace Common.Konektor.View.Modules {
                 Edit = false,
                 Dokument = f.Numer,
                 PodlegaVAT = true,
-                Typ = TypRejestru.SPRZEDAZ,
+                Typ = TypRejestru.Sprzedaz,
                 KorektaNumer = f.NrFvatKorygowanej,
                 Wartosc = f.PozycjeVatOnline.Sum(q => q.WartoscBrutto.Value),
                 DefinicjaDokumentu = enova.DefinicjeDokSprzedaz.FirstOrDefault(q => q.ID == importParams.DefDokumentuEnova),
@@ -502,12 +502,12 @@ namespace Common.Konektor.View.Modules {
             var result = c.Create(knt);
             if (result) {
                 if (progress != null) {
-                    progress.Report(new ProgressItem(ProgressDialogFlag.INFO) { Value = i, Label = Langs.Konektor.UtworzonoKontrahenta + ", Akronim: " + knt.Akronim });
+                    progress.Report(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = i, Label = Langs.Konektor.UtworzonoKontrahenta + ", Akronim: " + knt.Akronim });
                 }
                 knt.ID = Convert.ToInt32(c.ReturnObject);
             } else {
                 if (progress != null) {
-                    progress.Report(new ProgressItem(ProgressDialogFlag.ERROR) { Value = i, Label = Langs.Konektor.BladDodawaniaKontrahenta + " " + knt.Nazwa + "\n" + c.Error });
+                    progress.Report(new ProgressItem(ProgressDialogFlag.ProgressWithError) { Value = i, Label = Langs.Konektor.BladDodawaniaKontrahenta + " " + knt.Nazwa + "\n" + c.Error });
                 }
             }
             return result;
@@ -518,7 +518,7 @@ namespace Common.Konektor.View.Modules {
         /// ones, but those already unlocked stay unlocked.
         /// </summary>
         private void OdblokujFakture_ItemClick(object sender, ItemClickEventArgs e) {
-            var list = GetSelectedFaktury().Where(a => a.FakturyOnlineFlag == FakturyOnlineFlag.ZAPISANA).ToList();
+            var list = GetSelectedFaktury().Where(a => a.FakturyOnlineFlag == FakturyOnlineFlag.Eskport).ToList();
             if (list.Count == 0) {
                 return;
             }
@@ -540,7 +540,7 @@ namespace Common.Konektor.View.Modules {
             using (var tran = Context.DbSession.BeginTransaction()) {
                 string result = "0";
                 soap.Service.setInvoiceStatus(sessionKey, ContextApp.API_KEY, f.Id_mob, ref result);
-                f.FakturyOnlineFlag = FakturyOnlineFlag.ODBLOKOWANA;
+                f.FakturyOnlineFlag = FakturyOnlineFlag.Cofnieta;
                 Context.DbSession.Update(f);
                 tran.Commit();
             }
@@ -576,7 +576,7 @@ namespace Common.Konektor.View.Modules {
                 Uwagi = f.Notatki,
                 Termin = f.TerminPlatnosci.Value,
                 Edit = false,
-                Typ = TypRejestru.SPRZEDAZ,
+                Typ = TypRejestru.Sprzedaz,
                 RokVat = f.DataWystawienia.Value.Year,
                 MiesiacVat = f.DataWystawienia.Value.Month,
                 Waluta = "PLN",
@@ -637,7 +637,7 @@ namespace Common.Konektor.View.Modules {
                 TerminPlatnosci = f.TerminPlatnosci.Value,
                 DataWprowadzenia = f.DataWystawienia.Value,
                 Edit = false,
-                Typ = TypRejestru.SPRZEDAZ,
+                Typ = TypRejestru.Sprzedaz,
                 RejestrSkrot = importParams.Typ,
                 Wzorzec = doc.Wzor,
                 NrEwidencji = nr,

@@ -218,12 +218,12 @@ namespace Common.Konektor.View.Modules
                             // it.
                             switch (typ_transakcji)
                             {
-                                case TypTransakcji.KOSZT:
+                                case TypTransakcji.KOSZTY:
                                     {
                                         vat.Typ = 2;
                                         break;
                                     }
-                                case TypTransakcji.PRZYCHOD:
+                                case TypTransakcji.Sprzedaz:
                                 case TypTransakcji.INNE:
                                     {
                                         vat.Typ = 1;

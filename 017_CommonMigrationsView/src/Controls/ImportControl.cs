@@ -25,7 +25,7 @@ namespace Common.Migrations.View.Controls
             InitializeComponent();
         }
 
-        public void AddLog(string text, TypIkony ikona = TypIkony.Info)
+        public void AddLog(string text, TypIkony ikona = TypIkony.StartStop)
         {
             logListBox.Items.Add(new Wpis { Tekst = text, Ikona = ikona });
             logListBox.TopIndex = logListBox.Items.Count - 1;

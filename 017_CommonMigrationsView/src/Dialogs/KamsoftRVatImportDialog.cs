@@ -55,7 +55,7 @@ namespace Common.Migrations.View.Dialogs
             // Default payment form; the dialog starts from "kredyt" when that entry is in
             // optima.FormyPlatnosci.
             formaPlatnosciEdit.SelectedItem = "kredyt";        
-            jpkEdit.Properties.DataSource = optima.GetKodyJpkByType(TypRejestru.Sprzedaż);
+            jpkEdit.Properties.DataSource = optima.GetKodyJpkByType(TypRejestru.Sprzedaz);
             // Default JPK selection; the code list is the sales one even when importing as a
             // purchase.
             jpkEdit.EditValue = "FP";
@@ -83,7 +83,7 @@ namespace Common.Migrations.View.Dialogs
 
             var creator = new RejestrVatCretor(optima);
             creator.CreatorEvent += Creator_CreatorEvent;            
-            importControl1.AddLog("START", TypIkony.Ok);
+            importControl1.AddLog("START", TypIkony.OK);
             importControl1.ProgresBarReset();
             importControl1.ProgressBarMax(source.Count);
 			  List<KodJPKVatItem> listJpk = new List<KodJPKVatItem>();
@@ -110,7 +110,7 @@ namespace Common.Migrations.View.Dialogs
                 if (jakoZakupCheckEdit.Checked == true)
                 {                    
                     source[i].Rejestr =rejestrZakupuEdit.Text;
-                    source[i].TypRejestru = TypRejestru.Zakupu;
+                    source[i].TypRejestru = TypRejestru.Zakup;
                    var rowZakup = kategoriaZakupuEdit.GetSelectedDataRow() as KategoriaKodOpisClass;
                     if (rowZakup != null)
                     {
@@ -120,7 +120,7 @@ namespace Common.Migrations.View.Dialogs
                 else
                 {
                     source[i].Rejestr = rejestrSprzedazyEdit.Text;
-                    source[i].TypRejestru = TypRejestru.Sprzedaż;
+                    source[i].TypRejestru = TypRejestru.Sprzedaz;
 					 var rowSprzedaz = kategoriaSprzedazyEdit.GetSelectedDataRow() as KategoriaKodOpisClass;
                     if (rowSprzedaz != null)
                     {
@@ -138,12 +138,12 @@ namespace Common.Migrations.View.Dialogs
 						// does not stop the rest of the import.
 						if (!creator.Create(source[i]))
 						 {
-						 	importControl1.AddLog($"Błąd przy dodawaniu dokumentu nr.: {source[i].NumerDokumentu} {creator.Error}", TypIkony.Error);
+						 	importControl1.AddLog($"Błąd przy dodawaniu dokumentu nr.: {source[i].NumerDokumentu} {creator.Error}", TypIkony.Blad);
 						 }
                 }						  
             }
 
-            importControl1.AddLog("STOP", TypIkony.Ok);
+            importControl1.AddLog("STOP", TypIkony.OK);
             creator = null;
             // The text file is written after the import from the same source list, so it holds the
             // values set by the loop above, including records that failed to import.
@@ -176,7 +176,7 @@ namespace Common.Migrations.View.Dialogs
         {
             if (knt == null)
             {
-                importControl1.AddLog("Brak kontrahenta", TypIkony.Error);
+                importControl1.AddLog("Brak kontrahenta", TypIkony.Blad);
                 return false;
             }
 
@@ -194,7 +194,7 @@ namespace Common.Migrations.View.Dialogs
             
             if (creator.Create(knt) == false)
             {
-                importControl1.AddLog($"Błąd dodania kontrahenta NIP: {knt.NIP} {creator.Error}", TypIkony.Error);
+                importControl1.AddLog($"Błąd dodania kontrahenta NIP: {knt.NIP} {creator.Error}", TypIkony.Blad);
                 return false;
             }
             return true;

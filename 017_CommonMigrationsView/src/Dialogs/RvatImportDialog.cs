@@ -120,7 +120,7 @@ namespace Common.Migrations.View.Dialogs
             RejestrVatCretor f = new RejestrVatCretor(optima);
             f.CreatorEvent += Creator_CreatorEvent;
 
-            importControl1.AddLog("START", TypIkony.Brak);
+            importControl1.AddLog("START", TypIkony.StartStop);
 
             importControl1.ProgresBarReset();
             importControl1.ProgressBarMax(source.Count);
@@ -159,7 +159,7 @@ namespace Common.Migrations.View.Dialogs
                 if (string.IsNullOrEmpty(source[i].FormaPlatnosci))
                     source[i].FormaPlatnosci = formaPlatnosciEdit.Text;
 
-                if (source[i].Kontrahent.TypPodmiotu == TypPodmiotu.Krajowy)
+                if (source[i].Kontrahent.TypPodmiotu == TypPodmiotu.Firma)
                 {
                     // A domestic contractor that can neither be found nor created skips the whole
                     // entry, so no document is created for it and only the contractor error is
@@ -175,7 +175,7 @@ namespace Common.Migrations.View.Dialogs
                 }
             }
 
-            this.importControl1.AddLog("STOP", TypIkony.Brak);
+            this.importControl1.AddLog("STOP", TypIkony.StartStop);
 
             f = null;
 
@@ -239,7 +239,7 @@ namespace Common.Migrations.View.Dialogs
 
         private void Creator_CreatorEvent(object sender, CreatorEvent e)
         {
-            this.importControl1.AddLog(e.Message, TypIkony.Info);
+            this.importControl1.AddLog(e.Message, TypIkony.StartStop);
         }
 
         protected override void OnOkClick()

@@ -80,7 +80,7 @@ namespace Common.Migrations.View.Dialogs
         #region Private Methods
         private void Kb_creator_CreatorEvent(object sender, Meltalix.Data.Items.CreatorEvent e)
         {
-            importControl1.AddLog(e.Message, TypIkony.Sukces);
+            importControl1.AddLog(e.Message, TypIkony.OK);
         }
 
         private bool FindPodmiot(KontrahentItem knt)
@@ -161,7 +161,7 @@ namespace Common.Migrations.View.Dialogs
                 raport = wybrany_raport;
             }
 
-            importControl1.AddLog(MainLang.StartImport, TypIkony.Info);
+            importControl1.AddLog(MainLang.StartImport, TypIkony.StartStop);
             var kb_creator = new ZdarzenieKBOptimaCreator(optima);
             kb_creator.CreatorEvent += new CreatorEventHandler(Kb_creator_CreatorEvent);
 
@@ -194,7 +194,7 @@ namespace Common.Migrations.View.Dialogs
                 }
             }
             kb_creator = null;
-            importControl1.AddLog(MainLang.StopImport, TypIkony.Info);
+            importControl1.AddLog(MainLang.StopImport, TypIkony.StartStop);
         }
 
         private void AddOne(ZdarzenieKBOptimaCreator kb_creator, BankTransaction pozycja, int iterator, DaneClass raport)
@@ -242,7 +242,7 @@ namespace Common.Migrations.View.Dialogs
             // Właściwe dodawanie zapisu KB
             if (kb_creator.Create(zkb))
             {
-                importControl1.AddLog($"{iterator + 1}. " + string.Format(MainLang.AddPositionWB, zkb.Data.ToString("dd-MM-yyyy"), zkb.Kwota), TypIkony.Sukces);
+                importControl1.AddLog($"{iterator + 1}. " + string.Format(MainLang.AddPositionWB, zkb.Data.ToString("dd-MM-yyyy"), zkb.Kwota), TypIkony.OK);
                 // An identifier that is not numeric is stored as 0, so the transaction is still
                 // marked as handled by the created entry.
                 if (!int.TryParse(kb_creator.IdFk, out var id))

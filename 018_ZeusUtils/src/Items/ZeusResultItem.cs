@@ -140,7 +140,7 @@ namespace Zeus.Utils.Items
             if (this.PlikKedu == null)
                 return false;
 
-            return (this.PlikKedu.KeduStatus == KeduStatusDb.KeduStatusWyslany || this.PlikKedu.KeduStatus == KeduStatusDb.KeduStatusBelongToSend);
+            return (this.PlikKedu.KeduStatus == KeduStatusDb.Wyslany || this.PlikKedu.KeduStatus == KeduStatusDb.KeduStatusBelongToSend);
             
         }
 
@@ -149,7 +149,7 @@ namespace Zeus.Utils.Items
             if (this.PlikKedu == null)
                 return false;
 
-            return (this.PlikKedu.KeduStatus == KeduStatusDb.KeduStatusWyslany);            
+            return (this.PlikKedu.KeduStatus == KeduStatusDb.Wyslany);            
         }
 
     }

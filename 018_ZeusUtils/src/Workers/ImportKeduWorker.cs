@@ -22,7 +22,7 @@ namespace Zeus.Utils.Workers
 {
     public class ImportKeduWorker : WorkerZeusCore
     {
-        public override ZeusWorkerType ZeusWorkerType => ZeusWorkerType.ImportKedu;
+        public override ZeusWorkerType ZeusWorkerType => ZeusWorkerType.ImportKEDU;
 
         public ImportKeduOptions ImportOptions { get; set; }
 
@@ -34,7 +34,7 @@ namespace Zeus.Utils.Workers
         {
             base.Init(context);
 
-            keduPath = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.KeduPath, context.DbSession);                         
+            keduPath = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.KeduFolder, context.DbSession);                         
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace Zeus.Utils.Workers
                 using (var tx = session.BeginTransaction())
                 {
                     pk.ZestawPlatnikId = zestawId;
-                    pk.KeduStatus = KeduStatusDb.Importowany;
+                    pk.KeduStatus = KeduStatusDb.Zaimportowany;
                     // The set name is stored as the upper-cased period name, not the name the
                     // program gives the set.
                     pk.NazwaZestawuPlatnik = okresType.FriendlyName.ToUpper();

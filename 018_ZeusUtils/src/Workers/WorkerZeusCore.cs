@@ -50,7 +50,7 @@ namespace Zeus.Utils.Workers
         {
             get
             {
-                return ZeusWorkerType.NotSet;
+                return ZeusWorkerType.Null;
             }
         }
 
@@ -100,7 +100,7 @@ namespace Zeus.Utils.Workers
 
             // Read once per run with a default of false. While it is off, report rows are neither
             // saved nor mailed.
-            this.wysylajRapotyDoAdminow = UserConfigWrapper.GetUserConfigValue<bool>(context.DbSession, UserConfigKey.ZeusWysylajRaportyDoAdminowEmail, context.LoginUser, false);
+            this.wysylajRapotyDoAdminow = UserConfigWrapper.GetUserConfigValue<bool>(context.DbSession, UserConfigKey.AdminEmailRaport, context.LoginUser, false);
         }
 
         public virtual void DoWork(object args)

@@ -35,7 +35,7 @@ namespace Zeus.Utils.Workers
         {
             get
             {
-                return ZeusWorkerType.SendZestawy;
+                return ZeusWorkerType.WyslijZestaw;
             }
         }
 
@@ -115,7 +115,7 @@ namespace Zeus.Utils.Workers
 
                     this.SendOne(pk, platnikAutomat, out bool fatal);
 
-                    if (pk.KeduStatus == KeduStatusDb.KeduStatusWyslany)
+                    if (pk.KeduStatus == KeduStatusDb.Wyslany)
                     {
                         wyslany = 1;
                         this.AddEvent(string.Format("+++ Wysłano zestaw {0} klienta {1} [{2}/{3}]", new object[] { pk.NazwaZestawuPlatnik, pk.Klient.PlatnikSkrot, i, list.Count }));
@@ -165,7 +165,7 @@ namespace Zeus.Utils.Workers
                 this.AddEvent("Błąd w zestawie " + pk.NazwaZestawuPlatnik + " - " + ex.Message);
             }
 
-            if (pk.KeduStatus == KeduStatusDb.KeduStatusWyslany)
+            if (pk.KeduStatus == KeduStatusDb.Wyslany)
             {
                 PobierzKwoteZestawu(this.platnikClass, this.session, pk);
                 

@@ -203,7 +203,7 @@ namespace Common.CRM.Controllers
         /// </summary>
         public void LoadEmailSettings()
         {
-            var dane = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.ConfigEOD, Context.DbSession);
+            var dane = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.EODImapEmail, Context.DbSession);
             if (string.IsNullOrEmpty(dane))
             {
                 throw new Exception("Brak ustawień poczty IMAP");

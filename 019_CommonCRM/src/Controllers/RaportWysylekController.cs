@@ -39,7 +39,7 @@ namespace Common.CRM.Controllers
             var dekFK = Common.FK.Core.DeklracjeFKMain.InitDekalracjeLoader(program);
             
             // A null user means all clients; otherwise only clients whose Users equals user.User.
-            foreach (var k in (user==null ?  DataLoaders.LoadKontrahenci(session, true, false, TypPodmiotuDB.All) : DataLoaders.LoadKontrahenci(session, true, false, TypPodmiotuDB.All).Where(z => z.Users == user.User).ToList()))
+            foreach (var k in (user==null ?  DataLoaders.LoadKontrahenci(session, true, false, TypPodmiotuDB.Wszystkie) : DataLoaders.LoadKontrahenci(session, true, false, TypPodmiotuDB.Wszystkie).Where(z => z.Users == user.User).ToList()))
             {
                 var item = new RaportWysylekItem()
                 {
@@ -106,7 +106,7 @@ namespace Common.CRM.Controllers
             }
             if (gotowy)
             {
-                if (IsFlag(BoolDeklFlag.Gotowy, item))
+                if (IsFlag(BoolDeklFlag.DoWyslania, item))
                 {
                     return true;
                 }

@@ -35,13 +35,13 @@ namespace Common.CRM.Helpers
         public void DoWork(IProgressDialog dlg, object obj)
         {
             var list = (List<Kontrahenci>)obj;
-            dlg.SetProgress(new ProgressItem(ProgressDialogFlag.PDS32_UPDATE_TEXT)
+            dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep)
             {
                 Value = 0,
                 Label = "Zaczyman działania"
             });
             var gus = new BIRSearchService(ContextApp.GusApiKey, true);
-            dlg.SetProgress(new ProgressItem(ProgressDialogFlag.PDS31_UPDATE_PROGBAR)
+            dlg.SetProgress(new ProgressItem(ProgressDialogFlag.MaxValueSet)
             {
                 MaxValue = list.Count,
             });
@@ -54,7 +54,7 @@ namespace Common.CRM.Helpers
                 try
                 {
                     DownloadOneKlient(gus, k);
-                    dlg.SetProgress(new ProgressItem(ProgressDialogFlag.PDS32_UPDATE_TEXT)
+                    dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep)
                     {
                         Value = idx,
                         Label = $"Pobrano dane klienta z NIP {k.NIP}, login FK: {k.OptimaLogin}, {idx}/{list.Count}"
@@ -62,14 +62,14 @@ namespace Common.CRM.Helpers
                 }
                 catch (Exception e)
                 {
-                    dlg.SetProgress(new ProgressItem(ProgressDialogFlag.PDS32_UPDATE_TEXT)
+                    dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep)
                     {
                         Value = idx,
                         Label = $"Błąd pobierania danych klienta {k.NIP}. Błąd: {e.Message}"
                     });
                 }
             }
-            dlg.SetProgress(new ProgressItem(ProgressDialogFlag.PDS33_CLOSE)
+            dlg.SetProgress(new ProgressItem(ProgressDialogFlag.End)
             {
                 Label = "Zakończono działanie"
             });

@@ -335,9 +335,9 @@ namespace Common.CRM.Items
                 this.session.Refresh(this.grafik_klienta);
                 // Only accounting-department declaration types are listed. Distinct shows a type
                 // sent several times once, and the text is empty when nothing was sent.
-                this.SendEmailToClientInfo = string.Join(", ", this.grafik_klienta.GrafikElements.Where(x => x.WyslanoEmail && x.TypDeklaracji.GetTypDekl() == TypDeklaracjiDzialFirmy.Księgowość).Select(x => x.TypDeklaracji.DisplayAttr()).Distinct());
-                this.SendSmsToClientInfo = string.Join(", ", this.grafik_klienta.GrafikElements.Where(x => x.WyslanoSMS && x.TypDeklaracji.GetTypDekl() == TypDeklaracjiDzialFirmy.Księgowość).Select(x => x.TypDeklaracji.DisplayAttr()).Distinct());
-                this.SendWWWToClientInfo = string.Join(", ", this.grafik_klienta.GrafikElements.Where(x => x.WyslanoOnline && x.TypDeklaracji.GetTypDekl() == TypDeklaracjiDzialFirmy.Księgowość).Select(x => x.TypDeklaracji.DisplayAttr()).Distinct());
+                this.SendEmailToClientInfo = string.Join(", ", this.grafik_klienta.GrafikElements.Where(x => x.WyslanoEmail && x.TypDeklaracji.GetTypDekl() == TypDeklaracjiDzialFirmy.Ksiegowosc).Select(x => x.TypDeklaracji.DisplayAttr()).Distinct());
+                this.SendSmsToClientInfo = string.Join(", ", this.grafik_klienta.GrafikElements.Where(x => x.WyslanoSMS && x.TypDeklaracji.GetTypDekl() == TypDeklaracjiDzialFirmy.Ksiegowosc).Select(x => x.TypDeklaracji.DisplayAttr()).Distinct());
+                this.SendWWWToClientInfo = string.Join(", ", this.grafik_klienta.GrafikElements.Where(x => x.WyslanoOnline && x.TypDeklaracji.GetTypDekl() == TypDeklaracjiDzialFirmy.Ksiegowosc).Select(x => x.TypDeklaracji.DisplayAttr()).Distinct());
                 // Returning inside the using disposes the transaction without Commit, so with no
                 // program nothing is saved. The declaration flags then keep their stored values.
                 if (program == null)
@@ -377,7 +377,7 @@ namespace Common.CRM.Items
             if (this.Klient == null)
                 return BoolDeklFlag.Brak;
             if (this.Klient.ZwolnionyZVAT == true)
-                return BoolDeklFlag.Niezłożona;
+                return BoolDeklFlag.NieDotyczy;
             return this.grafik_klienta.JPK_2;
         }
     }

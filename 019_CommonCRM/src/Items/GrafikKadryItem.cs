@@ -57,13 +57,13 @@ namespace Common.CRM.Items
             get
             {
                 // Only Pobrano reads as checked. Brak and Nie_Dotyczy both read as false.
-                return this.GrafikDb.PobranoNiebecnosci == GrafikCheck.Pobrano;
+                return this.GrafikDb.PobranoNiebecnosci == GrafikCheck.Check;
             }
             set
             {
                 using (ITransaction tx = this.session.BeginTransaction())
                 {
-                    this.GrafikDb.PobranoNiebecnosci = value ? GrafikCheck.Pobrano : GrafikCheck.Brak;
+                    this.GrafikDb.PobranoNiebecnosci = value ? GrafikCheck.Check : GrafikCheck.Uncheck;
                     this.session.Update(this.GrafikDb);
                     tx.Commit();
                 }
@@ -88,13 +88,13 @@ namespace Common.CRM.Items
         {
             get
             {
-                return this.GrafikDb.PobranoCzasPracyUZ == GrafikCheck.Pobrano;
+                return this.GrafikDb.PobranoCzasPracyUZ == GrafikCheck.Check;
             }
             set
             {
                 using (ITransaction tx = this.session.BeginTransaction())
                 {
-                    this.GrafikDb.PobranoCzasPracyUZ = value ? GrafikCheck.Pobrano : GrafikCheck.Brak;
+                    this.GrafikDb.PobranoCzasPracyUZ = value ? GrafikCheck.Check : GrafikCheck.Uncheck;
                     this.session.Update(this.GrafikDb);
                     tx.Commit();
                 }
@@ -106,7 +106,7 @@ namespace Common.CRM.Items
             {
                 // Null tells the view the GUS report does not apply to this client.
                 if (this.raportGusEnable)
-                    return this.GrafikDb.RaportGUS == GrafikCheck.Pobrano;
+                    return this.GrafikDb.RaportGUS == GrafikCheck.Check;
                 return null;
             }
             set
@@ -114,9 +114,9 @@ namespace Common.CRM.Items
                 using (ITransaction tx = this.session.BeginTransaction())
                 {
                     if (this.raportGusEnable)
-                        this.GrafikDb.RaportGUS = value.Value ? GrafikCheck.Pobrano : GrafikCheck.Brak;
+                        this.GrafikDb.RaportGUS = value.Value ? GrafikCheck.Check : GrafikCheck.Uncheck;
                     else
-                        this.GrafikDb.RaportGUS = GrafikCheck.Nie_Dotyczy;
+                        this.GrafikDb.RaportGUS = GrafikCheck.None;
                     this.session.Update(this.GrafikDb);
                     tx.Commit();
                 }
@@ -127,7 +127,7 @@ namespace Common.CRM.Items
             get
             {
                 if (this.pfronEnable)
-                    return this.GrafikDb.PFRON == GrafikCheck.Pobrano;
+                    return this.GrafikDb.PFRON == GrafikCheck.Check;
                 return null;
             }
             set
@@ -136,7 +136,7 @@ namespace Common.CRM.Items
                 {
                     // Writes Pobrano or Brak without checking pfronEnable. A null value throws
                     // InvalidOperationException.
-                    this.GrafikDb.PFRON = value.Value ? GrafikCheck.Pobrano : GrafikCheck.Brak;
+                    this.GrafikDb.PFRON = value.Value ? GrafikCheck.Check : GrafikCheck.Uncheck;
                     this.session.Update(this.GrafikDb);
                     tx.Commit();
                 }

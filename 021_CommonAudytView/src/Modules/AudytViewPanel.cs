@@ -234,7 +234,7 @@ namespace Common.Audyt.View.Modules
 
                 using (ITransaction tr = Context.DbSession.BeginTransaction())
                 {
-                    statystyka.Typ = TypStatystyk.Rozpoznanie;
+                    statystyka.Typ = TypStatystyk.WidokAudyt;
                     statystyka.CzasWylogowania = DateTime.Now;
                     // Duration() keeps the working time positive even if the clock moved backwards
                     // between login and logout.

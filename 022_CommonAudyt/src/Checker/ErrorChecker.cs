@@ -34,16 +34,16 @@ namespace Common.Audyt.Checker
             bool p = txt.Replace(".", ",").Replace(" ", "").IndexOf(kwota.ToString()) > -1;
             if (!p)
             {
-                ErrorMsg.Add(AudytTypBledu.KwotaDoZaplaty.DescriptionAttr());
-                error_typ.Append(((int)Enums.AudytTypBledu.KwotaDoZaplaty).ToString()+"|");
+                ErrorMsg.Add(AudytTypBledu.Kwota.DescriptionAttr());
+                error_typ.Append(((int)Enums.AudytTypBledu.Kwota).ToString()+"|");
             }
 
             // Czy treść dokumentu zawiera numer faktury
             bool b = txt.ToUpper().Replace(" ", "").IndexOf(nr_dok.ToUpper().Replace(" ", "")) > -1;
             if (!b)
             {
-                ErrorMsg.Add(AudytTypBledu.NumerFaktury.DescriptionAttr());
-                error_typ.Append(((int)Enums.AudytTypBledu.NumerFaktury).ToString() + "|");
+                ErrorMsg.Add(AudytTypBledu.NrDokumentu.DescriptionAttr());
+                error_typ.Append(((int)Enums.AudytTypBledu.NrDokumentu).ToString() + "|");
             }
 
             error_types = error_typ.ToString();

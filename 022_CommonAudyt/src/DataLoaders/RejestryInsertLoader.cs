@@ -58,9 +58,9 @@ namespace Common.Audyt.DataLoaders
                     var faktury = login_knt.DaneFaktur;
                     if (tmp3 != null)
                     {
-                        var oc = GetPoprawneValue(tmp3.ev_Id, RodzajZapisu.VAT);
+                        var oc = GetPoprawneValue(tmp3.ev_Id, RodzajZapisu.RejestrVat);
 
-                        ele.StatusVatInfo = IsPlatnikVat(tmp3.ev_NIPKh) ? PlatnikVatStatus.TAK : PlatnikVatStatus.NIE;
+                        ele.StatusVatInfo = IsPlatnikVat(tmp3.ev_NIPKh) ? PlatnikVatStatus.VAT : PlatnikVatStatus.NieVat;
                         ele.NIP = tmp3.ev_NIPKh;
                         ele.IdKsiegowe = tmp3.ev_Id.ToString();
 
@@ -124,7 +124,7 @@ namespace Common.Audyt.DataLoaders
             var i = 0;
             foreach (RejestryVat r in source.List)
             {
-                InsertPoprawny(r.IDProgramFK, r.Poprawny, RodzajZapisu.VAT, r.Opis, r.IsError, r.DataOpe, r.DeklRokMies.ToString());
+                InsertPoprawny(r.IDProgramFK, r.Poprawny, RodzajZapisu.RejestrVat, r.Opis, r.IsError, r.DataOpe, r.DeklRokMies.ToString());
 
                 if (r.Poprawny)
                 {

@@ -92,9 +92,9 @@ namespace Common.Audyt.DataLoaders
 
             if (rvat != null)
             {
-                var oc = GetPoprawneValue(rvat.ID, RodzajZapisu.VAT);
+                var oc = GetPoprawneValue(rvat.ID, RodzajZapisu.RejestrVat);
 
-                r.StatusVatInfo = IsPlatnikVat(rvat.NipE) ? PlatnikVatStatus.TAK : PlatnikVatStatus.NIE;
+                r.StatusVatInfo = IsPlatnikVat(rvat.NipE) ? PlatnikVatStatus.VAT : PlatnikVatStatus.NieVat;
                 r.NIP = rvat.NipE;
                 r.IdKsiegowe = rvat.IdentKsieg;
 
@@ -131,7 +131,7 @@ namespace Common.Audyt.DataLoaders
             var i = 0;
             foreach (RejestryVat r in source.List)
             {
-                InsertPoprawny(r.IDProgramFK, r.Poprawny, RodzajZapisu.VAT, r.Opis, r.IsError, r.DataOpe, r.DeklRokMies.ToString());
+                InsertPoprawny(r.IDProgramFK, r.Poprawny, RodzajZapisu.RejestrVat, r.Opis, r.IsError, r.DataOpe, r.DeklRokMies.ToString());
 
                 if (r.Poprawny)
                 {

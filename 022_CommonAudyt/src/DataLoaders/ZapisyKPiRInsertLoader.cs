@@ -71,7 +71,7 @@ namespace Common.Audyt.DataLoaders
                         ztmp.RvatID = ewid.ev_Id;
                         ztmp.IdKsiegowe = ewid.ev_Id.ToString();
                         ztmp.KwotaVat = ewid.ev_KwotaVAT;
-                        ztmp.StatusVatInfo = IsPlatnikVat(ewid.ev_NIPKh) ? PlatnikVatStatus.TAK : PlatnikVatStatus.NIE;
+                        ztmp.StatusVatInfo = IsPlatnikVat(ewid.ev_NIPKh) ? PlatnikVatStatus.VAT : PlatnikVatStatus.NieVat;
                     }
 
 
@@ -81,7 +81,7 @@ namespace Common.Audyt.DataLoaders
 
                 // Checks are stored under the ledger entry id as ZapisKpir, apart from the VAT
                 // register checks.
-                AudytCheck oc = GetPoprawneValue(tmp2.kpr_Id, RodzajZapisu.ZapisKpir);
+                AudytCheck oc = GetPoprawneValue(tmp2.kpr_Id, RodzajZapisu.Ksiega);
                 if (tmp2 != null && oc != null)
                 {
                     ztmp.Poprawny = oc.Checked;
@@ -126,7 +126,7 @@ namespace Common.Audyt.DataLoaders
             {
                 // DeklRokMies is never set by this loader, so its default value is stored as the
                 // period.
-                this.InsertPoprawny(r.ZapisID, r.Poprawny, RodzajZapisu.ZapisKpir, r.Opis, r.IsError, r.DataOpe, r.DeklRokMies.ToString());
+                this.InsertPoprawny(r.ZapisID, r.Poprawny, RodzajZapisu.Ksiega, r.Opis, r.IsError, r.DataOpe, r.DeklRokMies.ToString());
 
                 if (r.Poprawny)
                 {

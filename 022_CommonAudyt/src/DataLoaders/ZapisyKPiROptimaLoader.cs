@@ -81,7 +81,7 @@ namespace Common.Audyt.DataLoaders
                         ztmp.IdKsiegowe = rvat.IdentKsieg;
                         ztmp.KwotaVat = rvat.RazemVAT;
                         ztmp.DeklRokMies = rvat.DeklRokMies;
-                        ztmp.StatusVatInfo = IsPlatnikVat(rvat.NipE) ? PlatnikVatStatus.TAK : PlatnikVatStatus.NIE;
+                        ztmp.StatusVatInfo = IsPlatnikVat(rvat.NipE) ? PlatnikVatStatus.VAT : PlatnikVatStatus.NieVat;
 
                         // Errors while reading the category are ignored, which leaves the
                         // cost-booking share blank.
@@ -99,7 +99,7 @@ namespace Common.Audyt.DataLoaders
                 ztmp.NIP = zap.NipE;
                 ztmp.ZapisID = zap.ID;
                 
-                AudytCheck oc = GetPoprawneValue(zap.ID, RodzajZapisu.ZapisKpir);
+                AudytCheck oc = GetPoprawneValue(zap.ID, RodzajZapisu.Ksiega);
                 if (zap != null && oc != null)
                 {
                     ztmp.Poprawny = oc.Checked;
@@ -175,7 +175,7 @@ namespace Common.Audyt.DataLoaders
             var i = 0;
             foreach (ZapisyKPiR r in source.List)
             {
-                InsertPoprawny(r.ZapisID, r.Poprawny, RodzajZapisu.ZapisKpir, r.Opis, r.IsError, r.DataOpe, r.DeklRokMies.ToString());
+                InsertPoprawny(r.ZapisID, r.Poprawny, RodzajZapisu.Ksiega, r.Opis, r.IsError, r.DataOpe, r.DeklRokMies.ToString());
 
                 if (r.Poprawny)
                 {

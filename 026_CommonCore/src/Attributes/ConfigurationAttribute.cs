@@ -30,8 +30,8 @@ namespace Common.Core.Attributes
             this.OnlyOnServerVisible = only_on_server_visible;
             this.MainCategory = Langs.Core.Konfiguracja;
             this.SubCategory = path;
-            this.ProgramyFk = new List<ProgramView> { ProgramView.Wszyscy };
-            this.TypLicencji = new[] { LicenseType.Light, LicenseType.Stadard, LicenseType.Full };
+            this.ProgramyFk = new List<ProgramView> { ProgramView.All };
+            this.TypLicencji = new[] { LicenseType.Basic, LicenseType.Normal50, LicenseType.Unlimited };
         }
 
         public string Path { get; private set; }

@@ -88,14 +88,14 @@ namespace Common.Core.Helpers
                 }
 
                 ZipFile zf = ZipFile.Read(this.File);
-                this.OnImportEvent(new ImportInsertLibsEvent(zf.Count, 0, ImportInsertLibsEventFlag.StartCopyLibs, ""));
+                this.OnImportEvent(new ImportInsertLibsEvent(zf.Count, 0, ImportInsertLibsEventFlag.Start, ""));
                 int n = 0;
                 // Set only after the package opens, so a failed open reports an end event with a
                 // count of 0.
                 maxcount = zf.Count;
                 foreach (ZipEntry e in zf)
                 {
-                    this.OnImportEvent(new ImportInsertLibsEvent(zf.Count, n++, ImportInsertLibsEventFlag.OnCopyLib, e.FileName));
+                    this.OnImportEvent(new ImportInsertLibsEvent(zf.Count, n++, ImportInsertLibsEventFlag.Progress, e.FileName));
                     if (!this.wykluczenia.Any(a=>a == e.FileName))
                     {
                         e.Extract(path, ExtractExistingFileAction.OverwriteSilently);
@@ -109,7 +109,7 @@ namespace Common.Core.Helpers
             }
             finally
             {
-                this.OnImportEvent(new ImportInsertLibsEvent(maxcount, maxcount, ImportInsertLibsEventFlag.EndCopyLibs, ""));
+                this.OnImportEvent(new ImportInsertLibsEvent(maxcount, maxcount, ImportInsertLibsEventFlag.Stop, ""));
             }
         }
     }

@@ -45,7 +45,7 @@ namespace Meltalix.Utils.Wrapper
             {
                 process = Process.GetProcessesByName("SonetaExplorer");
             }
-            else if (ContextApp.PROGRAM_TYP == ProgramFKTyp.Sage)
+            else if (ContextApp.PROGRAM_TYP == ProgramFKTyp.Sage50)
             {
                 process = Process.GetProcessesByName("Sage50");
             }
@@ -72,7 +72,7 @@ namespace Meltalix.Utils.Wrapper
                         hp = open_fk_pdf.GetValuesOptima(process[0].Id);
                         break;
                     case ProgramFKTyp.Insert:
-                    case ProgramFKTyp.InsertQ1:
+                    case ProgramFKTyp.InsertSfera:
                         // Each Insert process is tried in turn and the first one that reports a
                         // document number is used. Otherwise hp keeps the last result.
                         foreach (Process p in process)
@@ -88,7 +88,7 @@ namespace Meltalix.Utils.Wrapper
                         // For Enova, Sage and InsertNexo only the first matching process is read.
                         hp = open_fk_pdf.GetValuesEnova(process[0].Id);
                         break;
-                    case ProgramFKTyp.Sage:
+                    case ProgramFKTyp.Sage50:
                         hp = open_fk_pdf.GetValuesSage(process[0].Id);
                         break;
                     case ProgramFKTyp.InsertNexo:
@@ -99,8 +99,8 @@ namespace Meltalix.Utils.Wrapper
                 // below still gets closed.
                 try
                 {
-                    if (ev == HotKeyEvent.AltO) open_fk_pdf.OpenPdfView(hp);
-                    else if (ev == HotKeyEvent.AltC) open_fk_pdf.CopyPdf(hp);
+                    if (ev == HotKeyEvent.OpenPdf) open_fk_pdf.OpenPdfView(hp);
+                    else if (ev == HotKeyEvent.CopyPdf) open_fk_pdf.CopyPdf(hp);
                 }
                 catch (Exception ex)
                 {

@@ -210,7 +210,7 @@ namespace Common.Synchronizacja.Classes
             {
                 string msg = string.Empty;
                 // The type code is the integer value of the Pit28 enum member.
-                TypyDeklaracjiMeltalixSoap declType = TypyDeklaracjiMeltalixSoap.Pit28;
+                TypyDeklaracjiMeltalixSoap declType = TypyDeklaracjiMeltalixSoap.PPE;
                 int intResult = Convert.ToInt32(service.Service.updateCustomerPIT(service.GetSessionKey(), Meltalix.Business.ContextApp.API_KEY, nip, ident_wlasc, rok, mies, dane["przychod"].ToString(), dane["koszty"].ToString(), dane["dochod"].ToString(), dane["Kwota"].ToString(), data_plat, ((int)declType).ToString(), notes, Convert.ToInt32(zaplacono).ToString(), xml, sign_xml, out msg));
                 err = string.Empty;
                 return intResult;

@@ -62,9 +62,9 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                         // for PIT-36 and field 5 for the others.
                         case "PIT-36":
                             {
-                                podatek.RodzajSzablonu = RodzajSzablonu.PitRoczny;
+                                podatek.RodzajSzablonu = RodzajSzablonu.PIT;
                                 podatek.TypFormularza = "36";
-                                podatek.Typ = TypDeklaracji.Pit36;
+                                podatek.Typ = TypDeklaracji.PIT36_L;
                                 podatek.Elementy = temp_d.GetPit36Dane(item, versionDek.dw_WersjaOryg);
                                 var P1 = item.dekl_Pole.FirstOrDefault(c => c.dp_NrPola == 1);
                                 // Stores the field 1 object itself; the document senders later
@@ -78,8 +78,8 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                         case "PIT-36L":
                             {
                                 podatek.TypFormularza = "36L";
-                                podatek.RodzajSzablonu = RodzajSzablonu.PitRoczny;
-                                podatek.Typ = TypDeklaracji.Pit36;
+                                podatek.RodzajSzablonu = RodzajSzablonu.PIT;
+                                podatek.Typ = TypDeklaracji.PIT36_L;
                                 podatek.Elementy = temp_d.GetPit36LDane(item, versionDek.dw_WersjaOryg);
                                 var P1 = item.dekl_Pole.FirstOrDefault(c => c.dp_NrPola == 1);
                                 podatek.AddZmienna("ident_wlasciciela", P1);
@@ -91,8 +91,8 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                         case "PIT-5":
                             {
                                 podatek.TypFormularza = "5";
-                                podatek.RodzajSzablonu = RodzajSzablonu.PitRoczny;
-                                podatek.Typ = TypDeklaracji.Pit5;
+                                podatek.RodzajSzablonu = RodzajSzablonu.PIT;
+                                podatek.Typ = TypDeklaracji.PIT5_L;
                                 podatek.Elementy = temp_d.GetPit5Dane(item, versionDek.dw_WersjaOryg);
                                 var P1 = item.dekl_Pole.FirstOrDefault(c => c.dp_NrPola == 1);
                                 podatek.AddZmienna("ident_wlasciciela", P1);
@@ -104,8 +104,8 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                         case "PIT-5L":
                             {
                                 podatek.TypFormularza = "5L";
-                                podatek.RodzajSzablonu = RodzajSzablonu.PitRoczny;
-                                podatek.Typ = TypDeklaracji.Pit5;
+                                podatek.RodzajSzablonu = RodzajSzablonu.PIT;
+                                podatek.Typ = TypDeklaracji.PIT5_L;
                                 podatek.Elementy = temp_d.GetPit5LDane(item, versionDek.dw_WersjaOryg);
                                 var P1 = item.dekl_Pole.FirstOrDefault(c => c.dp_NrPola == 1);
                                 podatek.AddZmienna("ident_wlasciciela", P1);
@@ -116,14 +116,14 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                             break;
                         case "VAT-7":
                             {
-                                podatek.Typ = TypDeklaracji.Vat7;
-                                podatek.RodzajSzablonu = RodzajSzablonu.PodatkiCykliczne;
+                                podatek.Typ = TypDeklaracji.VAT7;
+                                podatek.RodzajSzablonu = RodzajSzablonu.VAT;
 
                                 // The period length in days decides the form: a span over 31 days
                                 // is treated as the quarterly 7K.
                                 int okres_dni = (item.de_OkresDo - item.de_OkresOd).Days;
                                 podatek.Elementy = temp_d.GetVat7Dane(item, versionDek.dw_WersjaOryg);
-                                podatek.Typ = TypDeklaracji.Vat7;
+                                podatek.Typ = TypDeklaracji.VAT7;
                                 podatek.UrzadSkarbowy = DeklaracjaDaneInsert.GetWartoscPolaStr(item.dekl_Pole, 6);
                                 AddItemToList(item, versionDek.dw_DeklNazwa, versionDek.dw_WersjaOryg, podatek);
                                 // Set after AddItemToList, though the order does not matter
@@ -134,13 +134,13 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                             break;
                         case "VAT-7D":
                             {
-                                podatek.Typ = TypDeklaracji.Vat7;
-                                podatek.RodzajSzablonu = RodzajSzablonu.PodatkiCykliczne;
+                                podatek.Typ = TypDeklaracji.VAT7;
+                                podatek.RodzajSzablonu = RodzajSzablonu.VAT;
                                 podatek.TypFormularza = "7D";
 
                                 podatek.Elementy = temp_d.GetVat7Dane(item, versionDek.dw_WersjaOryg);
                                 podatek.UrzadSkarbowy = DeklaracjaDaneInsert.GetWartoscPolaStr(item.dekl_Pole, 6);
-                                podatek.Typ = TypDeklaracji.Vat7;
+                                podatek.Typ = TypDeklaracji.VAT7;
                                 AddItemToList(item, versionDek.dw_DeklNazwa, versionDek.dw_WersjaOryg, podatek);
                                 ls.Add(podatek);
                             }
@@ -170,8 +170,8 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                         // can come from different dates.
                         podatek.AddZmienna("deklaracja", d.dzn_Miesiac.Value.Month.ToString() + "/" + d.dzn_Data.Year);
                         //ustawianie danych dla deklaracji
-                        podatek.Typ = TypDeklaracji.ZusDRA;
-                        podatek.RodzajSzablonu = RodzajSzablonu.Inne;
+                        podatek.Typ = TypDeklaracji.ZUS_DRA;
+                        podatek.RodzajSzablonu = RodzajSzablonu.Dowolny;
                         podatek.Wersjaformularza = 0;
                         podatek.NIP = this.program.Firma.NIP;
                         podatek.Status = "Zatwierdzony";

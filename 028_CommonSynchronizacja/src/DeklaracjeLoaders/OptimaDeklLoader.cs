@@ -77,8 +77,8 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                 {
                     case TypDeklarEnum.TDkl_CIT:
                         podatek.Elementy = deklaracjeDane.GetCITDane(dekl);
-                        podatek.Typ = TypDeklaracji.CIT;
-                        podatek.RodzajSzablonu = RodzajSzablonu.Optima_PIT;
+                        podatek.Typ = TypDeklaracji.CIT8;
+                        podatek.RodzajSzablonu = RodzajSzablonu.PIT;
                         podatek.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Globalny;
                         add = true;
                         break;
@@ -86,9 +86,9 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                     case TypDeklarEnum.TDkl_PIT36:
                         {
                             podatek.TypFormularza = "36";
-                            podatek.Typ = TypDeklaracji.Pit36;
+                            podatek.Typ = TypDeklaracji.PIT36_L;
                             podatek.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Globalny;
-                            podatek.RodzajSzablonu = RodzajSzablonu.Pit7;
+                            podatek.RodzajSzablonu = RodzajSzablonu.PIT;
                             // Form number starts as "36" and is narrowed to "36L" only for the
                             // flat-rate variant.
                             if (dekl.TypDeklar == TypDeklarEnum.TDkl_PIT36L)
@@ -100,9 +100,9 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                             break;
                         }
                     case TypDeklarEnum.TDkl_VAT:
-                        podatek.Typ = TypDeklaracji.Vat;
-                        podatek.RodzajSzablonu = RodzajSzablonu.Optima_VAT;
-                        podatek.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Vat;
+                        podatek.Typ = TypDeklaracji.VAT7;
+                        podatek.RodzajSzablonu = RodzajSzablonu.VAT;
+                        podatek.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Ksiegowosc;
                         add = true;
                         break;
                     case TypDeklarEnum.TDkl_VAT7:
@@ -115,16 +115,16 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                         else
                             podatek.TypFormularza = "7";
 
-                        podatek.RodzajSzablonu = RodzajSzablonu.Optima_VAT7;
+                        podatek.RodzajSzablonu = RodzajSzablonu.VAT;
                         podatek.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Globalny;
                         podatek.Elementy = deklaracjeDane.GetVat7Dane(dekl);
-                        podatek.Typ = TypDeklaracji.Vat7;
+                        podatek.Typ = TypDeklaracji.VAT7;
                         add = true;
                         break;
                     case TypDeklarEnum.TDkl_ZUS:
                         {
-                            podatek.RodzajSzablonu = RodzajSzablonu.Pit4R;
-                            podatek.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Vat;
+                            podatek.RodzajSzablonu = RodzajSzablonu.PIT4;
+                            podatek.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Kadry;
                             // Defaults to false and is overwritten only when the declaration has
                             // an employee; the same key is added twice, so AddZmienna must
                             // tolerate a repeated key.
@@ -150,14 +150,14 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                                 }
                             }
                             catch { }
-                            podatek.Typ = TypDeklaracji.Pit4R;
+                            podatek.Typ = TypDeklaracji.PIT4;
                             add = true;
                             break;
                         }
                     case TypDeklarEnum.TDkl_PIT5L:
                     case TypDeklarEnum.TDkl_PIT5:
                         {
-                            podatek.RodzajSzablonu = RodzajSzablonu.Pit7;
+                            podatek.RodzajSzablonu = RodzajSzablonu.PIT;
                             podatek.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Globalny;
                             object ident = GetPoleDek(dekl, "NIP");
                             podatek.AddZmienna("ident_wlasciciela", ident);
@@ -176,16 +176,16 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                             // Quarterly flag is true whenever KwartalString is non-empty; a null
                             // value here throws, since it is not inside a try.
                             podatek.Zmienne["kwartal"] = !String.IsNullOrEmpty((dekl.get_Wartosc("KwartalString")).ToString());
-                            podatek.Typ = TypDeklaracji.Pit5;
+                            podatek.Typ = TypDeklaracji.PIT5_L;
                             add = true;
                             break;
                         }
                     case TypDeklarEnum.TDkl_PPE:
                     case TypDeklarEnum.TDkl_PPO:
                         {
-                            podatek.RodzajSzablonu = RodzajSzablonu.Pit7;
+                            podatek.RodzajSzablonu = RodzajSzablonu.PIT;
                             podatek.TypFormularza = "28";
-                            podatek.Typ = TypDeklaracji.Pfron;
+                            podatek.Typ = TypDeklaracji.PPERyczalt;
                             podatek.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Globalny;
                             podatek.Elementy = deklaracjeDane.GetPPEDane(dekl);
                             object ident = GetPoleDek(dekl, "NIP");
@@ -195,16 +195,16 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                         }
                     case TypDeklarEnum.TDkl_Vat9M:
                         {
-                            podatek.RodzajSzablonu = RodzajSzablonu.Optima_VAT7;
+                            podatek.RodzajSzablonu = RodzajSzablonu.VAT;
                             podatek.Elementy = deklaracjeDane.GetVat9MDane(dekl);
-                            podatek.Typ = TypDeklaracji.Vat9M;
+                            podatek.Typ = TypDeklaracji.VAT_9M;
                             podatek.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Globalny;
                             add = true;
                             break;
                         }
                     case TypDeklarEnum.TDkl_IFT2R:
                         {
-                            podatek.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Vat;
+                            podatek.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Ksiegowosc;
                             podatek.Typ = TypDeklaracji.Ift2R;
                             // Only IFT-2R sets the amount here, and AddItemToList overwrites it
                             // with the same KwotaCalkowita.

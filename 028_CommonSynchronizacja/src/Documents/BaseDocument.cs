@@ -72,19 +72,19 @@ namespace Common.Synchronizacja.Documents
             {
                 case TypDeklaracji.CIT8://CIT8
                     return new Cit8Document(singer, program, synch, podatek, data_dir, soap);
-                case TypDeklaracji.Pit36://PIT - 36
+                case TypDeklaracji.PIT36_L://PIT - 36
                     return new Pit36Document(singer, program, synch, podatek, data_dir, soap);
-                case TypDeklaracji.Pit4://PIT- 4
+                case TypDeklaracji.PIT4://PIT- 4
                     return new Pit4Document(singer, program, synch, podatek, data_dir, soap);
-                case TypDeklaracji.Vat7://VAT -7
+                case TypDeklaracji.VAT7://VAT -7
                     return new Vat7Document(singer, program, synch, podatek, data_dir, soap);
-                case TypDeklaracji.ZUS://DRA
+                case TypDeklaracji.ZUS_DRA://DRA
                     return new DraDocument(singer, program, synch, podatek, data_dir, soap);
-                case TypDeklaracji.Pit5://PIT-5
+                case TypDeklaracji.PIT5_L://PIT-5
                     return new Pit5Document(singer, program, synch, podatek, data_dir, soap);
-                case TypDeklaracji.Pit28://PIT-28
+                case TypDeklaracji.PIT28://PIT-28
                     return new Pit28Document(singer, program, synch, podatek, data_dir, soap);
-                case TypDeklaracji.Vat9M://VAT-9M
+                case TypDeklaracji.VAT_9M://VAT-9M
                     return new Vat9MDocument(singer, program, synch, podatek, data_dir, soap);
                 case TypDeklaracji.PPK://PPK
                     return new PPKDocument(singer, program, synch, podatek, data_dir, soap);

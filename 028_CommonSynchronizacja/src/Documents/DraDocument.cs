@@ -14,7 +14,7 @@ namespace Common.Synchronizacja.Documents
     /// Declaration sender for ZUS-DRA, selected through the Document attribute; it sends either the
     /// company's own declaration or a partner's, depending on the "wspolnik" variable.
     /// </summary>
-    [Document(TypDeklaracji.ZusDRA)]
+    [Document(TypDeklaracji.ZUS_DRA)]
     public class DraDocument : BaseDocument, IDocument
     {
         public DraDocument(

@@ -13,7 +13,7 @@ namespace Common.Synchronizacja.Documents
     /// <summary>
     /// Sends a PIT-28 flat-rate advance; it needs "ident_wlasciciela" in Zmienne.
     /// </summary>
-    [Document(TypDeklaracji.Pit28)]
+    [Document(TypDeklaracji.PIT28)]
     public class Pit28Document : BaseDocument, IDocument
     {
         public Pit28Document(

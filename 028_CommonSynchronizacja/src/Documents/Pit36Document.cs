@@ -12,9 +12,9 @@ using System;
 namespace Common.Synchronizacja.Documents
 {
     /// <summary>
-    /// Handles both PIT-36 and PIT-36L; the loader maps both to TypDeklaracji.Pit36.
+    /// Handles both PIT-36 and PIT-36L; the loader maps both to TypDeklaracji.PIT36_L.
     /// </summary>
-    [Document(TypDeklaracji.Pit36)]
+    [Document(TypDeklaracji.PIT36_L)]
     public class Pit36Document : BaseDocument, IDocument
     {
         public Pit36Document(

@@ -13,7 +13,7 @@ namespace Common.Synchronizacja.Documents
     /// <summary>
     /// Sends the PIT-4R declaration using only podatek fields, with no Zmienne lookups.
     /// </summary>
-    [Document(TypDeklaracji.Pit4)]
+    [Document(TypDeklaracji.PIT4)]
     public class Pit4Document : BaseDocument, IDocument
     {
         public Pit4Document

@@ -11,9 +11,9 @@ using System;
 namespace Common.Synchronizacja.Documents
 {
     /// <summary>
-    /// Handles PIT-5 and PIT-5L; the loader maps both to TypDeklaracji.Pit5.
+    /// Handles PIT-5 and PIT-5L; the loader maps both to TypDeklaracji.PIT5_L.
     /// </summary>
-    [Document(TypDeklaracji.Pit5)]
+    [Document(TypDeklaracji.PIT5_L)]
     public class Pit5Document : BaseDocument, IDocument
     {
         public Pit5Document

@@ -11,9 +11,9 @@ using Meltalix.Data.Items;
 namespace Common.Synchronizacja.Documents
 {
     /// <summary>
-    /// Handles VAT-7, VAT-7K and VAT-7D, all loaded as TypDeklaracji.Vat7.
+    /// Handles VAT-7, VAT-7K and VAT-7D, all loaded as TypDeklaracji.VAT7.
     /// </summary>
-    [Document(TypDeklaracji.Vat7)]
+    [Document(TypDeklaracji.VAT7)]
     public class Vat7Document : BaseDocument, IDocument
     {
         public Vat7Document(

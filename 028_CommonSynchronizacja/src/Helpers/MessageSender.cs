@@ -24,9 +24,9 @@ namespace Common.Synchronizacja.Helpers
         /// </summary>
         public MessageSender()
         {
-            username = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsApiLogin);
-            password = Converters.Decrypt(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsApiPass));
-            from = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsApiSenderName);
+            username = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsUser);
+            password = Converters.Decrypt(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsPass));
+            from = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsFrom);
         }
 
         public void SendMail(ContactSendItem p, string title, string msg)

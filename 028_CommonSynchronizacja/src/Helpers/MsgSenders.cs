@@ -128,17 +128,17 @@ namespace Common.Synchronizacja.Helpers
         {
             switch (typ)
             {
-                case TypDeklaracji.Vat7:
-                case TypDeklaracji.Vat9M:
+                case TypDeklaracji.VAT7:
+                case TypDeklaracji.VAT_9M:
                     temp = temp.Where(t => t.Rodzaj == "VAT").ToList();
                     break;
-                case TypDeklaracji.Pit4:
-                case TypDeklaracji.Pit5:
-                case TypDeklaracji.Pit28:
-                case TypDeklaracji.Pit36:
+                case TypDeklaracji.PIT4:
+                case TypDeklaracji.PIT5_L:
+                case TypDeklaracji.PIT28:
+                case TypDeklaracji.PIT36_L:
                     temp = temp.Where(t => t.Rodzaj == "PIT" || t.Rodzaj == "PIT4").ToList();
                     break;
-                case TypDeklaracji.ZUS:
+                case TypDeklaracji.ZUS_DRA:
                     temp = temp.Where(t => t.Rodzaj == "ZUS" || t.Rodzaj == "ZUS_Razem").ToList();
                     break;
                 case TypDeklaracji.PPK:

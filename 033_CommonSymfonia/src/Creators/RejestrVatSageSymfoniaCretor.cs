@@ -141,7 +141,7 @@ namespace Common.Symfonia.Creators
                 Kurs = rVat.Kurs,
                 Wzorzec = rVat.Wzorzec,
                 RokId = Sage.IdRokObrachunkowy,
-                AtrJpkV7 = string.Join(",",rVat.KodyJpkVat.Where(x => x.Rodzaj == JpkKodRodzaj.procedura).Select(x => x.Kod)),
+                AtrJpkV7 = string.Join(",",rVat.KodyJpkVat.Where(x => x.Rodzaj == JpkKodRodzaj.Procedura).Select(x => x.Kod)),
 
             };
             
@@ -193,7 +193,7 @@ namespace Common.Symfonia.Creators
                 {
                     // Procedure codes went into the header; all other JPK codes are appended to
                     // every VAT row.
-                    var kody = string.Join(",", rVat.KodyJpkVat.Where(x => x.Rodzaj != JpkKodRodzaj.procedura).Select(x => x.Kod));
+                    var kody = string.Join(",", rVat.KodyJpkVat.Where(x => x.Rodzaj != JpkKodRodzaj.Procedura).Select(x => x.Kod));
 
                     
                     foreach (PozycjaVatFiK pozycja in rVat.Pozycje)

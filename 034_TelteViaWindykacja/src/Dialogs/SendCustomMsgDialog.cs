@@ -116,9 +116,9 @@ namespace TelteVia.Windykacja.Dialogs
                 }
                 else
                 {
-                    var sender = new SMSSender(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SMS_ApiLogin),
-                        Converters.Decrypt(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SMS_ApiPass)),
-                        KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SMS_FromName));
+                    var sender = new SMSSender(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsUser),
+                        Converters.Decrypt(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsPass)),
+                        KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsFrom));
                     if (!sender.Send(trescEdit.Text, odbiorcaEdit.Text.Trim()))
                     {
                         CommonDialogs.MessageBoxError(sender.ErrorMsg);

@@ -291,7 +291,7 @@ namespace TelteVia.Windykacja.Modules
     {
       // Only sales documents are loaded. Grouping by counterparty name is applied after binding,
       // then every group is expanded.
-      this.preliminarzItemBindingSource.DataSource = this.program.LoadPrzeliminarzData(DokumentTyp.Sprzedaz);
+      this.preliminarzItemBindingSource.DataSource = this.program.LoadPrzeliminarzData(DokumentTyp.FakturaSprzedazy);
       this.colPodmiotNazwa.GroupIndex = 0;
       this.mainView.ExpandAllGroups();
     }

@@ -69,7 +69,7 @@ namespace TelteVia.Windykacja.Modules
 		{
 			// The Add button itself creates a sales-invoice scheme; the other types are chosen
 			// from its drop-down menu.
-			AddItem(TypSchematuWindyk.FakturaSprzedazy);
+			AddItem(TypSchematuWindyk.Faktura);
 		}
 
 		private void Edit_ItemClick(object sender, ItemClickEventArgs e)

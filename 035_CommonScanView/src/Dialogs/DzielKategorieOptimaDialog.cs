@@ -99,21 +99,21 @@ namespace Common.Scan.View.Dialogs
         {
             // Purchase and sales registers use separate category lists, so the lookup depends on
             // typ_rejestru.
-            kategoriaEdit.Properties.DataSource = typ_rejestru == TypRejestru.Kup ?
+            kategoriaEdit.Properties.DataSource = typ_rejestru == TypRejestru.Zakup ?
                 optima.KategorieListZakup : optima.KategorieListSprzedaz;
             kategoriaEdit.Properties.ForceInitialize();
 
             stawkaVatEdit.Properties.DataSource = optima.NazwyStawekVat;
             stawkaVatEdit.Properties.ForceInitialize();
 
-            rodzajEdit.Properties.DataSource = typ_rejestru == TypRejestru.Kup ?
+            rodzajEdit.Properties.DataSource = typ_rejestru == TypRejestru.Zakup ?
                 optima.RodzajZakup : optima.RodzajSprzedaz;
             rodzajEdit.Properties.ForceInitialize();
 
-            if (typ_rejestru == TypRejestru.Kup)
+            if (typ_rejestru == TypRejestru.Zakup)
             {
                 odliczeniaEdit.Properties.DataSource = optima.OdliczeniaVAT;
-                kolumnaEdit.Properties.DataSource = typ_rejestru == TypRejestru.Kup ?
+                kolumnaEdit.Properties.DataSource = typ_rejestru == TypRejestru.Zakup ?
                     optima.KolumnyKPRZakup : optima.KolumnyKPRSprzedaz;
                 kolumnaEdit.Properties.ForceInitialize();
             }
@@ -203,7 +203,7 @@ namespace Common.Scan.View.Dialogs
 
             // The category's deduction default applies only to purchases, because for sales this
             // editor holds VAT structures.
-            if(typ_rejestru == TypRejestru.Kup)
+            if(typ_rejestru == TypRejestru.Zakup)
             {
                 odliczeniaEdit.EditValue = optimaCat.Odliczenia;
             }

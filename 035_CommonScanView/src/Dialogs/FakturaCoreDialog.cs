@@ -104,7 +104,7 @@ namespace Common.Scan.View.Dialogs
                     return zakup ? (ICoreControl)new InsertZakupControl(p) : new InsertSprzedazControl(p);
                 case ProgramFKTyp.Enova:
                     return zakup ? (ICoreControl)new EnovaZakupControl(p) : new EnovaSprzedazControl(p);
-                case ProgramFKTyp.Sage_Symfonia:
+                case ProgramFKTyp.SymfoniaFiK:
                     return new BaseSymfoniaControl(p);
                 case ProgramFKTyp.MojeBiuro:
                     return new MojeBiuroZakupControl(p);

@@ -197,15 +197,15 @@ namespace Common.Scan.View.Inputs {
       KontrahentBaseDialog frm;
 
       switch (ContextApp.PROGRAM_TYP) {
-        case Common.Enums.ProgramFKTyp.INSERT:
+        case Common.Enums.ProgramFKTyp.Insert:
           frm = new KontrahentInsertDialog(kntKodEdit.Text, kraj_kod_iso, (InsertClass)program, gus);
           break;
 
-        case Common.Enums.ProgramFKTyp.MOJE_BIURO:
+        case Common.Enums.ProgramFKTyp.MojeBiuro:
           frm = new KontrahentMojeBiuroDialog(kntKodEdit.Text, kraj_kod_iso, (MojeBiuroClass)program, gus);
           break;
 
-        case Common.Enums.ProgramFKTyp.SYMFONIA_ERP:
+        case Common.Enums.ProgramFKTyp.SymfoniaFiK:
           frm = new Common.Scan.View.Dialogs.KontrahentDialog(kntKodEdit.Text, (SageFiKClass)program, gus);
           break;
 

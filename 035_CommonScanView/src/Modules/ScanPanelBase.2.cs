@@ -385,7 +385,7 @@ namespace Common.Scan.View.Modules
 
         private void DoWork(ProgressDialog2 dlg, object obj)
         {
-            dlg.SetProgress(new ProgressItem(ProgressDialogFlag.Marquee) { Value = 0, Label = ScanLang.ZaczynamDzialanie });
+            dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = 0, Label = ScanLang.ZaczynamDzialanie });
             Cursor.Current = Cursors.WaitCursor;
             if (login_knt == null)
             {
@@ -410,14 +410,14 @@ namespace Common.Scan.View.Modules
                 // of other clients, but only IDs present in lista are checked below.
                 index_positions = Context.DbSession.Query<PozycjeFaktury>().Where(x => x.Faktura.ID >= minInd && x.Faktura.ID <= maxInd).Select(x => x.Faktura.ID).ToList();
             }
-            dlg.SetProgress(new ProgressItem(ProgressDialogFlag.NormalProgress) { MaxValue = lista.Count });
+            dlg.SetProgress(new ProgressItem(ProgressDialogFlag.MaxValueSet) { MaxValue = lista.Count });
             int i = 0;
             foreach (var df in lista)
             {
                 i++;
                 // Value is i + 1 while the label shows i, so the bar runs one step ahead of the
                 // count.
-                dlg.SetProgress(new ProgressItem(ProgressDialogFlag.Marquee) { Value = (i + 1), Label = string.Format(ScanLang.PobieranieDokLokalnie, i, lista.Count) });
+                dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = (i + 1), Label = string.Format(ScanLang.PobieranieDokLokalnie, i, lista.Count) });
                 // Records without XML have never been recognised and are left out of the grid.
                 if (!string.IsNullOrEmpty(df.Xml))
                 {
@@ -430,7 +430,7 @@ namespace Common.Scan.View.Modules
                     AddToSource(scan_df);
                 }
             }
-            dlg.SetProgress(new ProgressItem(ProgressDialogFlag.Marquee) { Value = 0, Label = ScanLang.PobieranieZBazyMeltalix });
+            dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = 0, Label = ScanLang.PobieranieZBazyMeltalix });
             // A short pause so the final label is visible before the dialog closes.
             Thread.Sleep(200);
         }
@@ -455,7 +455,7 @@ namespace Common.Scan.View.Modules
         {
             try
             {
-                dlg.SetProgress(new ProgressItem(ProgressDialogFlag.Marquee) { Value = 0, Label = ScanLang.ZaczynamDzialanie });
+                dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = 0, Label = ScanLang.ZaczynamDzialanie });
                 // Only documents in one of the three verification-service states are fetched; with
                 // tylko_niezatwierdzone set, those awaiting manual approval are dropped too.
                 var df = Context.DbSession.Query<DaneFaktury>().Where(r => r.DataSkanowania.Value.Date >= DataOd.Date
@@ -465,7 +465,7 @@ namespace Common.Scan.View.Modules
                 {
                     df = df.Where(x => x.Status != DaneFakturyStatus.WaitingForManualApprove).ToList();
                 }
-                dlg.SetProgress(new ProgressItem(ProgressDialogFlag.NormalProgress) { MaxValue = df.Count });
+                dlg.SetProgress(new ProgressItem(ProgressDialogFlag.MaxValueSet) { MaxValue = df.Count });
                 // The per-second labour cost is read once and reused for every document downloaded
                 // in this run.
                 var cost = Common.Core.Calculators.GetKosztPracyEvaSek(Context.DbSession);
@@ -473,10 +473,10 @@ namespace Common.Scan.View.Modules
                 api.Login(ContextApp.EvaApiUser, ContextApp.EvaApiPassword);
                 for (int i = 0; i < df.Count; i++)
                 {
-                    dlg.SetProgress(new ProgressItem(ProgressDialogFlag.Marquee) { Value = i + 1, Label = string.Format(ScanLang.PobieranieDokLokalnie, i + 1, df.Count) });
+                    dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = i + 1, Label = string.Format(ScanLang.PobieranieDokLokalnie, i + 1, df.Count) });
                     AddInvoiceFromEva(df[i], api, cost);
                 }
-                dlg.SetProgress(new ProgressItem(ProgressDialogFlag.Marquee) { Value = 0, Label = ScanLang.PobieranieZBazyMeltalix });
+                dlg.SetProgress(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = 0, Label = ScanLang.PobieranieZBazyMeltalix });
 
             }
             catch (Exception ex)

@@ -159,7 +159,7 @@ namespace Common.Scan.View.Modules
                     User = Context.LoginUser.Name,
                     CzasLogowania = DateTime.Now,
                     CzasWylogowania = DateTime.Now,
-                    Typ = Enums.TypStatystyk.Scan
+                    Typ = Enums.TypStatystyk.WidokScan
                 };
 
                 Context.DbSession.Save(statystyka);
@@ -188,7 +188,7 @@ namespace Common.Scan.View.Modules
                 if (commit_item.NieDoKsiegowania)
                 {
                     data.DaneFaktury.NieKsiegowac = true;
-                    data.DaneFaktury.Status = DaneFakturyStatus.DokumentNieKsiegowalny;
+                    data.DaneFaktury.Status = DaneFakturyStatus.NieDoKsiegowania;
                     data.DaneFaktury.PrzetworzonoPlik = true;
                 }
                 else
@@ -200,7 +200,7 @@ namespace Common.Scan.View.Modules
 
                     if (correction_mode)
                     {
-                        data.DaneFaktury.Status = DaneFakturyStatus.CorrectionVAT;
+                        data.DaneFaktury.Status = DaneFakturyStatus.Poprawiony;
                         data.DaneFaktury.Poprawil = Context.LoginUser.ID;
                         data.DaneFaktury.DataPoprawienia = DateTime.Now;
                         // The duration is stored in milliseconds as an int. For example, 2.5
@@ -221,7 +221,7 @@ namespace Common.Scan.View.Modules
                     {
                         // Approving a document that was corrected earlier records acceptance of
                         // the changes. Any other status becomes Sended.
-                        data.DaneFaktury.Status = data.DaneFaktury.Status == DaneFakturyStatus.CorrectionVAT ? DaneFakturyStatus.ZmianyAkceptownaPrzezKlienta : DaneFakturyStatus.Sended;
+                        data.DaneFaktury.Status = data.DaneFaktury.Status == DaneFakturyStatus.Poprawiony ? DaneFakturyStatus.ZatwierdzonyPoprawiony : DaneFakturyStatus.Zatwierdzony;
                         data.DaneFaktury.Zatwierdzil = Context.LoginUser.Name;
                         data.DaneFaktury.DataZatwierdzenia = DateTime.Now;
                         data.DaneFaktury.EdiXml = commit_item.EdiXML;
@@ -513,7 +513,7 @@ namespace Common.Scan.View.Modules
             // OpenNext skip it.
             using (ITransaction transaction = Context.DbSession.BeginTransaction())
             {
-                item.DaneFaktury.Status = DaneFakturyStatus.Error;
+                item.DaneFaktury.Status = DaneFakturyStatus.DokumentNieczytelny;
                 item.DaneFaktury.PrzetworzonoPlik = true;
                 Context.DbSession.Update(item.DaneFaktury);
                 transaction.Commit();
@@ -606,11 +606,11 @@ namespace Common.Scan.View.Modules
 
                     if (data.DaneFaktury.NieKsiegowac)
                     {
-                        data.DaneFaktury.Status = DaneFakturyStatus.DokumentNieKsiegowalny;
+                        data.DaneFaktury.Status = DaneFakturyStatus.NieDoKsiegowania;
                     }
                     else
                     {
-                        data.DaneFaktury.Status = DaneFakturyStatus.Niezatwierdzony;
+                        data.DaneFaktury.Status = DaneFakturyStatus.Nowy;
                     }
 
                     Context.DbSession.Update(data.DaneFaktury);

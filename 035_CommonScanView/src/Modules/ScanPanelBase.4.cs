@@ -60,7 +60,7 @@ namespace Common.Scan.View.Modules
 					// is cleared, so running this twice in a row leaves Xml null.
 					data.DaneFaktury.PrzetworzonoPlik = false;
 					data.DaneFaktury.Xml = data.DaneFaktury.NewXml;
-					data.DaneFaktury.Status = DaneFakturyStatus.Zaimportowano;
+					data.DaneFaktury.Status = DaneFakturyStatus.Nowy;
 					data.DaneFaktury.NewXml = null;
 
 					Context.DbSession.Update(data.DaneFaktury);
@@ -212,9 +212,9 @@ namespace Common.Scan.View.Modules
 		{
 			// Only rows in these four statuses take a new contractor; other selected rows are
 			// skipped silently, and if none qualify nothing happens.
-			var items = GetSelectedRows().Where(q => (q.DaneFaktury.Status == DaneFakturyStatus.Zaimportowano ||
-					q.DaneFaktury.Status == DaneFakturyStatus.Blad ||
-					q.DaneFaktury.Status == DaneFakturyStatus.ArchiwumPoprawione ||
+			var items = GetSelectedRows().Where(q => (q.DaneFaktury.Status == DaneFakturyStatus.Nowy ||
+					q.DaneFaktury.Status == DaneFakturyStatus.DokumentNieczytelny ||
+					q.DaneFaktury.Status == DaneFakturyStatus.Poprawiony ||
 					q.DaneFaktury.Status == DaneFakturyStatus.ErrorKontrahent)).ToList();
 
 			if (items.Count == 0)
@@ -620,7 +620,7 @@ namespace Common.Scan.View.Modules
 
 			// Bulk posting accepts only rows with status ArchiwumPoprawione; one other status
 			// blocks the whole batch.
-			if (list.Any(z => z.DaneFaktury.Status != DaneFakturyStatus.ArchiwumPoprawione))
+			if (list.Any(z => z.DaneFaktury.Status != DaneFakturyStatus.Poprawiony))
 			{
 				CommonDialogs.MessageBoxInfo("Funkcja umożliwia hurtowe zatwierdzanie dokumentów ze statusem \"Poprawiony\". Aby kontunuować, zaznacz tylko dokumenty z tym statusem.");
 				return;

@@ -510,10 +510,10 @@ namespace Common.Scan.View.Modules {
             // type filter.
             switch(this.typDocEdit.SelectedIndex) {
                 case 1:
-                    crType = new BinaryOperator("DaneFaktury.TypeDoc", (int)TypRejestruView.Wychodzi, BinaryOperatorType.Equal);
+                    crType = new BinaryOperator("DaneFaktury.TypeDoc", (int)TypRejestruView.Zakup, BinaryOperatorType.Equal);
                     break;
                 case 2:
-                    crType = new BinaryOperator("DaneFaktury.TypeDoc", (int)TypRejestruView.Przychodzi, BinaryOperatorType.Equal);
+                    crType = new BinaryOperator("DaneFaktury.TypeDoc", (int)TypRejestruView.Sprzedaz, BinaryOperatorType.Equal);
                     break;
                 default:
                     crType = null;
@@ -636,7 +636,7 @@ namespace Common.Scan.View.Modules {
             try {
                 // Manual OCR is refused while the Windows service is running, so the two never
                 // process the same client at once.
-                if(ServiceTools.CheckStatusService(ContextApp.ServiceName) == StatusWinService.Running) {
+                if(ServiceTools.CheckStatusService(ContextApp.ServiceName) == StatusWinService.Uruchomiona) {
                     CommonDialogs.MessageBoxInfo(Scan.msgInfo_6);
                     return;
                 }

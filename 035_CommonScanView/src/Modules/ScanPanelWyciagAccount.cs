@@ -605,7 +605,7 @@ public class ScanPanelWyciagAccount : BaseGridFkView
     /// </summary>
     private void DoWork(IProgress<ProgressItem> progress)
     {
-        if (progress != null) progress.Report(new ProgressItem(ProgressDialogFlag.Update) { Value = 0, Label = Langs.Scan.ZaczynamDzialanie });
+        if (progress != null) progress.Report(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = 0, Label = Langs.Scan.ZaczynamDzialanie });
 
         Cursor.Current = Cursors.WaitCursor;
 
@@ -629,13 +629,13 @@ public class ScanPanelWyciagAccount : BaseGridFkView
 
 
         if (progress != null)
-            progress.Report(new ProgressItem(ProgressDialogFlag.MaxValue) { MaxValue = daneWyciag.Count });
+            progress.Report(new ProgressItem(ProgressDialogFlag.MaxValueSet) { MaxValue = daneWyciag.Count });
 
 
         for (var i = 0; i < daneWyciag.Count; i++)
         {
             if (progress != null)
-                progress.Report(new ProgressItem(ProgressDialogFlag.Update) { Value = i + 1, Label = string.Format(Langs.Scan.PobieranieDokLokalnie, i + 1, daneWyciag.Count) });
+                progress.Report(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = i + 1, Label = string.Format(Langs.Scan.PobieranieDokLokalnie, i + 1, daneWyciag.Count) });
 
             // Statements without JSON are skipped and never get an import.
             if (string.IsNullOrEmpty(daneWyciag[i].WyciagJson)) continue;
@@ -655,7 +655,7 @@ public class ScanPanelWyciagAccount : BaseGridFkView
 
 
         if (progress != null)
-            progress.Report(new ProgressItem(ProgressDialogFlag.Update) { Value = 0, Label = Langs.Scan.PobieranieZBazyMeltalix });
+            progress.Report(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = 0, Label = Langs.Scan.PobieranieZBazyMeltalix });
 
 
         Thread.Sleep(200);

@@ -622,7 +622,7 @@ namespace Common.Scan.View.Modules {
         /// Metoda wszystkie operacje dla pobranych dokumentów do datasource
         /// </summary>
         private void DoWork(IProgress<ProgressItem> progress) {
-            progress?.Report(new ProgressItem(Common.Enums.ProgressDialogFlag.Simple) { Value = 0, Label = Langs.Scan.ZaczynamDzialanie });
+            progress?.Report(new ProgressItem(Common.Enums.ProgressDialogFlag.ProgressStep) { Value = 0, Label = Langs.Scan.ZaczynamDzialanie });
 
             Cursor.Current = Cursors.WaitCursor;
 
@@ -673,13 +673,13 @@ namespace Common.Scan.View.Modules {
                    .ToList();
             }
 
-            progress?.Report(new ProgressItem(Common.Enums.ProgressDialogFlag.MaxValueMarquee) { MaxValue = listaImport.Count });
+            progress?.Report(new ProgressItem(Common.Enums.ProgressDialogFlag.MaxValueSet) { MaxValue = listaImport.Count });
             for (int i = 0; i < listaImport.Count; i++) {
-                progress?.Report(new ProgressItem(Common.Enums.ProgressDialogFlag.Simple) { Value = i + 1, Label = String.Format(Langs.Scan.PobieranieDokLokalnie, i + 1, listaImport.Count) });
+                progress?.Report(new ProgressItem(Common.Enums.ProgressDialogFlag.ProgressStep) { Value = i + 1, Label = String.Format(Langs.Scan.PobieranieDokLokalnie, i + 1, listaImport.Count) });
                 ScanBankImportsDataClass item = this.GetScanData(listaImport[i]);
                 this.AddToSource(item);
             }
-            progress?.Report(new ProgressItem(Common.Enums.ProgressDialogFlag.Simple) { Value = 0, Label = Langs.Scan.PobieranieZBazyMeltalix });
+            progress?.Report(new ProgressItem(Common.Enums.ProgressDialogFlag.ProgressStep) { Value = 0, Label = Langs.Scan.PobieranieZBazyMeltalix });
             Thread.Sleep(200); // Na wszelki wypadek zwalniam w¹tek, ¿eby inny w¹tek móg³ wykonaæ zamierzone operacje.
         }
 
@@ -730,7 +730,7 @@ namespace Common.Scan.View.Modules {
             // Without a match the user is logged out and nothing more is loaded.
             this.program = program;
 
-            customer = Meltalix.DB.DataLoaders.LoadKontrahenci(this.Context.DbSession, true, false, Common.Enums.TypPodmiotuDB.Odbiorca)
+            customer = Meltalix.DB.DataLoaders.LoadKontrahenci(this.Context.DbSession, true, false, Common.Enums.TypPodmiotuDB.KontrahentMob)
                 .FirstOrDefault(k => k.OptimaLogin == this.program.Firma.NazwaProgramFK);
 
             if (customer == null) {

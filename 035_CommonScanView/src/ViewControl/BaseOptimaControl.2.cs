@@ -377,13 +377,13 @@ namespace Common.Scan.View.ViewControl
 
                 DaneClass kolumna = null;
                 //Kolumna KPR
-                if (typ_rejestru == Common.Enums.TypRejestru.Zakupowy)
+                if (typ_rejestru == Common.Enums.TypRejestru.Zakup)
                 {
                     poz.OdliczeniaID = kategoria.Odliczenia;
                     kolumna = Optima.GetItemDaneClass(Optima.KolumnyKPRZakup, kategoria.KolumnaKPIR);
 
                 }
-                else if (typ_rejestru == Common.Enums.TypRejestru.Sprzedazowy)
+                else if (typ_rejestru == Common.Enums.TypRejestru.Sprzedaz)
                     kolumna = Optima.GetItemDaneClass(Optima.KolumnyKPRSprzedaz, kategoria.KolumnaKPIR);
 
                 // GetItemDaneClass is expected to return a value with Int32.MinValue meaning no
@@ -394,7 +394,7 @@ namespace Common.Scan.View.ViewControl
                     poz.KolumnaID = kategoria.KolumnaKPIR;
 
                 //np
-                if (kontrahentOptima?.PodatekVAT == 0 && typ_rejestru == Common.Enums.TypRejestru.Zakupowy)
+                if (kontrahentOptima?.PodatekVAT == 0 && typ_rejestru == Common.Enums.TypRejestru.Zakup)
                 {
                     var st = Optima.NazwyStawekVat.FirstOrDefault(x => x.Nazwa == "NP");
                     if (st != null)

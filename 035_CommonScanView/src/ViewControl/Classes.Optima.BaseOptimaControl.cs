@@ -273,19 +273,19 @@ namespace Common.Scan.View.ViewControl
         
         protected void AddAttributes(VAT rvat)
         {
-            if (atrybuty_optima.ContainsKey(Enums.AtrybutOptima.AtrybutyDocument))
+            if (atrybuty_optima.ContainsKey(Enums.AtrybutOptima.Dokument))
             {
-                AddAtrybutDoc(atrybuty_optima[Enums.AtrybutOptima.AtrybutyDocument], rvat);
+                AddAtrybutDoc(atrybuty_optima[Enums.AtrybutOptima.Dokument], rvat);
             }
 
-            if (atrybuty_optima.ContainsKey(Enums.AtrybutOptima.AtrybutyJpkVat))
+            if (atrybuty_optima.ContainsKey(Enums.AtrybutOptima.JPK_VAT))
             {
-                AddAtrybutyJpkVAT(atrybuty_optima[Enums.AtrybutOptima.AtrybutyJpkVat], rvat);
+                AddAtrybutyJpkVAT(atrybuty_optima[Enums.AtrybutOptima.JPK_VAT], rvat);
             }
 
-            if (atrybuty_optima.ContainsKey(Enums.AtrybutOptima.AtrybutyJpkFa))
+            if (atrybuty_optima.ContainsKey(Enums.AtrybutOptima.JPK_FA))
             {
-                AddAtrybutyJpkFA(atrybuty_optima[Enums.AtrybutOptima.AtrybutyJpkFa], rvat);
+                AddAtrybutyJpkFA(atrybuty_optima[Enums.AtrybutOptima.JPK_FA], rvat);
             }
         }
 
@@ -636,9 +636,9 @@ namespace Common.Scan.View.ViewControl
 
                 // Dictionary.Add throws if a key already exists, so this loading runs only once
                 // per control instance.
-                atrybuty_optima.Add(Enums.AtrybutOptima.AtrybutyDocument, GetAttributesFromFK(rejestrVat_Edit.Atrybuty, Optima.AtrybutyDoc));
-                atrybuty_optima.Add(Enums.AtrybutOptima.AtrybutyJpkVat, GetAttributesFromFK(rejestrVat_Edit.AtrybutyJPKVAT, Optima.AtrybutyJpkVAT));
-                atrybuty_optima.Add(Enums.AtrybutOptima.AtrybutyJpkFa, GetAttributesFromFK(rejestrVat_Edit.AtrybutyJPKFA, Optima.AtrybutyJpkFA));
+                atrybuty_optima.Add(Enums.AtrybutOptima.Dokument, GetAttributesFromFK(rejestrVat_Edit.Atrybuty, Optima.AtrybutyDoc));
+                atrybuty_optima.Add(Enums.AtrybutOptima.JPK_VAT, GetAttributesFromFK(rejestrVat_Edit.AtrybutyJPKVAT, Optima.AtrybutyJpkVAT));
+                atrybuty_optima.Add(Enums.AtrybutOptima.JPK_FA, GetAttributesFromFK(rejestrVat_Edit.AtrybutyJPKFA, Optima.AtrybutyJpkFA));
 
                 kontrahentOptima = (IKontrahent)rejestrVat_Edit.Podmiot;
                 kontrahentInput.SetSelectedKontahent(kontrahentOptima.ID);

@@ -49,7 +49,7 @@ namespace Common.Scan.View.ViewControl
         {
             InitializeComponent();
             // In KPiRD the KPR column is fixed, so the user is not offered a choice.
-            if (p.ProgramFk.Firma.RodzajKsiegowosci == Common.Enums.RodzajKsiegowosci.KPiRD)
+            if (p.ProgramFk.Firma.RodzajKsiegowosci == Common.Enums.RodzajKsiegowosci.KsiegaPodatkowa)
             {
                 //Jeżeli KPiRD to nie pokazuj kolumny do wyboru kolumny KPR bo to jest na sztywno
                 colKolumna.Visible = false;
@@ -64,7 +64,7 @@ namespace Common.Scan.View.ViewControl
             // The base sources are loaded first, then the purchase-specific lists. ForceInitialize
             // makes lookups show text for values bound before the first drop-down.
             base.LoadDataSources();
-            kodyJpkInput.SetKodyJpkSource(Optima.GetKodyJpkByType(Common.Enums.TypRejestru.Zakupu));
+            kodyJpkInput.SetKodyJpkSource(Optima.GetKodyJpkByType(Common.Enums.TypRejestru.Zakup));
             rodzajTransEdit.Properties.DataSource = Optima.StatusyDostawcy;
             rodzajTransEdit.Properties.ForceInitialize();
             rejestrEdit.Properties.Items.AddRange(Optima.RejestryZakup);

@@ -65,9 +65,9 @@ namespace Common.Core.View.Dialogs
 
         protected override void OnOkClick()
         {
-            var sender = new SMSSender(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsApiLogin),
-                Converters.Decrypt(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsApiPass)),
-                KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsApiSenderName));
+            var sender = new SMSSender(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsUser),
+                Converters.Decrypt(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsPass)),
+                KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.SmsFrom));
             if (!sender.Send(trescEdit.Text, Telefon))
             {
                 CommonDialogs.MessageBoxError(sender.ErrorMsg);

@@ -143,7 +143,7 @@ namespace Common.Core.View.Views
             // Every module derived from this class reports the erp type.
             get
             {
-                return ModuleType.erp;
+                return ModuleType.View;
             }
         }
 

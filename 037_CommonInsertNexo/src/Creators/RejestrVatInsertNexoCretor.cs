@@ -36,7 +36,7 @@ namespace Common.InsertNexo.Creators
                 var stawki = this.InsertNexo.Sfera.StawkiVat();
 
                 // Any register type other than sales is recorded as a purchase.
-                InsERT.Moria.EwidencjaVAT.TypEwidencjiVAT typEwidencji = rvat.Typ == TypRejestru.Sprzedazy
+                InsERT.Moria.EwidencjaVAT.TypEwidencjiVAT typEwidencji = rvat.Typ == TypRejestru.Sprzedaz
                     ? TypEwidencjiVAT.SprzedazVat
                     : TypEwidencjiVAT.ZakupVat;
 
@@ -206,7 +206,7 @@ namespace Common.InsertNexo.Creators
 
                             // Purchase purpose, kind and deduction type are set per position only
                             // in the purchase register.
-                            if (rvat.Typ == TypRejestru.Zakupu)
+                            if (rvat.Typ == TypRejestru.Zakup)
                             {
                                 if (szczegoly.CelZakupuId != null)
                                 {

@@ -61,9 +61,9 @@ namespace Common.InsertNexo.Deklaracje
                         break;
                     case "Zaliczka miesięczna PIT":
                         ok = true;
-                        item.RodzajSzablonu = RodzajSzablonu.Index;
-                        item.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.PIT;
-                        item.Typ = TypDeklaracji.PIT_5;
+                        item.RodzajSzablonu = RodzajSzablonu.PIT;
+                        item.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Ksiegowosc;
+                        item.Typ = TypDeklaracji.PIT5_L;
                         item.AddZmienna("ident_wlasciciela", declaration.GetPoleDek("1"));
                         string imie = declaration.GetPoleDek("5");
                         // Field 4 holds the surname and field 5 the first name, so the name is

@@ -44,21 +44,21 @@ namespace Zeus.View.Configurations
             // turning it off clears the lookup, PIN and password, so this must stay before those
             // values are loaded.
             this.zeusEnableCheck.Checked = base.context.Settings.Settings.ZeusEnable;
-            this.keduFolderEdit.Text = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.KEDU_PATH, this.context.DbSession, null);
-            this.pinEdit.Text = UserConfigWrapper.GetUserConfigValue<string>(this.context.DbSession, Common.Enums.UserConfigKey.ZEUS_PIN, this.context.LoginUser, null).Decrypt();
+            this.keduFolderEdit.Text = ConfiguractionWrapper.GetConfigValue<string>(KonfiguracjaField.KeduFolder, this.context.DbSession, null);
+            this.pinEdit.Text = UserConfigWrapper.GetUserConfigValue<string>(this.context.DbSession, Common.Enums.UserConfigKey.PodpisPlatnikKod, this.context.LoginUser, null).Decrypt();
             // Copied so that a reloaded PIN passes the match check in ValidData.
             this.pinConfirmEdit.Text = this.pinEdit.Text;
-            this.bazaBiuraPlatnikEdit.EditValue = UserConfigWrapper.GetUserConfigValue<string>(this.context.DbSession, Common.Enums.UserConfigKey.PLATNIKBAZA, this.context.LoginUser, null);
-            this.platnikHasloEdit.Text = UserConfigWrapper.GetUserConfigValue<string>(this.context.DbSession, Common.Enums.UserConfigKey.PLATNIKPASS, this.context.LoginUser, null).Decrypt();
-            this.loginEdit.Text = UserConfigWrapper.GetUserConfigValue<string>(base.context.DbSession, Common.Enums.UserConfigKey.PLATNIKLOGIN, this.context.LoginUser, null);
-            this.certDodatkoweOknoCheck.Checked = UserConfigWrapper.GetUserConfigValue<bool>(base.context.DbSession, Common.Enums.UserConfigKey.ZEUS_CERTFORM, this.context.LoginUser, false);
-            this.formCertTxtEdit.Text = UserConfigWrapper.GetUserConfigValue<string>(base.context.DbSession, Common.Enums.UserConfigKey.ZEUS_CERTTITLE, this.context.LoginUser, null);
-            this.adminRaportCheck.Checked = UserConfigWrapper.GetUserConfigValue<bool>(base.context.DbSession, Common.Enums.UserConfigKey.ZEUS_ADMINRAPORT, this.context.LoginUser, false);
-            this.czasOczekOknoNr3Edit.Value = UserConfigWrapper.GetUserConfigValue<int>(base.context.DbSession, Common.Enums.UserConfigKey.ZEUS_WAIT_WIN3, this.context.LoginUser, 100);
-            this.czasOczekiwaniaNr6ImportCheck.Value = UserConfigWrapper.GetUserConfigValue<int>(base.context.DbSession, Common.Enums.UserConfigKey.ZEUS_WAIT_WIN6, this.context.LoginUser, 50);
+            this.bazaBiuraPlatnikEdit.EditValue = UserConfigWrapper.GetUserConfigValue<string>(this.context.DbSession, Common.Enums.UserConfigKey.ZeusBazaBiura, this.context.LoginUser, null);
+            this.platnikHasloEdit.Text = UserConfigWrapper.GetUserConfigValue<string>(this.context.DbSession, Common.Enums.UserConfigKey.ZeusHasloPlatnik, this.context.LoginUser, null).Decrypt();
+            this.loginEdit.Text = UserConfigWrapper.GetUserConfigValue<string>(base.context.DbSession, Common.Enums.UserConfigKey.ZeusLoginPlatnik, this.context.LoginUser, null);
+            this.certDodatkoweOknoCheck.Checked = UserConfigWrapper.GetUserConfigValue<bool>(base.context.DbSession, Common.Enums.UserConfigKey.PlatnikCertDodatkoweOkno, this.context.LoginUser, false);
+            this.formCertTxtEdit.Text = UserConfigWrapper.GetUserConfigValue<string>(base.context.DbSession, Common.Enums.UserConfigKey.PlatnikCertOknoTytul, this.context.LoginUser, null);
+            this.adminRaportCheck.Checked = UserConfigWrapper.GetUserConfigValue<bool>(base.context.DbSession, Common.Enums.UserConfigKey.AdminEmailRaport, this.context.LoginUser, false);
+            this.czasOczekOknoNr3Edit.Value = UserConfigWrapper.GetUserConfigValue<int>(base.context.DbSession, Common.Enums.UserConfigKey.CzasOczekiwaniaOknoNr3Wysylka, this.context.LoginUser, 100);
+            this.czasOczekiwaniaNr6ImportCheck.Value = UserConfigWrapper.GetUserConfigValue<int>(base.context.DbSession, Common.Enums.UserConfigKey.CzasOczekiwaniaOknoNr6Import, this.context.LoginUser, 50);
             // Loaded after ZEUS_CERTFORM: if both are stored as true, this unchecks the extra-form
             // option, so the form shows only CenCert.
-            this.cenCertCheck.Checked = UserConfigWrapper.GetUserConfigValue<bool>(base.context.DbSession, Common.Enums.UserConfigKey.ZEUS_CERT_CEN, this.context.LoginUser, false);
+            this.cenCertCheck.Checked = UserConfigWrapper.GetUserConfigValue<bool>(base.context.DbSession, Common.Enums.UserConfigKey.CertyfikatCenCertNowy, this.context.LoginUser, false);
         }
 
         // Any failure while loading payers disables the lookup, and ValidData then no longer
@@ -132,24 +132,24 @@ namespace Zeus.View.Configurations
             base.context.Settings.Settings.ZeusEnable = this.zeusEnableCheck.Checked;
             base.context.Settings.Save();
             // The folder path is saved without a user; the other values are saved per login user.
-            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.KEDU_PATH, this.keduFolderEdit.Text, base.context.DbSession);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.KeduFolder, this.keduFolderEdit.Text, base.context.DbSession);
             // PIN and payer-program password are stored encrypted and decrypted in LoadData.
-            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.ZEUS_PIN, base.context.LoginUser, this.pinEdit.Text.Encrypt());
+            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.PodpisPlatnikKod, base.context.LoginUser, this.pinEdit.Text.Encrypt());
             var row = this.bazaBiuraPlatnikEdit.GetSelectedDataRow() as PlatnikItem;
             // With no row selected, the earlier stored main payer is kept, not cleared.
             if (row != null)
             {
-                UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.PLATNIKBAZA, base.context.LoginUser, row.NazwaSkr);
+                UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.ZeusBazaBiura, base.context.LoginUser, row.NazwaSkr);
             }
 
-            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.PLATNIKPASS, base.context.LoginUser, this.platnikHasloEdit.Text.Encrypt());
-            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.PLATNIKLOGIN, base.context.LoginUser, loginEdit.Text);
-            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.ZEUS_CERTFORM, base.context.LoginUser, this.certDodatkoweOknoCheck.Checked);
-            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.ZEUS_CERT_CEN, base.context.LoginUser, this.cenCertCheck.Checked);
-            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.ZEUS_CERTTITLE, base.context.LoginUser, this.formCertTxtEdit.Text);
-            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.ZEUS_ADMINRAPORT, base.context.LoginUser, this.adminRaportCheck.Checked);
-            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.ZEUS_WAIT_WIN3, base.context.LoginUser, Convert.ToInt32(czasOczekOknoNr3Edit.Value));
-            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.ZEUS_WAIT_WIN6, base.context.LoginUser, Convert.ToInt32(czasOczekiwaniaNr6ImportCheck.Value));
+            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.ZeusHasloPlatnik, base.context.LoginUser, this.platnikHasloEdit.Text.Encrypt());
+            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.ZeusLoginPlatnik, base.context.LoginUser, loginEdit.Text);
+            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.PlatnikCertDodatkoweOkno, base.context.LoginUser, this.certDodatkoweOknoCheck.Checked);
+            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.CertyfikatCenCertNowy, base.context.LoginUser, this.cenCertCheck.Checked);
+            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.PlatnikCertOknoTytul, base.context.LoginUser, this.formCertTxtEdit.Text);
+            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.AdminEmailRaport, base.context.LoginUser, this.adminRaportCheck.Checked);
+            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.CzasOczekiwaniaOknoNr3Wysylka, base.context.LoginUser, Convert.ToInt32(czasOczekOknoNr3Edit.Value));
+            UserConfigWrapper.SaveConfigValue(Common.Enums.UserConfigKey.CzasOczekiwaniaOknoNr6Import, base.context.LoginUser, Convert.ToInt32(czasOczekiwaniaNr6ImportCheck.Value));
             // Updated last, after every value has been stored.
             base.context.Vars.ZeusEnable = this.zeusEnableCheck.Checked;
             CommonDialogs.MessageBoxInfo(MainLang.data_saved);

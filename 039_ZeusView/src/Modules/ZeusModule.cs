@@ -112,7 +112,7 @@ namespace Zeus.View.Modules
 
             // A row without a PlikKedu also fails this check, because the null-conditional gives
             // null and null differs from ZestawWyslany.
-            if (item.PlikKedu?.KeduStatus != KeduStatusDb.ZestawWyslany)
+            if (item.PlikKedu?.KeduStatus != KeduStatusDb.Wyslany)
             {
                 CommonDialogs.MessageBoxInfo("Wysyłka możlia tylko dla zestawów wysłanych");
                 return;
@@ -135,7 +135,7 @@ namespace Zeus.View.Modules
             if ((item = GetSelectedItem()) == null)
                 return;
 
-            if (item.PlikKedu?.KeduStatus != KeduStatusDb.ZestawWyslany)
+            if (item.PlikKedu?.KeduStatus != KeduStatusDb.Wyslany)
             {
                 CommonDialogs.MessageBoxInfo("Wysyłka możlia tylko dla zestawów wysłanych");
                 return;

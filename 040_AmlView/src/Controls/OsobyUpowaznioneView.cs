@@ -51,7 +51,7 @@ namespace Aml.View.Controls
         {
             switch (e.ClickType)
             {
-                case ButtonClickType.New:
+                case ButtonClickType.Add:
                     AddOsoba();
                     break;
                 case ButtonClickType.Edit:

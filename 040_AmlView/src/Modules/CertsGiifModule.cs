@@ -15,7 +15,7 @@ namespace Aml.View.Modules
         /// </summary>
         public System.Windows.Forms.Form StartModule()
         {            
-            new CertsDialog(RepositoryType.Giif) { Context = Context }.ShowDialog();
+            new CertsDialog(RepositoryType.GIIF) { Context = Context }.ShowDialog();
             return null;
         }
     }

@@ -15,7 +15,7 @@ namespace Aml.View.Modules
         /// </summary>
         public System.Windows.Forms.Form StartModule()
         {            
-            new CertsDialog(RepositoryType.Rodo) { Context = Context }.ShowDialog();
+            new CertsDialog(RepositoryType.RODO) { Context = Context }.ShowDialog();
             return null;
         }
     }

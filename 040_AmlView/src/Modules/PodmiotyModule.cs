@@ -133,7 +133,7 @@ namespace Aml.View.Modules
                 return;
             }
             // A row with no type is treated like an original database entry and cannot be edited.
-            if (!additem.TypPodmiotu.HasValue || additem.TypPodmiotu == Common.Enums.TypPodmiotuDB.Oryginalny)
+            if (!additem.TypPodmiotu.HasValue || additem.TypPodmiotu == Common.Enums.TypPodmiotuDB.KontrahentMob)
             {
                 CommonDialogs.MessageBoxInfo("Nie można edytować kontrahenta z bazy podmiotów Meltalix");
                 return;
@@ -158,7 +158,7 @@ namespace Aml.View.Modules
                 return;
             }
             // Only Oryginalny rows are blocked from deletion.
-            if (kontrahenci.TypPodmiotu == Common.Enums.TypPodmiotuDB.Oryginalny)
+            if (kontrahenci.TypPodmiotu == Common.Enums.TypPodmiotuDB.KontrahentMob)
             {
                 CommonDialogs.MessageBoxInfo("Nie można usunąć kontrahenta z bazy podmiotów Meltalix");
                 return;

@@ -15,7 +15,7 @@ namespace Aml.View.Modules
         /// </summary>
         public System.Windows.Forms.Form StartModule()
         {
-            new FilesViewerDialog(RepositoryType.Giif) { Context = Context }.ShowDialog();
+            new FilesViewerDialog(RepositoryType.GIIF) { Context = Context }.ShowDialog();
             return null;
         }
     }

@@ -22,7 +22,7 @@ namespace Aml.View.Modules
         /// </summary>
         public Form StartModule()
         {
-            FilesViewerDialog dlg = new FilesViewerDialog(RepositoryType.ProceduryWewnetrzne);
+            FilesViewerDialog dlg = new FilesViewerDialog(RepositoryType.RODO);
             dlg.Context = Context;
             dlg.ShowDialog();
 

@@ -29,7 +29,7 @@ namespace Aml.View.Modules
 
             // The same repository type goes to both the wizard and the result form, so results are
             // read against the same question set.
-            RepositoryType repositoryType = RepositoryType.ZestawPytan1;
+            RepositoryType repositoryType = RepositoryType.GIIF;
 
             TestWizard wz = new TestWizard(repositoryType);
             wz.Context = Context;

@@ -38,7 +38,7 @@ namespace Aml.View.Modules
 			if (String.IsNullOrEmpty(Context.LoginUser.ImieNazwisko))
 				throw new Exception("Przed uruchomieniem modułu uzupełnij Imię i Nazwisko");
 
-			Common.Enums.RepositoryType type = Common.Enums.RepositoryType.RalvaLixPolska;
+			Common.Enums.RepositoryType type = Common.Enums.RepositoryType.RODO;
 			Dialogs.TestWizard wiz = new Dialogs.TestWizard(type);
 			wiz.Context = Context;
 			// Cancelling the wizard ends the module here, so the result form is shown only after

@@ -26,23 +26,23 @@ namespace Meltalix.Data.Items
     {
         protected IProgramFKClass program;
 
-        public DeklStatus Vat7 { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.VAT);
+        public DeklStatus Vat7 { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.Ksiegowosc);
         /// <summary>
         /// Pit4 is typed ZUS, whereas the other PIT forms here use VAT.
         /// </summary>
-        public DeklStatus Pit4 { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.ZUS);
-        public DeklStatus Pit5 { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.VAT);
-        public DeklStatus Vat27 { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.VAT);
-        public DeklStatus Pit5L { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.VAT);
-        public DeklStatus VatUE { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.VAT);
-        public DeklStatus Jpk { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.VAT);
-        public DeklStatus JpkV7 { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.VAT);
-        public DeklStatus Vat9M { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.VAT);
-        public DeklStatus ZusDRA { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.ZUS);
-        public DeklStatus PPK { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.ZUS);
-        public DeklStatus VIU_DO { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.VAT);
+        public DeklStatus Pit4 { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.Kadry);
+        public DeklStatus Pit5 { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.Ksiegowosc);
+        public DeklStatus Vat27 { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.Ksiegowosc);
+        public DeklStatus Pit5L { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.Ksiegowosc);
+        public DeklStatus VatUE { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.Ksiegowosc);
+        public DeklStatus Jpk { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.Ksiegowosc);
+        public DeklStatus JpkV7 { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.Ksiegowosc);
+        public DeklStatus Vat9M { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.Ksiegowosc);
+        public DeklStatus ZusDRA { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.Kadry);
+        public DeklStatus PPK { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.Kadry);
+        public DeklStatus VIU_DO { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.Ksiegowosc);
         //VAT-8
-        public DeklStatus VAT8 { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.VAT);
+        public DeklStatus VAT8 { get; set; } = new DeklStatus(Common.Enums.TypDeklaracjiDzialFirmy.Ksiegowosc);
 
         public DeklaracjaCore(IProgramFKClass program)
         {

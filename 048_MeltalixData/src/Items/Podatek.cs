@@ -214,13 +214,13 @@ namespace Meltalix.Data.Items
         string szczegoly = string.Empty;
         switch (Typ)
         {
-          case TypDeklaracji.PPE:
+          case TypDeklaracji.PPERyczalt:
             szczegoly += "Kwota: " + Kwota.ToString("C");
             break;
 
-          case TypDeklaracji.VAT:
-          case TypDeklaracji.DRA:
-          case TypDeklaracji.CIT:
+          case TypDeklaracji.VAT7:
+          case TypDeklaracji.ZUS_DRA:
+          case TypDeklaracji.CIT8:
           case TypDeklaracji.PIT28:
             // These types read DeklaracjaItem.ToString(), so DeklaracjaItem must be set before
             // Details is read.

@@ -34,7 +34,7 @@ public class PracownikItem
 
     public TypPracownika TypPracownika { get; set; }
 
-    public TypZatrudnienia TypZatrudnienia { get; set; } = TypZatrudnienia.Umowa_o_prace;
+    public TypZatrudnienia TypZatrudnienia { get; set; } = TypZatrudnienia.Etat;
 
     public DateTime? DataZatrudnienia { get; set; }
 

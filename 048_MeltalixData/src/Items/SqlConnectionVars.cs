@@ -96,7 +96,7 @@ namespace Meltalix.Data.Items
                     return sp.ConnectionString;
                 
                 // For Access, Server holds the database file path.
-                case DbType.Access:
+                case DbType.MsAccess:
                     return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + this.Server + ";Jet OLEDB:Database Password = " + Password + ";";
                 
                 // Any other database type gives an empty string.

@@ -17,7 +17,7 @@ namespace Meltalix.Data.Items
         /// <summary>
         /// Starts as partly settled.
         /// </summary>
-        public ZapisKBRozliczono Rozliczono { get; set; } = ZapisKBRozliczono.CzesciowoRozliczony;
+        public ZapisKBRozliczono Rozliczono { get; set; } = ZapisKBRozliczono.Czesciowo;
 
         public KontrahentItem Podmiot { get; set; }
 

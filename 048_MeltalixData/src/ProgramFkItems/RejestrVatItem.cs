@@ -164,7 +164,7 @@ namespace Meltalix.Data.ProgramFkItems
 
         public string Opis { get; set; } = string.Empty;
 
-        public StatusDodaniarejestruVAT StatusDodania { get; set; } = StatusDodaniarejestruVAT.NieWysylaj;
+        public StatusDodaniarejestruVAT StatusDodania { get; set; } = StatusDodaniarejestruVAT.NULL;
 
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace Meltalix.Data.ProgramFkItems
         /// Amounts are stored exactly as passed. They are not checked against each other or against
         /// the rate.
         /// </summary>
-        public void AddPozycja(decimal netto,decimal vat,decimal brutto, int id_stawki,StawkiVAT symbol_stawki = StawkiVAT.VAT_23)
+        public void AddPozycja(decimal netto,decimal vat,decimal brutto, int id_stawki,StawkiVAT symbol_stawki = StawkiVAT.Stawka23)
         {
 
             PozycjaRejestruItem p = new PozycjaRejestruItem();
@@ -232,7 +232,7 @@ namespace Meltalix.Data.ProgramFkItems
         /// </summary>
         public int IDStawkaVat { get; set; } = -1;
 
-        public StawkiVAT StawkaVatSymbol { get; set; } = StawkiVAT.VAT_23;
+        public StawkiVAT StawkaVatSymbol { get; set; } = StawkiVAT.Stawka23;
 
         public int? Odliczenia { get; set; }
 

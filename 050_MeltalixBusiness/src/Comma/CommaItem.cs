@@ -69,15 +69,15 @@ namespace Meltalix.Business.Comma {
                         case StawkiVAT.NP:
                             line = (line + string.Format("0,{0},{1},{2},", "0.00", pair.Value.ToString().Replace(",", "."), "0"));
                             break;
-                        case StawkiVAT.BST:
+                        case StawkiVAT.Stawka8:
                             // VAT is rounded to 2 places with banker's rounding
                             // (MidpointRounding.ToEven). For example, 100.00 * 0.08 gives 8.00.
                             line = (line + string.Format("0,{0},{1},{2},", "8.00", pair.Value.ToString().Replace(",", "."), Math.Round((pair.Value * 0.08m), 2).ToString().Replace(",", ".")));
                             break;
-                        case StawkiVAT.MST:
+                        case StawkiVAT.Stawka5:
                             line = (line + string.Format("0,{0},{1},{2},", "5.00", pair.Value.ToString().Replace(",", "."), Math.Round((pair.Value * 0.05m), 2).ToString().Replace(",", ".")));
                             break;
-                        case StawkiVAT.WST:
+                        case StawkiVAT.Stawka23:
                             line = (line + string.Format("0,{0},{1},{2},", "23.00", pair.Value.ToString().Replace(",", "."), Math.Round((pair.Value * 0.23m), 2).ToString().Replace(",", ".")));
                             break;
                     }

@@ -32,9 +32,9 @@ namespace Meltalix.Business.ExternalApi
         }
         public BitrixApi()
         {
-            string url = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.BITRIX_URL);
-            string token = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.BITRIX_TOKEN);
-            string userId = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.BITRIX_USER_ID);
+            string url = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.BitrixUrlWebhook);
+            string token = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.BitrixTokenWebhook);
+            string userId = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.BitrixUserId);
             try
             {
                 // The REST base address has the form url/rest/userId/token. Every request path
@@ -68,7 +68,7 @@ namespace Meltalix.Business.ExternalApi
         public int AddCompany(Kontrahenci kontrahent)
         {
             var request = new RestRequest("crm.company.add", Method.Post);
-            var list = JsonConvert.DeserializeObject<List<BitrixFieldMap>>(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.BITRIX_FIELD_MAP));
+            var list = JsonConvert.DeserializeObject<List<BitrixFieldMap>>(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.BitrixFieldsMap));
             var properties = kontrahent.GetType().GetProperties();
 
             dynamic obj = new ExpandoObject();
@@ -91,7 +91,7 @@ namespace Meltalix.Business.ExternalApi
                         ((IDictionary<string, object>)obj).Add(field.BitrixField.Key, value);
                 }
             }
-            var opiekun = kontrahent.Opiekun(TypOpiekuna.Prowadzacy, DateTime.Now);
+            var opiekun = kontrahent.Opiekun(TypOpiekuna.Ksiegowosc, DateTime.Now);
             if (opiekun != null && !string.IsNullOrEmpty(opiekun.Email))
             {
                 // When no CRM user has this email, GetEmployeeId yields 0, and 0 is still sent as
@@ -137,7 +137,7 @@ namespace Meltalix.Business.ExternalApi
         public void UpdateCompany(int exist, Kontrahenci kontrahent)
         {
             var request = new RestRequest("crm.company.update", Method.Post);
-            var list = JsonConvert.DeserializeObject<List<BitrixFieldMap>>(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.BITRIX_FIELD_MAP));
+            var list = JsonConvert.DeserializeObject<List<BitrixFieldMap>>(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.BitrixFieldsMap));
             var properties = kontrahent.GetType().GetProperties();
 
             dynamic obj = new ExpandoObject();
@@ -151,7 +151,7 @@ namespace Meltalix.Business.ExternalApi
                 else
                     ((IDictionary<string, object>)obj).Add(field.BitrixField.Key, value);
             }
-            var opiekun = kontrahent.Opiekun(TypOpiekuna.Prowadzacy, DateTime.Now);
+            var opiekun = kontrahent.Opiekun(TypOpiekuna.Ksiegowosc, DateTime.Now);
             if (opiekun != null && !string.IsNullOrEmpty(opiekun.Email))
             {
                 var bitrixOpiekun = GetEmployeeId(opiekun.Email);
@@ -187,12 +187,12 @@ namespace Meltalix.Business.ExternalApi
         public int FindCompany(Kontrahenci kontrahent)
         {
             string kntField;
-            var key = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.BITRIX_FIND_BY_FIELD);
+            var key = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.BitrixFieldPrimary);
             // No configured lookup field means lookup is disabled. 0 is returned, the same value
             // as "not found".
             if (string.IsNullOrEmpty(key))
                 return 0;
-            var list = JsonConvert.DeserializeObject<List<BitrixFieldMap>>(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.BITRIX_FIELD_MAP));
+            var list = JsonConvert.DeserializeObject<List<BitrixFieldMap>>(KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.BitrixFieldsMap));
             // ToDictionary throws if two map entries share a CRM key. If the lookup key is not in
             // the map, kntField stays null and the First call below throws.
             list.ToDictionary(x => x.BitrixField.Key, x => x.KntField).TryGetValue(key, out kntField);

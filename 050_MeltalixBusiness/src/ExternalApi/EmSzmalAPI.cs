@@ -61,8 +61,8 @@ namespace Meltalix.Business.ExternalApi
             if (AccountRequest == null)
             {
                 restClient = new RestClient(url);
-                var apiId = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.APIemSzmalClientId);
-                var apiKey = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.APIemSzmalSecretVal);
+                var apiId = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.emSzmalApiId);
+                var apiKey = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.emSzmalApiKey);
 
                 License = new License()
                 {
@@ -161,8 +161,8 @@ namespace Meltalix.Business.ExternalApi
                 _message = response.Agreement;
             }
 
-            string apiLogin = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.APIemSzmalClientId);
-            string apiPass = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.APIemSzmalSecretVal);
+            string apiLogin = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.emSzmalApiId);
+            string apiPass = KonfiguracjaTableHelper.GetConfigValue(KonfiguracjaField.emSzmalApiKey);
 
             AccountRequest = new AccountRequest()
             {

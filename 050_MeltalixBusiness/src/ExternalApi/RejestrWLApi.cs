@@ -51,12 +51,12 @@ namespace Meltalix.Business.ExternalApi
             switch (val)
             {
                 case "czynny":
-                    return StatusPodatnikVat.ACTIVE;
+                    return StatusPodatnikVat.Czynny;
                 case "zwolniony":
-                    return StatusPodatnikVat.RELEASED;
+                    return StatusPodatnikVat.Zwolniony;
                 case "niezarejestrowany":
                 default:
-                    return StatusPodatnikVat.INACTIVE;
+                    return StatusPodatnikVat.Niezarejestrowany;
             }
         }
 
@@ -64,7 +64,7 @@ namespace Meltalix.Business.ExternalApi
         {
             var vat = StatusVatPodatnika(nip);
             // Exempt taxpayers count as VAT taxpayers here, not only active ones.
-            return vat == StatusPodatnikVat.ACTIVE || vat == StatusPodatnikVat.RELEASED;
+            return vat == StatusPodatnikVat.Czynny || vat == StatusPodatnikVat.Zwolniony;
         }
     
 

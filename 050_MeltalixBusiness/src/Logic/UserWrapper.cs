@@ -27,7 +27,7 @@ namespace Meltalix.Business.Logic
 
                 if (um == null)
                 {
-                    um = new Items.UserModuleInfo { ModuleAccess = ModuleAccess.Pokazuj_Blokuj, Name = m.Nazwa, Module = m };
+                    um = new Items.UserModuleInfo { ModuleAccess = ModuleAccess.ReadOnly, Name = m.Nazwa, Module = m };
 
                     rule_modules.Add(um);
                 }
@@ -41,7 +41,7 @@ namespace Meltalix.Business.Logic
                 {
                     if (context.LicencjaOnline.Info[m.Nazwa] == false)
                     {
-                        um.ModuleAccess = ModuleAccess.Ukryj;
+                        um.ModuleAccess = ModuleAccess.Denied;
                     }
                 }
 
@@ -61,13 +61,13 @@ namespace Meltalix.Business.Logic
             {
                 switch (uti.ModuleAccess)
                 {
-                    case ModuleAccess.Uprawniony:
+                    case ModuleAccess.ReadWrite:
                         uti.Module.ItemButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
                         break;
-                    case ModuleAccess.Pokazuj_Blokuj:
+                    case ModuleAccess.ReadOnly:
                         uti.Module.ItemButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                         break;
-                    case ModuleAccess.Ukryj:
+                    case ModuleAccess.Denied:
                         uti.Module.ItemButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                         uti.Module.ItemButton.Enabled = false;
                         break;

@@ -54,7 +54,7 @@ namespace Meltalix.Business.Modules
         /// </summary>
         public static bool CanModuleVisible(params ProgramView[] view_fk)
         {
-            if (view_fk.Count(q => q == ProgramView.Wszyscy) > 0)
+            if (view_fk.Count(q => q == ProgramView.All) > 0)
             {
                 return true;
             }

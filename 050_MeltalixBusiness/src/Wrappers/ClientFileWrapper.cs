@@ -113,7 +113,7 @@ namespace Meltalix.Business.Wrappers
         /// </summary>
         public static DaneFaktury SendHandWrittingDocs(Kontrahenci knt, string xml, ContextApp context)
         {
-            return Savers.AddDaneFaktury(context.DbSession, knt, string.Empty, xml, 0, false, DaneFakturyType.SKAN, context.LoginUser);
+            return Savers.AddDaneFaktury(context.DbSession, knt, string.Empty, xml, 0, false, DaneFakturyType.Meltalix, context.LoginUser);
         }
 
         private static bool IsPdf(string file)

@@ -45,7 +45,7 @@ namespace Meltalix.Kancelaria.Controllers
 			return new AdresatItem()
 			{
 				KontaktId = q.ID,
-				KontaktTyp = KontaktTyp.Kontakt,
+				KontaktTyp = KontaktTyp.Kontakty,
 				NazwaFirmy = q.Nazwa,
 				Imie = q.Imie,
 				Nazwisko = q.Nazwisko,
@@ -65,7 +65,7 @@ namespace Meltalix.Kancelaria.Controllers
 			return new AdresatItem()
 			{
 				KontaktId = q.ID,
-				KontaktTyp = KontaktTyp.Kontrahent,
+				KontaktTyp = KontaktTyp.Kontrahenci,
 				NazwaFirmy = q.Nazwa,
 				KodPocztowy = q.KodPocztowy,
 				Ulica = q.Ulica,
@@ -89,7 +89,7 @@ namespace Meltalix.Kancelaria.Controllers
 				NrLokalu = q.NrLokalu,
 				Poczta = q.Poczta,
 				Ulica = q.Ulica,
-				TypPodmiotu = TypPodmiotu.Prawny,
+				TypPodmiotu = TypPodmiotu.Firma,
 				Telefon = q.Telefon,
 				Guid = ToGuid(q.ID).ToString(),
 			};

@@ -32,13 +32,13 @@ namespace Meltalix.Kancelaria.Items
 		{
 			if (Przesylka is null)
 				return null;
-			if (Przesylka.KontaktTyp == KontaktTyp.Kontrahent)
+			if (Przesylka.KontaktTyp == KontaktTyp.Kontrahenci)
 			{
 				var kontr = session.Get<Kontrahenci>(Przesylka.KontaktId);
 				// Trading partners are turned into a Kontakt that is not stored.
 				return AdresaciController.KontaktFromKontrahent(kontr);
 			}
-			if (Przesylka.KontaktTyp == KontaktTyp.Kontakt)
+			if (Przesylka.KontaktTyp == KontaktTyp.Kontakty)
 				return session.Get<Kontakt>(Przesylka.KontaktId);
 			return null;
 		}

@@ -59,7 +59,7 @@ namespace Common.Optima.Creators
 
                 // A counterparty type other than Zwykly or Przelewowy, or an AddByType outside the
                 // three cases, leaves Podmiot unset.
-                if (obj.Kontrahent.TypPodmiotu == Enums.TypPodmiotu.Zwykly)
+                if (obj.Kontrahent.TypPodmiotu == Enums.TypPodmiotu.Firma)
                 {
                     switch (obj.Kontrahent.AddByType)
                     {
@@ -67,7 +67,7 @@ namespace Common.Optima.Creators
                             vat.Podmiot = (IPodmiot)Optima.GetKontrahent(obj.Kontrahent.NIP, true);
                             break;
 
-                        case AddByType.AKRONIM:
+                        case AddByType.Akronim:
                             vat.Podmiot = (IPodmiot)Optima.GetKontrahentByAkronim(obj.Kontrahent.Akronim);
                             break;
 
@@ -76,7 +76,7 @@ namespace Common.Optima.Creators
                             break;
                     }
                 }
-                else if (obj.Kontrahent.TypPodmiotu == Enums.TypPodmiotu.Przelewowy)
+                else if (obj.Kontrahent.TypPodmiotu == Enums.TypPodmiotu.Brak)
                 {
                     // Przelewowy entries are attached to the "!NIEOKREŚLONY!" counterparty, and
                     // the actual name is carried only in Nazwa1 and Nazwa2.
@@ -183,12 +183,12 @@ namespace Common.Optima.Creators
                 AddEvent("Dodano rejestr VAT numer: " + obj.NumerDokumentu);
                 sesja = null;
 
-                obj.StatusDodania = Enums.StatusDodaniarejestruVAT.Dodano;
+                obj.StatusDodania = Enums.StatusDodaniarejestruVAT.OK;
                 return true;
             }
             catch (System.Runtime.InteropServices.COMException ex)
             {
-                obj.StatusDodania = Enums.StatusDodaniarejestruVAT.BładDodania;
+                obj.StatusDodania = Enums.StatusDodaniarejestruVAT.Blad;
 
                 // The inner exception message is preferred when present; the COM error code is
                 // always appended through ToOptimaMessageId.
@@ -205,7 +205,7 @@ namespace Common.Optima.Creators
             catch (Exception ex)
             {
                 Error = ErrorText(ex);
-                obj.StatusDodania = Enums.StatusDodaniarejestruVAT.BładDodania;
+                obj.StatusDodania = Enums.StatusDodaniarejestruVAT.Blad;
                 return false;
             }
         }
@@ -284,12 +284,12 @@ namespace Common.Optima.Creators
                 int id = 0;
                 switch (p.StawkaVatSymbol)
                 {
-                    case StawkiVAT.Niepodlezy:
+                    case StawkiVAT.NP:
                         // When no rate name matches, FirstOrDefault yields null and reading .ID
                         // throws, which ends in the null return.
                         id = Convert.ToInt32(Optima.NazwyStawekVat.FirstOrDefault(q => q.Nazwa.ToLower().Equals("np")).ID);
                         break;
-                    case StawkiVAT.Zwolniona:
+                    case StawkiVAT.ZW:
                         id = Convert.ToInt32(Optima.NazwyStawekVat.FirstOrDefault(q => q.Nazwa.ToLower().Equals("zw")).ID);
                         break;
                     default:

@@ -74,9 +74,9 @@ namespace Common.Optima.Deklaracje
                 {
                     case TypDeklarEnum.CIT:
                         p.DeklaracjaItem = d.GetCITDane();
-                        p.Typ = TypDeklaracji.CIT;
+                        p.Typ = TypDeklaracji.CIT8;
                         p.RodzajSzablonu = RodzajSzablonu.CIT;
-                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Podatnik;
+                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Ksiegowosc;
                         is_added = true;
                
                         break;
@@ -84,8 +84,8 @@ namespace Common.Optima.Deklaracje
                     case TypDeklarEnum.PIT36L:
                         p.TypFormularza = "36";
                         p.Typ = TypDeklaracji.PIT;
-                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Podatnik;
-                        p.RodzajSzablonu = RodzajSzablonu.Pity;
+                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Ksiegowosc;
+                        p.RodzajSzablonu = RodzajSzablonu.PIT;
 
                         if (d.TypDeklar == TypDeklarEnum.PIT36L)
                         {
@@ -102,9 +102,9 @@ namespace Common.Optima.Deklaracje
 
                         break;
                     case TypDeklarEnum.PIT4R:
-                        p.Typ = TypDeklaracji.PIT4R;
-                        p.RodzajSzablonu = RodzajSzablonu.Pit4R;
-                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Platnik;
+                        p.Typ = TypDeklaracji.PIT4;
+                        p.RodzajSzablonu = RodzajSzablonu.PIT4;
+                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Kadry;
                         is_added = true;
                         break;
 
@@ -119,8 +119,8 @@ namespace Common.Optima.Deklaracje
                             p.TypFormularza = "7";
                         }
                         
-                        p.RodzajSzablonu = RodzajSzablonu.VAT7;
-                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Podatnik;
+                        p.RodzajSzablonu = RodzajSzablonu.VAT;
+                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Ksiegowosc;
                         p.DeklaracjaItem = d.GetVat7Dane();
                         p.Typ = TypDeklaracji.VAT7;
                         
@@ -129,7 +129,7 @@ namespace Common.Optima.Deklaracje
 
                     case TypDeklarEnum.PIT11:
                         p.RodzajSzablonu = RodzajSzablonu.Pit11;
-                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Platnik;
+                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Kadry;
 
                         p.AddZmienna("wspolnik", false);
                         p.AddZmienna("numer", d.Numer);
@@ -168,8 +168,8 @@ namespace Common.Optima.Deklaracje
 
                     case TypDeklarEnum.PIT5:
                     case TypDeklarEnum.PIT5L:
-                        p.RodzajSzablonu = RodzajSzablonu.Pity;
-                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Podatnik;
+                        p.RodzajSzablonu = RodzajSzablonu.PIT;
+                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Ksiegowosc;
                         object nip2 = GetPoleDek(d, "NIP");
                         p.AddZmienna("ident_wlasciciela", nip2);
                         p.AddZmienna("kwartal", false);
@@ -194,16 +194,16 @@ namespace Common.Optima.Deklaracje
                         // The quarterly flag is set only after the form data is loaded; a
                         // non-empty quarter string means a quarterly return.
                         p.Zmienne["kwartal"] = !string.IsNullOrEmpty(d.Wartosc["KwartalString"].ToString());
-                        p.Typ = TypDeklaracji.PIT5;
+                        p.Typ = TypDeklaracji.PIT5_L;
                         is_added = true;
                         break;
 
                     case TypDeklarEnum.PPE:
                     case TypDeklarEnum.PPEKor:
-                        p.RodzajSzablonu = RodzajSzablonu.Pity;
+                        p.RodzajSzablonu = RodzajSzablonu.PIT;
                         p.TypFormularza = "28";
-                        p.Typ = TypDeklaracji.PPE;
-                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Podatnik;
+                        p.Typ = TypDeklaracji.PPERyczalt;
+                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Ksiegowosc;
                         p.DeklaracjaItem = d.GetPPEDane();
 
                         object nip3 = GetPoleDek(d, "NIP");
@@ -215,15 +215,15 @@ namespace Common.Optima.Deklaracje
 
                     case TypDeklarEnum.VatKor:
 
-                        p.RodzajSzablonu = RodzajSzablonu.VAT7;
+                        p.RodzajSzablonu = RodzajSzablonu.VAT;
                         p.DeklaracjaItem = d.GetVat9MDane();
-                        p.Typ = TypDeklaracji.VAT9M;
-                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Podatnik;
+                        p.Typ = TypDeklaracji.VAT_9M;
+                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Ksiegowosc;
                         is_added = true;
                         break;
 
                     case TypDeklarEnum.INNA:
-                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Platnik;
+                        p.TypDeklaracjiDzial = TypDeklaracjiDzialFirmy.Kadry;
 
                         p.Typ = TypDeklaracji.OPLATY;
                         p.Kwota = d.KwotaCalkowita;

@@ -60,17 +60,17 @@ namespace Common.Scan.Helpers
 
 			ksefApi.Init();
 
-			base.AddEvent(dlg, new ProgressItem(ProgressDialogFlag.plain) { Value = 0, Label = Scan.Langs.Scan.ZaczynamDzialanie });
+			base.AddEvent(dlg, new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = 0, Label = Scan.Langs.Scan.ZaczynamDzialanie });
 
 			ksefApi.PobierzFaktury(dataOd, dataDo, tf);
 			
 			// The progress maximum is the count of invoices listed for the date range, including
 			// ones skipped as already stored.
-			base.AddEvent(dlg, new ProgressItem(ProgressDialogFlag.progress) {  MaxValue = ksefApi.Invoices.Count });
+			base.AddEvent(dlg, new ProgressItem(ProgressDialogFlag.MaxValueSet) {  MaxValue = ksefApi.Invoices.Count });
 
 			for (int i = 0; i < ksefApi.Invoices.Count; i++)
 			{
-				base.AddEvent(dlg, new ProgressItem(ProgressDialogFlag.plain) { Value = i, Label = string.Format(Scan.Langs.Scan.PobieranieDokZMeltalixWWW, i + 1, ksefApi.Invoices.Count) });
+				base.AddEvent(dlg, new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = i, Label = string.Format(Scan.Langs.Scan.PobieranieDokZMeltalixWWW, i + 1, ksefApi.Invoices.Count) });
 
 				// A null result means the invoice already exists for this client and is not added
 				// to the dictionary.
@@ -109,20 +109,20 @@ namespace Common.Scan.Helpers
 					DataSkanowania = ksefResult.DataUtworzenia,
 					PdfName = CreatePdf(ksefResult.Faktura, indeks),
 					PrzetworzonoPlik = false,
-					Status = DaneFakturyStatus.NieOkreslony,
+					Status = DaneFakturyStatus.Nowy,
 					Local = false,
 					WebIndeks = indeks,
 					Xml = DalreFen.DaneFaktury.Faktura.SerializeObject(ksefResult.Faktura),
 					ZapisanoXml = true,
 					RecognizeQuality = recQuality,
 					Kontrahent = knt,
-					DaneFakturyType = DaneFakturyType.ksef,
+					DaneFakturyType = DaneFakturyType.KSeF,
 				};
 				// Any other invoice type leaves TypeDoc unset.
 				if (tf == TypFakturyKsef.sprzedaz)
-					f.TypeDoc = TypRejestruView.sprzedazVat;
+					f.TypeDoc = TypRejestruView.Sprzedaz;
 				else if (tf == TypFakturyKsef.zakup)
-					f.TypeDoc = TypRejestruView.zakupVat;
+					f.TypeDoc = TypRejestruView.Zakup;
 
 				contextApp.DbSession.Save(f);
 				t.Commit();

@@ -77,7 +77,7 @@ namespace Common.Scan.Helpers
 				throw new Exception("Brak połączenia z internetem. Nie można pobrać faktur z panelu online klienta.");
 			}
 
-			AddEvent(dlg, new ProgressItem(ProgressDialogFlag.indeterminate)
+			AddEvent(dlg, new ProgressItem(ProgressDialogFlag.ProgressStep)
 			{
 				Value = 0,
 				Label = Langs.Scan.ZaczynamDzialanie
@@ -87,7 +87,7 @@ namespace Common.Scan.Helpers
 				restApi.GetInvoiceList(knt.NIP) :
 				restApi.GetInvoiceListByDates(knt.NIP, dates.Value.Start, CustomDateTime.EndDay(dates.Value.End));
 
-			AddEvent(dlg, new ProgressItem(ProgressDialogFlag.normal)
+			AddEvent(dlg, new ProgressItem(ProgressDialogFlag.MaxValueSet)
 			{
 
 				MaxValue = indeksy.Count
@@ -97,7 +97,7 @@ namespace Common.Scan.Helpers
 			// carries on with the rest.
 			for (int i = 0; i < indeksy.Count; i++)
 			{
-				AddEvent(dlg, new ProgressItem(ProgressDialogFlag.indeterminate)
+				AddEvent(dlg, new ProgressItem(ProgressDialogFlag.ProgressStep)
 				{
 					Value = i,
 					Label = string.Format(Langs.Scan.PobieranieDokZMeltalixWWW, i + 1, indeksy.Count)
@@ -119,7 +119,7 @@ namespace Common.Scan.Helpers
 			var item = restApi.GetOneInvoice(knt.NIP, indeks);
 			if (item == null)
 			{
-				AddEvent(dlg, new ProgressItem(ProgressDialogFlag.indeterminate)
+				AddEvent(dlg, new ProgressItem(ProgressDialogFlag.ProgressStep)
 				{
 					Value = i,
 					Label = string.Format(MainLang.doc_no_for_index, indeks)
@@ -148,7 +148,7 @@ namespace Common.Scan.Helpers
 					DataSkanowania = Converters.StringToDate(item.DataSkanowania, datetimeFormat),
 					PdfName = DownloadFile(item.DocUrl, Convert.ToBoolean(item.TypeDoc)),
 					PrzetworzonoPlik = false,
-					Status = DaneFakturyStatus.FromOCR,
+					Status = DaneFakturyStatus.PobranyZwww,
 					Local = false,
 					WebIndeks = item.Indeks,
 					Xml = item.Xml,

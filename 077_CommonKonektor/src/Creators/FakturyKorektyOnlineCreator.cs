@@ -59,7 +59,7 @@ namespace Common.Konektor.Creators
                     IsKorekta = true,
                     NrFvatKorygowanej = inv.oldNumber ?? string.Empty,
                     DataFvatKorygowanej = Data(inv.oldIssueDate),
-                    FakturyOnlineFlag = FakturyOnlineFlag.NOWA,
+                    FakturyOnlineFlag = FakturyOnlineFlag.Nowa,
                     PozycjeVatOnline = new List<PozycjeVatOnline>()
                 };
                 foreach (var l in inv.lines ?? new correctedInvoiceLine[0])

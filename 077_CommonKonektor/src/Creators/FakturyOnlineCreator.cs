@@ -52,7 +52,7 @@ namespace Common.Konektor.Creators
                     Notatki = inv.notes,
                     KodyGTU = string.Join("|", inv.gtu ?? new string[0]),
                     ProceduryVat = string.Join("|", inv.procedures ?? new string[0]),
-                    FakturyOnlineFlag = FakturyOnlineFlag.NOWA,
+                    FakturyOnlineFlag = FakturyOnlineFlag.Nowa,
                     PozycjeVatOnline = new List<PozycjeVatOnline>()
                 };
                 foreach (var l in inv.lines ?? new invoiceLineEx3[0])

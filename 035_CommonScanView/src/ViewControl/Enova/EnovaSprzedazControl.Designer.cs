@@ -18,7 +18,7 @@ namespace Common.Scan.View.ViewControl.Enova
         {
             base.LoadDataSources();
 
-            kodyJpkInput.SetKodyJpkSource(((Meltalix.Business.Items.ProgramFkBase)Enova).GetKodyJpkByType(Common.Enums.TypRejestru.SPRZEDAZ));
+            kodyJpkInput.SetKodyJpkSource(((Meltalix.Business.Items.ProgramFkBase)Enova).GetKodyJpkByType(Common.Enums.TypRejestru.Sprzedaz));
 
             definicjaEdit.Properties.DataSource = Enova.DefinicjeDokSprzedaz;
             definicjaEdit.Properties.ForceInitialize();
@@ -26,7 +26,7 @@ namespace Common.Scan.View.ViewControl.Enova
             if (d != null)
                 definicjaEdit.EditValue = d.Kod;
 
-            SetTypDocument(Common.Enums.TypRejestru.SPRZEDAZ);
+            SetTypDocument(Common.Enums.TypRejestru.Sprzedaz);
 
             SetOpisySource(Enova.OpisySprzedaz);
 

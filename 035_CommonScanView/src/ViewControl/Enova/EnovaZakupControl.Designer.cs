@@ -23,7 +23,7 @@ namespace Common.Scan.View.ViewControl.Enova
         {
             base.LoadDataSources();
 
-            var kody = ((Meltalix.Business.Items.ProgramFkBase)Enova).GetKodyJpkByType(Common.Enums.TypRejestru.ZAKUP).Where(a => a.Rodzaj == Common.Enums.JpkKodRodzaj.nabycie || a.Rodzaj == Common.Enums.JpkKodRodzaj.import).ToList();
+            var kody = ((Meltalix.Business.Items.ProgramFkBase)Enova).GetKodyJpkByType(Common.Enums.TypRejestru.Zakup).Where(a => a.Rodzaj == Common.Enums.JpkKodRodzaj.nabycie || a.Rodzaj == Common.Enums.JpkKodRodzaj.import).ToList();
             kodyJpkInput.SetKodyJpkSource(kody);
 
             definicjaEdit.Properties.DataSource = Enova.DefinicjeDokZakup;

@@ -48,12 +48,12 @@ namespace Common.Scan.View.ViewControl.Insert
 			// this value resolves.
 			ewidencjaEdit.EditValue = 1;
 
-			var _kodyjpkItems = Insert.GetKodyJpkByType(JpkKodRodzaj.DostawaTowarow, TypRejestru.Sprzedaz);
+			var _kodyjpkItems = Insert.GetKodyJpkByType(JpkKodRodzaj.KodTowarowy, TypRejestru.Sprzedaz);
 			_kodyjpkItems.AddRange(Insert.GetKodyJpkByType(JpkKodRodzaj.Swiadcztwo, TypRejestru.Sprzedaz));
 
 			kodyJpkInput.SetKodyJpkSource(_kodyjpkItems);
 
-			oznaczenieLookUpEdit.Properties.DataSource = Insert.GetKodyJpkByType(JpkKodRodzaj.Oznaczenie, TypRejestru.Sprzedaz); 
+			oznaczenieLookUpEdit.Properties.DataSource = Insert.GetKodyJpkByType(JpkKodRodzaj.TypDokumentu, TypRejestru.Sprzedaz); 
 
 			SetRodzajItemSource(Insert.RodzajPozycjeSprzedaz);
 			SetRodzajColumnReadOnly(true);

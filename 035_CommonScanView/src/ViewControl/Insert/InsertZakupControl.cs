@@ -212,7 +212,7 @@ namespace Common.Scan.View.ViewControl.Insert
             przypadekSzczPitEdit.Properties.ForceInitialize();
             przypadekSzczPitEdit.EditValue = 0;
 
-            List<KodJPKVatItem> kody = this.Insert.GetKodyJpkByType(JpkKodRodzaj.Gtu, TypRejestru.Zakup);
+            List<KodJPKVatItem> kody = this.Insert.GetKodyJpkByType(JpkKodRodzaj.KodTowarowy, TypRejestru.Zakup);
             // The JPK code picker lists purchase GTU codes followed by procedure codes.
             kody.AddRange(this.Insert.GetKodyJpkByType(JpkKodRodzaj.Procedura, TypRejestru.Zakup));
             kodyJpkInput.SetKodyJpkSource(kody);

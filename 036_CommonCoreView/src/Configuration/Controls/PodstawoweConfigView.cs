@@ -69,7 +69,7 @@ namespace Common.Core.View.Configuration.Controls
             // is shown on the editor instead.
             if (!ValidData())
                 return;
-            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.BazaBiuraRachunkowego, biuroEdit.EditValue, context.DbSession);
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.BiuroRachunkoweID, biuroEdit.EditValue, context.DbSession);
             // Keeps the current session in step with the stored ID without reloading
             // configuration.
             context.BiuroRachunkowe = biuroEdit.GetSelectedDataRow() as Kontrahenci;

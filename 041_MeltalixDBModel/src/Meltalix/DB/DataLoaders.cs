@@ -27,7 +27,7 @@ namespace Meltalix.DB
             {
                 q = q.Where(k => k.TypPodmiotu == typ || k.TypPodmiotu == null);
             }
-            else if (typ != TypPodmiotuDB.All)
+            else if (typ != TypPodmiotuDB.Wszystkie)
             {
                 q = q.Where(k => k.TypPodmiotu == typ);
             }

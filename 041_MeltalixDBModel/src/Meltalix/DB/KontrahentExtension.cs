@@ -40,7 +40,7 @@ namespace Meltalix.DB
             // several payments overlap, the first one in list order wins. With no match it returns
             // 0.
             var dt = DateTime.Now;
-            var plat = platnosci.FirstOrDefault(x => x.PlatnoscKntTyp == PlatnoscKntTyp.ABONAMENT_ZA_OBSLUGE_KADRY && x.DataOd <= dt && x.DataDo >= dt);
+            var plat = platnosci.FirstOrDefault(x => x.PlatnoscKntTyp == PlatnoscKntTyp.Kardy && x.DataOd <= dt && x.DataDo >= dt);
             if (plat != null)
                 return plat.Kwota;
 

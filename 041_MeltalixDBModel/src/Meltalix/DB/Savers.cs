@@ -41,14 +41,14 @@ namespace Meltalix.DB
                     PrzetworzonoPlik = false,
                     Xml = xml,
                     ZapisanoXml = true,
-                    Status = DaneFakturyStatus.NEW,
+                    Status = DaneFakturyStatus.Nowy,
 
                     Local = true,
                     SourceHost = Tools.HostName(),
 
                     DataSkanowania = ocrDate ?? DateTime.Now,
                     RecognizeQuality = pdf_quality,
-                    TypeDoc = is_sale ? TypRejestruView.Przychodzi : TypRejestruView.Wychodzi,
+                    TypeDoc = is_sale ? TypRejestruView.Sprzedaz : TypRejestruView.Zakup,
                     DaneFakturyType = df_type,
 
                     EmailSource = emailFrom,
@@ -87,7 +87,7 @@ namespace Meltalix.DB
                     PdfName = new_path,
                     PrzetworzonoPlik = false,
                     WyciagJson = json,
-                    Status = DaneWyciaguStatus.NEW,
+                    Status = DaneWyciaguStatus.Nowy,
 
                     Local = true,
                     SourceHost = Tools.HostName(),
@@ -156,12 +156,12 @@ namespace Meltalix.DB
                 case "doc":
                 case "docx":
                 case "odt":
-                case "txt": return TypPliku.TEXT;
+                case "txt": return TypPliku.Tekstowy;
                 case "jpg":
                 case "jpeg":
                 case "png":
-                case "bmp": return TypPliku.OBRAZEK;
-                default: return TypPliku.INNE;
+                case "bmp": return TypPliku.Graficzny;
+                default: return TypPliku.Inny;
             }
         }
     }

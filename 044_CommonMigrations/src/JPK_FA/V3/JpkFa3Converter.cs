@@ -44,7 +44,7 @@ namespace Common.Migrations.JPK_FA.V3
         var rejestr = new RejestrVatItem()
         {
           NumerDokumentu = faktura.P_2A,
-          TypRejestru = TypRejestru.RVAT_Sprzedaży,
+          TypRejestru = TypRejestru.Sprzedaz,
           Kontrahent = new KontrahentItem()
         };
         rejestr.Kontrahent.Akronim = faktura.P_3A;

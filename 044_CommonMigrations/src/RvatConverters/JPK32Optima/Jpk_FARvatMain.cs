@@ -95,7 +95,7 @@ namespace Common.Migrations.RvatConverters.JPK32Optima
         RejestrVatItem rejestr = new RejestrVatItem()
         {
           NumerDokumentu = wiersz.DowodSprzedazy,
-          TypRejestru = TypRejestru.RVAT_Sprzedaży,
+          TypRejestru = TypRejestru.Sprzedaz,
           Kontrahent = new KontrahentItem()
         };
         // The counterparty number fills both the short name and the NIP, since the row carries no

@@ -178,7 +178,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
                 var netto = p.KwotaNetto;
                 var vat = p.KwotaVat;
                 // This is the value used for any rate name that the switch below does not list.
-                StawkiVAT optimaStawkaVat = StawkiVAT.p23pc;
+                StawkiVAT optimaStawkaVat = StawkiVAT.Stawka23;
                 switch (stawka_vat.Nazwa)
                 {
                     case "23.00 %":

@@ -141,11 +141,11 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
 
         if (index == 0)
         {
-          rejestr.TypRejestru = TypRejestru.RVAT_Zakupu;
+          rejestr.TypRejestru = TypRejestru.Zakup;
         }
         else
         {
-          rejestr.TypRejestru = TypRejestru.RVAT_Sprzedaży;
+          rejestr.TypRejestru = TypRejestru.Sprzedaz;
         }
 
 
@@ -228,7 +228,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
 
         // Gross is computed as net plus VAT and is not read from the file. For example, net 100.00
         // and VAT 23.00 give gross 123.00.
-        rejestr.AddPozycja(net, vat, net + vat, (int)stawka23.ID, StawkiVAT.Stawka_23);
+        rejestr.AddPozycja(net, vat, net + vat, (int)stawka23.ID, StawkiVAT.Stawka23);
       }
 
       if (!rvat.Netto8.Equals("-"))
@@ -245,7 +245,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
         decimal net = rvat.Netto8.StringToDecimal();
         decimal vat = rvat.Vat8.StringToDecimal();
 
-        rejestr.AddPozycja(net, vat, net + vat, (int)stawka8.ID, StawkiVAT.Stawka_8);
+        rejestr.AddPozycja(net, vat, net + vat, (int)stawka8.ID, StawkiVAT.Stawka8);
       }
 
       if (!rvat.Netto5.Equals("-"))
@@ -262,7 +262,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
         decimal net = rvat.Netto5.StringToDecimal();
         decimal vat = rvat.Vat5.StringToDecimal();
 
-        rejestr.AddPozycja(net, vat, net + vat, (int)stawka5.ID, StawkiVAT.Stawka_5);
+        rejestr.AddPozycja(net, vat, net + vat, (int)stawka5.ID, StawkiVAT.Stawka5);
       }
 
       if (!rvat.Netto0.Equals("-"))
@@ -278,7 +278,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
 
         decimal net = rvat.Netto0.StringToDecimal();
 
-        rejestr.AddPozycja(net, 0, 0, (int)stawka0.ID, StawkiVAT.Stawka_0);
+        rejestr.AddPozycja(net, 0, 0, (int)stawka0.ID, StawkiVAT.Stawka0);
 
       }
 

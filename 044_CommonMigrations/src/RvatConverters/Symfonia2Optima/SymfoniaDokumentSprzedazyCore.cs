@@ -54,7 +54,7 @@ namespace Common.Migrations.RvatConverters.Symfonia2Optima
             if (stawka_symfonia != null)
             {
                 //ustalenie docelowego vat
-                StawkiVAT stawka = StawkiVAT.Vat_23;
+                StawkiVAT stawka = StawkiVAT.Stawka23;
                 switch (stawka_symfonia.Nazwa)
                 {
                     case "23.00 %":

@@ -123,7 +123,7 @@ namespace Common.Migrations.RvatConverters.Symfonia2Optima
             rejestr.NumerDokumentu = NumerDok;
             rejestr.DataZaplaty = Data;
             // Any value other than "zakupu" counts as a sales register.
-            rejestr.TypRejestru = RodzajDok.Trim().Equals("zakupu") ? TypRejestru.ZAKUPOWY : TypRejestru.SPRZEDAZOWY;
+            rejestr.TypRejestru = RodzajDok.Trim().Equals("zakupu") ? TypRejestru.Zakup : TypRejestru.Sprzedaz;
             rejestr.Kontrahent = KontrahentItem;
             rejestr.FormaPlatnosci = FormaPlatnosci;
             rejestr.RozliczacWDeklaracjiVat = true;
@@ -131,7 +131,7 @@ namespace Common.Migrations.RvatConverters.Symfonia2Optima
             rejestr.NumerObcy = NumerObcy;
 
             // For purchases, the foreign number replaces the document number.
-            if (rejestr.TypRejestru == TypRejestru.ZAKUPOWY)
+            if (rejestr.TypRejestru == TypRejestru.Zakup)
                 rejestr.NumerDokumentu = rejestr.NumerObcy;
 
             if (Rejestr != null)

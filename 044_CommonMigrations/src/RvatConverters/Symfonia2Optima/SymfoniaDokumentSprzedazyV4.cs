@@ -109,7 +109,7 @@ namespace Common.Migrations.RvatConverters.Symfonia2Optima
             rejestr.NumerDokumentu = NumerDok;
             rejestr.DataZaplaty = Data;
             // Version 4 always produces a sales register. It has no purchase branch.
-            rejestr.TypRejestru = TypRejestru.SPRZEDAZOWY;
+            rejestr.TypRejestru = TypRejestru.Sprzedaz;
             rejestr.Kontrahent = KontrahentItem;
             rejestr.FormaPlatnosci = FormaPlatnosci;
             rejestr.RozliczacWDeklaracjiVat = true;

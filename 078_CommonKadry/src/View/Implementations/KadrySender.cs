@@ -133,7 +133,7 @@ namespace Common.Kadry.View.Implementations
                 string okres = item.Okres.ToString("yyyyMM");
                 var grafik = context.DbSession.Query<GrafikKadry>().FirstOrDefault(a => a.Kontrahent.ID == klient.ID && a.Okres == okres)
                     ?? new GrafikKadry { Kontrahent = klient, Okres = okres };
-                grafik.PobranoNiebecnosci = GrafikCheck.Pobrano;
+                grafik.PobranoNiebecnosci = GrafikCheck.Check;
                 grafik.DataPobraniaNieobecnosci = DateTime.Now;
                 using (var tx = context.DbSession.BeginTransaction())
                 {
@@ -323,27 +323,27 @@ namespace Common.Kadry.View.Implementations
 
         private static void Start(IProgress<ProgressItem> progress, int max)
         {
-            progress?.Report(new ProgressItem(ProgressDialogFlag.FIRST_MESSAGE) { MaxValue = max });
+            progress?.Report(new ProgressItem(ProgressDialogFlag.MaxValueSet) { MaxValue = max });
         }
 
         private static void Krok(IProgress<ProgressItem> progress, int i, string label)
         {
-            progress?.Report(new ProgressItem(ProgressDialogFlag.UPDATE_MESSAGE) { Value = i, Label = label });
+            progress?.Report(new ProgressItem(ProgressDialogFlag.ProgressStep) { Value = i, Label = label });
         }
 
         private static void Info(IProgress<ProgressItem> progress, string label)
         {
-            progress?.Report(new ProgressItem(ProgressDialogFlag.INFO) { Label = label });
+            progress?.Report(new ProgressItem(ProgressDialogFlag.ProgressStep) { Label = label });
         }
 
         private static void Blad(IProgress<ProgressItem> progress, string label)
         {
-            progress?.Report(new ProgressItem(ProgressDialogFlag.ERROR) { Label = label });
+            progress?.Report(new ProgressItem(ProgressDialogFlag.ProgressWithError) { Label = label });
         }
 
         private static void Koniec(IProgress<ProgressItem> progress)
         {
-            progress?.Report(new ProgressItem(ProgressDialogFlag.CLOSE));
+            progress?.Report(new ProgressItem(ProgressDialogFlag.End));
         }
     }
 }

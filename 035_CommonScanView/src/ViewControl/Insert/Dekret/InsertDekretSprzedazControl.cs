@@ -47,12 +47,12 @@ namespace Common.Scan.View.ViewControl.Insert.Dekret
             // ForceInitialize loads the data source before this default register is selected.
             ewidencjaEdit.EditValue = 1;
             // Procedure codes and country codes are merged into one source for the JPK selector.
-            var list = Insert.GetKodyJpkByType(JpkKodRodzaj.ProceduraVat,TypRejestru.Sprzedaz);
+            var list = Insert.GetKodyJpkByType(JpkKodRodzaj.Procedura,TypRejestru.Sprzedaz);
             list.AddRange(Insert.GetKodyJpkByType(JpkKodRodzaj.ProceduraKraj,TypRejestru.Sprzedaz));
             kodyJpkInput.SetKodyJpkSource(list);
             
             oznaczenieLookUpEdit.Properties.DataSource =
-                Insert.GetKodyJpkByType(JpkKodRodzaj.OznaczenieDokumentu, TypRejestru.Sprzedaz);
+                Insert.GetKodyJpkByType(JpkKodRodzaj.TypDokumentu, TypRejestru.Sprzedaz);
             SetRodzajItemSource(Insert.RodzajPozycjeSprzedaz);
             SetRodzajColumnReadOnly(true);
         }

@@ -261,12 +261,12 @@ namespace Common.Scan.View.ViewControl.Insert.Dekret
             this.przypadekSzczPitEdit.EditValue = 0;
 
             //Kody jpk vat
-            var kody = Insert.GetKodyJpkByType(JpkKodRodzaj.PrzedmiotowyWew, TypRejestru.Zakup);
+            var kody = Insert.GetKodyJpkByType(JpkKodRodzaj.Procedura, TypRejestru.Zakup);
             // Internal and external subject codes are merged into one source for the same input.
             kody.AddRange(Insert.GetKodyJpkByType(JpkKodRodzaj.PrzedmiotowyZewn, TypRejestru.Zakup));
             kodyJpkInput.SetKodyJpkSource(kody);
             
-            oznaczenieLookUpEdit.Properties.DataSource = Insert.GetKodyJpkByType(JpkKodRodzaj.DodatkowyOpisDokumentu, TypRejestru.Zakup);
+            oznaczenieLookUpEdit.Properties.DataSource = Insert.GetKodyJpkByType(JpkKodRodzaj.TypDokumentu, TypRejestru.Zakup);
 
 
         }

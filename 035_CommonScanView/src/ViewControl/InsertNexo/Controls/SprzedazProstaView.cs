@@ -87,7 +87,7 @@ namespace Common.Scan.View.ViewControl.InsertNexo.Controls
 
         public void CommitData(RejestrVatInsertNexoItem rvat)
         {
-            rvat.Typ = Common.Enums.TypRejestru.SPRZEDAZ;
+            rvat.Typ = Common.Enums.TypRejestru.Sprzedaz;
             rvat.MiesiacOdliczenia = miesiacNaliczeniaEdit.DateTime;
             rvat.OdliczajVatPoZaplacie = naliczajVatPoZaplacieCheck.Checked;
             rvat.ProporcjaBazowa = proporcjaBazowaCheck.Checked;

@@ -155,10 +155,10 @@ namespace Meltalix.Business.Items
             switch (typ)
             {
                 case TypRejestru.Sprzedaz:
-                    return KodyJpkVat.Where(a => a.Typ == JpkKodTyp.Sprzedaz || a.Typ == JpkKodTyp.Puste).ToList();
+                    return KodyJpkVat.Where(a => a.Typ == JpkKodTyp.Sprzedaz || a.Typ == JpkKodTyp.Wszystkie).ToList();
 
                 case TypRejestru.Zakup:
-                    return KodyJpkVat.Where(a => a.Typ == JpkKodTyp.Zakup || a.Typ == JpkKodTyp.Puste).ToList();
+                    return KodyJpkVat.Where(a => a.Typ == JpkKodTyp.Zakup || a.Typ == JpkKodTyp.Wszystkie).ToList();
 
                 default:
                     return new List<KodJPKVatItem>();
