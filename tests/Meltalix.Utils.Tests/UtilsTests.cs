@@ -117,7 +117,7 @@ namespace Meltalix.Utils.Tests
         [Fact]
         public void SmsTemplateIsFilledAndSentToTheEndpoint()
         {
-            Zapisz(new Szablony { Typ = "SMS", Rodzaj = "PPK", Nazwa = "Przypomnienie PPK", Tresc = "PPK za [OKRES]: [KWOTA] zl", TytulMsg = "" },
+            Zapisz(new Szablony { Typ = "SMS", Rodzaj = "VAT", Nazwa = "Przypomnienie VAT", Tresc = "VAT za [OKRES]: [KWOTA] zl", TytulMsg = "" },
                    new Szablony { Typ = "SMS", Rodzaj = "ZUS", Nazwa = "ZUS", Tresc = "ZUS [KWOTA]", TytulMsg = "" });
             using (var s = DbCore.GetCurrentSession())
             {
@@ -130,13 +130,13 @@ namespace Meltalix.Utils.Tests
             {
                 Environment.SetEnvironmentVariable("SMSAPI_ENDPOINT", sms.Url + "sms.do");
                 var values = new Dictionary<string, string> { { "[OKRES]", "05/2024" }, { "[KWOTA]", "123,00" } };
-                var msgs = Dialogs.Run(() => SmsSender.SendSms(context, RodzajSzablonu.PPK, "600100200", values),
+                var msgs = Dialogs.Run(() => SmsSender.SendSms(context, RodzajSzablonu.VAT, "600100200", values),
                     f => ((DevExpress.XtraEditors.SimpleButton)Dialogs.Find(f, "okButton")).PerformClick());
 
                 Assert.Equal(new[] { MainLang.message_sent }, msgs);
                 var form = HttpUtility.ParseQueryString(sms.Requests.Single().Substring("/sms.do ".Length));
                 Assert.Equal("600100200", form["to"]);
-                Assert.Equal("PPK za 05/2024: 123,00 zl", form["message"]);
+                Assert.Equal("VAT za 05/2024: 123,00 zl", form["message"]);
                 Assert.Equal("biuro", form["username"]);
                 Assert.Equal("tajne", form["password"]);
                 Assert.Equal("Biuro", form["from"]);
@@ -173,9 +173,9 @@ namespace Meltalix.Utils.Tests
         [Fact]
         public void TemplateMailIsHandedToTheDesktopMailClient()
         {
-            Zapisz(new Szablony { Typ = "E-mail", Rodzaj = "CIT", Nazwa = "CIT", Tresc = "CIT za [OKRES]", TytulMsg = "Podatek" });
+            Zapisz(new Szablony { Typ = "E-mail", Rodzaj = "PIT", Nazwa = "PIT", Tresc = "PIT za [OKRES]", TytulMsg = "Podatek" });
             var ex = Assert.Throws<AggregateException>(() => Dialogs.Run(
-                () => EmailExtendedSender.SendMail(context.DbSession, RodzajSzablonu.CIT, "jan@example.test", new Dictionary<string, string> { { "[OKRES]", "05/2024" } }),
+                () => EmailExtendedSender.SendMail(context.DbSession, RodzajSzablonu.PIT, "jan@example.test", new Dictionary<string, string> { { "[OKRES]", "05/2024" } }),
                 f => ((DevExpress.XtraEditors.SimpleButton)Dialogs.Find(f, "okButton")).PerformClick()));
             // no MAPI mail client on this system: the chosen, filled template reaches MAPI's send
             Assert.Contains("MAPI", ex.InnerException.Message);

@@ -137,7 +137,8 @@ namespace TelteVia.Windykacja.Tests
 
         /// <summary>
         /// "Schematy": "Dodaj" builds a sales-invoice scheme with an e-mail stage (its template
-        /// chosen) and a debtor stage, listed by term; the scheme and both stages are stored together.
+        /// chosen) and a debtor stage (each stage type offered once, by name), listed by term; the scheme
+        /// and both stages are stored together.
         /// </summary>
         [Fact]
         public void SchemeWithStagesBuiltOnItsScreen()
@@ -146,7 +147,7 @@ namespace TelteVia.Windykacja.Tests
             var komunikaty = new List<string>();
             int wierszy = 0;
             bool wypelniony = false;
-            List<string> etapy = null;
+            List<string> etapy = null, typy = null;
             RunUi(() =>
             {
                 var main = MainWindow(ModulesName.SCHEMATY);
@@ -169,6 +170,7 @@ namespace TelteVia.Windykacja.Tests
                     Find(f, "kodEdit").Text = "STD";
                     Find(f, "nazwaEdit").Text = "Standardowy";
                     var typEtapu = (ComboBoxEdit)Find(f, "typEtapuEdit");
+                    typy = typEtapu.Properties.Items.Cast<object>().Select(i => i.ToString()).ToList();
                     typEtapu.EditValue = TypDzialania.Email;
                     Click(f, "dodajEtapButton");
                     typEtapu.EditValue = TypDzialania.Dluznik;
@@ -207,6 +209,7 @@ namespace TelteVia.Windykacja.Tests
 
             Assert.Empty(komunikaty);
             Assert.Equal(1, wierszy);
+            Assert.Equal(new[] { "Email", "SMS", "ZadanieCRM", "Dluznik", "BlokujKlienta", "WysylkaNaPanel" }, typy);
             Assert.Equal(new[] { "3 dni: E1 - Pierwszy monit (E-mail)", "30 dni: DLU - Wpis na listę dłużników (Dłużnik)" }, etapy);
             Assert.Equal("STD|Standardowy|0", QueryScalar("SELECT kod || '|' || nazwa || '|' || typschematu FROM schematywindykacji"));
             Assert.Equal("DLU|3|30|;E1|0|3|Monit", QueryScalar(
