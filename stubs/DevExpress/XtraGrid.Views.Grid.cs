@@ -131,12 +131,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             return GetMasterRowExpanded(rowHandle);
         }
 
-        /// <summary>The view of the relation's level (its LevelTemplate) while the row is expanded.</summary>
+        /// <summary>The view of the relation's level (its LevelTemplate) while the row is expanded; it shows,
+        /// in a grid of its own, the list the row's property named by the level's RelationName holds.</summary>
         public BaseView GetDetailView(int rowHandle, int relationIndex)
         {
             if (!GetMasterRowExpanded(rowHandle)) return null;
             var nodes = GridControl?.LevelTree.Nodes;
-            return nodes != null && relationIndex >= 0 && relationIndex < nodes.Count ? nodes[relationIndex].LevelTemplate : null;
+            var view = nodes != null && relationIndex >= 0 && relationIndex < nodes.Count ? nodes[relationIndex].LevelTemplate : null;
+            var row = GetRow(rowHandle);
+            var rows = view == null ? null : row?.GetType().GetProperty(nodes[relationIndex].RelationName ?? "")?.GetValue(row);
+            if (rows == null) return view;
+            if (view.GridControl == null || view.GridControl == GridControl)
+                new GridControl { BindingContext = GridControl.BindingContext ?? new BindingContext(), MainView = view };
+            if (view.GridControl.DataSource != rows) view.GridControl.DataSource = rows;
+            return view;
         }
 
         /// <summary>Expands the row's detail when the handlers say it has one.</summary>

@@ -158,6 +158,70 @@ namespace Common.CRM.View.Tests
             Assert.Equal("0", CrmViewFixture.QueryScalar("SELECT count(*) FROM grafikkadry"));
         }
 
+        /// <summary>
+        /// Anna opens the taxes of her client in "Grafik kadry" (double click on the row): the ZUS
+        /// declaration (PIT-4) of the client's Optima company for the period is listed as an HR
+        /// one; "Wyślij e-mail" offers the office's PIT-4 template filled from the declaration and
+        /// hands the mail to the desktop mail client (MAPI, of which this system has none).
+        /// </summary>
+        [Fact]
+        public void GrafikKadryWysylaMailemDeklaracjeZusZOptimy()
+        {
+            var m = DateTime.Today.AddMonths(-1);
+            new ADODB.Connection(OptimaFixture.Baza).Execute("INSERT INTO CDN.DeklNag (DkN_DkNID, DkN_RokMiesiac, DkN_TypDeklar, DkN_Symbol, DkN_NumerPelny, DkN_Zatwierdzony, DkN_KwotaCalkowita, DkN_Rok, DkN_Miesiac, DkN_DataDok, DkN_Termin) "
+                + $"VALUES (1, '{okres}', {(int)CDNDeklaracje.TypDeklarEnum.TDkl_ZUS}, 'PIT-4R', 'PIT-4R/1', 1, '1250', {m.Year}, {m.Month}, '{m:yyyy-MM}-28', '{m:yyyy-MM}-20')");
+            string wiersze = null, tresc = null;
+            Exception wysylka = null;
+            CrmViewFixture.RunUi(() =>
+            {
+                var main = CrmViewFixture.StartMain(out var ctx);
+                using (var t = ctx.DbSession.BeginTransaction())
+                {
+                    ctx.DbSession.Save(new Kontrahenci { Nazwa = "Alfa S.A.", NIP = "7010002137", OptimaLogin = OptimaFixture.Firma, Email = "kadry@alfa.example", Aktywny = true, OpiekunKadry = ctx.LoginUser });
+                    ctx.DbSession.Save(new Szablony { Typ = "E-mail", Rodzaj = "PIT4", Nazwa = "PIT-4", Tresc = "{Nazwa klienta}: PIT-4 do zapłaty do {Termin}", TytulMsg = "Podatki" });
+                    t.Commit();
+                }
+                CrmViewFixture.OpenModule(main, "Grafik kadry");
+                var kadry = main.MdiChildren.OfType<GrafikKadryView>().Single();
+                var grid = CrmViewFixture.Find(kadry, "grafikGrid");
+                Widok(kadry).FocusedRowHandle = 0;
+                typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(0, 0, 2, 2, new MouseEventArgs(MouseButtons.Left, 2, 2, 2, 0)) });
+                var podatki = (GridView)Widok(kadry).GetDetailView(0, 0);
+                wiersze = Wiersze(podatki, "TytulDeklaracji", "Status", "Kwota");
+                podatki.FocusedRowHandle = 0;
+                var control = grid.Parent;
+                while (!(control is Common.CRM.View.Controls.GrafikKadryControl))
+                    control = control.Parent;
+                var menu = (List<DevExpress.Utils.Menu.DXMenuItem>)typeof(Common.CRM.View.Controls.GrafikKadryControl)
+                    .GetField("menu_items", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                wysylka = Record.Exception(() => menu.Single(i => i.Caption == "Wyślij e-mail").OnClick());
+                main.Close();
+            }, f =>
+            {
+                if (f is LoginOptimaDialog)
+                {
+                    CrmViewFixture.Find(f, "operatorEdit").Text = OptimaFixture.Operator;
+                    CrmViewFixture.Find(f, "hasloEdit").Text = OptimaFixture.Haslo;
+                    CrmViewFixture.Click(f, "okButton");
+                    return true;
+                }
+                if (f is Common.Core.View.Dialogs.DynamicParametersDialog d)
+                {
+                    tresc = ((Meltalix.Business.Sms.SmsDaneClass)d.SelectedItem).Wiadomosc;
+                    CrmViewFixture.Click(f, "okButton");
+                    return true;
+                }
+                return false;
+            });
+
+            Assert.Equal("Deklaracja PIT-4|Zatwierdzony|1250", wiersze);
+            Assert.Equal($"Alfa S.A.: PIT-4 do zapłaty do {new DateTime(m.Year, m.Month, 20).ToString(ContextApp.DATE_FORMAT)}", tresc);
+            // no MAPI mail client on this system: the chosen, filled template reaches MAPI's send
+            Assert.Contains("MAPI", wysylka?.Message);
+            Assert.Contains("1 odbiorców", wysylka.Message);
+        }
+
         private static GridView Widok(Form modul)
         {
             return (GridView)((GridControl)CrmViewFixture.Find(modul, "grafikGrid")).MainView;

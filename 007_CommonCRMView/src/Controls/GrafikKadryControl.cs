@@ -402,10 +402,9 @@ namespace Common.CRM.View.Controls
         private void GrafikView_MasterRowExpanding(object sender, DevExpress.XtraGrid.Views.Grid.MasterRowCanExpandEventArgs e)
         {
             var gv = (sender as GridView);
-            // Runs only on the first expansion of a row and only for relations after index 0.
-            // Relation 0 is "Podatki" in the designer's level tree, so expanding it does not call
-            // the loader here.
-            if (!gv.GetMasterRowExpanded(e.RowHandle) && e.RelationIndex > 0)
+            // Runs only on the first expansion of a row, for relation 0 ("Podatki" in the
+            // designer's level tree, the detail the send menu acts on).
+            if (!gv.GetMasterRowExpanded(e.RowHandle) && e.RelationIndex == 0)
             {
                 LoadListyPlacPodatki();
             }
