@@ -9,6 +9,11 @@
 //   /ksef/api  KSeF (API v1 online)                                 Ksef
 //   /mojebiuro/ MojeBiuro REST service                           MojeBiuro
 //   /platforma the product's platform SOAP service; its licence calls are always refused  Platforma
+//   /vies      VIES, the EU VAT-number check                      Vies
+//   /statusvat MF VAT status (WeryfikacjaVAT) from the white list's register  StatusVat
+//   /slownik/  dictionaries service (SOAP .asmx and GalmeLix's REST)   Slowniki
+//   /crbr      CRBR, the register of beneficial owners             Crbr
+//   /enadawca  e-Nadawca, the postal operator's sending service    ENadawca
 // Usage: mono WebServices.exe <port> <data folder>
 using System;
 using System.IO;
@@ -32,6 +37,7 @@ namespace WebServices
             var uslugi = new Uslugi(dane);
             var mojeBiuro = new MojeBiuro(dane);
             var ksef = new Ksef(dane);
+            var eNadawca = new ENadawca(dane);
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
@@ -39,11 +45,11 @@ namespace WebServices
             while (true)
             {
                 HttpListenerContext ctx = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(_ => Obsluz(ctx, platforma, mojeBiuro, ksef, uslugi));
+                ThreadPool.QueueUserWorkItem(_ => Obsluz(ctx, platforma, mojeBiuro, ksef, uslugi, dane, eNadawca));
             }
         }
 
-        private static void Obsluz(HttpListenerContext ctx, Platforma platforma, MojeBiuro mojeBiuro, Ksef ksef, Uslugi uslugi)
+        private static void Obsluz(HttpListenerContext ctx, Platforma platforma, MojeBiuro mojeBiuro, Ksef ksef, Uslugi uslugi, Dane dane, ENadawca eNadawca)
         {
             Odpowiedz odp;
             try
@@ -61,6 +67,16 @@ namespace WebServices
                     odp = ksef.Obsluz(ctx.Request, path, body);
                 else if (path.StartsWith("/mojebiuro"))
                     odp = mojeBiuro.Obsluz(ctx.Request, path, body);
+                else if (path.StartsWith("/vies"))
+                    odp = new Vies(dane).Obsluz(body);
+                else if (path.StartsWith("/statusvat"))
+                    odp = new StatusVat(dane).Obsluz(ctx.Request, body);
+                else if (path.StartsWith("/slownik/"))
+                    odp = new Slowniki(dane).Obsluz(ctx.Request, path, body);
+                else if (path.StartsWith("/crbr"))
+                    odp = new Crbr(dane).Obsluz(body);
+                else if (path.StartsWith("/enadawca/"))
+                    odp = eNadawca.Obsluz(body);
                 else
                     odp = uslugi.Obsluz(ctx.Request, path, body);
             }
