@@ -3,7 +3,8 @@
 //   crbr/spolki.json   companies as the register holds them: {"nip", "nazwa", "beneficjenci":
 //                      [{"PierwszeImie", "Nazwisko", "PESEL"}], "zglaszajacy": [the same fields]}
 //   crbr/wnioski.json  each query (NIP, time), its number the request id given back
-// A NIP of no company gets status BrakInformacji, a query without a NIP BladFormalny.
+// A NIP of no company gets status BrakInformacji, a query without a NIP BladFormalny. The answer
+// goes in the namespace the request gave its element (Mono's WCF client writes it unqualified).
 using Newtonsoft.Json.Linq;
 using System;
 using System.Linq;
@@ -13,7 +14,6 @@ namespace WebServices
 {
     public class Crbr
     {
-        private static readonly XNamespace Esb = "http://www.mf.gov.pl/uslugiBiznesowe/uslugiESB/AP/ApiPrzegladoweCRBR/2022/12/01";
         private static readonly XNamespace Sch = "http://www.mf.gov.pl/schematy/AP/ApiPrzegladoweCRBR/2022/12/01";
         private readonly Dane dane;
 
@@ -43,7 +43,7 @@ namespace WebServices
             daneOdp.Add(new XElement(Sch + "SzczegolyWniosku", new XElement(Sch + "NIP", nip ?? string.Empty)),
                 new XElement(Sch + "Status", status),
                 new XElement(Sch + "CelZapytania", "BeneficjenciISpolki"));
-            return Soap.Wynik(new XElement(Esb + "PobierzInformacjeOSpolkachIBeneficjentachOdpowiedz", daneOdp));
+            return Soap.Wynik(new XElement(wywolanie.Name.Namespace + "PobierzInformacjeOSpolkachIBeneficjentachOdpowiedz", daneOdp));
         }
 
         private static XElement[] Osoby(JToken lista, string nazwa)

@@ -4,6 +4,7 @@ using System.Linq;
 using Common.Enums;
 using Meltalix.DB;
 using Meltalix.DB.Model;
+using Meltalix.Tests.Shared;
 using NHibernate;
 using Xunit;
 
@@ -93,6 +94,78 @@ namespace Common.Analizer.Tests
                 Assert.Equal(2024, plik.Rok);
                 var zapisane = new AnalizeModuleController(s).GetAnalizeResults(plik);
                 Assert.Equal("FV/9/11/2023", Assert.Single(zapisane[AnalizeType.DatySprzedazy]).NrFaktury);
+            }
+        }
+
+        private static System.Configuration.ApplicationSettingsBase Ustawienia => (System.Configuration.ApplicationSettingsBase)typeof(Meltalix.Business.ContextApp).Assembly
+            .GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
+
+        /// <summary>
+        /// The VAT status check of the sales rows against the web services stand-in: a Polish NIP
+        /// the MF register holds as exempt passes, one it does not hold is reported; an EU number
+        /// VIES holds passes, one it does not hold is reported.
+        /// </summary>
+        [Fact]
+        public void StatusVat_MfRegisterAndVies()
+        {
+            var jpk = JpkV7M(2024, 4,
+                "<SprzedazWiersz><LpSprzedazy>1</LpSprzedazy><NrKontrahenta>5260250274</NrKontrahenta><NazwaKontrahenta>Alfa</NazwaKontrahenta><DowodSprzedazy>FV/1/04/2024</DowodSprzedazy><DataWystawienia>2024-04-05</DataWystawienia><K_19>100.00</K_19><K_20>23.00</K_20></SprzedazWiersz>" +
+                "<SprzedazWiersz><LpSprzedazy>2</LpSprzedazy><NrKontrahenta>7740001454</NrKontrahenta><NazwaKontrahenta>Beta</NazwaKontrahenta><DowodSprzedazy>FV/2/04/2024</DowodSprzedazy><DataWystawienia>2024-04-06</DataWystawienia><K_19>100.00</K_19><K_20>23.00</K_20></SprzedazWiersz>" +
+                "<SprzedazWiersz><LpSprzedazy>3</LpSprzedazy><KodKrajuNadaniaTIN>DE</KodKrajuNadaniaTIN><NrKontrahenta>811128135</NrKontrahenta><NazwaKontrahenta>Handel GmbH</NazwaKontrahenta><DowodSprzedazy>FV/3/04/2024</DowodSprzedazy><DataWystawienia>2024-04-07</DataWystawienia><K_11>300.00</K_11></SprzedazWiersz>" +
+                "<SprzedazWiersz><LpSprzedazy>4</LpSprzedazy><KodKrajuNadaniaTIN>FR</KodKrajuNadaniaTIN><NrKontrahenta>40303265045</NrKontrahenta><NazwaKontrahenta>Vente SARL</NazwaKontrahenta><DowodSprzedazy>FV/4/04/2024</DowodSprzedazy><DataWystawienia>2024-04-08</DataWystawienia><K_11>400.00</K_11></SprzedazWiersz>");
+            var knt = KlientZPlikiem(catalog, "1234563218", jpk);
+            using (var ws = new WebServicesProcess())
+            using (var s = DbCore.GetCurrentSession())
+            {
+                ws.Zapisz("wl/podmioty.json", "[{\"nip\":\"5260250274\",\"name\":\"Alfa\",\"statusVat\":\"Zwolniony\"}]");
+                ws.Zapisz("vies/podmioty.json", "[{\"countryCode\":\"DE\",\"vatNumber\":\"811128135\",\"name\":\"Handel GmbH\",\"address\":\"Hauptstr. 1, 10115 Berlin\"}]");
+                Ustawienia["Meltalix_Business_StatusVatService_WeryfikacjaVAT"] = ws.Url + "statusvat";
+                Ustawienia["Meltalix_Business_eu_europa_ec_checkVatService"] = ws.Url + "vies";
+                var loader = new JpkLoader(s);
+                loader.Load(knt.OptimaLogin, DateTime.Now.AddDays(-1), new DateTime(2024, 4, 1));
+
+                var analizer = new MainAnalizer<StatusVatAnalizer>().GetInstance();
+                analizer.Init(s, s.Get<Kontrahenci>(knt.ID));
+                analizer.DoAnalize(new AnalizParams(), loader.JpkItems.Single());
+
+                Assert.Equal(new[] { "FV/2/04/2024", "FV/4/04/2024" }, analizer.ResultsItems.Select(r => r.NrFaktury));
+                Assert.Contains("nie jest jest czynnym podatnikiem VAT", analizer.ResultsItems[0].Message);
+                Assert.Contains("rejestrze VIES", analizer.ResultsItems[1].Message);
+            }
+        }
+
+        /// <summary>
+        /// Related parties: the client's beneficial owner, read from the CRBR stand-in and stored
+        /// with the client, is the seller (a natural person in GUS) of a purchase row.
+        /// </summary>
+        [Fact]
+        public void PodmiotyPowiazane_BeneficjentZCrbr()
+        {
+            var jpk = JpkV7M(2024, 5,
+                "<ZakupWiersz><LpZakupu>1</LpZakupu><NrDostawcy>9511827113</NrDostawcy><NazwaDostawcy>Jan Nowak Usługi</NazwaDostawcy><DowodZakupu>Z/5/2024</DowodZakupu><DataZakupu>2024-05-02</DataZakupu><K_42>50.00</K_42><K_43>11.50</K_43></ZakupWiersz>");
+            var knt = KlientZPlikiem(catalog, "5260250274", jpk);
+            using (var ws = new WebServicesProcess())
+            using (var s = DbCore.GetCurrentSession())
+            {
+                ws.Zapisz("bir/klucze.json", "[\"YOUR_BIR_API_KEY\"]");
+                ws.Zapisz("bir/podmioty.json", "[{\"Nip\":\"5260250274\",\"Regon\":\"012345678\",\"Nazwa\":\"ALFA SP. Z O.O.\",\"TypOsoby\":\"OsobaPrawna\",\"Dane\":{}},"
+                    + "{\"Nip\":\"9511827113\",\"Regon\":\"876543210\",\"Nazwa\":\"JAN NOWAK USŁUGI\",\"TypOsoby\":\"OsobaFizyczna\",\"Dane\":{\"Imie\":\"JAN\",\"Nazwisko\":\"NOWAK\"}}]");
+                ws.Zapisz("crbr/spolki.json", "[{\"nip\":\"5260250274\",\"nazwa\":\"ALFA SP. Z O.O.\",\"beneficjenci\":[{\"PierwszeImie\":\"JAN\",\"Nazwisko\":\"NOWAK\",\"PESEL\":\"80010112345\"}],"
+                    + "\"zglaszajacy\":[{\"PierwszeImie\":\"ANNA\",\"Nazwisko\":\"ZIELIŃSKA\",\"PESEL\":\"85020254321\"}]}]");
+                Environment.SetEnvironmentVariable("BIR_SERVICE_URL", ws.Url + "bir");
+                Ustawienia["Meltalix_Business_CRBR_v4_ApiPrzegladoweCRBR"] = ws.Url + "crbr";
+                var loader = new JpkLoader(s);
+                loader.Load(knt.OptimaLogin, DateTime.Now.AddDays(-1), new DateTime(2024, 5, 1));
+
+                var analizer = new MainAnalizer<TPAnalizer>().GetInstance();
+                analizer.Init(s, s.Get<Kontrahenci>(knt.ID));
+                analizer.DoAnalize(new AnalizParams(), loader.JpkItems.Single());
+
+                var wynik = Assert.Single(analizer.ResultsItems);
+                Assert.Equal("Z/5/2024", wynik.NrFaktury);
+                Assert.StartsWith("Nazwisko i pierwsze imię beneficjenta", wynik.Message);
+                Assert.Equal(new[] { "80010112345", "85020254321" }, s.Query<Beneficjent>().Where(b => b.NIPKontrahenta == "5260250274").Select(b => b.PESEL).OrderBy(p => p).ToList());
+                Assert.Contains("\"nip\": \"5260250274\"", ws.Wczytaj("crbr/wnioski.json"));
             }
         }
     }

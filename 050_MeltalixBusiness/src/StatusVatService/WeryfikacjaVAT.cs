@@ -28,7 +28,13 @@ namespace Meltalix.Business.StatusVatService {
 
     [XmlType(Namespace = "http://www.mf.gov.pl/uslugiBiznesowe/uslugiDomenowe/AP/WeryfikacjaVAT/2018/03/01")]
     public enum TKodWeryfikacjiVAT {
+        N,
+        [XmlEnum("C")]
         Czynny,
+        [XmlEnum("Z")]
         CzynnyZWDatąPowstania,
+        I,
+        D,
+        X,
     }
 }
