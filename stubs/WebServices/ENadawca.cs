@@ -1,11 +1,12 @@
 // Stand-in web services: e-Nadawca, the postal operator's sending service (SOAP, document/literal),
 // under /enadawca (the setting names the host part, the client adds /websrv/en.php), the calls of
 // 053's EnadawcaWrapper, answering from the data folder:
-//   enadawca/przesylki.json  the shipments the operator holds: {"guid", "idEnvelope" (the envelope
-//                            number), "status" (wyslana / anulowana), "dataNadania" yyyy-MM-ddTHH:mm:ss}
+//   enadawca/przesylki.json  the shipments the operator holds: {"guid"}, one still in the buffer; once
+//                            sent in an envelope also "idEnvelope" (its number), "status" (wyslana or
+//                            anulowana) and "dataNadania" yyyy-MM-ddTHH:mm:ss
 //   enadawca/usuniete.json   guids cleared by clearEnvelopeByGuids; they are gone from then on
 // getEnvelopeContentShort gives an envelope's shipments; clearEnvelopeByGuids clears the guids of
-// shipments not yet sent and answers an error for a sent or unknown one.
+// shipments in the buffer and answers an error for one sent in an envelope or unknown.
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
@@ -37,8 +38,8 @@ namespace WebServices
                         {
                             string koperta = Soap.Pole(w, "idEnvelope");
                             return Soap.Wynik(new XElement(Ns + "getEnvelopeContentShortResponse", przesylki.Where(p => (string)p["idEnvelope"] == koperta)
-                                .Select(p => new XElement("przesylka", new XElement(Ns + "guid", (string)p["guid"]), new XElement(Ns + "status", (string)p["status"]),
-                                    new XElement(Ns + "dataNadania", (string)p["dataNadania"] ?? "0001-01-01T00:00:00")))));
+                                .Select(p => new XElement("przesylka", new XElement(Ns + "guid", (string)p["guid"]), new XElement(Ns + "status", (string)p["status"] ?? "wyslana"),
+                                    new XElement(Ns + "dataNadania", (string)p["dataNadania"] ?? DateTime.Today.ToString("yyyy-MM-ddTHH:mm:ss"))))));
                         }
                     case "clearEnvelopeByGuids":
                         {
@@ -46,10 +47,10 @@ namespace WebServices
                             foreach (string guid in w.Elements().Where(e => e.Name.LocalName == "guid").Select(e => e.Value))
                             {
                                 var p = przesylki.FirstOrDefault(x => (string)x["guid"] == guid);
-                                if (p == null || (string)p["status"] == "wyslana")
+                                if (p == null || p["idEnvelope"] != null)
                                 {
                                     bledy.Add(new XElement("error", new XElement(Ns + "errorNumber", p == null ? 1 : 2),
-                                        new XElement(Ns + "errorDesc", p == null ? "Nie znaleziono przesyłki " + guid : "Przesyłka " + guid + " została już nadana"), new XElement(Ns + "guid", guid)));
+                                        new XElement(Ns + "errorDesc", p == null ? "Nie znaleziono przesyłki " + guid : "Przesyłka " + guid + " została już wysłana w kopercie"), new XElement(Ns + "guid", guid)));
                                     continue;
                                 }
                                 dane.Dopisz("enadawca/usuniete.json", new JObject { ["guid"] = guid, ["usunieto"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") });
