@@ -1,8 +1,11 @@
 using Common.Enums;
 using Meltalix.Business.ExternalApi;
 using Meltalix.Business.RESTApi;
+using Meltalix.Data.Helpers;
+using Meltalix.DB.Model;
 using Meltalix.Tests.Shared;
 using System;
+using System.Linq;
 using System.Web.Services.Protocols;
 using Xunit;
 
@@ -77,6 +80,37 @@ namespace Meltalix.Business.Tests
                 var ex = Assert.ThrowsAny<SoapException>(() => validator.GetListOfPrograms(validator.GetSessionKeyByUserKey("ABCD-1234-EFGH")));
 
                 Assert.Contains("Licencja odrzucona", ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The pattern of a posted document's number goes to the dictionaries service (SOAP) for the
+        /// seller's NIP, with its length, first word and the user who sent it.
+        /// </summary>
+        [Fact]
+        public void WzorzecNumeruTrafiaDoSlownika()
+        {
+            var rule = new Rules { Name = "Ksiegowa" };
+            var user = new Users { Name = "anna", Rules = rule, Password = "x" };
+            using (var tr = db.Context.DbSession.BeginTransaction())
+            {
+                db.Context.DbSession.Save(rule);
+                db.Context.DbSession.Save(user);
+                tr.Commit();
+            }
+            db.Context.InitLoginUser(user);
+            using (var ws = new WebServicesProcess())
+            {
+                Properties.Settings.Default["Meltalix_Business_SlownikWS_SlownikiWebService"] = ws.Url + "slownik/SlownikiWebService.asmx";
+
+                db.Context.SendWzorceSoap("526-025-02-74", " FV/123/2024 ");
+
+                var wzorzec = Newtonsoft.Json.Linq.JArray.Parse(ws.Wczytaj("slownik/wzorce.json")).Single();
+                Assert.Equal("5260250274", (string)wzorzec["nip"]);
+                Assert.Equal(PatternBuilder.BuildPattern("FV/123/2024"), (string)wzorzec["Wzorzec"]);
+                Assert.Equal(11, (int)wzorzec["Dlugosci"][0]);
+                Assert.Equal("FV", (string)wzorzec["SlowaKluczowe"][0]);
+                Assert.Equal("anna", (string)wzorzec["uzytkownik"]);
             }
         }
     }
