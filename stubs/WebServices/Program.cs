@@ -14,6 +14,7 @@
 //   /slownik/  dictionaries service (SOAP .asmx and GalmeLix's REST)   Slowniki
 //   /crbr      CRBR, the register of beneficial owners             Crbr
 //   /enadawca  e-Nadawca, the postal operator's sending service    ENadawca
+//   /eva       the EVA OCR service's login                          Eva
 // Usage: mono WebServices.exe <port> <data folder>
 using System;
 using System.IO;
@@ -38,6 +39,7 @@ namespace WebServices
             var mojeBiuro = new MojeBiuro(dane);
             var ksef = new Ksef(dane);
             var eNadawca = new ENadawca(dane);
+            var eva = new Eva(dane);
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
@@ -45,11 +47,11 @@ namespace WebServices
             while (true)
             {
                 HttpListenerContext ctx = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(_ => Obsluz(ctx, platforma, mojeBiuro, ksef, uslugi, dane, eNadawca));
+                ThreadPool.QueueUserWorkItem(_ => Obsluz(ctx, platforma, mojeBiuro, ksef, uslugi, dane, eNadawca, eva));
             }
         }
 
-        private static void Obsluz(HttpListenerContext ctx, Platforma platforma, MojeBiuro mojeBiuro, Ksef ksef, Uslugi uslugi, Dane dane, ENadawca eNadawca)
+        private static void Obsluz(HttpListenerContext ctx, Platforma platforma, MojeBiuro mojeBiuro, Ksef ksef, Uslugi uslugi, Dane dane, ENadawca eNadawca, Eva eva)
         {
             Odpowiedz odp;
             try
@@ -77,6 +79,8 @@ namespace WebServices
                     odp = new Crbr(dane).Obsluz(body);
                 else if (path.StartsWith("/enadawca/"))
                     odp = eNadawca.Obsluz(body);
+                else if (path.StartsWith("/eva/"))
+                    odp = eva.Obsluz(ctx.Request.HttpMethod, path, body);
                 else
                     odp = uslugi.Obsluz(ctx.Request, path, body);
             }
