@@ -39,7 +39,6 @@ namespace WebServices
             var mojeBiuro = new MojeBiuro(dane);
             var ksef = new Ksef(dane);
             var eNadawca = new ENadawca(dane);
-            var eva = new Eva(dane);
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
@@ -47,11 +46,11 @@ namespace WebServices
             while (true)
             {
                 HttpListenerContext ctx = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(_ => Obsluz(ctx, platforma, mojeBiuro, ksef, uslugi, dane, eNadawca, eva));
+                ThreadPool.QueueUserWorkItem(_ => Obsluz(ctx, platforma, mojeBiuro, ksef, uslugi, dane, eNadawca));
             }
         }
 
-        private static void Obsluz(HttpListenerContext ctx, Platforma platforma, MojeBiuro mojeBiuro, Ksef ksef, Uslugi uslugi, Dane dane, ENadawca eNadawca, Eva eva)
+        private static void Obsluz(HttpListenerContext ctx, Platforma platforma, MojeBiuro mojeBiuro, Ksef ksef, Uslugi uslugi, Dane dane, ENadawca eNadawca)
         {
             Odpowiedz odp;
             try
@@ -80,7 +79,7 @@ namespace WebServices
                 else if (path.StartsWith("/enadawca/"))
                     odp = eNadawca.Obsluz(body);
                 else if (path.StartsWith("/eva/"))
-                    odp = eva.Obsluz(ctx.Request.HttpMethod, path, body);
+                    odp = new Eva(dane).Obsluz(ctx.Request.HttpMethod, path, body);
                 else
                     odp = uslugi.Obsluz(ctx.Request, path, body);
             }
