@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Meltalix;
 using Meltalix.Business;
 using Meltalix.DB.Model;
+using Meltalix.Tests.Shared;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -168,10 +169,68 @@ namespace Common.CRM.View.Tests
         public void GrafikKadryWysylaMailemDeklaracjeZusZOptimy()
         {
             var m = DateTime.Today.AddMonths(-1);
+            string tresc = null;
+            var wiersze = Wyslij("Wyślij e-mail", f =>
+            {
+                if (!(f is Common.Core.View.Dialogs.DynamicParametersDialog d))
+                    return false;
+                tresc = ((Meltalix.Business.Sms.SmsDaneClass)d.SelectedItem).Wiadomosc;
+                CrmViewFixture.Click(f, "okButton");
+                return true;
+            }, out var wysylka);
+
+            Assert.Equal("Deklaracja PIT-4|Zatwierdzony|1250", wiersze);
+            Assert.Equal($"Alfa S.A.: PIT-4 do zapłaty do {new DateTime(m.Year, m.Month, 20).ToString(ContextApp.DATE_FORMAT)}", tresc);
+            // no MAPI mail client on this system: the chosen, filled template reaches MAPI's send
+            Assert.Contains("MAPI", wysylka?.Message);
+            Assert.Contains("1 odbiorców", wysylka.Message);
+        }
+
+        /// <summary>
+        /// "Wyślij do panelu on-line" on the same declaration: the send window sends it to the web
+        /// platform (the stand-in) with the company's NIP, period and amount, and the client's
+        /// schedule for the period records the online send of the PIT-4.
+        /// </summary>
+        [Fact]
+        public void GrafikKadryWysylaDeklaracjeZusNaPlatforme()
+        {
+            var log = new List<string>();
+            using (var platforma = new WebServicesProcess())
+            {
+                var settings = (System.Configuration.ApplicationSettingsBase)typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
+                settings["Meltalix_Business_MeltalixService_MeltalixService"] = platforma.Url + "platforma";
+                Wyslij("Wyślij do panelu on-line", f =>
+                {
+                    if (!(f is Common.Synchronizacja.View.Dialogs.SendDialog d))
+                        return false;
+                    CrmViewFixture.Click(f, "okButton");
+                    log.AddRange(d.Log);
+                    CrmViewFixture.Click(f, "cancelButton");
+                    return true;
+                }, out var blad);
+
+                Assert.Null(blad);
+                Assert.Equal(new[] { "Info: Danych do wysyłki: 1", "Info: Wysyłam dane firmy: Alfa S.A.", "OK: Wysłano deklaracje PIT-4", "Wysłano: 1 z 1" }, log);
+                var pit = (Newtonsoft.Json.Linq.JObject)Assert.Single(Newtonsoft.Json.Linq.JArray.Parse(platforma.Wczytaj("platforma/updateCustomerEmployeePIT.json")));
+                Assert.Equal("5260001246|" + DateTime.Today.AddMonths(-1).ToString("yyyy|M") + "|1250", string.Join("|", new[] { "company_nip", "year", "period", "tax" }.Select(k => (string)pit[k])));
+            }
+            Assert.Equal(okres + "|true|" + (int)TypDeklaracji.PIT4 + "|true", CrmViewFixture.QueryScalar(
+                "SELECT string_agg(g.okres || '|' || g.sendwwwonline || '|' || e.typdeklaracji || '|' || e.wyslanoonline, ',') FROM klientgrafik g JOIN grafikelementy e ON e.klientgrafikid = g.id"));
+        }
+
+        /// <summary>
+        /// The ZUS declaration (PIT-4R) of the client's Optima company for the period; Anna opens
+        /// her client's taxes in "Grafik kadry" (double click on the row) and clicks the send menu's
+        /// item on the declaration; okno plays the windows after the Optima login. Gives the taxes'
+        /// rows and what the click threw.
+        /// </summary>
+        private string Wyslij(string pozycja, Func<Form, bool> okno, out Exception wysylka)
+        {
+            var m = DateTime.Today.AddMonths(-1);
             new ADODB.Connection(OptimaFixture.Baza).Execute("INSERT INTO CDN.DeklNag (DkN_DkNID, DkN_RokMiesiac, DkN_TypDeklar, DkN_Symbol, DkN_NumerPelny, DkN_Zatwierdzony, DkN_KwotaCalkowita, DkN_Rok, DkN_Miesiac, DkN_DataDok, DkN_Termin) "
                 + $"VALUES (1, '{okres}', {(int)CDNDeklaracje.TypDeklarEnum.TDkl_ZUS}, 'PIT-4R', 'PIT-4R/1', 1, '1250', {m.Year}, {m.Month}, '{m:yyyy-MM}-28', '{m:yyyy-MM}-20')");
-            string wiersze = null, tresc = null;
-            Exception wysylka = null;
+            string wiersze = null;
+            Exception blad = null;
             CrmViewFixture.RunUi(() =>
             {
                 var main = CrmViewFixture.StartMain(out var ctx);
@@ -195,7 +254,7 @@ namespace Common.CRM.View.Tests
                     control = control.Parent;
                 var menu = (List<DevExpress.Utils.Menu.DXMenuItem>)typeof(Common.CRM.View.Controls.GrafikKadryControl)
                     .GetField("menu_items", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
-                wysylka = Record.Exception(() => menu.Single(i => i.Caption == "Wyślij e-mail").OnClick());
+                blad = Record.Exception(() => menu.Single(i => i.Caption == pozycja).OnClick());
                 main.Close();
             }, f =>
             {
@@ -206,20 +265,10 @@ namespace Common.CRM.View.Tests
                     CrmViewFixture.Click(f, "okButton");
                     return true;
                 }
-                if (f is Common.Core.View.Dialogs.DynamicParametersDialog d)
-                {
-                    tresc = ((Meltalix.Business.Sms.SmsDaneClass)d.SelectedItem).Wiadomosc;
-                    CrmViewFixture.Click(f, "okButton");
-                    return true;
-                }
-                return false;
+                return okno(f);
             });
-
-            Assert.Equal("Deklaracja PIT-4|Zatwierdzony|1250", wiersze);
-            Assert.Equal($"Alfa S.A.: PIT-4 do zapłaty do {new DateTime(m.Year, m.Month, 20).ToString(ContextApp.DATE_FORMAT)}", tresc);
-            // no MAPI mail client on this system: the chosen, filled template reaches MAPI's send
-            Assert.Contains("MAPI", wysylka?.Message);
-            Assert.Contains("1 odbiorców", wysylka.Message);
+            wysylka = blad;
+            return wiersze;
         }
 
         private static GridView Widok(Form modul)
