@@ -45,7 +45,7 @@ namespace Common.Scan.View.Tests
     /// and is marked as posted in the product database.
     /// </summary>
     [Collection("Optima")]
-    public class PostingTests
+    public partial class PostingTests
     {
         private readonly OptimaFixture fx;
 

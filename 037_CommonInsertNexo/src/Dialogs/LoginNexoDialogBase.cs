@@ -212,9 +212,13 @@ namespace Common.InsertNexo.Dialogs
                 return;
             }
             Nexo.LOGIN_FIRM = firma;
+            var dzis = DateTime.Today;
             DialogItemResult = new LoginFkDialogResult
             {
-                ProgramFK = Nexo
+                ProgramFK = Nexo,
+                DataOd = new DateTime(dzis.Year, dzis.Month, 1),
+                DataDo = dzis,
+                OkresRoboczy = new DateTime(dzis.Year, dzis.Month, 1)
             };
             DialogResult = DialogResult.OK;
         }
