@@ -100,18 +100,19 @@ namespace Common.Scan.View.Tests
 
         /// <summary>
         /// Opens the panel from the main window (the FK program's login answered by zaloguj), opens the
-        /// first scan of the grid, fills what the user picks by hand (uzupelnij) and confirms it with OK. Messages are collected (questions answered Tak).
+        /// first scan of the grid, fills what the user picks by hand (uzupelnij) and confirms it with OK, or does in the
+        /// panel what wPanelu does instead. Messages are collected (questions answered Tak).
         /// </summary>
-        private Form Zaksieguj(List<string> komunikaty, Func<Form, bool> zaloguj, Action<FakturaCoreDialog> uzupelnij = null)
+        private Form Zaksieguj(List<string> komunikaty, Func<Form, bool> zaloguj, Action<FakturaCoreDialog> uzupelnij = null, Action<Form> wPanelu = null)
         {
             // The client's online panel: logs the program in and has no waiting invoices.
             using (var panel = new LocalHttpStandIn((path, body) => Tuple.Create(200, "application/json", path.StartsWith("/login") ? "{\"token\":\"t1\"}" : "[]")))
             {
-                return Zaksieguj(komunikaty, panel.Url, zaloguj, uzupelnij);
+                return Zaksieguj(komunikaty, panel.Url, zaloguj, uzupelnij, wPanelu);
             }
         }
 
-        private Form Zaksieguj(List<string> komunikaty, string panelUrl, Func<Form, bool> zaloguj, Action<FakturaCoreDialog> uzupelnij)
+        private Form Zaksieguj(List<string> komunikaty, string panelUrl, Func<Form, bool> zaloguj, Action<FakturaCoreDialog> uzupelnij, Action<Form> wPanelu = null)
         {
             Form opened = null;
             ProgramFixture.RunUi(() =>
@@ -142,7 +143,9 @@ namespace Common.Scan.View.Tests
                 opened = main.MdiChildren.SingleOrDefault();
                 var grid = opened?.Controls.Find("mainGrid", true).OfType<GridControl>().FirstOrDefault();
                 var widok = (DevExpress.XtraGrid.Views.Grid.GridView)grid?.MainView;
-                if (widok != null && widok.RowCount > 0)
+                if (wPanelu != null && opened != null)
+                    wPanelu(opened);
+                else if (widok != null && widok.RowCount > 0)
                 {
                     widok.FocusedRowHandle = 0;
                     typeof(ScanPanelBase).GetMethod("EditFaktura", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(opened, new object[] { false });

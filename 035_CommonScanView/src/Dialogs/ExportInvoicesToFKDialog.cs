@@ -1,6 +1,8 @@
 using Common.Enums;
 using Common.FK.Core;
 using Common.Insert;
+using Common.InsertNexo;
+using Common.InsertNexo.Classes;
 using Common.Optima;
 using Common.UI.Dialogs;
 using DevExpress.XtraGrid;
@@ -81,6 +83,9 @@ namespace Common.Scan.View.Dialogs
                     case ProgramFKTyp.Insert:
                         rvat = f.Faktura2RejestrInsert(knt, typ);
                         break;
+                    case ProgramFKTyp.InsertNexo:
+                        rvat = Faktura2RejestrNexo(f, knt, typ, (InsertNexoClass)program);
+                        break;
                     default:
                         throw new Exception(Meltalix.Lang.MainLang.program_unsupport_funct);
                 }
@@ -103,6 +108,37 @@ namespace Common.Scan.View.Dialogs
                 wynik.Wynik = "Błąd: " + ex.Message;
             }
             return wynik;
+        }
+
+        /// <summary>
+        /// Zapis ewidencji VAT nexo ze skanu: rejestr o symbolu ze skanu (albo pierwszy rejestr typu) z jego domyślną
+        /// transakcją, daty z daty faktury, pozycje ze stawek skanu.
+        /// </summary>
+        private static IRejestrVat Faktura2RejestrNexo(DalreFen.DaneFaktury.Faktura f, KontrahentItem knt, TypRejestru typ, InsertNexoClass nexo)
+        {
+            var rejestry = typ == TypRejestru.Sprzedaz ? nexo.RejestryVatSprzedazy : nexo.RejestryVatZakupu;
+            var transakcje = typ == TypRejestru.Sprzedaz ? nexo.TransakcjeSprzedazy : nexo.TransakcjeZakupu;
+            var rejestr = rejestry.FirstOrDefault(a => a.Kod == f.Rejestr) ?? rejestry.FirstOrDefault();
+            DateTime data = f.Data.DataVal.Value;
+            var r = new RejestrVatInsertNexoItem
+            {
+                Typ = typ,
+                NumerDokumentu = f.NrFaktury.NrFaktury,
+                DataWystawienia = string.IsNullOrEmpty(f.DataWystawienia) ? data : Common.Functions.Converters.StringToDate(f.DataWystawienia),
+                DataDokumentu = data,
+                DataOtrzymania = data,
+                MiesiacOdliczenia = new DateTime(data.Year, data.Month, 1),
+                Podmiot = knt,
+                Rejestr = rejestr,
+                Transakcja = transakcje.FirstOrDefault(a => a.ID == rejestr?.Transakcja) ?? transakcje.FirstOrDefault()
+            };
+            foreach (var p in f.PozycjeFvat.PozycjaNr)
+            {
+                var poz = new PozycjaVatInsertNexo(nexo, typ, nexo.NazwyStawekVat) { KwotaNetto = p.KwotaNetto, KwotaVat = p.KwotaVat };
+                poz.IdStawka = nexo.NazwyStawekVat.First(a => a.Nazwa == p.StawkaVat).ID;
+                r.Pozycje.Add(poz);
+            }
+            return r;
         }
 
         protected override void OnOkClick()

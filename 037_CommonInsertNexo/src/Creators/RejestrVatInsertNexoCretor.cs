@@ -248,6 +248,7 @@ namespace Common.InsertNexo.Creators
                     // Id and document number are read after saving, so they reflect the saved
                     // entry.
                     item.Id = zapisVat.Dane.Id.ToString();
+                    IdFk = item.Id;
                     item.NrDokumentu = zapisVat.Dane.NumerDokumentu;
                 }
                 
