@@ -20,7 +20,7 @@ using Xunit;
 
 namespace Common.Konektor.View.Tests
 {
-    public class FakturyOnlinePanelTests
+    public partial class FakturyOnlinePanelTests
     {
         private const string NipKlienta = "5260001246";
 
