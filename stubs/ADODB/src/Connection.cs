@@ -40,11 +40,6 @@ namespace ADODB
             State = 1;
         }
 
-        public void Close()
-        {
-            State = 0;
-        }
-
         /// <summary>The database of that name (created empty on first use).</summary>
         public static DataSet Baza(string name)
         {
@@ -106,13 +101,6 @@ namespace ADODB
         {
             var rs = new Recordset();
             rs.Load(table, row);
-            return rs;
-        }
-
-        public Recordset Execute(string commandText, out object recordsAffected, int options = -1)
-        {
-            Recordset rs = Execute(commandText);
-            recordsAffected = rs.RecordCount;
             return rs;
         }
 

@@ -57,8 +57,6 @@ namespace ADODB
         public void MoveNext() { if (position < RecordCount) position++; }
 
         public void MoveFirst() { position = 0; }
-
-        public void Close() { }
     }
 
     public class Fields
