@@ -25,7 +25,6 @@ namespace CDNDeklaracje
         dynamic Podmiot { get; set; }
         dynamic Zatwierdzony { get; set; }
         dynamic DataDok { get; set; }
-        dynamic Date { get; set; }
         int ID { get; }
         dynamic Termin { get; set; }
     }
@@ -51,7 +50,6 @@ namespace CDNDeklaracje
         public dynamic Date { get => GetDate("DkN_Date"); set => Set("DkN_Date", (object)value); }
         public dynamic Termin { get => GetDate("DkN_Termin"); set => Set("DkN_Termin", (object)value); }
     }
-
 
     /// <summary>The form's fields by name (Wartosc[pole], as get_Wartosc(pole)).</summary>
     public class PolaDeklaracji

@@ -11,7 +11,6 @@ namespace CDNHeal
         int ID { get; }
         dynamic Akronim { get; set; }
         dynamic Nazwa1 { get; set; }
-        dynamic Nazwa2 { get; set; }
         dynamic Numer { get; set; }
         dynamic Miasto { get; set; }
     }

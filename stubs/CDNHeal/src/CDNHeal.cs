@@ -221,11 +221,7 @@ namespace CDNHeal
         dynamic Numer { get; set; }
         dynamic DataDo { get; set; }
         dynamic DataOd { get; set; }
-        dynamic Zwloka { get; set; }
-        dynamic Podstawa { get; set; }
-        dynamic OdsetkiKwota { get; set; }
         dynamic Opis { get; set; }
-        dynamic OdsetkiStopa { get; set; }
     }
 
     [ProgId("CDN.NotyOdsetkoweElementy")]
@@ -242,7 +238,6 @@ namespace CDNHeal
         public dynamic Opis { get => GetString("NOE_Opis"); set => Set("NOE_Opis", (object)value); }
         public dynamic OdsetkiStopa { get => GetDecimal("NOE_OdsetkiStopa"); set => Set("NOE_OdsetkiStopa", (object)value); }
     }
-
 }
 
 namespace CDNHeal

@@ -106,22 +106,6 @@ namespace CDNHeal
             zmiany[kolumna] = wartosc;
         }
 
-        /// <summary>The object of another table that this one names by id (null when none).</summary>
-        protected T Obiekt<T>(string progId, string kluczObcy, string kolumna) where T : class
-        {
-            int id = GetInt(kolumna);
-            if (id == 0)
-                return null;
-            try
-            {
-                return Sesja.CreateObject(progId, kluczObcy + "=" + id) as T;
-            }
-            catch (Exception)
-            {
-                return null;
-            }
-        }
-
         public int ID => GetInt(Klucz);
 
         /// <summary>The object of another table named by its id in this row's column.</summary>

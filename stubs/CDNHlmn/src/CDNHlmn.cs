@@ -25,7 +25,6 @@ namespace CDNHlmn
         dynamic DataWys { get; set; }
         dynamic Termin { get; set; }
         dynamic FormaPlatnosci { get; set; }
-        dynamic RazemNetto { get; set; }
         dynamic Elementy { get; set; }
     }
 
@@ -86,5 +85,4 @@ namespace CDNHlmn
         public dynamic Cena { get => Get("TrE_Cena"); set => Set("TrE_Cena", (object)value); }
         public dynamic WartoscNetto => GetDecimal("TrE_Cena") * GetDecimal("TrE_Ilosc");
     }
-
 }
