@@ -230,8 +230,6 @@ namespace Soneta.Business
         /// <summary>The row with that ID, or null.</summary>
         public T this[int id] => All.FirstOrDefault(r => r.ID == id);
 
-        public SubTable<T> this[RowCondition condition] => new SubTable<T>(All.Where(condition.Check));
-
         public int Count => All.Count();
 
         public IEnumerator<T> GetEnumerator() => All.GetEnumerator();
@@ -451,7 +449,6 @@ namespace Soneta.Business.App
                 return db;
             }
         }
-
 
         public IEnumerator<Database> GetEnumerator()
         {
