@@ -383,11 +383,6 @@ namespace DevExpress.Data.Filtering
             : base(UnaryOperatorType.IsNull, propertyName)
         {
         }
-
-        public NullOperator(CriteriaOperator operand)
-            : base(UnaryOperatorType.IsNull, operand)
-        {
-        }
     }
 
     public enum FunctionOperatorType
@@ -436,7 +431,6 @@ namespace DevExpress.Data.Filtering
             return OperatorType + "(" + string.Join(", ", Operands.Select(q => CriteriaOperator.ToString(q))) + ")";
         }
     }
-
 
     /// <summary>Reads the text form of a condition: [Pole] = 'x', And/Or/Not, brackets, Is Null,
     /// Contains/StartsWith/EndsWith(...), numbers, 'text', #date#, True/False/Null, ? parameters.</summary>

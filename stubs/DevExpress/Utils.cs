@@ -250,31 +250,6 @@ namespace DevExpress.Utils
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
         public event ToolTipControllerBeforeShowEventHandler BeforeShow;
 
-
-        private void Control_MouseMove(object sender, MouseEventArgs e)
-        {
-            var control = (Control)sender;
-            var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, e.Location);
-            GetActiveObjectInfo?.Invoke(this, args);
-            var info = args.Info;
-            if (info == null || string.IsNullOrEmpty(info.Text))
-            {
-                toolTip.Hide(control);
-                shownObject = null;
-                return;
-            }
-            if (Equals(info.Object, shownObject))
-            {
-                return;
-            }
-            shownObject = info.Object;
-            ActiveObject = info.Object;
-            var show = new ToolTipControllerShowEventArgs { ToolTip = info.Text };
-            BeforeShow?.Invoke(this, show);
-            var text = show.SuperTip != null ? show.SuperTip.ToString() : show.ToolTip;
-            toolTip.Show(text, control, e.X + 16, e.Y + 16);
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing) toolTip.Dispose();
@@ -417,7 +392,6 @@ namespace DevExpress.Utils
     public class ContextItemAlignmentOptions
     {
         public ContextItemPosition Position { get; set; }
-        public AnchorAlignment Panel { get; set; }
     }
 
     /// <summary>A button shown over an item of a view; its click is told by the view.</summary>
@@ -430,11 +404,9 @@ namespace DevExpress.Utils
         public AnchorAlignment AnchorAlignment { get; set; }
         public ContextItemImageOptionsCollection ImageOptionsCollection { get; } = new ContextItemImageOptionsCollection();
         public string Caption { get; set; }
-        public string Hint { get; set; }
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
         public object Tag { get; set; }
-        public Image Glyph { get; set; }
         public ContextItemVisibility Visibility { get; set; }
         public ContextItemAlignmentOptions AlignmentOptions { get; } = new ContextItemAlignmentOptions();
     }
@@ -447,7 +419,6 @@ namespace DevExpress.Utils
     public class ContextItemImageOptionsCollection
     {
         public ContextItemImageOptions ItemNormal { get; } = new ContextItemImageOptions();
-        public ContextItemImageOptions ItemHovered { get; } = new ContextItemImageOptions();
     }
 
     public class ContextButton : ContextItem
@@ -462,12 +433,6 @@ namespace DevExpress.Utils
 
     public class ContextItemClickEventArgs : EventArgs
     {
-        public ContextItemClickEventArgs(ContextItem item, object dataItem)
-        {
-            Item = item;
-            DataItem = dataItem;
-        }
-
         public ContextItem Item { get; }
         public object DataItem { get; }
     }
@@ -482,18 +447,10 @@ namespace DevExpress.Utils
     /// <summary>A panel that is shown over its owner control on demand.</summary>
     public class FlyoutPanel : Panel
     {
-
-        public void ShowPopup()
-        {
-            Visible = true;
-            BringToFront();
-        }
-
     }
 
     /// <summary>The content area of a flyout panel.</summary>
     public class FlyoutPanelControl : Panel
     {
-        public FlyoutPanel FlyoutPanel { get; set; }
     }
 }

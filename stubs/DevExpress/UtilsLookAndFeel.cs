@@ -50,8 +50,6 @@ namespace DevExpress.Skins
     public class SkinColor
     {
         public Color SolidImageCenterColor { get; set; }
-        public Color BackColor { get; set; }
-        public Color ForeColor { get; set; }
     }
 
     /// <summary>A named part of a skin with its colors.</summary>

@@ -100,10 +100,6 @@ namespace DevExpress.Utils.Menu
         {
         }
 
-        public DXPopupMenu(string caption) : base(caption)
-        {
-        }
-
         public void ShowPopup(Control control, Point position)
         {
             var strip = new ContextMenuStrip();

@@ -53,12 +53,6 @@ namespace DevExpress.XtraBars.Navigation
             get { return caption; }
             set { caption = value; CaptionChanged?.Invoke(); }
         }
-
-        public string PageText
-        {
-            get { return Caption; }
-            set { Caption = value; }
-        }
     }
 
     public class NavigationPage : NavigationPageBase

@@ -41,12 +41,6 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonMergeEventArgs : EventArgs
     {
-        public RibbonMergeEventArgs(RibbonControl mergeOwner, RibbonControl mergedChild)
-        {
-            MergeOwner = mergeOwner;
-            MergedChild = mergedChild;
-        }
-
         public RibbonControl MergeOwner { get; }
         public RibbonControl MergedChild { get; }
     }
@@ -156,7 +150,6 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonQuickAccessToolbar
     {
         public bool ShowCustomizeItem { get; set; } = true;
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
     }
 
     public class RibbonPageCategoriesOptions
@@ -220,12 +213,6 @@ namespace DevExpress.XtraBars.Ribbon
         {
             get { return text; }
             set { text = value; Changed?.Invoke(); }
-        }
-
-        public bool Visible
-        {
-            get { return visible; }
-            set { visible = value; Changed?.Invoke(); }
         }
 
         private void OnGroupsChanged()

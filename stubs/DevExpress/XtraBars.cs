@@ -120,8 +120,6 @@ namespace DevExpress.XtraBars
     {
         public DefaultBoolean AllowGlyphSkinning { get; set; }
         public Image Image { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
         public System.Windows.Forms.Padding Padding { get; set; }
     }
 
@@ -538,12 +536,6 @@ namespace DevExpress.XtraBars
             Item = item;
         }
 
-        public LinkPersistInfo(BarItem item, bool beginGroup)
-        {
-            Item = item;
-            BeginGroup = beginGroup;
-        }
-
         public BarItem Item { get; }
         public bool BeginGroup { get; }
     }
@@ -587,16 +579,6 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public RibbonControl Ribbon { get; set; }
 
-        public void AddItem(BarItem item)
-        {
-            ItemLinks.Add(item);
-        }
-
-        public void ShowPopup(Point point)
-        {
-            Show(point);
-        }
-
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -617,14 +599,6 @@ namespace DevExpress.XtraBars
             ItemLinks = new BarItemLinkCollection();
             ItemLinks.Changed += Show;
             LinksPersistInfo = new LinksInfo { Links = ItemLinks };
-        }
-
-        public Bar(BarManager manager, string name) : this()
-        {
-            Manager = manager;
-            BarName = name;
-            Text = name;
-            manager?.Bars.Add(this);
         }
 
         internal ToolStrip Strip { get; } = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
@@ -693,8 +667,6 @@ namespace DevExpress.XtraBars
         public object Images { get; set; }
         public object LargeImages { get; set; }
         public Bar MainMenu { get; set; }
-        public Bar StatusBar { get; set; }
-        public bool AllowQuickCustomization { get; set; } = true;
 
         internal void OnItemClick(BarItem item, BarItemLink link)
         {
@@ -741,11 +713,6 @@ namespace DevExpress.XtraBars
     {
         public BarAndDockingController()
         {
-        }
-
-        public BarAndDockingController(IContainer container)
-        {
-            container?.Add(this);
         }
 
         public BarAppearances AppearancesBar { get; } = new BarAppearances();

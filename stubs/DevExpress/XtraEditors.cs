@@ -36,7 +36,6 @@ namespace DevExpress.XtraEditors
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public FormIconOptions IconOptions { get; }
     }
 
@@ -68,7 +67,6 @@ namespace DevExpress.XtraEditors
     public class XtraUserControl : UserControl
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
     public static class XtraMessageBox
@@ -141,7 +139,6 @@ namespace DevExpress.XtraEditors
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public BorderStyles BorderStyle { get; set; }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -176,7 +173,6 @@ namespace DevExpress.XtraEditors
         public BaseButtonCollection CustomHeaderButtons { get; } = new BaseButtonCollection();
         public GroupElementLocation CustomHeaderButtonsLocation { get; set; }
         public bool ShowCaption { get; set; } = true;
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
         public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
 
@@ -223,8 +219,6 @@ namespace DevExpress.XtraEditors
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool AllowFocus { get; set; } = true;
         public object StyleController { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public string ToolTip { get; set; }
@@ -238,15 +232,11 @@ namespace DevExpress.XtraEditors
         /// <summary>The image list (an ImageList or ImageCollection) ImageIndex points into.</summary>
         public object ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public bool AllowGlyphSkinning { get; set; }
-        public Size SvgImageSize { get; set; }
-        public Padding Padding { get; set; }
     }
 
     /// <summary>A button that opens a popup menu (DropDownControl) when clicked.</summary>
     public class DropDownButton : SimpleButton
     {
-        public object DropDownControl { get; set; }
     }
 
     public enum ImageLocation
@@ -317,7 +307,6 @@ namespace DevExpress.XtraEditors
             AutoSize = false;
             Height = 2;
         }
-
     }
 
     public class ListBoxControl : ListBox
@@ -339,13 +328,6 @@ namespace DevExpress.XtraEditors
         public SplitContainerControl()
         {
             Orientation = Orientation.Vertical;
-        }
-
-        /// <summary>Whether the panels stand side by side (true) or one above the other.</summary>
-        public bool Horizontal
-        {
-            get { return Orientation == Orientation.Vertical; }
-            set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
         }
 
         public int SplitterPosition
@@ -506,10 +488,7 @@ namespace DevExpress.XtraEditors
         /// <summary>The container whose look the editor follows (a layout control).</summary>
         public object StyleController { get; set; }
         public IDXMenuManager MenuManager { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public string ToolTip { get; set; }
         public bool IsModified { get; set; }
-        public bool EnterMoveNextControl { get; set; }
 
         public new bool ReadOnly
         {
@@ -639,20 +618,6 @@ namespace DevExpress.XtraEditors
             PasswordChar = properties.PasswordChar;
             CharacterCasing = properties.CharacterCasing;
             base.ReadOnly = properties.ReadOnly;
-        }
-
-        public void SelectAll(bool selectAll)
-        {
-            if (selectAll) SelectAll();
-        }
-
-
-        private new bool Validate()
-        {
-            var e = new CancelEventArgs();
-            OnValidating(e);
-            if (!e.Cancel) OnValidated(EventArgs.Empty);
-            return !e.Cancel;
         }
     }
 
@@ -817,19 +782,11 @@ namespace DevExpress.XtraEditors
 
         public object StyleController { get; set; }
         public IDXMenuManager MenuManager { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public string ToolTip { get; set; }
-        public bool EnterMoveNextControl { get; set; }
 
         public bool ReadOnly
         {
             get { return properties.ReadOnly; }
             set { properties.ReadOnly = value; }
-        }
-
-        public bool IsPopupOpen
-        {
-            get { return DroppedDown; }
         }
 
         public event EventHandler EditValueChanged;
@@ -880,16 +837,6 @@ namespace DevExpress.XtraEditors
             var args = new ButtonPressedEventArgs(button);
             ButtonClick?.Invoke(this, args);
             properties.RaiseButtonClick(this, button);
-        }
-
-        public void ShowPopup()
-        {
-            if (!ReadOnly && properties.RaiseQueryPopUp(this)) DroppedDown = true;
-        }
-
-        public void ClosePopup()
-        {
-            DroppedDown = false;
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
@@ -971,7 +918,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-
     /// <summary>An entry of a lookup edit's list: a row of the data source with its key and text.</summary>
     internal sealed class LookUpEntry
     {
@@ -1018,19 +964,11 @@ namespace DevExpress.XtraEditors
 
         public object StyleController { get; set; }
         public IDXMenuManager MenuManager { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public string ToolTip { get; set; }
-        public bool EnterMoveNextControl { get; set; }
 
         public bool ReadOnly
         {
             get { return properties.ReadOnly; }
             set { properties.ReadOnly = value; }
-        }
-
-        public bool IsPopupOpen
-        {
-            get { return DroppedDown; }
         }
 
         public event EventHandler EditValueChanged;
@@ -1075,7 +1013,6 @@ namespace DevExpress.XtraEditors
             return editValue == null ? null : properties.GetDataSourceRowByKeyValue(editValue);
         }
 
-
         public void ForceInitialize()
         {
             (properties as RepositoryItemLookUpEdit)?.ForceInitialize();
@@ -1090,17 +1027,6 @@ namespace DevExpress.XtraEditors
             ButtonClick?.Invoke(this, args);
             properties.RaiseButtonClick(this, button);
         }
-
-        public void ShowPopup()
-        {
-            if (!ReadOnly && properties.RaiseQueryPopUp(this)) DroppedDown = true;
-        }
-
-        public void ClosePopup()
-        {
-            DroppedDown = false;
-        }
-
 
         private bool Changing(object newValue)
         {
@@ -1316,7 +1242,6 @@ namespace DevExpress.XtraEditors
 
         public object StyleController { get; set; }
         public IDXMenuManager MenuManager { get; set; }
-        public bool AutoHeight { get; set; }
 
         public event EventHandler EditValueChanged;
 
@@ -1403,9 +1328,7 @@ namespace DevExpress.XtraEditors
 
         public object StyleController { get; set; }
         public IDXMenuManager MenuManager { get; set; }
-        public SuperToolTip SuperTip { get; set; }
         public string ToolTip { get; set; }
-        public bool EnterMoveNextControl { get; set; }
 
         public bool ReadOnly
         {
@@ -1562,7 +1485,6 @@ namespace DevExpress.XtraEditors
 
         public object StyleController { get; set; }
         public IDXMenuManager MenuManager { get; set; }
-        public SuperToolTip SuperTip { get; set; }
         public string ToolTip { get; set; }
 
         public bool ReadOnly
@@ -1872,7 +1794,6 @@ namespace DevExpress.XtraEditors
         }
 
         public object StyleController { get; set; }
-        public IDXMenuManager MenuManager { get; set; }
         public string ToolTip { get; set; }
 
         public event EventHandler EditValueChanged;

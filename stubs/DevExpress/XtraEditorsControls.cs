@@ -256,10 +256,6 @@ namespace DevExpress.XtraEditors.Controls
         {
         }
 
-        public LookUpColumnInfo(string fieldName) : this(fieldName, fieldName)
-        {
-        }
-
         public LookUpColumnInfo(string fieldName, string caption)
         {
             FieldName = fieldName;
@@ -297,18 +293,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>
     {
-        public LookUpColumnInfo this[string fieldName]
-        {
-            get
-            {
-                foreach (var column in this)
-                {
-                    if (column.FieldName == fieldName) return column;
-                }
-                return null;
-            }
-        }
-
         public void AddRange(LookUpColumnInfo[] columns)
         {
             foreach (var column in columns) Add(column);
@@ -331,9 +315,6 @@ namespace DevExpress.XtraEditors.Controls
             foreach (var item in items) base.InsertItem(Count, item);
             OnChanged();
         }
-
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
 
         protected override void InsertItem(int index, object item)
         {
@@ -376,12 +357,6 @@ namespace DevExpress.XtraEditors.Controls
         {
             Value = value;
             Description = description;
-        }
-
-        public RadioGroupItem(object value, string description, bool enabled)
-            : this(value, description)
-        {
-            Enabled = enabled;
         }
 
         public object Value { get; set; }
@@ -441,16 +416,9 @@ namespace DevExpress.XtraEditors.Controls
             Description = description;
         }
 
-        public CheckedListBoxItem(object value, string description, System.Windows.Forms.CheckState checkState)
-            : this(value, description)
-        {
-            CheckState = checkState;
-        }
-
         public object Value { get; set; }
         public string Description { get; set; }
         public System.Windows.Forms.CheckState CheckState { get; set; }
-        public bool Enabled { get; set; } = true;
     }
 
     public class CheckedListBoxItemCollection : Collection<CheckedListBoxItem>

@@ -288,22 +288,10 @@ namespace DevExpress.XtraEditors
             get { return Properties; }
         }
 
-        public string Caption
-        {
-            get { return Properties.Caption; }
-            set { Properties.Caption = value; }
-        }
-
         public bool Enabled
         {
             get { return Properties.Enabled; }
             set { Properties.Enabled = value; }
-        }
-
-        public bool Visible
-        {
-            get { return Properties.Visible; }
-            set { Properties.Visible = value; }
         }
 
         public object Tag
@@ -348,18 +336,12 @@ namespace DevExpress.XtraEditors
     public abstract class FormatConditionRuleAppearanceBase : FormatConditionRuleBase
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public string PredefinedName { get; set; }
     }
 
     /// <summary>Met by the rows for which the criteria text (Expression) holds.</summary>
     public class FormatConditionRuleExpression : FormatConditionRuleAppearanceBase
     {
         public string Expression { get; set; }
-
-        public bool IsFit(object row)
-        {
-            return DevExpress.Data.Filtering.CriteriaOperator.Fit(DevExpress.Data.Filtering.CriteriaOperator.Parse(Expression), row);
-        }
     }
 
     /// <summary>Met by the values that compare with Value (and Value2) as Condition says.</summary>
@@ -373,23 +355,6 @@ namespace DevExpress.XtraEditors
         {
             get { return Value1; }
             set { Value1 = value; }
-        }
-
-        public bool IsFit(object value)
-        {
-            int c1 = Compare(value, Value1);
-            switch (Condition)
-            {
-                case FormatCondition.Equal: return c1 == 0;
-                case FormatCondition.NotEqual: return c1 != 0;
-                case FormatCondition.Less: return c1 < 0;
-                case FormatCondition.LessOrEqual: return c1 <= 0;
-                case FormatCondition.Greater: return c1 > 0;
-                case FormatCondition.GreaterOrEqual: return c1 >= 0;
-                case FormatCondition.Between: return c1 >= 0 && Compare(value, Value2) <= 0;
-                case FormatCondition.NotBetween: return c1 < 0 || Compare(value, Value2) > 0;
-                default: return false;
-            }
         }
 
         private static int Compare(object a, object b)
@@ -420,7 +385,6 @@ namespace DevExpress.XtraEditors
         public string CategoryName { get; set; }
         public FormatConditionValueType ValueType { get; set; }
         public List<FormatConditionIconSetIcon> Icons { get; } = new List<FormatConditionIconSetIcon>();
-
     }
 
     public class FormatConditionRuleIconSet : FormatConditionRuleBase
@@ -492,10 +456,7 @@ namespace DevExpress.XtraEditors
     {
         public Image Image { get; set; }
         public TileItemContentAlignment ImageAlignment { get; set; }
-        public TileItemImageScaleMode ImageScaleMode { get; set; }
         public TileControlImageToTextAlignment ImageToTextAlignment { get; set; }
-        public Size ImageSize { get; set; }
-        public Size SvgImageSize { get; set; }
     }
 
     /// <summary>A text or image placed on a tile.</summary>
@@ -516,9 +477,6 @@ namespace DevExpress.XtraEditors
         public AnchorAlignment AnchorAlignment { get; set; }
         public Point AnchorOffset { get; set; }
         public int AnchorIndent { get; set; }
-        public object AnchorElement { get; set; }
-        public int ColumnIndex { get; set; }
-        public int RowIndex { get; set; }
         public int Width { get; set; }
         public int Height { get; set; }
         public int MaxWidth { get; set; }
@@ -544,7 +502,6 @@ namespace DevExpress.XtraEditors
         public bool Enabled { get; set; } = true;
         public bool Checked { get; set; }
         public TileItemElementCollection Elements { get; } = new TileItemElementCollection();
-        public TileItemAppearances AppearanceItem { get; } = new TileItemAppearances();
 
         public string Text
         {
@@ -555,9 +512,6 @@ namespace DevExpress.XtraEditors
                 Elements[0].Text = value;
             }
         }
-
-        public event TileItemClickEventHandler ItemClick;
-
     }
 
     public class TileItemEventArgs : EventArgs

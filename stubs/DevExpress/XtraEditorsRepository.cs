@@ -81,23 +81,9 @@ namespace DevExpress.XtraEditors.Repository
         {
         }
 
-        /// <summary>Settings owned by the given text box.</summary>
-        public RepositoryItemTextEdit(TextBox owner)
-        {
-            OwnerEdit = owner;
-            Changed += (s, e) =>
-            {
-                owner.MaxLength = maxLength > 0 ? maxLength : 32767;
-                owner.UseSystemPasswordChar = useSystemPasswordChar;
-                owner.PasswordChar = passwordChar;
-                owner.ReadOnly = ReadOnly;
-            };
-        }
-
         public MaskProperties Mask { get; } = new MaskProperties();
         public string NullText { get; set; }
         public string NullValuePrompt { get; set; }
-        public bool ValidateOnEnterKey { get; set; }
         public CharacterCasing CharacterCasing { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
@@ -270,8 +256,6 @@ namespace DevExpress.XtraEditors.Repository
             return Convert.ToString(GetFieldValue(row, displayMember));
         }
 
-
-
         internal static bool ValuesEqual(object a, object b)
         {
             if (Equals(a, b)) return true;
@@ -295,7 +279,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowFooter { get; set; } = true;
         public SearchMode SearchMode { get; set; }
         public PopupFilterMode PopupFilterMode { get; set; }
-        public int DropDownRows { get; set; } = 7;
         /// <summary>Index of the column searched while typing.</summary>
         public int AutoSearchColumnIndex { get; set; }
         public ContextImageOptions ContextImageOptions { get; } = new ContextImageOptions();
@@ -366,7 +349,6 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime NullDate { get; set; } = DateTime.MinValue;
         public DateTime NullDateCalendarValue { get; set; }
         public DateTime MinValue { get; set; } = DateTime.MinValue;
-        public DateTime MaxValue { get; set; } = DateTime.MinValue;
         public bool ShowClear { get; set; } = true;
     }
 
@@ -384,9 +366,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemMemoExEdit : RepositoryItemPopupBase
     {
-        public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
-        public bool WordWrap { get; set; } = true;
-        public bool ShowIcon { get; set; } = true;
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
@@ -413,8 +392,6 @@ namespace DevExpress.XtraEditors.Repository
         public Image ImageChecked { get; set; }
         public Image ImageUnchecked { get; set; }
         public Image ImageGrayed { get; set; }
-        public ImageList ImageList { get; set; }
-        public int ImageIndex { get; set; } = -1;
     }
 
     /// <summary>Settings of a check box: its caption and the values kept for checked and unchecked.</summary>
@@ -451,7 +428,6 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; } = true;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public string NullText { get; set; }
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -497,16 +473,6 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>Whether the bar shows its position as text.</summary>
         public bool ShowTitle { get; set; }
 
-        public int Minimum
-        {
-            get { return owner != null ? owner.Minimum : minimum; }
-            set
-            {
-                minimum = value;
-                if (owner != null) owner.Minimum = value;
-            }
-        }
-
         public int Maximum
         {
             get { return owner != null ? owner.Maximum : maximum; }
@@ -547,7 +513,6 @@ namespace DevExpress.XtraEditors.Repository
             foreach (var item in items) Add(item);
         }
     }
-
 
     public enum CalendarView
     {

@@ -48,7 +48,6 @@ namespace DevExpress.XtraGrid.Columns
             set { caption = value; Changed(); }
         }
 
-
         public string GetCaption()
         {
             return string.IsNullOrEmpty(Caption) ? FieldName : Caption;
@@ -92,7 +91,6 @@ namespace DevExpress.XtraGrid.Columns
         public int SortIndex { get; set; } = -1;
         public ColumnSortOrder SortOrder { get; set; }
         public ColumnFilterMode FilterMode { get; set; }
-        public FixedStyle Fixed { get; set; }
 
         /// <summary>The editor settings of the column's cells.</summary>
         public RepositoryItem ColumnEdit { get; set; }
@@ -101,7 +99,6 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
-        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
 
         public GridSummaryItemCollection Summary { get; }
 
@@ -153,17 +150,12 @@ namespace DevExpress.XtraGrid.Columns
         public bool FixedWidth { get; set; }
         public bool AllowShowHide { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
-        public bool AllowFocus { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
-        public bool ShowCaption { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; } = true;
         public DefaultBoolean AllowSort { get; set; }
         public DefaultBoolean AllowGroup { get; set; }
     }
 
     public class OptionsColumnFilter
     {
-        public bool AllowFilter { get; set; } = true;
     }
 
     public enum FixedStyle
@@ -208,8 +200,6 @@ namespace DevExpress.XtraGrid.Columns
             foreach (var c in columns) Add(c);
         }
 
-
-
         protected override void InsertItem(int index, GridColumn item)
         {
             base.InsertItem(index, item);
@@ -249,18 +239,8 @@ namespace DevExpress.XtraGrid.Columns
             DisplayText = displayText;
         }
 
-        public ColumnFilterInfo(CriteriaOperator filterCriteria)
-        {
-            FilterCriteria = filterCriteria;
-        }
-
         public CriteriaOperator FilterCriteria { get; }
         public string DisplayText { get; }
-
-        public string FilterString
-        {
-            get { return CriteriaOperator.ToString(FilterCriteria); }
-        }
     }
 
     /// <summary>A filter given to a column of a view (ActiveFilter.Add).</summary>
@@ -314,7 +294,6 @@ namespace DevExpress.XtraGrid.Columns
     public class TileViewColumn : GridColumn
     {
     }
-
 }
 
 namespace DevExpress.Data

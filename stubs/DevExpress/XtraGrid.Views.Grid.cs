@@ -35,7 +35,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public new GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
-        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridSummaryItemCollection GroupSummary { get; private set; }
 
         public DrawFocusRectStyle FocusRectStyle { get; set; }
@@ -79,12 +78,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (Appearance.HeaderPanel.Font != null) grid.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
         }
 
-
         public void HideFindPanel()
         {
             ClearFindFilter();
         }
-
 
         /// <summary>Where the point (in grid coordinates) falls: which row, which column.</summary>
         public GridHitInfo CalcHitInfo(Point point)
@@ -112,11 +109,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                     break;
             }
             return info;
-        }
-
-        public GridHitInfo CalcHitInfo(int x, int y)
-        {
-            return CalcHitInfo(new Point(x, y));
         }
 
         // ---- master rows ------------------------------------------------------------------
@@ -159,14 +151,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (expandedMasterRows.Add(rowHandle)) MasterRowExpanded?.Invoke(this, new CustomMasterRowEventArgs(rowHandle, 0));
         }
 
-        public void SetMasterRowExpanded(int rowHandle, int relationIndex, bool expand)
-        {
-            SetMasterRowExpanded(rowHandle, expand);
-        }
-
-
-
-
         // ---- editor / grouping ------------------------------------------------------------
 
         public void RefreshEditor(bool updateEditorValue)
@@ -175,8 +159,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void ExpandAllGroups() { }
-
-
 
         // ---- grid events ------------------------------------------------------------------
 
@@ -277,13 +259,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowViewCaption { get; set; }
         public bool ShowDetailButtons { get; set; } = true;
-        public bool ShowPreview { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
         public bool RowAutoHeight { get; set; }
         public DevExpress.Utils.DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
-        public NewItemRowPosition NewItemRowPosition { get; set; }
-        public GroupDrawMode GroupDrawMode { get; set; }
         public DevExpress.XtraEditors.WaitAnimationOptions WaitAnimationOptions { get; set; }
     }
 
@@ -313,13 +292,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsCustomization
     {
-        public bool AllowFilter { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
     }
-
-
-
 
     public enum GridMultiSelectMode
     {
@@ -377,8 +350,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public int RowHandle { get; }
-        public bool Handled { get; set; }
-        public HitInfoForRowClick HitInfo => new HitInfoForRowClick(RowHandle);
     }
 
     /// <summary>The row a click landed on.</summary>
@@ -390,7 +361,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public int RowHandle { get; }
-        public bool InRow => RowHandle >= 0;
     }
 
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
@@ -451,26 +421,16 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public string DisplayText { get; set; }
         public bool IsRowIndicator { get; set; }
-        public int ImageIndex { get; set; } = -1;
     }
 
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
 
     public class FooterCellCustomDrawEventArgs : EventArgs
     {
-        public FooterCellCustomDrawEventArgs(Graphics graphics, Rectangle bounds, GridColumn column, string displayText)
-        {
-            Graphics = graphics;
-            Bounds = bounds;
-            Column = column;
-            DisplayText = displayText;
-        }
-
         public Graphics Graphics { get; }
         public Rectangle Bounds { get; }
         public GridColumn Column { get; }
         public string DisplayText { get; set; }
-        public bool Handled { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         /// <summary>The cell's drawing info (its DisplayText is the args' own).</summary>
         public FooterCellCustomDrawEventArgs Info => this;
@@ -528,11 +488,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class MasterRowGetRelationCountEventArgs : EventArgs
     {
-        public MasterRowGetRelationCountEventArgs(int rowHandle)
-        {
-            RowHandle = rowHandle;
-        }
-
         public int RowHandle { get; }
         public int RelationCount { get; set; }
     }
@@ -587,6 +542,5 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridColumn Column { get; set; }
         public bool InRow => HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row;
         public bool InColumn => HitTest == GridHitTest.Column;
-        public bool IsValid => HitTest != GridHitTest.None;
     }
 }

@@ -30,7 +30,6 @@ namespace DevExpress.XtraGrid.Menu
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-
     /// <summary>Look of the context buttons shown over a view's items (kept as set).</summary>
     public class GridContextButtonOptions
     {
@@ -38,7 +37,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public System.Drawing.Color NearPanelColor { get; set; }
         public System.Windows.Forms.Padding TopPanelPadding { get; set; }
         public float NormalStateOpacity { get; set; } = 1F;
-        public bool AllowGlyphSkinning { get; set; }
     }
 }
 
@@ -63,8 +61,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         }
     }
 
-
-
     /// <summary>A header over a group of columns.</summary>
     public class GridBand : System.ComponentModel.Component
     {
@@ -79,12 +75,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool Visible { get; set; } = true;
         public int VisibleIndex { get; set; }
         public int Width { get; set; }
-        public int MinWidth { get; set; }
-        public int RowCount { get; set; } = 1;
         public object Tag { get; set; }
-        public FixedStyle Fixed { get; set; }
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
-        public OptionsBand OptionsBand { get; } = new OptionsBand();
         public BandedGridColumnCollection Columns { get; }
         public GridBandCollection Children { get; }
         public BandedGridView View { get; internal set; }
@@ -98,11 +90,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
     public class OptionsBand
     {
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
-        public bool AllowHotTrack { get; set; } = true;
-        public bool ShowCaption { get; set; } = true;
-        public bool FixedWidth { get; set; }
     }
 
     public class GridBandCollection : List<GridBand>
@@ -120,7 +107,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             base.Add(band);
             view?.LayoutChanged();
         }
-
 
         public new void AddRange(IEnumerable<GridBand> bands)
         {
@@ -154,7 +140,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class BandedGridColumn : GridColumn
     {
         public GridBand OwnerBand { get; set; }
-        public int RowIndex { get; set; }
     }
 }
 
@@ -168,7 +153,6 @@ namespace DevExpress.XtraGrid.Views.Tile
         public TileViewOptionsTiles OptionsTiles { get; } = new TileViewOptionsTiles();
         public TileViewOptionsKanban OptionsKanban { get; } = new TileViewOptionsKanban();
         public TileViewOptionsSelection OptionsSelection { get; } = new TileViewOptionsSelection();
-        public TileViewOptionsImageLoad OptionsImageLoad { get; } = new TileViewOptionsImageLoad();
         public GridContextButtonOptions ContextButtonOptions { get; } = new GridContextButtonOptions();
         public List<ContextItem> ContextButtons { get; } = new List<ContextItem>();
         public List<TileViewItemElement> TileTemplate { get; } = new List<TileViewItemElement>();
@@ -180,7 +164,6 @@ namespace DevExpress.XtraGrid.Views.Tile
         public event TileViewItemClickEventHandler ItemDoubleClick;
         public event TileViewItemCustomizeEventHandler ItemCustomize;
         public event TileViewContextButtonCustomizeEventHandler ContextButtonCustomize;
-        public event ContextItemClickEventHandler ContextButtonClick;
 
         internal override IEnumerable<GridColumn> ShownColumns()
         {
@@ -234,20 +217,14 @@ namespace DevExpress.XtraGrid.Views.Tile
 
     public class TileViewAppearances
     {
-        public AppearanceObject ItemNormal { get; } = new AppearanceObject();
         public AppearanceObject ItemFocused { get; } = new AppearanceObject();
         public AppearanceObject ItemSelected { get; } = new AppearanceObject();
-        public AppearanceObject ItemHovered { get; } = new AppearanceObject();
-        public AppearanceObject ItemPressed { get; } = new AppearanceObject();
-        public AppearanceObject ItemDisabled { get; } = new AppearanceObject();
-        public AppearanceObject EmptySpace { get; } = new AppearanceObject();
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
     }
 
     public class TileViewColumnSet
     {
         public GridColumn GroupColumn { get; set; }
-        public GridColumn EnabledColumn { get; set; }
     }
 
     public enum TileViewLayoutMode
@@ -275,10 +252,7 @@ namespace DevExpress.XtraGrid.Views.Tile
         public Padding ItemPadding { get; set; }
         public Padding Padding { get; set; }
         public int IndentBetweenGroups { get; set; }
-        public int IndentBetweenItems { get; set; }
         public int RowCount { get; set; }
-        public int ColumnCount { get; set; }
-        public Orientation Orientation { get; set; }
         public VertAlignment VerticalContentAlignment { get; set; }
     }
 
@@ -294,24 +268,16 @@ namespace DevExpress.XtraGrid.Views.Tile
     {
         public object GroupValue { get; set; }
         public string Caption { get; set; }
-        public Color BackColor { get; set; }
-        public bool Visible { get; set; } = true;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class TileViewOptionsSelection
     {
         public bool MultiSelect { get; set; }
-        public bool AllowMarqueeSelection { get; set; }
     }
 
     public class TileViewOptionsImageLoad
     {
-        public bool AsyncLoad { get; set; }
-        public bool CacheThumbnails { get; set; } = true;
-        public bool LoadThumbnailImagesFromDataSource { get; set; } = true;
-        public bool RandomShow { get; set; }
-        public ImageContentAnimationType AnimationType { get; set; }
     }
 
     /// <summary>A text or image element of a tile, showing a column's value.</summary>
@@ -326,22 +292,10 @@ namespace DevExpress.XtraGrid.Views.Tile
         public object Tag { get; set; }
         public int RowIndex { get; set; }
         public int ColumnIndex { get; set; }
-        public Point TextLocation { get; set; }
-        public Point ImageLocation { get; set; }
-        public Size ImageSize { get; set; }
         public AppearanceObjectState Appearance { get; } = new AppearanceObjectState();
         public DevExpress.XtraEditors.TileItemContentAlignment TextAlignment { get; set; }
-        public DevExpress.XtraEditors.TileItemContentAlignment ImageAlignment { get; set; }
-        public DevExpress.XtraEditors.TileItemImageScaleMode ImageScaleMode { get; set; }
         public TileViewItemElementImageOptions ImageOptions { get; } = new TileViewItemElementImageOptions();
-        public bool AnchorElement { get; set; }
-        public Point AnchorOffset { get; set; }
-        public AnchorAlignment AnchorAlignment { get; set; }
         public int Width { get; set; }
-        public int Height { get; set; }
-        public bool StretchHorizontal { get; set; }
-        public bool StretchVertical { get; set; }
-        public int MaxWidth { get; set; }
     }
 
     public class TileViewItemElementImageOptions
@@ -351,17 +305,12 @@ namespace DevExpress.XtraGrid.Views.Tile
         public Size SvgImageSize { get; set; }
         public DevExpress.XtraEditors.TileItemContentAlignment ImageAlignment { get; set; }
         public DevExpress.XtraEditors.TileItemImageScaleMode ImageScaleMode { get; set; }
-        public Size ImageSize { get; set; }
-        public Point ImageLocation { get; set; }
     }
 
     /// <summary>The look of an element in its states.</summary>
     public class AppearanceObjectState
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Selected { get; } = new AppearanceObject();
     }
 
     /// <summary>The tile of a row.</summary>
@@ -410,7 +359,6 @@ namespace DevExpress.XtraGrid.Views.Tile
 
         public List<TileViewItemElement> Elements { get; }
         public bool Checked { get; set; }
-        public AppearanceObject AppearanceItem { get; } = new AppearanceObject();
 
         public TileViewItemElement GetElementByName(string name)
         {
@@ -422,12 +370,6 @@ namespace DevExpress.XtraGrid.Views.Tile
 
     public class TileViewContextButtonCustomizeEventArgs : EventArgs
     {
-        public TileViewContextButtonCustomizeEventArgs(int rowHandle, ContextItem item)
-        {
-            RowHandle = rowHandle;
-            Item = item;
-        }
-
         public int RowHandle { get; }
         public ContextItem Item { get; }
     }
@@ -444,7 +386,6 @@ namespace DevExpress.XtraGrid.Views.Tile.ViewInfo
         public int RowHandle { get; set; } = GridControl.InvalidRowHandle;
         public DevExpress.XtraEditors.TileControlHitTest HitTest { get; set; }
         public TileViewItemInfo ItemInfo { get; set; }
-        public bool InItem => RowHandle >= 0;
     }
 
     public class TileViewItemInfo
@@ -466,7 +407,6 @@ namespace DevExpress.XtraGrid.Views.Tile.ViewInfo
 
         public TileViewItemElement Element { get; }
         public Rectangle ImageBounds { get; set; }
-        public Rectangle TextBounds { get; set; }
     }
 }
 
@@ -531,11 +471,6 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
             return info;
         }
 
-        public WinExplorerViewHitInfo CalcHitInfo(int x, int y)
-        {
-            return CalcHitInfo(new Point(x, y));
-        }
-
         /// <summary>The drawing state of the view.</summary>
         public DevExpress.XtraGrid.Views.WinExplorer.ViewInfo.WinExplorerViewInfo GetViewInfo()
         {
@@ -549,7 +484,6 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public GridColumn DescriptionColumn { get; set; }
         public GridColumn GroupColumn { get; set; }
         public GridColumn ExtraLargeImageColumn { get; set; }
-        public GridColumn EnabledColumn { get; set; }
     }
 
     public enum WinExplorerViewStyle
@@ -575,7 +509,6 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
     public class WinExplorerViewOptionsView
     {
         public WinExplorerViewStyle Style { get; set; }
-        public bool ShowViewCaption { get; set; }
     }
 
     public class WinExplorerViewOptionsSelection
@@ -604,10 +537,7 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public WinExplorerViewStyleOptions ExtraLarge { get; } = new WinExplorerViewStyleOptions();
         public WinExplorerViewStyleOptions Large { get; } = new WinExplorerViewStyleOptions();
         public WinExplorerViewStyleOptions Medium { get; } = new WinExplorerViewStyleOptions();
-        public WinExplorerViewStyleOptions Small { get; } = new WinExplorerViewStyleOptions();
         public WinExplorerViewStyleOptions List { get; } = new WinExplorerViewStyleOptions();
-        public WinExplorerViewStyleOptions Tiles { get; } = new WinExplorerViewStyleOptions();
-        public WinExplorerViewStyleOptions Content { get; } = new WinExplorerViewStyleOptions();
     }
 
     public class WinExplorerViewAppearances
@@ -622,7 +552,6 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public AppearanceObject GroupNormal { get; } = new AppearanceObject();
         public AppearanceObject GroupHovered { get; } = new AppearanceObject();
         public AppearanceObject GroupPressed { get; } = new AppearanceObject();
-        public AppearanceObject EmptySpace { get; } = new AppearanceObject();
     }
 
     public class WinExplorerViewHitInfo
@@ -675,12 +604,6 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
 
     public class WinExplorerViewContextButtonCustomizeEventArgs : EventArgs
     {
-        public WinExplorerViewContextButtonCustomizeEventArgs(int rowHandle, ContextItem item)
-        {
-            RowHandle = rowHandle;
-            Item = item;
-        }
-
         public int RowHandle { get; }
         public ContextItem Item { get; }
     }
@@ -689,13 +612,6 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
 
     public class WinExplorerViewCustomDrawGroupItemEventArgs : EventArgs
     {
-        public WinExplorerViewCustomDrawGroupItemEventArgs(Graphics graphics, Rectangle bounds, int rowHandle)
-        {
-            Graphics = graphics;
-            Bounds = bounds;
-            RowHandle = rowHandle;
-        }
-
         public Graphics Graphics { get; }
         public Rectangle Bounds { get; }
         public Rectangle TextBounds => Bounds;
@@ -767,7 +683,6 @@ namespace DevExpress.XtraGrid.Views.WinExplorer.ViewInfo
 
 namespace DevExpress.XtraGrid.Views.Layout
 {
-
     public class LayoutViewOptionsView
     {
     }

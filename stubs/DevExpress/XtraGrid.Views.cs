@@ -90,9 +90,6 @@ namespace DevExpress.XtraGrid.Views.Base
             ApplyColumns();
         }
 
-        public void BeginUpdate() { gridControl?.SuspendLayout(); }
-        public void EndUpdate() { gridControl?.ResumeLayout(); }
-
         /// <summary>Ends the edit of the focused cell, writing its value to the row.</summary>
         public bool PostEditor()
         {
@@ -103,8 +100,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             gridControl?.EndEdit();
         }
-
-
 
         /// <summary>Shows the grid as busy until HideLoadingPanel.</summary>
         public void ShowLoadingPanel()
@@ -122,7 +117,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return gridControl != null && gridControl.Focus();
         }
 
-
         public void Invalidate()
         {
             gridControl?.Invalidate();
@@ -138,7 +132,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>Reads the columns' order, visibility and width written by SaveLayoutToXml.</summary>
         public virtual void RestoreLayoutFromXml(string xmlFile) { }
-
 
         internal virtual void SaveLayout(Stream stream) { }
         internal virtual void RestoreLayout(Stream stream) { }
@@ -165,7 +158,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public ViewFilter ActiveFilter { get; }
         public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
-        public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
         public bool ActiveFilterEnabled { get; set; } = true;
 
         /// <summary>The condition the shown rows meet (null: every row).</summary>
@@ -233,7 +225,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return RowOf(rowHandle) != null;
         }
 
-
         public bool IsEmpty => RowCount == 0;
 
         /// <summary>The bound object of the row, or null.</summary>
@@ -241,10 +232,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             return RowOf(rowHandle)?.DataBoundItem;
         }
-
-
-
-
 
         /// <summary>Handle of the row with focus; InvalidRowHandle when no row has it.</summary>
         public int FocusedRowHandle
@@ -288,9 +275,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetRow(FocusedRowHandle);
         }
 
-
-
-        public void MoveFirst() { FocusedRowHandle = 0; }
         public void MoveNext() { if (FocusedRowHandle < RowCount - 1) FocusedRowHandle = FocusedRowHandle + 1; }
 
         // ---- selection --------------------------------------------------------------------
@@ -322,7 +306,6 @@ namespace DevExpress.XtraGrid.Views.Base
             var row = RowOf(rowHandle);
             if (row != null) row.Selected = false;
         }
-
 
         public void SelectAll()
         {
@@ -359,17 +342,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetRowCellDisplayText(rowHandle, Columns[fieldName] ?? new GridColumn { FieldName = fieldName });
         }
 
-        public object GetFocusedRowCellValue(GridColumn column)
-        {
-            return GetRowCellValue(FocusedRowHandle, column);
-        }
-
-        public object GetFocusedRowCellValue(string fieldName)
-        {
-            return GetRowCellValue(FocusedRowHandle, fieldName);
-        }
-
-
         /// <summary>Writes the value to the row's field and raises CellValueChanged.</summary>
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
@@ -385,17 +357,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             SetRowCellValue(rowHandle, Columns[fieldName] ?? new GridColumn { FieldName = fieldName }, value);
         }
-
-        public void SetFocusedRowCellValue(GridColumn column, object value)
-        {
-            SetRowCellValue(FocusedRowHandle, column, value);
-        }
-
-        public void SetFocusedRowCellValue(string fieldName, object value)
-        {
-            SetRowCellValue(FocusedRowHandle, fieldName, value);
-        }
-
 
         internal static void SetValue(object row, string path, object value)
         {
@@ -436,7 +397,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!(list is IBindingList)) grid.RefreshDataSource();
         }
 
-
         public void RefreshRow(int rowHandle)
         {
             var row = RowOf(rowHandle);
@@ -466,8 +426,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             ApplyFindFilter(null);
         }
-
-
 
         /// <summary>Hides the grid rows that do not meet the view's filter and shows the rest.</summary>
         internal void ApplyFilter()
@@ -583,7 +541,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         // ---- columns ----------------------------------------------------------------------
-
 
         public List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
 
@@ -831,8 +788,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public int Count => view.Columns.Count(c => c.FilterInfo.FilterCriteria != null) + (view.ActiveFilterCriteria != null ? 1 : 0);
 
-        public CriteriaOperator Criteria => view.ActiveFilterCriteria;
-
         /// <summary>Gives the column the filter; the rows are filtered at once.</summary>
         public void Add(ViewColumnFilterInfo filter)
         {
@@ -861,9 +816,7 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowIncrementalSearch { get; set; }
         public bool FocusLeaveOnTab { get; set; }
-        public EditorShowMode EditorShowMode { get; set; }
     }
 
     public class ColumnViewOptionsFilter
@@ -916,16 +869,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedColumnChangedEventArgs : EventArgs
     {
-        public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn)
-        {
-            PrevFocusedColumn = prevFocusedColumn;
-            FocusedColumn = focusedColumn;
-        }
-
         public GridColumn PrevFocusedColumn { get; }
         public GridColumn FocusedColumn { get; }
     }
-
 
     public class CellValueChangedEventArgs : EventArgs
     {
@@ -1018,16 +964,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void DrawImage(Image image, Point point)
         {
             if (image != null) Graphics.DrawImage(image, point);
-        }
-
-        public void DrawImage(Image image, Rectangle bounds)
-        {
-            if (image != null) Graphics.DrawImage(image, bounds);
-        }
-
-        public void DrawString(string text, Font font, Brush brush, Rectangle bounds)
-        {
-            Graphics.DrawString(text, font, brush, bounds);
         }
 
         public void FillRectangle(Brush brush, Rectangle bounds)

@@ -82,18 +82,6 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        /// <summary>The view that has focus: the main view.</summary>
-        public BaseView FocusedView
-        {
-            get { return mainView; }
-            set { }
-        }
-
-        public BaseView DefaultView
-        {
-            get { return mainView; }
-        }
-
         public event ViewFocusEventHandler FocusedViewChanged;
 
         /// <summary>Reads the rows of DataSource again.</summary>
@@ -319,13 +307,6 @@ namespace DevExpress.XtraGrid
         {
             get { return (View ?? Column?.View)?.CalcSummary(this, string.IsNullOrEmpty(FieldName) ? Column?.FieldName : FieldName); }
         }
-
-        /// <summary>The summary as text in DisplayFormat.</summary>
-        public string GetDisplayText(object value, bool useFormat = true)
-        {
-            if (!useFormat || string.IsNullOrEmpty(DisplayFormat)) return Convert.ToString(value);
-            return string.Format(DisplayFormat, value);
-        }
     }
 
     /// <summary>A summary shown in a column's footer.</summary>
@@ -411,7 +392,6 @@ namespace DevExpress.XtraGrid
         public string Name { get; set; }
         public GridColumn Column { get; set; }
         public GridColumn ColumnApplyTo { get; set; }
-        public bool Enabled { get; set; } = true;
         /// <summary>The condition and the look it gives (an editor's format condition rule).</summary>
         public object Rule { get; set; }
         public object Tag { get; set; }

@@ -97,8 +97,6 @@ namespace DevExpress.XtraScheduler
     /// <summary>A time scale shown beside a day view (kept as set).</summary>
     public class TimeRuler
     {
-        public string Caption { get; set; }
-        public bool Visible { get; set; } = true;
     }
 
     /// <summary>The working hours of a day view.</summary>
@@ -229,8 +227,6 @@ namespace DevExpress.XtraScheduler
             get { return end; }
             set { end = value; OnChanged(); }
         }
-
-        public TimeSpan Duration => End - Start;
 
         public string Subject
         {
@@ -390,7 +386,6 @@ namespace DevExpress.XtraScheduler
         string DisplayName { get; set; }
         string MenuCaption { get; set; }
         Color Color { get; }
-        void SetColor(Color color);
     }
 
     /// <summary>A label of appointments: a name and a colour.</summary>
@@ -441,7 +436,6 @@ namespace DevExpress.XtraScheduler
     {
         IAppointmentLabel CreateNewLabel(object id, string displayName);
         void Add(IAppointmentLabel label);
-        IAppointmentLabel GetById(object id);
     }
 
     /// <summary>The labels of a storage; labels added without an id are numbered from 0.</summary>
@@ -478,11 +472,6 @@ namespace DevExpress.XtraScheduler
             var status = new AppointmentStatus(Count, type, displayName, menuCaption);
             status.SetColor(color);
             Add(status);
-        }
-
-        public IAppointmentStatus GetById(object id)
-        {
-            return this.FirstOrDefault(s => AppointmentLabelStorage.KeysEqual(s.Id, id));
         }
     }
 
@@ -557,7 +546,6 @@ namespace DevExpress.XtraScheduler
         public AppointmentDependencyCustomFieldMappingCollection CustomFieldMappings { get; } = new AppointmentDependencyCustomFieldMappingCollection();
         public AppointmentDependencyMappingInfo Mappings { get; } = new AppointmentDependencyMappingInfo();
         public object DataSource { get; set; }
-        public string DataMember { get; set; }
     }
 
     public class ResourceMappingInfo
@@ -573,7 +561,6 @@ namespace DevExpress.XtraScheduler
     {
         public ResourceMappingInfo Mappings { get; } = new ResourceMappingInfo();
         public object DataSource { get; set; }
-        public string DataMember { get; set; }
     }
 
     /// <summary>The appointments of a storage, read from the items of DataSource.</summary>
