@@ -203,12 +203,6 @@ namespace DevExpress.Utils
 
     public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
     {
-        public ToolTipControllerGetActiveObjectInfoEventArgs(Control control, Point position)
-        {
-            SelectedControl = control;
-            ControlMousePosition = position;
-        }
-
         public Control SelectedControl { get; }
         public Point ControlMousePosition { get; }
         public ToolTipControlInfo Info { get; set; }
@@ -230,7 +224,6 @@ namespace DevExpress.Utils
     public class ToolTipController : Component
     {
         private readonly ToolTip toolTip = new ToolTip();
-        private object shownObject;
 
         public ToolTipController()
         {
@@ -248,7 +241,6 @@ namespace DevExpress.Utils
         public object ActiveObject { get; private set; }
 
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
-        public event ToolTipControllerBeforeShowEventHandler BeforeShow;
 
         protected override void Dispose(bool disposing)
         {

@@ -69,10 +69,6 @@ namespace DevExpress.Utils.Menu
         {
         }
 
-        public DXSubMenuItem(string caption) : base(caption)
-        {
-        }
-
         public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
 
         internal override ToolStripItem CreateStripItem()

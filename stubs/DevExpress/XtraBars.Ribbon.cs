@@ -42,7 +42,6 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonMergeEventArgs : EventArgs
     {
         public RibbonControl MergeOwner { get; }
-        public RibbonControl MergedChild { get; }
     }
 
     /// <summary>The command bar at the top of a form.</summary>
@@ -192,7 +191,6 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonPage : Component
     {
         private string text;
-        private bool visible = true;
 
         internal event Action Changed;
 

@@ -356,19 +356,6 @@ namespace DevExpress.XtraEditors
             get { return Value1; }
             set { Value1 = value; }
         }
-
-        private static int Compare(object a, object b)
-        {
-            if (a == null || b == null) return a == null ? (b == null ? 0 : -1) : 1;
-            try
-            {
-                return Comparer<decimal>.Default.Compare(Convert.ToDecimal(a), Convert.ToDecimal(b));
-            }
-            catch (Exception)
-            {
-                return string.CompareOrdinal(Convert.ToString(a), Convert.ToString(b));
-            }
-        }
     }
 
     public class FormatConditionIconSetIcon

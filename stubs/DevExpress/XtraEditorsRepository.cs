@@ -467,7 +467,6 @@ namespace DevExpress.XtraEditors.Repository
             OwnerEdit = owner;
         }
 
-        private int minimum;
         private int maximum = 100;
 
         /// <summary>Whether the bar shows its position as text.</summary>

@@ -154,17 +154,6 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean AllowGroup { get; set; }
     }
 
-    public class OptionsColumnFilter
-    {
-    }
-
-    public enum FixedStyle
-    {
-        None,
-        Left,
-        Right
-    }
-
     /// <summary>The columns of a view; found by position or by field name.</summary>
     public class GridColumnCollection : Collection<GridColumn>
     {

@@ -290,10 +290,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableFooterMenu { get; set; } = true;
     }
 
-    public class GridOptionsCustomization
-    {
-    }
-
     public enum GridMultiSelectMode
     {
         RowSelect,
@@ -314,21 +310,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         Default,
         Classic,
         Embedded
-    }
-
-    public enum NewItemRowPosition
-    {
-        None,
-        Top,
-        Bottom
-    }
-
-    public enum GroupDrawMode
-    {
-        Default,
-        Standard,
-        Office,
-        Office2003
     }
 
     public enum GridMenuType
@@ -355,11 +336,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>The row a click landed on.</summary>
     public class HitInfoForRowClick
     {
-        internal HitInfoForRowClick(int rowHandle)
-        {
-            RowHandle = rowHandle;
-        }
-
         public int RowHandle { get; }
     }
 
@@ -427,8 +403,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class FooterCellCustomDrawEventArgs : EventArgs
     {
-        public Graphics Graphics { get; }
-        public Rectangle Bounds { get; }
         public GridColumn Column { get; }
         public string DisplayText { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -488,7 +462,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class MasterRowGetRelationCountEventArgs : EventArgs
     {
-        public int RowHandle { get; }
         public int RelationCount { get; set; }
     }
 

@@ -88,10 +88,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         }
     }
 
-    public class OptionsBand
-    {
-    }
-
     public class GridBandCollection : List<GridBand>
     {
         private readonly BandedGridView view;
@@ -274,10 +270,6 @@ namespace DevExpress.XtraGrid.Views.Tile
     public class TileViewOptionsSelection
     {
         public bool MultiSelect { get; set; }
-    }
-
-    public class TileViewOptionsImageLoad
-    {
     }
 
     /// <summary>A text or image element of a tile, showing a column's value.</summary>

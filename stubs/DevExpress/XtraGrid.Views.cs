@@ -819,19 +819,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool FocusLeaveOnTab { get; set; }
     }
 
-    public class ColumnViewOptionsFilter
-    {
-    }
-
-    public enum EditorShowMode
-    {
-        Default,
-        MouseDown,
-        MouseUp,
-        Click,
-        MouseDownFocused
-    }
-
     public enum ShowFilterPanelMode
     {
         Default,
@@ -866,12 +853,6 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     public delegate void FocusedRowObjectChangedEventHandler(object sender, FocusedRowObjectChangedEventArgs e);
-
-    public class FocusedColumnChangedEventArgs : EventArgs
-    {
-        public GridColumn PrevFocusedColumn { get; }
-        public GridColumn FocusedColumn { get; }
-    }
 
     public class CellValueChangedEventArgs : EventArgs
     {
