@@ -217,8 +217,6 @@ namespace DevExpress.Utils
         public SuperToolTip SuperTip { get; set; }
     }
 
-    public delegate void ToolTipControllerBeforeShowEventHandler(object sender, ToolTipControllerShowEventArgs e);
-
     /// <summary>Shows tool tips over the controls given to it: it asks GetActiveObjectInfo what to
     /// show at the mouse and lets BeforeShow change the text.</summary>
     public class ToolTipController : Component

@@ -20,10 +20,6 @@ namespace DevExpress.Utils.Menu
         {
         }
 
-        public DXMenuItem(string caption) : this(caption, null, null)
-        {
-        }
-
         public DXMenuItem(string caption, EventHandler click) : this(caption, click, null)
         {
         }

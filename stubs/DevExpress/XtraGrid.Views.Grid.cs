@@ -333,12 +333,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHandle { get; }
     }
 
-    /// <summary>The row a click landed on.</summary>
-    public class HitInfoForRowClick
-    {
-        public int RowHandle { get; }
-    }
-
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
 
     public class RowStyleEventArgs : EventArgs
