@@ -32,36 +32,19 @@ namespace DevExpress.Pdf
         /// <summary>Prints every page of the open document, each fitted to the printable area.</summary>
         public void Print(PdfPrinterSettings printerSettings)
         {
-            var dir = Path.Combine(Path.GetTempPath(), "pdfprint-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            var pages = new List<Image>();
+            var pdf = Path.Combine(Path.GetTempPath(), "pdfprint-" + Guid.NewGuid().ToString("N") + ".pdf");
+            SaveDocument(pdf);
+            List<Image> pages;
             try
             {
-                var pdf = Path.Combine(dir, "doc.pdf");
-                SaveDocument(pdf);
-                var start = new ProcessStartInfo("pdftoppm", "-png -r 150 \"" + pdf + "\" \"" + Path.Combine(dir, "page") + "\"")
-                {
-                    UseShellExecute = false,
-                    CreateNoWindow = true,
-                    RedirectStandardError = true
-                };
-                using (var process = Process.Start(start))
-                {
-                    string error = process.StandardError.ReadToEnd();
-                    process.WaitForExit();
-                    if (process.ExitCode != 0)
-                    {
-                        throw new IOException("The PDF document could not be drawn for printing." + Environment.NewLine + error);
-                    }
-                }
-                foreach (var file in Directory.GetFiles(dir, "page-*.png").OrderBy(f => f.Length).ThenBy(f => f, StringComparer.Ordinal))
-                {
-                    using (var loaded = Image.FromFile(file))
-                    {
-                        pages.Add(new Bitmap(loaded));
-                    }
-                }
-
+                pages = PdfPages.Draw(pdf, 150, "The PDF document could not be drawn for printing.");
+            }
+            finally
+            {
+                File.Delete(pdf);
+            }
+            try
+            {
                 int next = 0;
                 using (var document = new PrintDocument())
                 {
@@ -84,6 +67,47 @@ namespace DevExpress.Pdf
             finally
             {
                 pages.ForEach(p => p.Dispose());
+            }
+        }
+    }
+
+    /// <summary>Draws the pages of a PDF file into pictures with pdftoppm.</summary>
+    internal static class PdfPages
+    {
+        public static List<Image> Draw(string path, int dpi, string message)
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "pdfpages-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                var start = new ProcessStartInfo("pdftoppm", "-png -r " + dpi + " \"" + path + "\" \"" + Path.Combine(dir, "page") + "\"")
+                {
+                    UseShellExecute = false,
+                    CreateNoWindow = true,
+                    RedirectStandardError = true
+                };
+                using (var process = Process.Start(start))
+                {
+                    string error = process.StandardError.ReadToEnd();
+                    process.WaitForExit();
+                    if (process.ExitCode != 0)
+                    {
+                        throw new IOException(message + Environment.NewLine + error);
+                    }
+                }
+                // pdftoppm numbers the pages with as many digits as the last one has.
+                var pages = new List<Image>();
+                foreach (var file in Directory.GetFiles(dir, "page-*.png").OrderBy(f => f.Length).ThenBy(f => f, StringComparer.Ordinal))
+                {
+                    using (var loaded = Image.FromFile(file))
+                    {
+                        pages.Add(new Bitmap(loaded));
+                    }
+                }
+                return pages;
+            }
+            finally
+            {
                 Directory.Delete(dir, true);
             }
         }

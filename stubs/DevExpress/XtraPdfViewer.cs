@@ -3,10 +3,7 @@
 // pages are drawn by poppler's pdftoppm (Debian's poppler-utils) into pictures.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
-using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraPdfViewer
@@ -50,7 +47,6 @@ namespace DevExpress.XtraPdfViewer
         /// <summary>The file shown, or null.</summary>
         public string DocumentFilePath { get; private set; }
 
-
         public int PageCount => images.Count;
 
         public PdfZoomMode ZoomMode
@@ -76,38 +72,7 @@ namespace DevExpress.XtraPdfViewer
         public void LoadDocument(string path)
         {
             CloseDocument();
-            var dir = Path.Combine(Path.GetTempPath(), "pdfviewer-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            try
-            {
-                var start = new ProcessStartInfo("pdftoppm", "-png -r 100 \"" + path + "\" \"" + Path.Combine(dir, "page") + "\"")
-                {
-                    UseShellExecute = false,
-                    CreateNoWindow = true,
-                    RedirectStandardError = true
-                };
-                using (var process = Process.Start(start))
-                {
-                    string error = process.StandardError.ReadToEnd();
-                    process.WaitForExit();
-                    if (process.ExitCode != 0)
-                    {
-                        throw new IOException("The PDF file could not be read: " + path + Environment.NewLine + error);
-                    }
-                }
-                // pdftoppm numbers the pages with as many digits as the last one has.
-                foreach (var file in Directory.GetFiles(dir, "page-*.png").OrderBy(f => f.Length).ThenBy(f => f, StringComparer.Ordinal))
-                {
-                    using (var loaded = Image.FromFile(file))
-                    {
-                        images.Add(new Bitmap(loaded));
-                    }
-                }
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
-            }
+            images.AddRange(DevExpress.Pdf.PdfPages.Draw(path, 100, "The PDF file could not be read: " + path));
             DocumentFilePath = path;
             foreach (var image in images)
             {
