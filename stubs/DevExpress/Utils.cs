@@ -3,12 +3,56 @@
 // are shown with the WinForms ToolTip, image collections keep their images in an ImageList.
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
+    /// <summary>A collection that tells its owner when it changes, so the owner shows it again.</summary>
+    public class ObservedCollection<T> : Collection<T>
+    {
+        internal event Action Changed;
+
+        protected void OnChanged()
+        {
+            Changed?.Invoke();
+        }
+
+        public void AddRange(IEnumerable<T> items)
+        {
+            foreach (var item in items)
+            {
+                Add(item);
+            }
+        }
+
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            Changed?.Invoke();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            Changed?.Invoke();
+        }
+
+        protected override void SetItem(int index, T item)
+        {
+            base.SetItem(index, item);
+            Changed?.Invoke();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Changed?.Invoke();
+        }
+    }
+
     /// <summary>A setting that can be on, off or left to its default.</summary>
     public enum DefaultBoolean
     {

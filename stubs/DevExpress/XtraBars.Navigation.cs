@@ -63,29 +63,8 @@ namespace DevExpress.XtraBars.Navigation
     {
     }
 
-    public class NavigationPageCollection : Collection<NavigationPageBase>
+    public class NavigationPageCollection : ObservedCollection<NavigationPageBase>
     {
-        internal event Action Changed;
-
-        public void AddRange(NavigationPageBase[] pages)
-        {
-            foreach (var page in pages)
-            {
-                Add(page);
-            }
-        }
-
-        protected override void InsertItem(int index, NavigationPageBase item)
-        {
-            base.InsertItem(index, item);
-            Changed?.Invoke();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            Changed?.Invoke();
-        }
     }
 
     /// <summary>Shows one of its pages at a time, filling the frame.</summary>
@@ -192,26 +171,12 @@ namespace DevExpress.XtraBars.Navigation
         public TileBarDropDownOptions DropDownOptions { get; } = new TileBarDropDownOptions();
     }
 
-    public class TileBarItemCollection : Collection<TileBarItem>
+    public class TileBarItemCollection : ObservedCollection<TileBarItem>
     {
-        internal event Action Changed;
-
         /// <summary>The place of a tile (as the event arguments give it) in the group.</summary>
         public int IndexOf(TileItem item)
         {
             return item is TileBarItem barItem ? base.IndexOf(barItem) : -1;
-        }
-
-        protected override void InsertItem(int index, TileBarItem item)
-        {
-            base.InsertItem(index, item);
-            Changed?.Invoke();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            Changed?.Invoke();
         }
     }
 

@@ -64,49 +64,6 @@ namespace DevExpress.XtraBars
         public BarItemLink Link { get; }
     }
 
-    /// <summary>A collection that tells its owner when it changes, so the owner shows it again.</summary>
-    public class ObservedCollection<T> : Collection<T>
-    {
-        internal event Action Changed;
-
-        protected void OnChanged()
-        {
-            Changed?.Invoke();
-        }
-
-        public void AddRange(IEnumerable<T> items)
-        {
-            foreach (var item in items)
-            {
-                Add(item);
-            }
-        }
-
-        protected override void InsertItem(int index, T item)
-        {
-            base.InsertItem(index, item);
-            Changed?.Invoke();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            Changed?.Invoke();
-        }
-
-        protected override void SetItem(int index, T item)
-        {
-            base.SetItem(index, item);
-            Changed?.Invoke();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            Changed?.Invoke();
-        }
-    }
-
     /// <summary>Look of an item in its states; kept as plain values.</summary>
     public class BarItemAppearances
     {

@@ -164,7 +164,7 @@ namespace DevExpress.XtraEditors
                 RenderMode = ToolStripRenderMode.System
             };
             Controls.Add(headerStrip);
-            CustomHeaderButtons.Changed += (s, e) => BuildHeaderButtons();
+            CustomHeaderButtons.Changed += () => BuildHeaderButtons();
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();

@@ -300,49 +300,11 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     /// <summary>Items of a combo box editor; the editor is told of each change.</summary>
-    public class ComboBoxItemCollection : Collection<object>
+    public class ComboBoxItemCollection : ObservedCollection<object>
     {
-        internal event EventHandler Changed;
-
-        public void AddRange(object[] items)
-        {
-            foreach (var item in items) base.InsertItem(Count, item);
-            OnChanged();
-        }
-
         public void AddRange(System.Collections.ICollection items)
         {
-            foreach (var item in items) base.InsertItem(Count, item);
-            OnChanged();
-        }
-
-        protected override void InsertItem(int index, object item)
-        {
-            base.InsertItem(index, item);
-            OnChanged();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            OnChanged();
-        }
-
-        protected override void SetItem(int index, object item)
-        {
-            base.SetItem(index, item);
-            OnChanged();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            OnChanged();
-        }
-
-        private void OnChanged()
-        {
-            Changed?.Invoke(this, EventArgs.Empty);
+            foreach (var item in items) Add(item);
         }
     }
 
@@ -365,16 +327,8 @@ namespace DevExpress.XtraEditors.Controls
         public object Tag { get; set; }
     }
 
-    public class RadioGroupItemCollection : Collection<RadioGroupItem>
+    public class RadioGroupItemCollection : ObservedCollection<RadioGroupItem>
     {
-        internal event EventHandler Changed;
-
-        public void AddRange(RadioGroupItem[] items)
-        {
-            foreach (var item in items) base.InsertItem(Count, item);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
         public int GetItemIndexByValue(object value)
         {
             for (int i = 0; i < Count; i++)
@@ -382,24 +336,6 @@ namespace DevExpress.XtraEditors.Controls
                 if (Equals(this[i].Value, value)) return i;
             }
             return -1;
-        }
-
-        protected override void InsertItem(int index, RadioGroupItem item)
-        {
-            base.InsertItem(index, item);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            Changed?.Invoke(this, EventArgs.Empty);
         }
     }
 

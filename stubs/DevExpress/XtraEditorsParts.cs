@@ -138,33 +138,8 @@ namespace DevExpress.XtraEditors.ButtonPanel
         IButtonProperties Properties { get; }
     }
 
-    public class BaseButtonCollection : Collection<IBaseButton>
+    public class BaseButtonCollection : ObservedCollection<IBaseButton>
     {
-        internal event EventHandler Changed;
-
-        public void AddRange(IBaseButton[] buttons)
-        {
-            foreach (var button in buttons) base.InsertItem(Count, button);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void InsertItem(int index, IBaseButton item)
-        {
-            base.InsertItem(index, item);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
     }
 }
 

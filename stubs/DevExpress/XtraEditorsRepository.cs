@@ -169,7 +169,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemComboBox()
         {
-            Items.Changed += (s, e) => OnChanged();
+            Items.Changed += () => OnChanged();
         }
 
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
@@ -434,7 +434,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemRadioGroup()
         {
-            Items.Changed += (s, e) => OnChanged();
+            Items.Changed += () => OnChanged();
         }
 
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();

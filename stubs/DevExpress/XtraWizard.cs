@@ -43,21 +43,8 @@ namespace DevExpress.XtraWizard
         public string DescriptionText { get; set; }
     }
 
-    public class WizardPageCollection : Collection<BaseWizardPage>
+    public class WizardPageCollection : ObservedCollection<BaseWizardPage>
     {
-        internal event Action Changed;
-
-        protected override void InsertItem(int index, BaseWizardPage item)
-        {
-            base.InsertItem(index, item);
-            Changed?.Invoke();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            Changed?.Invoke();
-        }
     }
 
     public class WizardAppearanceCollection
