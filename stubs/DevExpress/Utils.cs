@@ -3,12 +3,56 @@
 // are shown with the WinForms ToolTip, image collections keep their images in an ImageList.
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
+    /// <summary>A collection that tells its owner when it changes, so the owner shows it again.</summary>
+    public class ObservedCollection<T> : Collection<T>
+    {
+        internal event Action Changed;
+
+        protected void OnChanged()
+        {
+            Changed?.Invoke();
+        }
+
+        public void AddRange(IEnumerable<T> items)
+        {
+            foreach (var item in items)
+            {
+                Add(item);
+            }
+        }
+
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            Changed?.Invoke();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            Changed?.Invoke();
+        }
+
+        protected override void SetItem(int index, T item)
+        {
+            base.SetItem(index, item);
+            Changed?.Invoke();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Changed?.Invoke();
+        }
+    }
+
     /// <summary>A setting that can be on, off or left to its default.</summary>
     public enum DefaultBoolean
     {
@@ -203,12 +247,6 @@ namespace DevExpress.Utils
 
     public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
     {
-        public ToolTipControllerGetActiveObjectInfoEventArgs(Control control, Point position)
-        {
-            SelectedControl = control;
-            ControlMousePosition = position;
-        }
-
         public Control SelectedControl { get; }
         public Point ControlMousePosition { get; }
         public ToolTipControlInfo Info { get; set; }
@@ -223,14 +261,11 @@ namespace DevExpress.Utils
         public SuperToolTip SuperTip { get; set; }
     }
 
-    public delegate void ToolTipControllerBeforeShowEventHandler(object sender, ToolTipControllerShowEventArgs e);
-
     /// <summary>Shows tool tips over the controls given to it: it asks GetActiveObjectInfo what to
     /// show at the mouse and lets BeforeShow change the text.</summary>
     public class ToolTipController : Component
     {
         private readonly ToolTip toolTip = new ToolTip();
-        private object shownObject;
 
         public ToolTipController()
         {
@@ -248,32 +283,6 @@ namespace DevExpress.Utils
         public object ActiveObject { get; private set; }
 
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
-        public event ToolTipControllerBeforeShowEventHandler BeforeShow;
-
-
-        private void Control_MouseMove(object sender, MouseEventArgs e)
-        {
-            var control = (Control)sender;
-            var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, e.Location);
-            GetActiveObjectInfo?.Invoke(this, args);
-            var info = args.Info;
-            if (info == null || string.IsNullOrEmpty(info.Text))
-            {
-                toolTip.Hide(control);
-                shownObject = null;
-                return;
-            }
-            if (Equals(info.Object, shownObject))
-            {
-                return;
-            }
-            shownObject = info.Object;
-            ActiveObject = info.Object;
-            var show = new ToolTipControllerShowEventArgs { ToolTip = info.Text };
-            BeforeShow?.Invoke(this, show);
-            var text = show.SuperTip != null ? show.SuperTip.ToString() : show.ToolTip;
-            toolTip.Show(text, control, e.X + 16, e.Y + 16);
-        }
 
         protected override void Dispose(bool disposing)
         {
@@ -417,7 +426,6 @@ namespace DevExpress.Utils
     public class ContextItemAlignmentOptions
     {
         public ContextItemPosition Position { get; set; }
-        public AnchorAlignment Panel { get; set; }
     }
 
     /// <summary>A button shown over an item of a view; its click is told by the view.</summary>
@@ -430,11 +438,9 @@ namespace DevExpress.Utils
         public AnchorAlignment AnchorAlignment { get; set; }
         public ContextItemImageOptionsCollection ImageOptionsCollection { get; } = new ContextItemImageOptionsCollection();
         public string Caption { get; set; }
-        public string Hint { get; set; }
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
         public object Tag { get; set; }
-        public Image Glyph { get; set; }
         public ContextItemVisibility Visibility { get; set; }
         public ContextItemAlignmentOptions AlignmentOptions { get; } = new ContextItemAlignmentOptions();
     }
@@ -447,7 +453,6 @@ namespace DevExpress.Utils
     public class ContextItemImageOptionsCollection
     {
         public ContextItemImageOptions ItemNormal { get; } = new ContextItemImageOptions();
-        public ContextItemImageOptions ItemHovered { get; } = new ContextItemImageOptions();
     }
 
     public class ContextButton : ContextItem
@@ -462,12 +467,6 @@ namespace DevExpress.Utils
 
     public class ContextItemClickEventArgs : EventArgs
     {
-        public ContextItemClickEventArgs(ContextItem item, object dataItem)
-        {
-            Item = item;
-            DataItem = dataItem;
-        }
-
         public ContextItem Item { get; }
         public object DataItem { get; }
     }
@@ -482,18 +481,10 @@ namespace DevExpress.Utils
     /// <summary>A panel that is shown over its owner control on demand.</summary>
     public class FlyoutPanel : Panel
     {
-
-        public void ShowPopup()
-        {
-            Visible = true;
-            BringToFront();
-        }
-
     }
 
     /// <summary>The content area of a flyout panel.</summary>
     public class FlyoutPanelControl : Panel
     {
-        public FlyoutPanel FlyoutPanel { get; set; }
     }
 }

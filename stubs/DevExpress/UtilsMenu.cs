@@ -20,10 +20,6 @@ namespace DevExpress.Utils.Menu
         {
         }
 
-        public DXMenuItem(string caption) : this(caption, null, null)
-        {
-        }
-
         public DXMenuItem(string caption, EventHandler click) : this(caption, click, null)
         {
         }
@@ -69,10 +65,6 @@ namespace DevExpress.Utils.Menu
         {
         }
 
-        public DXSubMenuItem(string caption) : base(caption)
-        {
-        }
-
         public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
 
         internal override ToolStripItem CreateStripItem()
@@ -97,10 +89,6 @@ namespace DevExpress.Utils.Menu
     public class DXPopupMenu : DXSubMenuItem
     {
         public DXPopupMenu()
-        {
-        }
-
-        public DXPopupMenu(string caption) : base(caption)
         {
         }
 

@@ -41,14 +41,7 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonMergeEventArgs : EventArgs
     {
-        public RibbonMergeEventArgs(RibbonControl mergeOwner, RibbonControl mergedChild)
-        {
-            MergeOwner = mergeOwner;
-            MergedChild = mergedChild;
-        }
-
         public RibbonControl MergeOwner { get; }
-        public RibbonControl MergedChild { get; }
     }
 
     /// <summary>The command bar at the top of a form.</summary>
@@ -156,7 +149,6 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonQuickAccessToolbar
     {
         public bool ShowCustomizeItem { get; set; } = true;
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
     }
 
     public class RibbonPageCategoriesOptions
@@ -199,7 +191,6 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonPage : Component
     {
         private string text;
-        private bool visible = true;
 
         internal event Action Changed;
 
@@ -220,12 +211,6 @@ namespace DevExpress.XtraBars.Ribbon
         {
             get { return text; }
             set { text = value; Changed?.Invoke(); }
-        }
-
-        public bool Visible
-        {
-            get { return visible; }
-            set { visible = value; Changed?.Invoke(); }
         }
 
         private void OnGroupsChanged()

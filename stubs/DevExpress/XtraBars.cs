@@ -64,49 +64,6 @@ namespace DevExpress.XtraBars
         public BarItemLink Link { get; }
     }
 
-    /// <summary>A collection that tells its owner when it changes, so the owner shows it again.</summary>
-    public class ObservedCollection<T> : Collection<T>
-    {
-        internal event Action Changed;
-
-        protected void OnChanged()
-        {
-            Changed?.Invoke();
-        }
-
-        public void AddRange(IEnumerable<T> items)
-        {
-            foreach (var item in items)
-            {
-                Add(item);
-            }
-        }
-
-        protected override void InsertItem(int index, T item)
-        {
-            base.InsertItem(index, item);
-            Changed?.Invoke();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            Changed?.Invoke();
-        }
-
-        protected override void SetItem(int index, T item)
-        {
-            base.SetItem(index, item);
-            Changed?.Invoke();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            Changed?.Invoke();
-        }
-    }
-
     /// <summary>Look of an item in its states; kept as plain values.</summary>
     public class BarItemAppearances
     {
@@ -120,8 +77,6 @@ namespace DevExpress.XtraBars
     {
         public DefaultBoolean AllowGlyphSkinning { get; set; }
         public Image Image { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
         public System.Windows.Forms.Padding Padding { get; set; }
     }
 
@@ -538,12 +493,6 @@ namespace DevExpress.XtraBars
             Item = item;
         }
 
-        public LinkPersistInfo(BarItem item, bool beginGroup)
-        {
-            Item = item;
-            BeginGroup = beginGroup;
-        }
-
         public BarItem Item { get; }
         public bool BeginGroup { get; }
     }
@@ -587,16 +536,6 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public RibbonControl Ribbon { get; set; }
 
-        public void AddItem(BarItem item)
-        {
-            ItemLinks.Add(item);
-        }
-
-        public void ShowPopup(Point point)
-        {
-            Show(point);
-        }
-
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -617,14 +556,6 @@ namespace DevExpress.XtraBars
             ItemLinks = new BarItemLinkCollection();
             ItemLinks.Changed += Show;
             LinksPersistInfo = new LinksInfo { Links = ItemLinks };
-        }
-
-        public Bar(BarManager manager, string name) : this()
-        {
-            Manager = manager;
-            BarName = name;
-            Text = name;
-            manager?.Bars.Add(this);
         }
 
         internal ToolStrip Strip { get; } = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
@@ -693,8 +624,6 @@ namespace DevExpress.XtraBars
         public object Images { get; set; }
         public object LargeImages { get; set; }
         public Bar MainMenu { get; set; }
-        public Bar StatusBar { get; set; }
-        public bool AllowQuickCustomization { get; set; } = true;
 
         internal void OnItemClick(BarItem item, BarItemLink link)
         {
@@ -741,11 +670,6 @@ namespace DevExpress.XtraBars
     {
         public BarAndDockingController()
         {
-        }
-
-        public BarAndDockingController(IContainer container)
-        {
-            container?.Add(this);
         }
 
         public BarAppearances AppearancesBar { get; } = new BarAppearances();

@@ -256,10 +256,6 @@ namespace DevExpress.XtraEditors.Controls
         {
         }
 
-        public LookUpColumnInfo(string fieldName) : this(fieldName, fieldName)
-        {
-        }
-
         public LookUpColumnInfo(string fieldName, string caption)
         {
             FieldName = fieldName;
@@ -297,18 +293,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>
     {
-        public LookUpColumnInfo this[string fieldName]
-        {
-            get
-            {
-                foreach (var column in this)
-                {
-                    if (column.FieldName == fieldName) return column;
-                }
-                return null;
-            }
-        }
-
         public void AddRange(LookUpColumnInfo[] columns)
         {
             foreach (var column in columns) Add(column);
@@ -316,52 +300,11 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     /// <summary>Items of a combo box editor; the editor is told of each change.</summary>
-    public class ComboBoxItemCollection : Collection<object>
+    public class ComboBoxItemCollection : ObservedCollection<object>
     {
-        internal event EventHandler Changed;
-
-        public void AddRange(object[] items)
-        {
-            foreach (var item in items) base.InsertItem(Count, item);
-            OnChanged();
-        }
-
         public void AddRange(System.Collections.ICollection items)
         {
-            foreach (var item in items) base.InsertItem(Count, item);
-            OnChanged();
-        }
-
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
-
-        protected override void InsertItem(int index, object item)
-        {
-            base.InsertItem(index, item);
-            OnChanged();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            OnChanged();
-        }
-
-        protected override void SetItem(int index, object item)
-        {
-            base.SetItem(index, item);
-            OnChanged();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            OnChanged();
-        }
-
-        private void OnChanged()
-        {
-            Changed?.Invoke(this, EventArgs.Empty);
+            foreach (var item in items) Add(item);
         }
     }
 
@@ -378,28 +321,14 @@ namespace DevExpress.XtraEditors.Controls
             Description = description;
         }
 
-        public RadioGroupItem(object value, string description, bool enabled)
-            : this(value, description)
-        {
-            Enabled = enabled;
-        }
-
         public object Value { get; set; }
         public string Description { get; set; }
         public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
     }
 
-    public class RadioGroupItemCollection : Collection<RadioGroupItem>
+    public class RadioGroupItemCollection : ObservedCollection<RadioGroupItem>
     {
-        internal event EventHandler Changed;
-
-        public void AddRange(RadioGroupItem[] items)
-        {
-            foreach (var item in items) base.InsertItem(Count, item);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
         public int GetItemIndexByValue(object value)
         {
             for (int i = 0; i < Count; i++)
@@ -407,24 +336,6 @@ namespace DevExpress.XtraEditors.Controls
                 if (Equals(this[i].Value, value)) return i;
             }
             return -1;
-        }
-
-        protected override void InsertItem(int index, RadioGroupItem item)
-        {
-            base.InsertItem(index, item);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            Changed?.Invoke(this, EventArgs.Empty);
         }
     }
 
@@ -441,16 +352,9 @@ namespace DevExpress.XtraEditors.Controls
             Description = description;
         }
 
-        public CheckedListBoxItem(object value, string description, System.Windows.Forms.CheckState checkState)
-            : this(value, description)
-        {
-            CheckState = checkState;
-        }
-
         public object Value { get; set; }
         public string Description { get; set; }
         public System.Windows.Forms.CheckState CheckState { get; set; }
-        public bool Enabled { get; set; } = true;
     }
 
     public class CheckedListBoxItemCollection : Collection<CheckedListBoxItem>
