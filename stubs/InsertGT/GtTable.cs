@@ -143,7 +143,8 @@ namespace InsertGT.Database
                 var now = ToJson(r);
                 if (JToken.DeepEquals(original[r], now)) continue;
                 var at = IndexOf(rows, original[r]);
-                if (at >= 0) rows[at] = now; else rows.Add(now);
+                // an update writes the model's columns; those GT keeps beyond the model stay
+                if (at >= 0) foreach (var c in now.Properties()) rows[at][c.Name] = c.Value; else rows.Add(now);
                 count++;
             }
             foreach (var r in added)

@@ -162,7 +162,8 @@ namespace Common.Scan.View.Tests
                         komunikaty.Add(ProgramFixture.CloseMessage(f));
                     return true;
                 }
-                if (f is FakturaCoreDialog dok)
+                // the document only while it is the newest window: a dialog it opened is answered by zaloguj
+                if (f is FakturaCoreDialog dok && Application.OpenForms[Application.OpenForms.Count - 1] == dok)
                 {
                     uzupelnij?.Invoke(dok);
                     ((Button)ProgramFixture.Find(dok, "okButton")).PerformClick();
@@ -457,8 +458,12 @@ namespace Common.Scan.View.Tests
         /// The GT panel from the main window: its login dialog reads GT's server from DbSettings, lists the
         /// operators of the company the user picks and logs in with the operator's password; sprawdz sees the
         /// connector right after OK (closing the panel logs it out).
+        /// The decree view is chosen with the dialog's option "zakup/sprzedaż złożona" (zlozona); ksiegi adds
+        /// the company's books to its store, uzupelnij is what the user fills in the document and dialog answers
+        /// a dialog the document opens.
         /// </summary>
-        private Form ZalogujInsert(string haslo, List<string> komunikaty, Action<Common.Insert.InsertClass> sprawdz, Action<DaneFaktury, string, SqlServerStandIn> poOknie = null)
+        private Form ZalogujInsert(string haslo, List<string> komunikaty, Action<Common.Insert.InsertClass> sprawdz, Action<DaneFaktury, string, SqlServerStandIn> poOknie = null,
+            bool zlozona = false, Action<SqlServerStandIn, string> ksiegi = null, Action<FakturaCoreDialog> uzupelnij = null, Func<Form, bool> dialog = null)
         {
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Insert;
             var dir = Path.Combine(Path.GetTempPath(), "gt-" + Guid.NewGuid().ToString("N"));
@@ -468,6 +473,7 @@ namespace Common.Scan.View.Tests
                 {
                     Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
                     string baza = FirmaInsertu(sql);
+                    ksiegi?.Invoke(sql, baza);
                     // the office's client kept in this company, which the dialog offers, with its scan when it is posted
                     DaneFaktury df = null;
                     if (poOknie == null)
@@ -481,6 +487,7 @@ namespace Common.Scan.View.Tests
                         {
                             ((DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(dlg, "firmaComboBox")).EditValue = baza;
                             ProgramFixture.Find(dlg, "hasloEdit").Text = haslo;
+                            ((DevExpress.XtraEditors.CheckEdit)ProgramFixture.Find(dlg, "zlozonaCheckEdit")).Checked = zlozona;
                             ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
                             if (dlg.Visible && dlg.DialogResult != DialogResult.OK)
                                 dlg.DialogResult = DialogResult.Cancel;
@@ -488,8 +495,8 @@ namespace Common.Scan.View.Tests
                             sprawdz(zalogowany);
                             return true;
                         }
-                        return false;
-                    });
+                        return dialog != null && dialog(f);
+                    }, uzupelnij);
                     Assert.Contains(baza, zalogowany.FirmyAll);
                     poOknie?.Invoke(df, baza, sql);
                     return okno;
@@ -554,6 +561,126 @@ namespace Common.Scan.View.Tests
             Assert.Equal(1, wpis.ev_IdTypuEwidVAT);
             Assert.Equal(10, wpis.ev_IdKh);
             Assert.Equal(new[] { 100m, 23m, 123m }, new[] { wpis.ev_Netto, wpis.ev_KwotaVAT, wpis.ev_Brutto });
+        }
+
+        /// <summary>
+        /// The category editor's button "Dodaj kategorie" in the GT document opens AddKategoriaDialog; the
+        /// category entered there is stored in GT under a drawn key, offered by the editor and chosen, so
+        /// the posted VAT entry carries it.
+        /// </summary>
+        [Fact]
+        public void KategoriaDodanaZDokumentuInsertuJestZapisanaIWybrana()
+        {
+            var komunikaty = new List<string>();
+            Common.Insert.DB.V173.vat__EwidVAT wpis = null;
+            Common.Insert.DB.V173.sl_Kategoria kategoria = null;
+            List<string> oferowane = null;
+
+            ZalogujInsert(GtHaslo, komunikaty, i => { }, (df, baza, sql) =>
+            {
+                fx.Context.DbSession.Clear();
+                var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+                using (var db = BazaGt(sql, baza))
+                {
+                    wpis = db.vat__EwidVAT.AsEnumerable().SingleOrDefault(v => v.ev_Id.ToString() == zapisany.IdDokProgramFK);
+                    kategoria = db.sl_Kategoria.SingleOrDefault();
+                }
+            }, uzupelnij: dok =>
+            {
+                var edit = (DevExpress.XtraEditors.LookUpEdit)ProgramFixture.Find(dok, "kategoriaEdit");
+                edit.PerformClick(edit.Properties.Buttons.Single(b => "AddKat".Equals(b.Tag)));
+                oferowane = ((IEnumerable<Meltalix.Data.Items.KategoriaKodOpisClass>)edit.Properties.DataSource).Select(k => k.Kod).ToList();
+            }, dialog: f =>
+            {
+                if (!(f is Common.Insert.Dialogs.AddKategoriaDialog))
+                    return false;
+                ProgramFixture.Find(f, "nazwaEdit").Text = "Paliwo";
+                ProgramFixture.Find(f, "podtytulEdit").Text = "Samochód służbowy";
+                ((Button)ProgramFixture.Find(f, "okButton")).PerformClick();
+                if (f.Visible && f.DialogResult != DialogResult.OK)
+                    f.DialogResult = DialogResult.Cancel;
+                return true;
+            });
+
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            Assert.Equal(new[] { "Paliwo" }, oferowane);
+            Assert.Equal("Samochód służbowy", kategoria.kat_Podtytul);
+            Assert.Equal(1, kategoria.kat_Id);
+            Assert.Equal(kategoria.kat_Id, wpis.ev_IdKategorii);
+        }
+
+        /// <summary>
+        /// GT's books of the company: this year, the accounts of a purchase decree (costs, input VAT, the
+        /// supplier's settlement account), the purchase decree register and its template; purchase registers
+        /// are GT's type 2 and the supplier's card index "Dostawcy" (pk_Kartoteka, beyond the model).
+        /// </summary>
+        private static void KsiegiGt(SqlServerStandIn sql, string baza)
+        {
+            string plik;
+            int rok = DateTime.Today.Year;
+            using (var db = BazaGt(sql, baza))
+            {
+                db.pd_RokObrotowy.Add(new Common.Insert.DB.V173.pd_RokObrotowy { robr_Id = 1, robr_DataOd = new DateTime(rok, 1, 1), robr_DataDo = new DateTime(rok, 12, 31) });
+                db.pk_PlanKont.Add(new Common.Insert.DB.V173.pk_PlanKont { ko_Id = 1, ko_IdRokuObrotowego = 1, ko_Nr = "402", ko_Syntetyka = "402", ko_Nazwa = "Usługi obce", ko_JestLisciem = true });
+                db.pk_PlanKont.Add(new Common.Insert.DB.V173.pk_PlanKont { ko_Id = 2, ko_IdRokuObrotowego = 1, ko_Nr = "221-1", ko_Syntetyka = "221", ko_Nazwa = "VAT naliczony", ko_JestLisciem = true, ko_IdStawkiVAT = 100001 });
+                db.pk_PlanKont.Add(new Common.Insert.DB.V173.pk_PlanKont { ko_Id = 3, ko_IdRokuObrotowego = 1, ko_Nr = "202-1", ko_Syntetyka = "202", ko_Nazwa = "Rozrachunki z dostawcami", ko_JestLisciem = true, ko_Rozrachunkowe = true });
+                db.sl_RejestrKsiegowy.Add(new Common.Insert.DB.V173.sl_RejestrKsiegowy { rks_Id = 1, rks_Symbol = "ZAK", rks_IdTypuEwidVAT = 2 });
+                db.im_SchematImportu.Add(new Common.Insert.DB.V173.im_SchematImportu { si_Id = 1, si_TypDokZrodlowego = 53, si_IdRejestruKs = 1, si_KontrolaBilansowania = 1 });
+                db.im_SchematImportuPozDekretu.Add(new Common.Insert.DB.V173.im_SchematImportuPozDekretu { sid_Id = 1, sid_IdSchematImportu = 1, sid_NrKonta = "402", sid_Strona = 1, sid_IdKwoty = 1, sid_ProcentKwoty = 100m });
+                db.im_SchematImportuPozDekretu.Add(new Common.Insert.DB.V173.im_SchematImportuPozDekretu { sid_Id = 2, sid_IdSchematImportu = 1, sid_NrKonta = "221-1", sid_Strona = 1, sid_IdKwoty = 3, sid_ProcentKwoty = 100m });
+                db.im_SchematImportuPozDekretu.Add(new Common.Insert.DB.V173.im_SchematImportuPozDekretu { sid_Id = 3, sid_IdSchematImportu = 1, sid_NrKonta = "202-1", sid_Strona = 2, sid_IdKwoty = 2, sid_ProcentKwoty = 100m });
+                db.kh__Kontrahent.Single(k => k.kh_Id == 10).kh_IdEwVATZak = 2;
+                db.SaveChanges();
+                plik = db.FilePath;
+            }
+            var data = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(plik));
+            data["sl_TypEwidVAT"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { te_Id = 2, te_Nazwa = "Zakupy krajowe", te_Rodzaj = 1, te_TransakcjaVAT = 0 }, new { te_Id = 1, te_Nazwa = "Sprzedaż krajowa", te_Rodzaj = 0, te_TransakcjaVAT = 0 } });
+            data["pk_Kartoteka"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { kw_Id = 1, kw_Nazwa = "Dostawcy" }, new { kw_Id = 2, kw_Nazwa = "Odbiorcy" } });
+            File.WriteAllText(plik, data.ToString());
+        }
+
+        /// <summary>
+        /// With the login option "zakup/sprzedaż złożona" the panel opens the scan in GT's decree view; the
+        /// user ticks the decree, whose accounts come from the purchase template: OK writes the VAT entry,
+        /// the decree with its lines linked to it and the supplier's open settlement.
+        /// </summary>
+        [Fact]
+        public void FakturaZPaneluInsertuZDekretemTrafiaDoKsiag()
+        {
+            var komunikaty = new List<string>();
+            Common.Insert.DB.V173.vat__EwidVAT wpis = null;
+            Common.Insert.DB.V173.dkr__Dokument dekret = null;
+            List<Common.Insert.DB.V173.dkr_Pozycja> pozycje = null;
+            List<Common.Insert.DB.V173.nz__Finanse> rozrachunki = null;
+            DaneFaktury zapisany = null;
+
+            var okno = ZalogujInsert(GtHaslo, komunikaty, i => { }, (df, baza, sql) =>
+            {
+                fx.Context.DbSession.Clear();
+                zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+                using (var db = BazaGt(sql, baza))
+                {
+                    wpis = db.vat__EwidVAT.AsEnumerable().SingleOrDefault(v => v.ev_Id.ToString() == zapisany.IdDokProgramFK);
+                    dekret = db.dkr__Dokument.SingleOrDefault();
+                    pozycje = db.dkr_Pozycja.OrderBy(p => p.dko_LpWiersza).ToList();
+                    rozrachunki = db.nz__Finanse.ToList();
+                }
+            }, true, KsiegiGt, dok => ((DevExpress.XtraEditors.CheckEdit)ProgramFixture.Find(dok, "dekretCheckEdit")).Checked = true);
+
+            Assert.IsType<ScanPanelInsert>(okno);
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            Assert.Equal(DaneFakturyStatus.Zatwierdzony, zapisany.Status);
+            Assert.Equal(2, wpis.ev_IdTypuEwidVAT);
+            Assert.Equal(dekret.dkr_Id, wpis.ev_IdObiektu);
+            Assert.Equal(wpis.ev_Id, dekret.dkr_IdObiektu);
+            Assert.Equal("ZAK-1", dekret.dkr_NrPelny);
+            Assert.Equal("FZ 61/03/2024", dekret.dkr_DokumentZrodlowy);
+            Assert.Equal(new[] { "402", "221-1", "202-1" }, pozycje.Select(p => p.dko_Konto).ToArray());
+            Assert.Equal(new decimal?[] { 100m, 23m, null }, pozycje.Select(p => p.dko_KwotaWn).ToArray());
+            Assert.Equal(new decimal?[] { null, null, 123m }, pozycje.Select(p => p.dko_KwotaMa).ToArray());
+            var rozrachunek = Assert.Single(rozrachunki);
+            Assert.Equal(123m, rozrachunek.nzf_Wartosc);
+            Assert.Equal(10, rozrachunek.nzf_IdObiektu);
         }
 
         private static readonly string SymfoniaDb = Environment.GetEnvironmentVariable("MELTALIX_SCANVIEW_SAGE_TEST_DB")

@@ -388,20 +388,19 @@ namespace Common.Insert.Creators
                             finanse.nzf_Data = dkr.dkr_DataOperacji;
                             finanse.nzf_TerminPlatnosci = ewid.ev_TerminPlatnosci;
 
-                            // A sale uses the credit amount and a purchase the debit amount; these
-                            // Value reads throw if the line is on the other side. Any other
-                            // register kind leaves the amounts unset.
-                            if (ewid.ev_Rodzaj == (byte)FKEnums.RodzajeEwidencji.SprzedazVAT)
+                            // A purchase's liability is on the credit side and a sale's receivable
+                            // on the debit side. Any other register kind leaves the amounts unset.
+                            if (ewid.ev_Rodzaj == (byte)FKEnums.RodzajeEwidencji.zakupVAT)
                             {
-                                finanse.nzf_Typ = (byte)FKEnums.TypyRozrachunkow.NowaNalzonosc;
+                                finanse.nzf_Typ = (byte)FKEnums.TypyRozrachunkow.NoweZobowiazanie;
                                 finanse.nzf_WartoscPierwotna = kontoWn.dko_KwotaMa.Value;
                                 finanse.nzf_WartoscPierwotnaWaluta = kontoWn.dko_KwotaMaWaluta.Value == 0 ? kontoWn.dko_KwotaMa.Value : kontoWn.dko_KwotaMaWaluta.Value;
                                 finanse.nzf_Wartosc = kontoWn.dko_KwotaMa.Value;
                                 finanse.nzf_WartoscWaluta = kontoWn.dko_KwotaMaWaluta.Value == 0 ? kontoWn.dko_KwotaMa.Value : kontoWn.dko_KwotaMaWaluta.Value;
                             }
-                            else if (ewid.ev_Rodzaj == (byte)FKEnums.RodzajeEwidencji.zakupVAT)
+                            else if (ewid.ev_Rodzaj == (byte)FKEnums.RodzajeEwidencji.SprzedazVAT)
                             {
-                                finanse.nzf_Typ = (byte)FKEnums.TypyRozrachunkow.NoweZobowiazanie;
+                                finanse.nzf_Typ = (byte)FKEnums.TypyRozrachunkow.NowaNalzonosc;
                                 finanse.nzf_WartoscPierwotna = kontoWn.dko_KwotaWn.Value;
                                 finanse.nzf_WartoscPierwotnaWaluta = kontoWn.dko_KwotaWnWaluta.Value == 0 ? kontoWn.dko_KwotaWn.Value : kontoWn.dko_KwotaWnWaluta.Value;
                                 finanse.nzf_Wartosc = kontoWn.dko_KwotaWn.Value;

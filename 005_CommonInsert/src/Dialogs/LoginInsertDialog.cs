@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
 
@@ -7,10 +9,19 @@ namespace Common.Insert.Dialogs
 {
     /// <summary>
     /// Logowanie do firmy InsERT GT dla modułów (LoginFkCore.LoginFkWithModules): po OK
-    /// DialogItemResult niesie zalogowany program i bieżący miesiąc jako okres.
+    /// DialogItemResult niesie zalogowany program i bieżący miesiąc jako okres, a zaznaczona opcja
+    /// "zakup/sprzedaż złożona" otwiera dokumenty panelu w widoku z dekretem.
     /// </summary>
     public class LoginInsertDialog : LoginInsertBaseDialog, ILoginFkDialog
     {
+        private readonly CheckEdit zlozonaCheckEdit = new CheckEdit { Name = "zlozonaCheckEdit", Text = "Zakup/sprzedaż złożona (dekret)", Location = new Point(110, 100), Size = new Size(230, 20) };
+
+        public LoginInsertDialog()
+        {
+            mainPanel.Controls.Add(zlozonaCheckEdit);
+            ClientSize = new Size(360, 175);
+        }
+
         public IProgramFKClass Program => Insert;
 
         public bool IsEva { get; set; }
@@ -33,7 +44,8 @@ namespace Common.Insert.Dialogs
                 ProgramFK = Insert,
                 DataOd = new DateTime(dzis.Year, dzis.Month, 1),
                 DataDo = dzis,
-                OkresRoboczy = new DateTime(dzis.Year, dzis.Month, 1)
+                OkresRoboczy = new DateTime(dzis.Year, dzis.Month, 1),
+                ZakupSprzedazZlozona = zlozonaCheckEdit.Checked
             };
         }
     }
