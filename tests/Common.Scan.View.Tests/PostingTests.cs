@@ -114,6 +114,7 @@ namespace Common.Scan.View.Tests
         private Form Zaksieguj(List<string> komunikaty, string panelUrl, Func<Form, bool> zaloguj, Action<FakturaCoreDialog> uzupelnij)
         {
             Form opened = null;
+            bool wDokumencie = false;
             ProgramFixture.RunUi(() =>
             {
                 var main = new MainForm();
@@ -162,13 +163,16 @@ namespace Common.Scan.View.Tests
                         komunikaty.Add(ProgramFixture.CloseMessage(f));
                     return true;
                 }
-                // the document only while it is the newest window: a dialog it opened is answered by zaloguj
-                if (f is FakturaCoreDialog dok && Application.OpenForms[Application.OpenForms.Count - 1] == dok)
+                // the document once: a dialog it opens runs its own modal loop, whose idle comes here again
+                // (answered by zaloguj) before that dialog is shown
+                if (f is FakturaCoreDialog dok && !wDokumencie)
                 {
+                    wDokumencie = true;
                     uzupelnij?.Invoke(dok);
                     ((Button)ProgramFixture.Find(dok, "okButton")).PerformClick();
                     if (dok.Visible && dok.DialogResult != DialogResult.OK)
                         dok.DialogResult = DialogResult.Cancel;
+                    wDokumencie = false;
                     return true;
                 }
                 return zaloguj(f);
@@ -573,7 +577,7 @@ namespace Common.Scan.View.Tests
         {
             var komunikaty = new List<string>();
             Common.Insert.DB.V173.vat__EwidVAT wpis = null;
-            Common.Insert.DB.V173.sl_Kategoria kategoria = null;
+            List<Common.Insert.DB.V173.sl_Kategoria> kategorie = null;
             List<string> oferowane = null;
 
             ZalogujInsert(GtHaslo, komunikaty, i => { }, (df, baza, sql) =>
@@ -583,7 +587,7 @@ namespace Common.Scan.View.Tests
                 using (var db = BazaGt(sql, baza))
                 {
                     wpis = db.vat__EwidVAT.AsEnumerable().SingleOrDefault(v => v.ev_Id.ToString() == zapisany.IdDokProgramFK);
-                    kategoria = db.sl_Kategoria.SingleOrDefault();
+                    kategorie = db.sl_Kategoria.ToList();
                 }
             }, uzupelnij: dok =>
             {
@@ -592,7 +596,7 @@ namespace Common.Scan.View.Tests
                 oferowane = ((IEnumerable<Meltalix.Data.Items.KategoriaKodOpisClass>)edit.Properties.DataSource).Select(k => k.Kod).ToList();
             }, dialog: f =>
             {
-                if (!(f is Common.Insert.Dialogs.AddKategoriaDialog))
+                if (!(f is Common.Insert.Dialogs.AddKategoriaDialog) || f.DialogResult != DialogResult.None)
                     return false;
                 ProgramFixture.Find(f, "nazwaEdit").Text = "Paliwo";
                 ProgramFixture.Find(f, "podtytulEdit").Text = "Samochód służbowy";
@@ -604,6 +608,7 @@ namespace Common.Scan.View.Tests
 
             Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
             Assert.Equal(new[] { "Paliwo" }, oferowane);
+            var kategoria = Assert.Single(kategorie);
             Assert.Equal("Samochód służbowy", kategoria.kat_Podtytul);
             Assert.Equal(1, kategoria.kat_Id);
             Assert.Equal(kategoria.kat_Id, wpis.ev_IdKategorii);

@@ -482,6 +482,9 @@ namespace Common.Scan.View.ViewControl.Insert
             this.vatTabPage.Controls.Add(this.layoutControl3);
             this.pozycjeLayoutControl.Visible = false;
             this.vatTabPage.Controls.Add(this.pozycjeLayoutControl);
+            this.kategoriaEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "Dodaj kategorie", -1, true, true, false, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), null, null, null, null, "Dodaj kategorie", "AddKat", null, DevExpress.Utils.ToolTipAnchor.Default)});
             this.kategoriaEdit.Properties.ButtonClick += this.KategoriaEdit_Properties_ButtonClick;
             this.dataOtrzymaniaEdit.EditValueChanged += this.DataOtrzymaniaEdit_EditValueChanged;
             this.odliczajPoZaplaceniuEdit.EditValueChanged += this.OdliczajPoZaplaceniuEdit_EditValueChanged;
