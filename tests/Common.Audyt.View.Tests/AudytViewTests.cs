@@ -123,7 +123,7 @@ namespace Common.Audyt.View.Tests
                 {
                     f.Tag = "wypełniony";
                     ((DevExpress.XtraEditors.ComboBoxEdit)Find(f, "firmaComboBox")).EditValue = firma;
-                    Find(f, "hasloEdit").Text = GtHaslo;
+                    Find(f, "hasloEdit").Text = InsertGtFirma.Haslo;
                     Click(f, "okButton");
                     return true;
                 }
@@ -184,43 +184,6 @@ namespace Common.Audyt.View.Tests
             Assert.Empty(wynik.Sprawdzone);
         }
 
-        private const string GtHaslo = "haslo1";
-
-        /// <summary>
-        /// An InsERT GT company on the SQL Server stand-in: its store (stubs/InsertGT) with the operator,
-        /// the company, March 2024's two purchase entries of the VAT register and the rows GT keeps beside
-        /// the model that its login reads.
-        /// </summary>
-        static string FirmaGt(SqlServerStandIn sql)
-        {
-            string baza = "Firma_" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string plik;
-            using (var db = new Common.Insert.DB.V173.Entities(new System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder
-            {
-                Provider = Common.Insert.DB.V173.Entities.GetProviderName(),
-                ProviderConnectionString = new System.Data.SqlClient.SqlConnectionStringBuilder { DataSource = sql.Server, InitialCatalog = baza, UserID = SqlServerStandIn.User, Password = SqlServerStandIn.Password }.ConnectionString,
-                Metadata = Common.Insert.DB.V173.Entities.GetModelName()
-            }.ConnectionString))
-            {
-                db.pd_Uzytkownik.Add(new Common.Insert.DB.V173.pd_Uzytkownik { uz_Id = 1, uz_Imie = "Jan", uz_Nazwisko = "Kowalski", uz_Haslo = new InsERT.Dodatki().Szyfruj(GtHaslo), uz_Identyfikator = "JK" });
-                db.adr__Ewid.Add(new Common.Insert.DB.V173.adr__Ewid { adr_Id = 1, adr_IdObiektu = 1, adr_TypAdresu = 8, adr_Symbol = "KLIENT", adr_Nazwa = "Biuro Testowe", adr_NazwaPelna = "Biuro Testowe Sp. z o.o.", adr_NIP = "526-000-12-46" });
-                foreach (var (id, numer, netto, vat) in new[] { (1, "FZ 1/03/2024", 100m, 23m), (2, "FZ 2/03/2024", 200m, 46m) })
-                    db.vat__EwidVAT.Add(new Common.Insert.DB.V173.vat__EwidVAT { ev_Id = id, ev_Rodzaj = 1, ev_NrDokumentu = numer, ev_DataWpisu = new DateTime(2024, 3, id), ev_MiesiacOdliczVAT = new DateTime(2024, 3, 1), ev_NazwaPelnaKh = "Alfa S.A.", ev_NIPKh = "7010002137", ev_Netto = netto, ev_KwotaVAT = vat, ev_Brutto = netto + vat });
-                db.SaveChanges();
-                plik = db.FilePath;
-            }
-            var data = Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(plik));
-            foreach (var u in data["pd_Uzytkownik"])
-                u["uz_Status"] = 1;
-            data["pd__Podmiot"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { pd_Id = 1, pd_TypKsiegowosci = 1, pd_Email = "biuro@klient.pl", pd_Regon = "012345678", pd_OsobaFizyczna = 0 } });
-            data["sl_StawkaVAT"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { vat_Id = 100001, vat_Symbol = "23", vat_Stawka = 23m } });
-            data["sl_TypEwidVAT"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { te_Id = 2, te_Nazwa = "Zakupy krajowe", te_Rodzaj = 1, te_TransakcjaVAT = 0 } });
-            data["vwFinanseRozDokumentyWszystkie"] = new Newtonsoft.Json.Linq.JArray();
-            data["sys.extended_properties"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { name = "inspdm", value = "true" }, new { name = "wer", value = "1.73" } });
-            System.IO.File.WriteAllText(plik, data.ToString());
-            return baza;
-        }
-
         /// <summary>
         /// With the FK program set to InsERT GT the audit logs into the GT company through GT's login
         /// dialog (over the SQL Server stand-in) and lists March's purchase entries of GT's VAT register,
@@ -236,13 +199,14 @@ namespace Common.Audyt.View.Tests
             {
                 using (var sql = new SqlServerStandIn(dir, dir))
                 {
-                    string baza = FirmaGt(sql);
-
-                    var wynik = Uruchom((view, rejestr) => { }, "rejestryGrid", ProgramFKTyp.Insert, baza, c =>
+                    // March 2024's two purchase entries of GT's VAT register
+                    string baza = InsertGtFirma.Utworz(sql, db =>
                     {
-                        Meltalix.DB.ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.JsonFormat, true, c.DbSession);
-                        Meltalix.DB.ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.InsertGtSqlConfig, Newtonsoft.Json.JsonConvert.SerializeObject(new Common.Settings.InsertSetting { Server = sql.Server, UserID = SqlServerStandIn.User, Password = SqlServerStandIn.Password.Encrypt() }), c.DbSession);
+                        foreach (var (id, numer, netto, vat) in new[] { (1, "FZ 1/03/2024", 100m, 23m), (2, "FZ 2/03/2024", 200m, 46m) })
+                            db.vat__EwidVAT.Add(new Common.Insert.DB.V173.vat__EwidVAT { ev_Id = id, ev_Rodzaj = 1, ev_NrDokumentu = numer, ev_DataWpisu = new DateTime(2024, 3, id), ev_MiesiacOdliczVAT = new DateTime(2024, 3, 1), ev_NazwaPelnaKh = "Alfa S.A.", ev_NIPKh = "7010002137", ev_Netto = netto, ev_KwotaVAT = vat, ev_Brutto = netto + vat });
                     });
+
+                    var wynik = Uruchom((view, rejestr) => { }, "rejestryGrid", ProgramFKTyp.Insert, baza, c => InsertGtFirma.Ustaw(c.DbSession, sql));
 
                     Assert.Empty(wynik.Komunikaty);
                     Assert.Equal(new[] { "FZ 1/03/2024", "FZ 2/03/2024" }, wynik.Wiersze.Select(w => w.NrDokumentu).OrderBy(n => n));

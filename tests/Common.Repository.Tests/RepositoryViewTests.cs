@@ -7,6 +7,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Meltalix;
 using Meltalix.Business;
 using Meltalix.Business.Items;
+using Meltalix.Business.Tests;
 using Meltalix.DB.Model;
 using System;
 using System.Collections.Generic;
@@ -37,11 +38,11 @@ namespace Common.Repository.Tests
         /// module's button opens its window, the Optima login dialog is filled in, the month's
         /// documents are listed, then the user ticks rows (wybierz) and presses "Wyślij dokumenty".
         /// </summary>
-        private static Przebieg Uruchom(string url, Action<GridView> wybierz)
+        private static Przebieg Uruchom(string url, Action<GridView> wybierz, ProgramFKTyp program = ProgramFKTyp.Optima, string firma = RepositoryFixture.Firma, Action<ContextApp> ustaw = null)
         {
             var settings = (ApplicationSettingsBase)typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
             settings["Meltalix_Business_MeltalixService_MeltalixService"] = url;
-            ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
+            ContextApp.PROGRAM_TYP = program;
             var wynik = new Przebieg();
             RepositoryFixture.RunUi(() =>
             {
@@ -55,7 +56,7 @@ namespace Common.Repository.Tests
                     Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.REPOZUTORIUM, ModuleAccess = ModuleAccess.ReadWrite } }.SerializeToString()
                 };
                 var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
-                var klient = new Kontrahenci { OptimaLogin = RepositoryFixture.Firma, NIP = "5260001246", Aktywny = true };
+                var klient = new Kontrahenci { OptimaLogin = firma, NIP = "5260001246", Aktywny = true };
                 using (var tr = ctx.DbSession.BeginTransaction())
                 {
                     ctx.DbSession.Save(rule);
@@ -65,6 +66,7 @@ namespace Common.Repository.Tests
                 }
                 ctx.InitLoginUser(user);
                 ctx.LicencjaOnline.RepositoryAccess = true;
+                ustaw?.Invoke(ctx);
                 main.Init(ctx);
                 main.Show();
                 Application.DoEvents();
@@ -86,6 +88,14 @@ namespace Common.Repository.Tests
                     f.Tag = "wypełniony";
                     RepositoryFixture.Find(f, "operatorEdit").Text = RepositoryFixture.Operator;
                     RepositoryFixture.Find(f, "hasloEdit").Text = RepositoryFixture.Haslo;
+                    RepositoryFixture.Click(f, "okButton");
+                    return true;
+                }
+                if (f is Common.Insert.Dialogs.LoginInsertBaseDialog && f.Tag == null)
+                {
+                    f.Tag = "wypełniony";
+                    ((DevExpress.XtraEditors.ComboBoxEdit)RepositoryFixture.Find(f, "firmaComboBox")).EditValue = firma;
+                    RepositoryFixture.Find(f, "hasloEdit").Text = InsertGtFirma.Haslo;
                     RepositoryFixture.Click(f, "okButton");
                     return true;
                 }
@@ -138,6 +148,53 @@ namespace Common.Repository.Tests
                 Assert.All(wynik.Wiersze, r => Assert.True(r.IsSend));
                 Assert.Equal(2, wynik.Wiersze.Count);
                 Assert.Equal("R-1,R-2", RepositoryFixture.QueryScalar("SELECT string_agg(id_online, ',' ORDER BY id_online) FROM repositorylog"));
+            }
+        }
+
+        /// <summary>
+        /// With the FK program set to InsERT GT the module logs into the GT company (GT's login dialog over
+        /// the SQL Server stand-in) and sends last month's sales entries of GT's VAT register with their
+        /// 23% lines; the rows show as sent.
+        /// </summary>
+        [Fact]
+        public void SendsGtDocumentsOfTheMonth()
+        {
+            RepositoryFixture.PrepareDatabase();
+            var m = Miesiac;
+            var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gt-repo-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
+            try
+            {
+                using (var sql = new SqlServerStandIn(dir, dir))
+                using (var service = new RepositoryServiceStandIn())
+                {
+                    string baza = InsertGtFirma.Utworz(sql, db =>
+                    {
+                        foreach (var (id, numer, dzien, netto) in new[] { (1, "FS 1/" + m.Month, 5, 100m), (2, "FS 2/" + m.Month, 20, 250m) })
+                        {
+                            var data = new DateTime(m.Year, m.Month, dzien);
+                            db.vat__EwidVAT.Add(new Common.Insert.DB.V173.vat__EwidVAT { ev_Id = id, ev_Rodzaj = 0, ev_NrDokumentu = numer, ev_DataSZ = data, ev_DataWpisu = data, ev_NazwaPelnaKh = "Alfa S.A.", ev_NIPKh = "7010002137", ev_MiastoKh = "Kraków", ev_Netto = netto, ev_KwotaVAT = netto * 0.23m, ev_Brutto = netto * 1.23m });
+                            db.vat_DaneVAT.Add(new Common.Insert.DB.V173.vat_DaneVAT { dv_Id = id, dv_IdEwidVAT = id, dv_IdStawkiVAT = 100001, dv_Typ = 3, dv_Netto = netto, dv_KwotaVAT = netto * 0.23m, dv_Brutto = netto * 1.23m });
+                        }
+                    });
+
+                    var wynik = Uruchom(service.Url, v => v.SelectAll(), ProgramFKTyp.Insert, baza, c => InsertGtFirma.Ustaw(c.DbSession, sql));
+
+                    Assert.True(wynik.Zalogowano, string.Join("|", wynik.Komunikaty));
+                    Assert.Empty(wynik.Komunikaty);
+                    Assert.Equal(new[] { "FS 1/" + m.Month, "FS 2/" + m.Month }, service.Dokumenty.Select(d => d["doc_number"]).OrderBy(x => x));
+                    var pierwszy = service.Dokumenty.Single(d => d["doc_number"] == "FS 1/" + m.Month);
+                    Assert.Equal("7010002137", pierwszy["nip"]);
+                    Assert.Equal("5260001246", pierwszy["owner_nip"]);
+                    Assert.Equal(123m, decimal.Parse(pierwszy["total_gross"], System.Globalization.CultureInfo.InvariantCulture));
+                    Assert.All(wynik.Wiersze, r => Assert.True(r.IsSend));
+                    Assert.Equal(2, wynik.Wiersze.Count);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", null);
+                System.IO.Directory.Delete(dir, true);
             }
         }
 
