@@ -6,6 +6,7 @@ using Common.Repository.Tests;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Meltalix.Business;
+using Meltalix.Business.Tests;
 using Meltalix.DB.Model;
 using System;
 using System.Collections.Generic;
@@ -54,29 +55,35 @@ namespace Common.Konektor.View.Tests
         /// downloaded and listed, then "Dodaj do FK" with the import options (payment form
         /// formaPlatnosci, the sales category) imports them.
         /// </summary>
-        private static Przebieg Uruchom(string url, string formaPlatnosci)
+        private static Przebieg Uruchom(string url, string formaPlatnosci, ProgramFKTyp program = ProgramFKTyp.Optima, string firma = RepositoryFixture.Firma, Action<ContextApp> ustaw = null)
         {
             var settings = (ApplicationSettingsBase)typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
             settings["Meltalix_Business_MeltalixService_MeltalixService"] = url;
-            ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
+            ContextApp.PROGRAM_TYP = program;
             var wynik = new Przebieg();
             RepositoryFixture.RunOnWindowThread(() =>
             {
+                // GT's rates are read as text in the program's Polish regional settings
+                var kultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+                if (program == ProgramFKTyp.Insert)
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
                 var main = RepositoryFixture.MainWindow(out _, new[] { "Faktury online" }, c =>
                 {
                     using (var tr = c.DbSession.BeginTransaction())
                     {
-                        c.DbSession.Save(new Kontrahenci { OptimaLogin = RepositoryFixture.Firma, NIP = NipKlienta, Aktywny = true });
+                        c.DbSession.Save(new Kontrahenci { OptimaLogin = firma, NIP = NipKlienta, Aktywny = true });
                         tr.Commit();
                     }
+                    ustaw?.Invoke(c);
                 });
                 RepositoryFixture.OpenModule(main, "Faktury online");
                 var view = (FakturyOnlinePanel)main.MdiChildren.Single();
                 var mainView = (GridView)typeof(Common.Core.View.Views.BaseGridFkView).GetField("mainView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-                RepositoryFixture.RibbonItem(view, Langs.Konektor.DodajDoFk).PerformClick();
+                RepositoryFixture.RibbonItem(view, program == ProgramFKTyp.Insert ? Langs.Konektor.ZapiszDoInsert : Langs.Konektor.DodajDoFk).PerformClick();
                 Application.DoEvents();
                 wynik.Wiersze = Enumerable.Range(0, mainView.DataRowCount).Select(h => (FakturyOnline)mainView.GetRow(h)).ToList();
                 main.Close();
+                System.Threading.Thread.CurrentThread.CurrentCulture = kultura;
             }, f =>
             {
                 if (f.GetType().Name == "OptimaLoginModDlg" && f.Tag == null)
@@ -84,6 +91,22 @@ namespace Common.Konektor.View.Tests
                     f.Tag = "wypełniony";
                     RepositoryFixture.Find(f, "operatorEdit").Text = RepositoryFixture.Operator;
                     RepositoryFixture.Find(f, "hasloEdit").Text = RepositoryFixture.Haslo;
+                    RepositoryFixture.Click(f, "okButton");
+                    return true;
+                }
+                if (f is Common.Insert.Dialogs.LoginInsertDialog && f.Tag == null)
+                {
+                    f.Tag = "wypełniony";
+                    ((ComboBoxEdit)RepositoryFixture.Find(f, "firmaComboBox")).EditValue = firma;
+                    RepositoryFixture.Find(f, "hasloEdit").Text = InsertGtFirma.Haslo;
+                    RepositoryFixture.Click(f, "okButton");
+                    return true;
+                }
+                // GT's import options: all invoices, the category and kind "Sprzedaż" it offers first
+                if (f is ImportInsertOptionsDlg && f.Tag == null)
+                {
+                    f.Tag = "wypełniony";
+                    ((RadioGroup)RepositoryFixture.Find(f, "radioImportGroup")).SelectedIndex = 0;
                     RepositoryFixture.Click(f, "okButton");
                     return true;
                 }
@@ -160,6 +183,58 @@ namespace Common.Konektor.View.Tests
                     Assert.Equal(FakturyOnlineFlag.Eskport, w.FakturyOnlineFlag);
                     Assert.Equal(Convert.ToString(wpisy[w.Numer]["VaN_VaNID"]), w.IdFk);
                 });
+            }
+        }
+
+        /// <summary>
+        /// With the FK program set to InsERT GT the module logs into the GT company (GT's login dialog over
+        /// the SQL Server stand-in), and "Zapisz do InsERT" imports the month's two invoices: the first buyer
+        /// is found in GT by NIP, the second is added under a key drawn by spIdentyfikator; each invoice gets
+        /// its sales VAT entry for its buyer with the category "Sprzedaż", the rows are marked saved.
+        /// </summary>
+        [Fact]
+        public void ImportAddsTheInvoicesToGt()
+        {
+            RepositoryFixture.PrepareDatabase();
+            var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gt-konektor-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
+            try
+            {
+                using (var sql = new SqlServerStandIn(dir, dir))
+                using (var service = Serwis())
+                {
+                    string baza = InsertGtFirma.Utworz(sql, gt =>
+                    {
+                        gt.sl_Kategoria.Add(new Common.Insert.DB.V173.sl_Kategoria { kat_Id = 1, kat_Nazwa = "Sprzedaż", kat_Typ = 2 });
+                        gt.kh_Parametr.Add(new Common.Insert.DB.V173.kh_Parametr { khp_Rodzaj = 0 });
+                        gt.kh__Kontrahent.Add(new Common.Insert.DB.V173.kh__Kontrahent { kh_Id = 10, kh_Symbol = "GAMMA" });
+                        gt.adr__Ewid.Add(new Common.Insert.DB.V173.adr__Ewid { adr_Id = 2, adr_IdObiektu = 10, adr_TypAdresu = 1, adr_Symbol = "GAMMA", adr_Nazwa = "Gamma", adr_NazwaPelna = "Gamma sp. j.", adr_NIP = "526-025-02-74" });
+                    });
+
+                    var wynik = Uruchom(service.Url, "", ProgramFKTyp.Insert, baza, c => InsertGtFirma.Ustaw(c.DbSession, sql));
+
+                    Assert.Empty(wynik.Komunikaty);
+                    using (var gt = InsertGtFirma.Baza(sql, baza))
+                    {
+                        var wpisy = gt.vat__EwidVAT.ToDictionary(v => v.ev_NrDokumentu);
+                        Assert.True(wpisy.Count == 2, wynik.Log);
+                        var beta = gt.adr__Ewid.Single(a => a.adr_TypAdresu == 1 && a.adr_NazwaPelna == "Beta sp. z o.o.");
+                        Assert.Equal(10, wpisy["FV 1/" + Miesiac.Month].ev_IdKh);
+                        Assert.Equal(beta.adr_IdObiektu, wpisy["FV 2/" + Miesiac.Month].ev_IdKh);
+                        Assert.Equal(new decimal[] { 123m, 246m }, wpisy.Values.OrderBy(v => v.ev_Brutto).Select(v => v.ev_Brutto));
+                        Assert.All(wpisy.Values, v => Assert.Equal(1, v.ev_IdKategorii));
+                        Assert.All(wynik.Wiersze, w =>
+                        {
+                            Assert.Equal(FakturyOnlineFlag.Eskport, w.FakturyOnlineFlag);
+                            Assert.Equal(wpisy[w.Numer].ev_Id.ToString(), w.IdFk);
+                        });
+                    }
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", null);
+                System.IO.Directory.Delete(dir, true);
             }
         }
 

@@ -30,7 +30,7 @@ namespace Meltalix.Business.Tests
 
         /// <summary>
         /// A new company with operator "Jan Kowalski" (password Haslo), the office's client as the company
-        /// (NIP 526-000-12-46), the 23% rate, GT's purchase register (type 2) and the rows wiersze adds.
+        /// (NIP 526-000-12-46), the 23% rate, GT's sales and purchase registers (types 1, 2) and the rows wiersze adds.
         /// </summary>
         public static string Utworz(SqlServerStandIn sql, Action<Entities> wiersze)
         {
@@ -49,7 +49,9 @@ namespace Meltalix.Business.Tests
                 u["uz_Status"] = 1;
             data["pd__Podmiot"] = JArray.FromObject(new[] { new { pd_Id = 1, pd_TypKsiegowosci = 1, pd_Email = "biuro@klient.pl", pd_Regon = "012345678", pd_OsobaFizyczna = 0 } });
             data["sl_StawkaVAT"] = JArray.FromObject(new[] { new { vat_Id = 100001, vat_Symbol = "23", vat_Stawka = 23m } });
-            data["sl_TypEwidVAT"] = JArray.FromObject(new[] { new { te_Id = 2, te_Nazwa = "Zakupy krajowe", te_Rodzaj = 1, te_TransakcjaVAT = 0 } });
+            data["sl_TypEwidVAT"] = JArray.FromObject(new[] { new { te_Id = 1, te_Nazwa = "Sprzedaż krajowa", te_Rodzaj = 0, te_TransakcjaVAT = 0 }, new { te_Id = 2, te_Nazwa = "Zakupy krajowe", te_Rodzaj = 1, te_TransakcjaVAT = 0 } });
+            foreach (var k in data["kh__Kontrahent"] ?? new JArray())
+                k["kh_MalyPojazd"] = 0;
             data["vwFinanseRozDokumentyWszystkie"] = new JArray();
             data["sys.extended_properties"] = JArray.FromObject(new[] { new { name = "inspdm", value = "true" }, new { name = "wer", value = "1.73" } });
             File.WriteAllText(plik, data.ToString());
