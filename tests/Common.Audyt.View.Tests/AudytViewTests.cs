@@ -10,6 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Meltalix;
 using Meltalix.Business;
 using Meltalix.Business.Items;
+using Meltalix.Business.Tests;
 using Meltalix.DB.Model;
 using Meltalix.Tests.Shared;
 using NHibernate.Linq;
@@ -65,16 +66,16 @@ namespace Common.Audyt.View.Tests
         /// Opens the audit from its menu button, logs into Optima, lists March 2024 of ZAKUP, then
         /// lets the user act on the register view (dzialanie) and reads the rows and stored checks.
         /// </summary>
-        private static Przebieg Uruchom(Action<Control, GridView> dzialanie, string siatka = "rejestryGrid")
+        private static Przebieg Uruchom(Action<Control, GridView> dzialanie, string siatka = "rejestryGrid", ProgramFKTyp program = ProgramFKTyp.Optima, string firma = null, Action<ContextApp> ustaw = null)
         {
-            ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
+            ContextApp.PROGRAM_TYP = program;
             var wynik = new Przebieg();
             RunUi(() =>
             {
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
                 var main = MainWindow(out var ctx, new[] { ModulesName.AUDYT }, c =>
                 {
-                    var klient = new Kontrahenci { Nazwa = "Biuro Testowe", OptimaLogin = OptimaFixture.Firma, NIP = "5260001246", Aktywny = true };
+                    var klient = new Kontrahenci { Nazwa = "Biuro Testowe", OptimaLogin = firma ?? OptimaFixture.Firma, NIP = "5260001246", Aktywny = true };
                     using (var tr = c.DbSession.BeginTransaction())
                     {
                         c.DbSession.Save(klient);
@@ -87,6 +88,7 @@ namespace Common.Audyt.View.Tests
                         tr.Commit();
                     }
                     c.LicencjaOnline.AudytAccess = true;
+                    ustaw?.Invoke(c);
                 });
 
                 OpenModule(main, ModulesName.AUDYT);
@@ -114,6 +116,14 @@ namespace Common.Audyt.View.Tests
                     f.Tag = "wypełniony";
                     Find(f, "operatorEdit").Text = OptimaFixture.Operator;
                     Find(f, "hasloEdit").Text = OptimaFixture.Haslo;
+                    Click(f, "okButton");
+                    return true;
+                }
+                if (f is Common.Insert.Dialogs.LoginInsertDialog && f.Tag == null)
+                {
+                    f.Tag = "wypełniony";
+                    ((DevExpress.XtraEditors.ComboBoxEdit)Find(f, "firmaComboBox")).EditValue = firma;
+                    Find(f, "hasloEdit").Text = InsertGtFirma.Haslo;
                     Click(f, "okButton");
                     return true;
                 }
@@ -172,6 +182,45 @@ namespace Common.Audyt.View.Tests
             Assert.Equal(new[] { Meltalix.Lang.MainLang.FileNameIsEmpty }, wynik.Komunikaty);
             Assert.Equal(2, wynik.Wiersze.Count);
             Assert.Empty(wynik.Sprawdzone);
+        }
+
+        /// <summary>
+        /// With the FK program set to InsERT GT the audit logs into the GT company through GT's login
+        /// dialog (over the SQL Server stand-in) and lists March's purchase entries of GT's VAT register,
+        /// reporting the one whose invoice failed the OCR check.
+        /// </summary>
+        [Fact]
+        public void AuditOfGtVatRegisterReportsTheWrongEntry()
+        {
+            ProgramDatabase.Prepare(ConnectionString, "meltalix-audytview-tests-");
+            var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gt-audyt-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
+            try
+            {
+                using (var sql = new SqlServerStandIn(dir, dir))
+                {
+                    // March 2024's two purchase entries of GT's VAT register
+                    string baza = InsertGtFirma.Utworz(sql, db =>
+                    {
+                        foreach (var (id, numer, netto, vat) in new[] { (1, "FZ 1/03/2024", 100m, 23m), (2, "FZ 2/03/2024", 200m, 46m) })
+                            db.vat__EwidVAT.Add(new Common.Insert.DB.V173.vat__EwidVAT { ev_Id = id, ev_Rodzaj = 1, ev_NrDokumentu = numer, ev_DataWpisu = new DateTime(2024, 3, id), ev_MiesiacOdliczVAT = new DateTime(2024, 3, 1), ev_NazwaPelnaKh = "Alfa S.A.", ev_NIPKh = "7010002137", ev_Netto = netto, ev_KwotaVAT = vat, ev_Brutto = netto + vat });
+                    });
+
+                    var wynik = Uruchom((view, rejestr) => { }, "rejestryGrid", ProgramFKTyp.Insert, baza, c => InsertGtFirma.Ustaw(c.DbSession, sql));
+
+                    Assert.Empty(wynik.Komunikaty);
+                    Assert.Equal(new[] { "FZ 1/03/2024", "FZ 2/03/2024" }, wynik.Wiersze.Select(w => w.NrDokumentu).OrderBy(n => n));
+                    var bledny = Assert.Single(wynik.Wiersze, w => w.OcrError);
+                    Assert.Equal("FZ 2/03/2024", bledny.NrDokumentu);
+                    Assert.Equal(246m, bledny.Brutto);
+                    Assert.Equal("Alfa S.A.", bledny.NazwaKnt);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", null);
+                System.IO.Directory.Delete(dir, true);
+            }
         }
 
         /// <summary>
