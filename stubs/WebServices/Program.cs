@@ -9,6 +9,8 @@
 //   /ksef/api  KSeF (API v1 online)                                 Ksef
 //   /mojebiuro/ MojeBiuro REST service                           MojeBiuro
 //   /platforma the product's platform SOAP service; its licence calls are always refused  Platforma
+//   /panel     the online panel of documents scanned online         Panel
+//   /emszmal   emSzmal bank statements                              EmSzmal
 // Usage: mono WebServices.exe <port> <data folder>
 using System;
 using System.IO;
@@ -32,6 +34,8 @@ namespace WebServices
             var uslugi = new Uslugi(dane);
             var mojeBiuro = new MojeBiuro(dane);
             var ksef = new Ksef(dane);
+            var panel = new Panel(dane);
+            var emSzmal = new EmSzmal(dane);
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
@@ -39,11 +43,11 @@ namespace WebServices
             while (true)
             {
                 HttpListenerContext ctx = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(_ => Obsluz(ctx, platforma, mojeBiuro, ksef, uslugi));
+                ThreadPool.QueueUserWorkItem(_ => Obsluz(ctx, platforma, mojeBiuro, ksef, uslugi, panel, emSzmal));
             }
         }
 
-        private static void Obsluz(HttpListenerContext ctx, Platforma platforma, MojeBiuro mojeBiuro, Ksef ksef, Uslugi uslugi)
+        private static void Obsluz(HttpListenerContext ctx, Platforma platforma, MojeBiuro mojeBiuro, Ksef ksef, Uslugi uslugi, Panel panel, EmSzmal emSzmal)
         {
             Odpowiedz odp;
             try
@@ -61,6 +65,10 @@ namespace WebServices
                     odp = ksef.Obsluz(ctx.Request, path, body);
                 else if (path.StartsWith("/mojebiuro"))
                     odp = mojeBiuro.Obsluz(ctx.Request, path, body);
+                else if (path.StartsWith("/panel/"))
+                    odp = panel.Obsluz(ctx.Request, path, body);
+                else if (path.StartsWith("/emszmal/"))
+                    odp = emSzmal.Obsluz(path, body);
                 else
                     odp = uslugi.Obsluz(ctx.Request, path, body);
             }
@@ -69,7 +77,7 @@ namespace WebServices
                 Console.Error.WriteLine(ex);
                 odp = new Odpowiedz(500, "text/plain; charset=utf-8", ex.Message);
             }
-            byte[] bytes = Encoding.UTF8.GetBytes(odp.Tresc);
+            byte[] bytes = odp.Bajty ?? Encoding.UTF8.GetBytes(odp.Tresc);
             ctx.Response.StatusCode = odp.Status;
             ctx.Response.ContentType = odp.Typ;
             ctx.Response.ContentLength64 = bytes.Length;
@@ -90,6 +98,7 @@ namespace WebServices
         public int Status { get; }
         public string Typ { get; }
         public string Tresc { get; }
+        public byte[] Bajty { get; set; }
 
         public static Odpowiedz Json(object o, int status = 200)
         {

@@ -232,5 +232,77 @@ namespace Common.Scan.View.Tests
             Assert.Contains($":60F:C{poprawiony.Import.PeriodTo:yyMMdd}PLN{poprawiony.SaldoPoczatkowe.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}", mt940);
             Assert.Contains($":62F:C{poprawiony.Import.PeriodTo:yyMMdd}PLN{poprawiony.SaldoKoncowe.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}", mt940);
         }
+
+        /// <summary>
+        /// "Pobierz z emSzmal" of "Transakcje bankowe": the client's account (its bank login kept in
+        /// the database) asked at the emSzmal stand-in of stubs/WebServices (050's setting
+        /// Meltalix_Business_ExternalApi_EmSzmalAPI) for the month's operations with the password the
+        /// user types; they become a new statement of the account.
+        /// </summary>
+        [Fact]
+        public void TransakcjeBankowePobranieZEmSzmal()
+        {
+            var klient = Klient(Path.Combine(Path.GetTempPath(), "emszmal-" + Guid.NewGuid().ToString("N")));
+            var rachunek = new BankAccount { Name = "Firmowy", Number = "61109010140000071219812874", Currency = "PLN", Active = true, Kontrahent = klient,
+                Provider = new BankAccountProvider { ProviderId = 7, Name = "Bank" }, ProviderLogin = "jan.kowalski", CreatedOn = DateTime.Now };
+            using (var t = fx.Context.DbSession.BeginTransaction())
+            {
+                fx.Context.DbSession.Save(rachunek.Provider);
+                fx.Context.DbSession.Save(rachunek);
+                Meltalix.DB.ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.emSzmalApiId, "biuro-api", fx.Context.DbSession);
+                Meltalix.DB.ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.emSzmalApiKey, "klucz-api", fx.Context.DbSession);
+                t.Commit();
+            }
+            var pierwszy = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            string Operacja(string konto, DateTime dzien, string kwota, string saldo, string opis) => "{\"AccountNumber\":\"" + konto + "\",\"TransactionRefNumber\":\"" + opis + "\",\"TransactionOperationDate\":\"" + dzien.ToString("yyyy-MM-dd")
+                + "\",\"TransactionBookingDate\":\"" + dzien.ToString("yyyy-MM-dd") + "\",\"TransactionAmount\":" + kwota + ",\"TransactionBalance\":" + saldo + ",\"TransactionType\":\"P\",\"TransactionDescription\":\"" + opis + "\",\"TransactionPartnerName\":\"Jan Nowak\"}";
+            var komunikaty = new List<string>();
+            using (var ws = new Meltalix.Tests.Shared.WebServicesProcess())
+            {
+                ws.Zapisz("emszmal/licencje.json", "[{\"APIId\":\"biuro-api\",\"APIKey\":\"klucz-api\"}]");
+                ws.Zapisz("emszmal/rachunki.json", "[{\"APIId\":\"biuro-api\",\"ProviderId\":7,\"UserLogin\":\"jan.kowalski\",\"UserPassword\":\"haslo1\",\"AccountNumber\":\"61109010140000071219812874\",\"AccountCurrency\":\"PLN\",\"AccountBalance\":1250.0,\"AccountAvailableFunds\":1250.0}]");
+                ws.Zapisz("emszmal/operacje.json", "[" + Operacja("61109010140000071219812874", pierwszy.AddDays(-1), "100.00", "1000.00", "poprzedni miesiac") + ","
+                    + Operacja("61109010140000071219812874", pierwszy, "500.00", "1500.00", "FV/1") + ","
+                    + Operacja("61109010140000071219812874", DateTime.Today, "-250.00", "1250.00", "FV/2") + ","
+                    + Operacja("11109010140000071219812875", DateTime.Today, "7.00", "7.00", "inny rachunek") + "]");
+                var ustawienia = typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings");
+                ustawienia.GetProperty("Item", new[] { typeof(string) }).SetValue(ustawienia.GetProperty("Default").GetValue(null), ws.Url + "emszmal", new object[] { "Meltalix_Business_ExternalApi_EmSzmalAPI" });
+                ProgramFixture.RunUi(() =>
+                {
+                    var main = ProgramFixture.MainWindow(new MainForm(), fx.Context, new[] { "Transakcje bankowe" }, ctx => ctx.Licencja.LimitKlientow = 50);
+                    ProgramFixture.OpenModule(main, "Transakcje bankowe");
+                    ProgramFixture.RibbonItem(main.MdiChildren.Single(), Common.Scan.Langs.Scan.ImportESzmal).PerformClick();
+                    main.Close();
+                }, f =>
+                {
+                    if (f.Name == "KomunikatForm")
+                    {
+                        komunikaty.Add(ProgramFixture.CloseMessage(f));
+                        return true;
+                    }
+                    if (f is OptimaLoginModDlg dlg)
+                    {
+                        ProgramFixture.Find(dlg, "operatorEdit").Text = OptimaFixture.Operator;
+                        ProgramFixture.Find(dlg, "hasloEdit").Text = OptimaFixture.Haslo;
+                        ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                        return true;
+                    }
+                    if (f is EmSzmalImportDialog es)
+                    {
+                        ProgramFixture.Find(es, "hasloEdit").Text = "haslo1";
+                        ProgramFixture.Click(es, "okButton");
+                        return true;
+                    }
+                    return false;
+                });
+            }
+
+            Assert.Contains("Pobrano operacji: 2", komunikaty);
+            fx.Context.DbSession.Clear();
+            var wyciag = fx.Context.DbSession.Query<BankImport>().Single(b => b.Account.ID == rachunek.ID);
+            Assert.Equal(new[] { "FV/1", "FV/2" }, wyciag.Transakcje.OrderBy(t => t.SortOrder).Select(t => t.Description));
+            Assert.Equal(1000m, wyciag.SaldoPoczatkowe);
+            Assert.Equal(1250m, wyciag.SaldoKoncowe);
+        }
     }
 }

@@ -73,7 +73,7 @@ namespace Common.Scan.View.Dialogs
         {
             var rachunek = Rachunek;
             var api = EmSzmalAPI.GetInstance(Context.DbSession);
-            var operacje = api.GetAccountHistory(rachunek, hasloEdit.Text, new DateRange(odEdit.DateTime.Date, doEdit.DateTime.Date));
+            var operacje = api.GetAccountHistory(rachunek, Common.Functions.Converters.Encrypt(hasloEdit.Text), new DateRange(odEdit.DateTime.Date, doEdit.DateTime.Date));
             if (operacje == null || operacje.Count == 0)
             {
                 CommonDialogs.MessageBoxInfo(api.IsMessage ? api.Message : "Brak operacji w wybranym okresie.");

@@ -46,7 +46,7 @@ namespace Meltalix.Business.ExternalApi
         private string _message = "";
         private RestClient restClient;
         private string sessionId;
-        private readonly string url = "https://web.emszmal.pl/api";
+        private readonly string url = global::Meltalix.Business.Properties.Settings.Default.Meltalix_Business_ExternalApi_EmSzmalAPI;
         private readonly NHibernate.ISession dbSession;
 
         private License License { get; set; }

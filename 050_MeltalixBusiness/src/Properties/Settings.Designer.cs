@@ -123,5 +123,15 @@ namespace Meltalix.Business.Properties {
                 return ((string)(this["Meltalix_Business_CRBR_v4_ApiPrzegladoweCRBR"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://web.emszmal.pl/api")]
+        public string Meltalix_Business_ExternalApi_EmSzmalAPI {
+            get {
+                return ((string)(this["Meltalix_Business_ExternalApi_EmSzmalAPI"]));
+            }
+        }
     }
 }
