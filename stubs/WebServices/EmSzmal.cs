@@ -14,6 +14,7 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
+using System.Net;
 
 namespace WebServices
 {
@@ -27,12 +28,12 @@ namespace WebServices
             this.dane = dane;
         }
 
-        public Odpowiedz Obsluz(string path, string body)
+        public Odpowiedz Obsluz(HttpListenerRequest req, string path, string body)
         {
             path = path.Substring("/emszmal".Length);
-            var o = JObject.Parse(body);
-            string apiId = (string)o["License"]?["APIId"];
-            if (!dane.Wczytaj("emszmal/licencje.json").Any(l => (string)l["APIId"] == apiId && (string)l["APIKey"] == (string)o["License"]?["APIKey"]))
+            var o = JObject.Parse(Json(req.ContentType, body));
+            string apiId = (string)P(P(o, "License"), "APIId");
+            if (!dane.Wczytaj("emszmal/licencje.json").Any(l => (string)l["APIId"] == apiId && (string)l["APIKey"] == (string)P(P(o, "License"), "APIKey")))
                 return Blad(403, "LICENSE", "Nieprawidłowa licencja");
             if (path == "/Common/SayHello")
             {
@@ -40,7 +41,7 @@ namespace WebServices
                 sesje[sesja] = apiId;
                 return Odpowiedz.Json(new JObject { ["SessionId"] = sesja });
             }
-            string s = (string)o["SessionId"] ?? "";
+            string s = (string)P(o, "SessionId") ?? "";
             if (!sesje.TryGetValue(s, out string sesjaApiId) || sesjaApiId != apiId)
                 return Blad(401, "SESSION", "Sesja wygasła lub nie istnieje");
             var rachunki = dane.Wczytaj("emszmal/rachunki.json").Where(r => (string)r["APIId"] == apiId).ToList();
@@ -52,20 +53,42 @@ namespace WebServices
                 case "/Accounts/GetAccountsList":
                     return Odpowiedz.Json(new JObject { ["Accounts"] = new JArray(rachunki.Select(Rachunek)) });
                 case "/Accounts/GetAccountHistory":
-                    var a = o["Authentication"];
-                    var rachunek = rachunki.FirstOrDefault(r => (string)r["AccountNumber"] == (string)o["Data"]?["AccountNumber"]
-                        && (int?)r["ProviderId"] == (int?)o["ProviderId"]);
+                    var a = P(o, "Authentication");
+                    var d = P(o, "Data");
+                    var rachunek = rachunki.FirstOrDefault(r => (string)r["AccountNumber"] == (string)P(d, "AccountNumber")
+                        && (int?)r["ProviderId"] == (int?)P(o, "ProviderId"));
                     if (rachunek == null)
                         return Blad(404, "ACCOUNT", "Nie znaleziono rachunku");
-                    if ((string)rachunek["UserLogin"] != (string)a?["UserLogin"] || (string)rachunek["UserPassword"] != (string)a?["UserPassword"])
+                    if ((string)rachunek["UserLogin"] != (string)P(a, "UserLogin") || (string)rachunek["UserPassword"] != (string)P(a, "UserPassword"))
                         return Blad(401, "AUTH", "Nieprawidłowy login lub hasło do banku");
-                    string od = (string)o["Data"]["DateSince"], dt = (string)o["Data"]["DateTo"];
+                    string od = (string)P(d, "DateSince"), dt = (string)P(d, "DateTo");
                     var operacje = dane.Wczytaj("emszmal/operacje.json").Where(t => (string)t["AccountNumber"] == (string)rachunek["AccountNumber"])
                         .Where(t => string.CompareOrdinal(Dzien(t), od) >= 0 && string.CompareOrdinal(Dzien(t), dt) <= 0)
                         .Select(t => { var k = (JObject)t.DeepClone(); k.Remove("AccountNumber"); return k; });
                     return Odpowiedz.Json(new JObject { ["Transactions"] = new JArray(operacje) });
             }
             return Blad(404, "NOT_FOUND", "Nieznana usługa: " + path);
+        }
+
+        /// <summary>
+        /// The JSON the product sent: the body, or with the session as a form field beside it
+        /// (multipart/form-data, as the program's REST client sends a post with both) its JSON part.
+        /// </summary>
+        private static string Json(string typ, string body)
+        {
+            if (typ == null || !typ.StartsWith("multipart/form-data"))
+                return body;
+            string granica = "--" + typ.Substring(typ.IndexOf("boundary=") + 9).Trim('"');
+            return body.Split(new[] { granica }, StringSplitOptions.None)
+                .Select(c => c.Split(new[] { "\r\n\r\n" }, 2, StringSplitOptions.None))
+                .Where(c => c.Length == 2 && c[0].IndexOf("application/json", StringComparison.OrdinalIgnoreCase) >= 0)
+                .Select(c => c[1].TrimEnd('\r', '\n')).Single();
+        }
+
+        /// <summary>A field of what the product sent, its name in any case (the program sends some calls camelCased).</summary>
+        private static JToken P(JToken o, string nazwa)
+        {
+            return (o as JObject)?.GetValue(nazwa, StringComparison.OrdinalIgnoreCase);
         }
 
         private static string Dzien(JToken t)

@@ -68,7 +68,7 @@ namespace WebServices
                 else if (path.StartsWith("/panel/"))
                     odp = panel.Obsluz(ctx.Request, path, body);
                 else if (path.StartsWith("/emszmal/"))
-                    odp = emSzmal.Obsluz(path, body);
+                    odp = emSzmal.Obsluz(ctx.Request, path, body);
                 else
                     odp = uslugi.Obsluz(ctx.Request, path, body);
             }

@@ -249,14 +249,15 @@ namespace Common.Scan.View.Tests
             {
                 fx.Context.DbSession.Save(rachunek.Provider);
                 fx.Context.DbSession.Save(rachunek);
-                Meltalix.DB.ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.emSzmalApiId, "biuro-api", fx.Context.DbSession);
-                Meltalix.DB.ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.emSzmalApiKey, "klucz-api", fx.Context.DbSession);
                 t.Commit();
             }
+            Meltalix.DB.ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.emSzmalApiId, "biuro-api", fx.Context.DbSession);
+            Meltalix.DB.ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.emSzmalApiKey, "klucz-api", fx.Context.DbSession);
             var pierwszy = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             string Operacja(string konto, DateTime dzien, string kwota, string saldo, string opis) => "{\"AccountNumber\":\"" + konto + "\",\"TransactionRefNumber\":\"" + opis + "\",\"TransactionOperationDate\":\"" + dzien.ToString("yyyy-MM-dd")
                 + "\",\"TransactionBookingDate\":\"" + dzien.ToString("yyyy-MM-dd") + "\",\"TransactionAmount\":" + kwota + ",\"TransactionBalance\":" + saldo + ",\"TransactionType\":\"P\",\"TransactionDescription\":\"" + opis + "\",\"TransactionPartnerName\":\"Jan Nowak\"}";
             var komunikaty = new List<string>();
+            bool zatwierdzono = false;
             using (var ws = new Meltalix.Tests.Shared.WebServicesProcess())
             {
                 ws.Zapisz("emszmal/licencje.json", "[{\"APIId\":\"biuro-api\",\"APIKey\":\"klucz-api\"}]");
@@ -287,8 +288,9 @@ namespace Common.Scan.View.Tests
                         ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
                         return true;
                     }
-                    if (f is EmSzmalImportDialog es)
+                    if (f is EmSzmalImportDialog es && !zatwierdzono)
                     {
+                        zatwierdzono = true;
                         ProgramFixture.Find(es, "hasloEdit").Text = "haslo1";
                         ProgramFixture.Click(es, "okButton");
                         return true;
