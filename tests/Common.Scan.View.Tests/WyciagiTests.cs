@@ -243,7 +243,7 @@ namespace Common.Scan.View.Tests
         public void TransakcjeBankowePobranieZEmSzmal()
         {
             var klient = Klient(Path.Combine(Path.GetTempPath(), "emszmal-" + Guid.NewGuid().ToString("N")));
-            var rachunek = new BankAccount { Name = "Firmowy", Number = "61109010140000071219812874", Currency = "PLN", Active = true, Kontrahent = klient,
+            var rachunek = new BankAccount { Name = "Firmowy", Number = "27114020040000300201355387", Currency = "PLN", Active = true, Kontrahent = klient,
                 Provider = new BankAccountProvider { ProviderId = 7, Name = "Bank" }, ProviderLogin = "jan.kowalski", CreatedOn = DateTime.Now };
             using (var t = fx.Context.DbSession.BeginTransaction())
             {
@@ -261,10 +261,10 @@ namespace Common.Scan.View.Tests
             using (var ws = new Meltalix.Tests.Shared.WebServicesProcess())
             {
                 ws.Zapisz("emszmal/licencje.json", "[{\"APIId\":\"biuro-api\",\"APIKey\":\"klucz-api\"}]");
-                ws.Zapisz("emszmal/rachunki.json", "[{\"APIId\":\"biuro-api\",\"ProviderId\":7,\"UserLogin\":\"jan.kowalski\",\"UserPassword\":\"haslo1\",\"AccountNumber\":\"61109010140000071219812874\",\"AccountCurrency\":\"PLN\",\"AccountBalance\":1250.0,\"AccountAvailableFunds\":1250.0}]");
-                ws.Zapisz("emszmal/operacje.json", "[" + Operacja("61109010140000071219812874", pierwszy.AddDays(-1), "100.00", "1000.00", "poprzedni miesiac") + ","
-                    + Operacja("61109010140000071219812874", pierwszy, "500.00", "1500.00", "FV/1") + ","
-                    + Operacja("61109010140000071219812874", DateTime.Today, "-250.00", "1250.00", "FV/2") + ","
+                ws.Zapisz("emszmal/rachunki.json", "[{\"APIId\":\"biuro-api\",\"ProviderId\":7,\"UserLogin\":\"jan.kowalski\",\"UserPassword\":\"haslo1\",\"AccountNumber\":\"27114020040000300201355387\",\"AccountCurrency\":\"PLN\",\"AccountBalance\":1250.0,\"AccountAvailableFunds\":1250.0}]");
+                ws.Zapisz("emszmal/operacje.json", "[" + Operacja("27114020040000300201355387", pierwszy.AddDays(-1), "100.00", "1000.00", "poprzedni miesiac") + ","
+                    + Operacja("27114020040000300201355387", pierwszy, "500.00", "1500.00", "FV/1") + ","
+                    + Operacja("27114020040000300201355387", DateTime.Today, "-250.00", "1250.00", "FV/2") + ","
                     + Operacja("11109010140000071219812875", DateTime.Today, "7.00", "7.00", "inny rachunek") + "]");
                 var ustawienia = typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings");
                 ustawienia.GetProperty("Item", new[] { typeof(string) }).SetValue(ustawienia.GetProperty("Default").GetValue(null), ws.Url + "emszmal", new object[] { "Meltalix_Business_ExternalApi_EmSzmalAPI" });
