@@ -138,7 +138,7 @@ namespace Common.Scan.View.Tests
             string ocrLog = null, importLog = null;
             List<ScanBankImportsDataClass> wiersze = null;
             ScanBankImportsDataClass poprawiony = null;
-            ProgramFixture.RunUi(() =>
+            ProgramFixture.RunOnWindowThread(() =>
             {
                 var main = ProgramFixture.MainWindow(new MainForm(), fx.Context, new[] { "Transakcje bankowe" }, ctx => ctx.Licencja.LimitKlientow = 50);
                 ProgramFixture.OpenModule(main, "Transakcje bankowe");
@@ -268,7 +268,7 @@ namespace Common.Scan.View.Tests
                     + Operacja("11109010140000071219812875", DateTime.Today, "7.00", "7.00", "inny rachunek") + "]");
                 var ustawienia = typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings");
                 ustawienia.GetProperty("Item", new[] { typeof(string) }).SetValue(ustawienia.GetProperty("Default").GetValue(null), ws.Url + "emszmal", new object[] { "Meltalix_Business_ExternalApi_EmSzmalAPI" });
-                ProgramFixture.RunUi(() =>
+                ProgramFixture.RunOnWindowThread(() =>
                 {
                     var main = ProgramFixture.MainWindow(new MainForm(), fx.Context, new[] { "Transakcje bankowe" }, ctx => ctx.Licencja.LimitKlientow = 50);
                     ProgramFixture.OpenModule(main, "Transakcje bankowe");
