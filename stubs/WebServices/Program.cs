@@ -15,6 +15,8 @@
 //   /crbr      CRBR, the register of beneficial owners             Crbr
 //   /enadawca  e-Nadawca, the postal operator's sending service    ENadawca
 //   /eva       the EVA OCR service's login                          Eva
+//   /panel     the online panel of documents scanned online         Panel
+//   /emszmal   emSzmal bank statements                              EmSzmal
 // Usage: mono WebServices.exe <port> <data folder>
 using System;
 using System.IO;
@@ -39,6 +41,8 @@ namespace WebServices
             var mojeBiuro = new MojeBiuro(dane);
             var ksef = new Ksef(dane);
             var eNadawca = new ENadawca(dane);
+            var panel = new Panel(dane);
+            var emSzmal = new EmSzmal(dane);
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
@@ -46,11 +50,11 @@ namespace WebServices
             while (true)
             {
                 HttpListenerContext ctx = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(_ => Obsluz(ctx, platforma, mojeBiuro, ksef, uslugi, dane, eNadawca));
+                ThreadPool.QueueUserWorkItem(_ => Obsluz(ctx, platforma, mojeBiuro, ksef, uslugi, dane, eNadawca, panel, emSzmal));
             }
         }
 
-        private static void Obsluz(HttpListenerContext ctx, Platforma platforma, MojeBiuro mojeBiuro, Ksef ksef, Uslugi uslugi, Dane dane, ENadawca eNadawca)
+        private static void Obsluz(HttpListenerContext ctx, Platforma platforma, MojeBiuro mojeBiuro, Ksef ksef, Uslugi uslugi, Dane dane, ENadawca eNadawca, Panel panel, EmSzmal emSzmal)
         {
             Odpowiedz odp;
             try
@@ -80,6 +84,10 @@ namespace WebServices
                     odp = eNadawca.Obsluz(body);
                 else if (path.StartsWith("/eva/"))
                     odp = new Eva(dane).Obsluz(ctx.Request.HttpMethod, path, body);
+                else if (path.StartsWith("/panel/"))
+                    odp = panel.Obsluz(ctx.Request, path, body);
+                else if (path.StartsWith("/emszmal/"))
+                    odp = emSzmal.Obsluz(ctx.Request, path, body);
                 else
                     odp = uslugi.Obsluz(ctx.Request, path, body);
             }
@@ -88,7 +96,7 @@ namespace WebServices
                 Console.Error.WriteLine(ex);
                 odp = new Odpowiedz(500, "text/plain; charset=utf-8", ex.Message);
             }
-            byte[] bytes = Encoding.UTF8.GetBytes(odp.Tresc);
+            byte[] bytes = odp.Bajty ?? Encoding.UTF8.GetBytes(odp.Tresc);
             ctx.Response.StatusCode = odp.Status;
             ctx.Response.ContentType = odp.Typ;
             ctx.Response.ContentLength64 = bytes.Length;
@@ -109,6 +117,7 @@ namespace WebServices
         public int Status { get; }
         public string Typ { get; }
         public string Tresc { get; }
+        public byte[] Bajty { get; set; }
 
         public static Odpowiedz Json(object o, int status = 200)
         {
