@@ -76,7 +76,7 @@ namespace SqlServer
                     break;
                 case SelectStatement s:
                     if (s.Into != null) throw NotSupported("SELECT INTO");
-                    w.Result(Query(s.QueryExpression, null), true);
+                    w.Result(Query(s.QueryExpression, null));
                     break;
                 case PredicateSetStatement _:
                     w.Done(doneToken, 0x01, 0, 0xB9);

@@ -22,7 +22,6 @@ namespace SqlServer
         public string Name;
         public List<string> Columns = new List<string>();
         public List<Dictionary<string, object>> Rows = new List<Dictionary<string, object>>();
-        public JArray Source;
 
         public bool Has(string col) => Columns.Any(c => string.Equals(c, col, StringComparison.OrdinalIgnoreCase));
     }
@@ -103,7 +102,7 @@ namespace SqlServer
         public void Save(StoreDb d, JObject data)
         {
             lock (FileLock)
-                File.WriteAllText(d.Path, data.ToString(d.Sfera ? Formatting.Indented : Formatting.Indented));
+                File.WriteAllText(d.Path, data.ToString(Formatting.Indented));
         }
 
         /// <summary>A table of a store; null when the store has none of that name.</summary>
@@ -116,7 +115,7 @@ namespace SqlServer
             else
                 arr = data.Properties().FirstOrDefault(p => string.Equals(p.Name, key, StringComparison.OrdinalIgnoreCase))?.Value as JArray;
             if (arr == null) return null;
-            var t = new Table { Name = key, Source = arr };
+            var t = new Table { Name = key };
             foreach (var o in arr.OfType<JObject>())
             {
                 var r = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);

@@ -14,8 +14,6 @@ namespace SqlServer
         public string Name;
         public bool Output;
         public object Value;
-        public byte Type;
-        public byte[] TypeInfo;
     }
 
     internal class ResultSet
@@ -44,14 +42,11 @@ namespace SqlServer
         public void Value(RpcParam par)
         {
             byte t = Byte();
-            par.Type = t;
-            int start = p;
             switch (t)
             {
                 case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24:
                     {
                         Byte();
-                        par.TypeInfo = Slice(start);
                         int n = Byte();
                         par.Value = n == 0 ? null : Fixed(t, Bytes(n));
                         break;
@@ -59,7 +54,6 @@ namespace SqlServer
                 case 0x6A: case 0x6C:
                     {
                         Byte(); Byte(); int scale = Byte();
-                        par.TypeInfo = Slice(start);
                         int n = Byte();
                         if (n == 0) { par.Value = null; break; }
                         var v = Bytes(n);
@@ -70,7 +64,6 @@ namespace SqlServer
                     }
                 case 0x28:
                     {
-                        par.TypeInfo = new byte[0];
                         int n = Byte();
                         par.Value = n == 0 ? null : (object)new DateTime(1, 1, 1).AddDays(Bytes(3).Select((x, i) => x << (8 * i)).Sum());
                         break;
@@ -78,7 +71,6 @@ namespace SqlServer
                 case 0x29: case 0x2A: case 0x2B:
                     {
                         int scale = Byte();
-                        par.TypeInfo = Slice(start);
                         int n = Byte();
                         if (n == 0) { par.Value = null; break; }
                         var v = Bytes(n);
@@ -96,7 +88,6 @@ namespace SqlServer
                         int max = UShort();
                         bool text = t != 0xA5 && t != 0xAD;
                         if (text) Bytes(5);
-                        par.TypeInfo = Slice(start);
                         byte[] data;
                         if (max == 0xFFFF)
                         {
@@ -123,13 +114,6 @@ namespace SqlServer
                 default:
                     throw new SqlError(8016, "The incoming tabular data stream (TDS) remote procedure call (RPC) protocol stream is incorrect. Parameter " + par.Name + ": data type 0x" + t.ToString("X2") + " is unknown.");
             }
-        }
-
-        private byte[] Slice(int start)
-        {
-            var r = new byte[p - start];
-            Buffer.BlockCopy(b, start, r, 0, r.Length);
-            return r;
         }
 
         private static object Fixed(byte t, byte[] v)
@@ -198,7 +182,7 @@ namespace SqlServer
         }
 
         /// <summary>Writes a result set, each column typed after its first value that is not null.</summary>
-        public void Result(ResultSet rs, bool more)
+        public void Result(ResultSet rs)
         {
             var types = new byte[rs.Columns.Count];
             for (int c = 0; c < types.Length; c++)
@@ -216,7 +200,7 @@ namespace SqlServer
                 for (int c = 0; c < types.Length; c++)
                     Value(types[c], row[c]);
             }
-            Done(0xFD, 0x10 | (more ? 1 : 0), rs.Rows.Count);
+            Done(0xFD, 0x11, rs.Rows.Count);
         }
 
         public void ReturnValue(int ordinal, string name, object value)
