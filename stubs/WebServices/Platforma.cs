@@ -33,7 +33,7 @@ namespace WebServices
 
         public Odpowiedz Obsluz(string body)
         {
-            XElement wywolanie = XDocument.Parse(body).Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
+            XElement wywolanie = Soap.Wywolanie(body);
             string metoda = wywolanie.Name.LocalName;
             var p = new JObject();
             foreach (var e in wywolanie.Elements())

@@ -32,7 +32,7 @@ namespace WebServices
         public Odpowiedz Obsluz(HttpListenerRequest req, string path, string body)
         {
             if (path.EndsWith(".asmx", StringComparison.OrdinalIgnoreCase))
-                return Soap(body);
+                return DodajWzorzec(body);
             string dzis = DateTime.Today.ToString("ddMMyyyy");
             if (!dane.Wczytaj("slownik/tokeny.json").Any(t => Md5((string)t + "_" + dzis) == req.Headers["token"]))
                 return new Odpowiedz(401, "text/plain", "Nieprawidłowy token");
@@ -60,27 +60,27 @@ namespace WebServices
             return new Odpowiedz(404, "text/plain", "Nieznana usługa: " + path);
         }
 
-        private Odpowiedz Soap(string body)
+        private Odpowiedz DodajWzorzec(string body)
         {
-            XElement w = WebServices.Soap.Wywolanie(body);
+            XElement w = Soap.Wywolanie(body);
             if (w.Name.LocalName != "AddPatternWithKeyWords2")
-                return WebServices.Soap.Blad("Client", "Nieznana operacja: " + w.Name.LocalName);
-            string nip = WebServices.Soap.Pole(w, "nip");
-            string wzorzec = WebServices.Soap.Pole(w, "pattern");
+                return Soap.Blad("Client", "Nieznana operacja: " + w.Name.LocalName);
+            string nip = Soap.Pole(w, "nip");
+            string wzorzec = Soap.Pole(w, "pattern");
             if (string.IsNullOrEmpty(nip) || string.IsNullOrEmpty(wzorzec))
-                return WebServices.Soap.Blad("Client", "Brak NIP lub wzorca");
+                return Soap.Blad("Client", "Brak NIP lub wzorca");
             dane.Dopisz("slownik/wzorce.json", new JObject
             {
                 ["nip"] = nip,
                 ["Wzorzec"] = wzorzec,
-                ["Dlugosci"] = int.TryParse(WebServices.Soap.Pole(w, "length"), out int dlugosc) ? new JArray(dlugosc) : new JArray(),
+                ["Dlugosci"] = int.TryParse(Soap.Pole(w, "length"), out int dlugosc) ? new JArray(dlugosc) : new JArray(),
                 ["Czestotliwosc"] = 1,
-                ["SlowaKluczowe"] = string.IsNullOrEmpty(WebServices.Soap.Pole(w, "keyWord")) ? new JArray() : new JArray(WebServices.Soap.Pole(w, "keyWord")),
-                ["aktywny"] = WebServices.Soap.Pole(w, "active") != "false",
-                ["uzytkownik"] = WebServices.Soap.Pole(w, "user"),
+                ["SlowaKluczowe"] = string.IsNullOrEmpty(Soap.Pole(w, "keyWord")) ? new JArray() : new JArray(Soap.Pole(w, "keyWord")),
+                ["aktywny"] = Soap.Pole(w, "active") != "false",
+                ["uzytkownik"] = Soap.Pole(w, "user"),
                 ["otrzymano"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss"),
             });
-            return WebServices.Soap.Wynik(new XElement((XNamespace)"http://tempuri.org/" + "AddPatternWithKeyWords2Response"));
+            return Soap.Wynik(new XElement((XNamespace)"http://tempuri.org/" + "AddPatternWithKeyWords2Response"));
         }
 
         private static string Md5(string tekst)
