@@ -301,53 +301,24 @@ namespace Common.Scan.View.Tests
             var komunikaty = new List<string>();
             List<string> oferowane = null;
             string status = null;
-            using (var panel = new LocalHttpStandIn((path, body) => Tuple.Create(200, "application/json", path.StartsWith("/login") ? "{\"token\":\"t1\"}" : "[]")))
+            Zaksieguj(komunikaty, f =>
             {
-                ProgramFixture.RunUi(() =>
+                if (f is Common.FK.Core.Dialogs.ChangeFirmDialog)
                 {
-                    var main = new MainForm();
-                    var ctx = fx.Context;
-                    ctx.LoadLicencja();
-                    ctx.Licencja.ServiceUrl = panel.Url;
-                    var rule = new Rules { Name = "Ksiegowa", Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.SKANY, ModuleAccess = ModuleAccess.ReadWrite } }.SerializeToString() };
-                    var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
-                    using (var tr = ctx.DbSession.BeginTransaction())
-                    {
-                        ctx.DbSession.Save(rule);
-                        ctx.DbSession.Save(user);
-                        tr.Commit();
-                    }
-                    ctx.InitLoginUser(user);
-                    ctx.LicencjaOnline.ScanAccess = true;
-                    main.Init(ctx);
-                    main.Show();
-                    Application.DoEvents();
-                    ((ToolStrip)main.Ribbon).Items.Cast<ToolStripItem>().Single(i => i.Available && i.Text == ModulesName.SKANY).PerformClick();
-                    Application.DoEvents();
-                    var okno = main.MdiChildren.Single();
-                    ProgramFixture.RibbonItem(okno, "Zmień firmę").PerformClick();
-                    status = ((DevExpress.XtraBars.BarStaticItem)typeof(ScanPanelBase).GetField("loginStatuaLabel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno)).Caption;
-                    main.Close();
-                }, f =>
-                {
-                    if (f.Name == "KomunikatForm")
-                    {
-                        komunikaty.Add(ProgramFixture.CloseMessage(f));
-                        return true;
-                    }
-                    if (f is Common.FK.Core.Dialogs.ChangeFirmDialog)
-                    {
-                        var firma = (DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(f, "firmaEdit");
-                        oferowane = firma.Properties.Items.Cast<object>().Select(o => Convert.ToString(o)).ToList();
-                        firma.Text = b;
-                        ((Button)ProgramFixture.Find(f, "okButton")).PerformClick();
-                        if (f.Visible && f.DialogResult != DialogResult.OK)
-                            f.DialogResult = DialogResult.Cancel;
-                        return true;
-                    }
-                    return ZalogujEnove(f, a);
-                });
-            }
+                    var firma = (DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(f, "firmaEdit");
+                    oferowane = firma.Properties.Items.Cast<object>().Select(o => Convert.ToString(o)).ToList();
+                    firma.Text = b;
+                    ((Button)ProgramFixture.Find(f, "okButton")).PerformClick();
+                    if (f.Visible && f.DialogResult != DialogResult.OK)
+                        f.DialogResult = DialogResult.Cancel;
+                    return true;
+                }
+                return ZalogujEnove(f, a);
+            }, wPanelu: okno =>
+            {
+                ProgramFixture.RibbonItem(okno, "Zmień firmę").PerformClick();
+                status = ((DevExpress.XtraBars.BarStaticItem)typeof(ScanPanelBase).GetField("loginStatuaLabel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno)).Caption;
+            });
 
             Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
             Assert.Contains(a, oferowane);

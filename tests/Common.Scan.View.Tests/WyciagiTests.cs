@@ -120,6 +120,24 @@ namespace Common.Scan.View.Tests
                 widok.SelectRow(w);
         }
 
+        /// <summary>Closes a message (kept in komunikaty) or logs in to Optima; false for any other window.</summary>
+        private static bool Odpowiedz(Form f, List<string> komunikaty)
+        {
+            if (f.Name == "KomunikatForm")
+            {
+                komunikaty.Add(ProgramFixture.CloseMessage(f));
+                return true;
+            }
+            if (f is OptimaLoginModDlg dlg)
+            {
+                ProgramFixture.Find(dlg, "operatorEdit").Text = OptimaFixture.Operator;
+                ProgramFixture.Find(dlg, "hasloEdit").Text = OptimaFixture.Haslo;
+                ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                return true;
+            }
+            return false;
+        }
+
         [Fact]
         public void TransakcjeBankoweOdczytPoprawaKsiegowanieLaczenieMt940()
         {
@@ -162,18 +180,8 @@ namespace Common.Scan.View.Tests
                 main.Close();
             }, f =>
             {
-                if (f.Name == "KomunikatForm")
-                {
-                    komunikaty.Add(ProgramFixture.CloseMessage(f));
+                if (Odpowiedz(f, komunikaty))
                     return true;
-                }
-                if (f is OptimaLoginModDlg dlg)
-                {
-                    ProgramFixture.Find(dlg, "operatorEdit").Text = OptimaFixture.Operator;
-                    ProgramFixture.Find(dlg, "hasloEdit").Text = OptimaFixture.Haslo;
-                    ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
-                    return true;
-                }
                 if (f is Common.Core.View.Dialogs.LoggerDialog log && log.Finished)
                 {
                     ocrLog = log.Log;
@@ -276,18 +284,8 @@ namespace Common.Scan.View.Tests
                     main.Close();
                 }, f =>
                 {
-                    if (f.Name == "KomunikatForm")
-                    {
-                        komunikaty.Add(ProgramFixture.CloseMessage(f));
+                    if (Odpowiedz(f, komunikaty))
                         return true;
-                    }
-                    if (f is OptimaLoginModDlg dlg)
-                    {
-                        ProgramFixture.Find(dlg, "operatorEdit").Text = OptimaFixture.Operator;
-                        ProgramFixture.Find(dlg, "hasloEdit").Text = OptimaFixture.Haslo;
-                        ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
-                        return true;
-                    }
                     if (f is EmSzmalImportDialog es && !zatwierdzono)
                     {
                         zatwierdzono = true;
