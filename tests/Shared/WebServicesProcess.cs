@@ -26,7 +26,7 @@ namespace Meltalix.Tests.Shared
             Url = "http://127.0.0.1:" + port + "/";
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebServices.exe");
             process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + Folder + "\"") { UseShellExecute = false });
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < 600; i++)
             {
                 try
                 {
