@@ -95,7 +95,7 @@ namespace Common.Scan.View.Tests
             fx.Context.DbSession.Clear();
             var df = fx.Context.DbSession.Get<DaneFaktury>(skan.DaneFaktury.ID);
             Assert.Equal(nag.Fields["VaN_VaNID"].Value.ToString(), df.IdDokProgramFK);
-            Assert.Equal(DaneFakturyStatus.Zatwierdzony, df.Status);
+            Assert.Equal(DaneFakturyStatus.ZatwierdzonyPoprawiony, df.Status);
         }
 
         [Fact]

@@ -7,6 +7,8 @@ using DalreFen.DaneFaktury;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Meltalix.DB.Model;
+using Meltalix.Tests;
+using NHibernate.Linq;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -177,6 +179,51 @@ namespace Common.Scan.View.Tests
             Assert.Equal(nag.Fields["VaN_VaNID"].Value.ToString(), zapisany.IdDokProgramFK);
             Assert.Equal(DaneFakturyStatus.Zatwierdzony, zapisany.Status);
             Assert.Equal("anna", zapisany.Zatwierdzil);
+        }
+
+        /// <summary>
+        /// "Tryb poprawiania" ticked at the login: the scan corrected in its window becomes Poprawiony (who, how
+        /// long, the session's count) and nothing reaches Optima; logged in again without it, "Księguj poprawione"
+        /// posts the corrected invoice.
+        /// </summary>
+        [Fact]
+        public void TrybPoprawianiaZostawiaPoprawionyDoKsiegowaniaPrzezKsiegujPoprawione()
+        {
+            var df = Skan("7010002137");
+            global::Optima.Common.Logic.OptimaContext.Instance.Slowniki.StatusyDostawcy[0] = "Krajowa";
+            var komunikaty = new List<string>();
+            trybPoprawiania = true;
+
+            Otworz(komunikaty, out GridControl grid, okno => OtworzDokument(okno, dlg =>
+            {
+                Pole<TextEdit>(dlg, "fvatNrEdit").Text = "FZ 22/03/2024";
+                Ok(dlg);
+                if (dlg.DialogResult != DialogResult.OK) dlg.Close();
+            }));
+
+            Assert.Equal(new[] { Meltalix.Lang.MainLang.program_read_only }, komunikaty);
+            Assert.Equal(0, new Connection(OptimaFixture.Baza).Tabela("CDN.VatNag").Rows.Count);
+            fx.Context.DbSession.Clear();
+            var poprawiony = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+            Assert.Equal(DaneFakturyStatus.Poprawiony, poprawiony.Status);
+            Assert.Equal(fx.Context.LoginUser.ID, poprawiony.Poprawil);
+            Assert.NotNull(poprawiony.CzasPoprawiania);
+            Assert.Equal(1, fx.Context.DbSession.Query<Statystyki>().OrderByDescending(s => s.ID).First().IloscFakturPoprawionych);
+
+            trybPoprawiania = false;
+            komunikaty.Clear();
+            Otworz(komunikaty, out grid, okno =>
+            {
+                ((DevExpress.XtraGrid.Views.Grid.GridView)okno.Controls.Find("mainGrid", true).OfType<GridControl>().First().MainView).FocusedRowHandle = 0;
+                ProgramFixture.RibbonItem(okno, "Księguj poprawione").PerformClick();
+            });
+
+            Recordset nag = new Connection(OptimaFixture.Baza).Execute("select VaN_VaNID, VaN_Dokument from CDN.VatNag");
+            Assert.Equal("FZ 22/03/2024", nag.Fields["VaN_Dokument"].Value);
+            fx.Context.DbSession.Clear();
+            var zaksiegowany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+            Assert.Equal(DaneFakturyStatus.ZatwierdzonyPoprawiony, zaksiegowany.Status);
+            Assert.Equal(nag.Fields["VaN_VaNID"].Value.ToString(), zaksiegowany.IdDokProgramFK);
         }
 
         /// <summary>

@@ -29,6 +29,8 @@ namespace Common.Scan.View.Tests
     public partial class ModuleTests
     {
         private readonly OptimaFixture fx;
+        /// <summary>"Tryb poprawiania" of the login dialog.</summary>
+        private bool trybPoprawiania;
 
         public ModuleTests(OptimaFixture fx)
         {
@@ -138,9 +140,15 @@ namespace Common.Scan.View.Tests
                 {
                     ProgramFixture.Find(dlg, "operatorEdit").Text = OptimaFixture.Operator;
                     ProgramFixture.Find(dlg, "hasloEdit").Text = OptimaFixture.Haslo;
+                    ((CheckBox)ProgramFixture.Find(dlg, "trybPoprawianiaCheck")).Checked = trybPoprawiania;
                     ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
                     if (dlg.DialogResult != DialogResult.OK)
                         dlg.DialogResult = DialogResult.Cancel;
+                    return true;
+                }
+                if (f is Common.Scan.View.Dialogs.ExportInvoicesToFKDialog)
+                {
+                    ((Button)ProgramFixture.Find(f, "okButton")).PerformClick();
                     return true;
                 }
                 return false;

@@ -203,7 +203,7 @@ namespace Common.Scan.View.Tests
             Assert.IsType<ScanPanelInsertNexo>(okno);
             Assert.Equal(new[] { "Faktury zostaną zatwierdzone i przeniesione do FK. Czy na pewno chcesz zaksięgować zaznaczone dokumenty?" }, komunikaty);
             Assert.Equal("Zaksięgowano", wyniki.Single().Wynik);
-            Assert.Equal(DaneFakturyStatus.Zatwierdzony, zapisany.Status);
+            Assert.Equal(DaneFakturyStatus.ZatwierdzonyPoprawiony, zapisany.Status);
             Assert.Equal(wpis.Id.ToString(), zapisany.IdDokProgramFK);
             Assert.Equal("FZ 71/03/2024", wpis.NumerDokumentu);
             Assert.Equal(2000, wpis.Podmiot.Id);

@@ -1,5 +1,6 @@
 using Common.UI;
 using Common.UI.Dialogs;
+using Common.UI.Controls;
 using DevExpress.XtraEditors;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
@@ -21,13 +22,14 @@ namespace Common.Symfonia.Dialogs
         private readonly TextEdit filtrTextEdit;
         private readonly LabelControl firmaLabel;
         private readonly ComboBoxEdit firmaComboBox;
+        private readonly OpcjeLogowaniaFk opcje = new OpcjeLogowaniaFk(true, true) { Location = new Point(0, 85) };
         private string defaultFirma;
         private SageFiKClass program;
 
         public LoginSageSymfoniaFilterDialog()
         {
             Text = "Logowanie do Symfonii";
-            ClientSize = new Size(380, 160);
+            ClientSize = new Size(380, 160 + opcje.Height);
             filtrLabel = new LabelControl { Name = "filtrLabel", Text = "Filtr:", Location = new Point(12, 18), AutoSize = true };
             filtrTextEdit = new TextEdit { Name = "filtrTextEdit", Location = new Point(80, 14), Width = 280 };
             firmaLabel = new LabelControl { Name = "firmaLabel", Text = "Firma:", Location = new Point(12, 52), AutoSize = true };
@@ -37,6 +39,7 @@ namespace Common.Symfonia.Dialogs
             mainPanel.Controls.Add(filtrTextEdit);
             mainPanel.Controls.Add(firmaLabel);
             mainPanel.Controls.Add(firmaComboBox);
+            mainPanel.Controls.Add(opcje);
         }
 
         public IProgramFKClass Program { get { return program; } }
@@ -128,6 +131,7 @@ namespace Common.Symfonia.Dialogs
                 DataDo = dzis,
                 OkresRoboczy = new DateTime(dzis.Year, dzis.Month, 1)
             };
+            opcje.Wypelnij(DialogItemResult);
             DialogResult = DialogResult.OK;
         }
     }

@@ -20,7 +20,7 @@ namespace Common.Scan.View.Dialogs
 {
     /// <summary>
     /// Księguje zaznaczone dokumenty w programie FK (rejestr VAT przez kreator programu) i pokazuje wynik każdego;
-    /// zaksięgowany dokument dostaje identyfikator z programu FK i status zatwierdzonego.
+    /// zaksięgowany dokument dostaje identyfikator z programu FK i status zatwierdzonego (poprawiony: zatwierdzonego poprawionego).
     /// </summary>
     public class ExportInvoicesToFKDialog : BaseOkDialog
     {
@@ -95,7 +95,7 @@ namespace Common.Scan.View.Dialogs
                 using (ITransaction t = Context.DbSession.BeginTransaction())
                 {
                     d.DaneFaktury.IdDokProgramFK = creator.IdFk;
-                    d.DaneFaktury.Status = DaneFakturyStatus.Zatwierdzony;
+                    d.DaneFaktury.Status = d.DaneFaktury.Status == DaneFakturyStatus.Poprawiony ? DaneFakturyStatus.ZatwierdzonyPoprawiony : DaneFakturyStatus.Zatwierdzony;
                     d.DaneFaktury.Zatwierdzil = Context.LoginUser?.Name ?? string.Empty;
                     d.DaneFaktury.DataZatwierdzenia = DateTime.Now;
                     Context.DbSession.Update(d.DaneFaktury);

@@ -24,7 +24,7 @@ namespace Common.Scan.View.Dialogs
 {
     /// <summary>
     /// Weryfikacja dokumentu: skan (PDF) obok pól dokumentu w widoku programu FK; OK sprawdza pola, zapisuje
-    /// dokument w programie FK i oddaje dane do zatwierdzenia w panelu (CommitItem).
+    /// dokument w programie FK (w trybie poprawiania nie) i oddaje dane do zatwierdzenia w panelu (CommitItem).
     /// </summary>
     public class FakturaCoreDialog : BaseOkCancelDialog
     {
@@ -33,6 +33,7 @@ namespace Common.Scan.View.Dialogs
         private readonly ScanViewerSettings scanViewerSettings;
         private readonly ScanViewer scanViewer;
         private readonly Control widok;
+        private readonly bool correction_mode;
 
         public FakturaCoreDialog(ScanDataClass row, bool edit, IProgramFKClass program, OcrMainClass ocr, DateTime okres_roboczy, bool faster_input,
             string default_rejestr, BIRSearchService gus, bool odwzorowanie_kategorii, ScanViewerSettings scanViewerSettings, bool correction_mode,
@@ -41,6 +42,7 @@ namespace Common.Scan.View.Dialogs
             this.row = row;
             this.edit = edit;
             this.scanViewerSettings = scanViewerSettings;
+            this.correction_mode = correction_mode;
             Context = context;
             Text = "Dokument " + row.NumerDokumentu;
             Width = 1400;
@@ -120,9 +122,13 @@ namespace Common.Scan.View.Dialogs
 
         protected override void OnOkClick()
         {
-            if (!Kontrolka.NewDocument())
-                return;
-            row.DaneFaktury.IdDokProgramFK = Kontrolka.IdWpis;
+            // W trybie poprawiania poprawiony dokument czeka na zaksięgowanie ("Księguj poprawione"): nic nie trafia do programu FK.
+            if (!correction_mode)
+            {
+                if (!Kontrolka.NewDocument())
+                    return;
+                row.DaneFaktury.IdDokProgramFK = Kontrolka.IdWpis;
+            }
             CommitItem = new CommitFvatItem
             {
                 Data = row,

@@ -1,5 +1,6 @@
 using Common.Enums;
 using Common.InsertNexo.Items;
+using Common.UI.Controls;
 using Common.UI.Dialogs;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -33,6 +34,7 @@ namespace Common.InsertNexo.Dialogs
         protected LabelControl hasloLabel;
         protected TextEdit hasloEdit;
         protected LabelControl bladLabel;
+        private readonly OpcjeLogowaniaFk opcje = new OpcjeLogowaniaFk(true, true) { Location = new Point(0, 185) };
 
         public LoginNexoDialogBase()
             : this(new InsertNexoClass())
@@ -45,7 +47,7 @@ namespace Common.InsertNexo.Dialogs
         {
             Nexo = nexo;
             Text = "Logowanie do InsERT nexo";
-            ClientSize = new Size(380, 230);
+            ClientSize = new Size(380, 230 + opcje.Height);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;
@@ -69,7 +71,7 @@ namespace Common.InsertNexo.Dialogs
 
             bladLabel = new LabelControl { Name = "bladLabel", Location = new Point(12, 134), AutoSize = false, Size = new Size(350, 50), ForeColor = Color.Red };
 
-            mainPanel.Controls.AddRange(new Control[] { firmaLabel, firmaEdit, produktLabel, produktEdit, uzytkownikLabel, uzytkownikEdit, hasloLabel, hasloEdit, bladLabel });
+            mainPanel.Controls.AddRange(new Control[] { firmaLabel, firmaEdit, produktLabel, produktEdit, uzytkownikLabel, uzytkownikEdit, hasloLabel, hasloEdit, bladLabel, opcje });
         }
 
         private LabelControl NowaEtykieta(string name, string text, int y)
@@ -220,6 +222,7 @@ namespace Common.InsertNexo.Dialogs
                 DataDo = dzis,
                 OkresRoboczy = new DateTime(dzis.Year, dzis.Month, 1)
             };
+            opcje.Wypelnij(DialogItemResult);
             DialogResult = DialogResult.OK;
         }
     }

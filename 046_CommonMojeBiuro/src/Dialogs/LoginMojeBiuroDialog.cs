@@ -1,5 +1,6 @@
 using Common.UI;
 using Common.UI.Dialogs;
+using Common.UI.Controls;
 using DevExpress.XtraEditors;
 using Meltalix.Data.Items;
 using System;
@@ -17,15 +18,17 @@ namespace Common.MojeBiuro.Dialogs
     {
         private readonly LabelControl firmaLabel;
         private readonly ComboBoxEdit firmaComboBox;
+        private readonly OpcjeLogowaniaFk opcje = new OpcjeLogowaniaFk(false, true) { Location = new Point(0, 50) };
 
         public LoginMojeBiuroDialog()
         {
             Text = "Logowanie do MojeBiuro";
-            ClientSize = new Size(380, 130);
+            ClientSize = new Size(380, 130 + opcje.Height);
             firmaLabel = new LabelControl { Name = "firmaLabel", Text = "Firma:", Location = new Point(12, 18), AutoSize = true };
             firmaComboBox = new ComboBoxEdit { Name = "firmaComboBox", Location = new Point(80, 14), Width = 280 };
             mainPanel.Controls.Add(firmaLabel);
             mainPanel.Controls.Add(firmaComboBox);
+            mainPanel.Controls.Add(opcje);
         }
 
         public MojeBiuroClass ProgramFK { get; private set; }
@@ -88,6 +91,7 @@ namespace Common.MojeBiuro.Dialogs
                 DataDo = dzis,
                 OkresRoboczy = new DateTime(dzis.Year, dzis.Month, 1)
             };
+            opcje.Wypelnij(DialogItemResult);
             DialogResult = DialogResult.OK;
         }
     }

@@ -1,5 +1,6 @@
 using Common.UI;
 using Common.UI.Dialogs;
+using Common.UI.Controls;
 using DevExpress.XtraEditors;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
@@ -17,17 +18,19 @@ namespace Common.JpkProgram.Dialogs
     {
         private readonly LabelControl firmaLabel;
         private readonly ComboBoxEdit firmaComboBox;
+        private readonly OpcjeLogowaniaFk opcje = new OpcjeLogowaniaFk(true, false) { Location = new Point(0, 50) };
         private string defaultFirma;
         private JpkProgramClass program;
 
         public LoginJpkDialog()
         {
             Text = "Logowanie do programu JPK";
-            ClientSize = new Size(380, 130);
+            ClientSize = new Size(380, 130 + opcje.Height);
             firmaLabel = new LabelControl { Name = "firmaLabel", Text = "Firma:", Location = new Point(12, 18), AutoSize = true };
             firmaComboBox = new ComboBoxEdit { Name = "firmaComboBox", Location = new Point(80, 14), Width = 280 };
             mainPanel.Controls.Add(firmaLabel);
             mainPanel.Controls.Add(firmaComboBox);
+            mainPanel.Controls.Add(opcje);
         }
 
         public IProgramFKClass Program { get { return program; } }
@@ -97,6 +100,7 @@ namespace Common.JpkProgram.Dialogs
                 DataDo = dzis,
                 OkresRoboczy = new DateTime(dzis.Year, dzis.Month, 1)
             };
+            opcje.Wypelnij(DialogItemResult);
             DialogResult = DialogResult.OK;
         }
     }
