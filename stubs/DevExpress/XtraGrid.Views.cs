@@ -455,6 +455,9 @@ namespace DevExpress.XtraGrid.Views.Base
                     grid.BoundSource = null;
                     return;
                 }
+                // Rows that fit are shown first, so the position can move onto one of them before the others are hidden.
+                for (int i = 0; i < rows.Count; i++)
+                    if (fit[i] && !rows[i].Visible) rows[i].Visible = true;
                 var manager = grid.BindingContext?[source, grid.DataMember] as CurrencyManager;
                 int firstFit = fit.IndexOf(true);
                 if (manager != null && firstFit >= 0 && manager.Position >= 0 && manager.Position < fit.Count && !fit[manager.Position])
@@ -613,6 +616,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal override void OnDataSourceChanged()
         {
+            // A view with no columns gets one per browsable property of the rows (DevExpress' AutoPopulateColumns, on by default).
+            if (Columns.Count == 0)
+            {
+                foreach (PropertyDescriptor p in ItemProperties(GridControl?.DataSource) ?? new PropertyDescriptorCollection(null))
+                    if (p.IsBrowsable) Columns.Add(new GridColumn { Name = "col" + p.Name, FieldName = p.Name, Caption = p.DisplayName, VisibleIndex = Columns.Count });
+            }
             ApplyColumns();
             ApplySort();
             DataSourceChanged?.Invoke(this, EventArgs.Empty);

@@ -37,12 +37,12 @@ namespace Common.Scan.View.Tests
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Optima;
         }
 
-        private DaneFaktury Dane(string optimaLogin, bool kartotekaPelna, string pdf = null)
+        private DaneFaktury Dane(string optimaLogin, bool kartotekaPelna, string pdf = null, string nip = "7010002137")
         {
             var f = new Faktura();
             f.NrFaktury.NrFaktury = "FZ 21/03/2024";
             f.Data.Data = "05-03-2024";
-            f.Kontrahent.NIP = "7010002137";
+            f.Kontrahent.NIP = nip;
             var klient = new Kontrahenci { Nazwa = "Klient Testowy", NIP = "5260001246", OptimaLogin = optimaLogin };
             using (var t = fx.Context.DbSession.BeginTransaction())
             {
@@ -71,16 +71,16 @@ namespace Common.Scan.View.Tests
             }
         }
 
-        private Form Otworz(List<string> komunikaty, out GridControl grid, System.Action<Form> akcja = null)
+        private Form Otworz(List<string> komunikaty, out GridControl grid, System.Action<Form> akcja = null, System.Func<Form, bool> okienko = null)
         {
             // The client's online panel: logs the program in and has no waiting invoices.
             using (var panel = new LocalHttpStandIn((path, body) => System.Tuple.Create(200, "application/json", path.StartsWith("/login") ? "{\"token\":\"t1\"}" : "[]")))
             {
-                return Otworz(komunikaty, panel.Url, out grid, akcja);
+                return Otworz(komunikaty, panel.Url, out grid, akcja, okienko);
             }
         }
 
-        private Form Otworz(List<string> komunikaty, string panelUrl, out GridControl grid, System.Action<Form> akcja = null)
+        private Form Otworz(List<string> komunikaty, string panelUrl, out GridControl grid, System.Action<Form> akcja = null, System.Func<Form, bool> okienko = null)
         {
             MainForm main = null;
             Form opened = null;
@@ -121,6 +121,8 @@ namespace Common.Scan.View.Tests
                 main.Close();
             }, f =>
             {
+                if (okienko != null && okienko(f))
+                    return true;
                 if (f.Name == "KomunikatForm")
                 {
                     // A question (Tak/Nie) is answered Tak.
@@ -247,6 +249,113 @@ namespace Common.Scan.View.Tests
             Assert.StartsWith("/api/search/nip/7010002137?", pytania.Single());
             fx.Context.DbSession.Clear();
             Assert.True(fx.Context.DbSession.Query<NipsCheck>().Single(n => n.NIP == "7010002137").PlatnikVat);
+        }
+        /// <summary>"Dodaj knt z GUS" creates the scan's seller in Optima with the name and address GUS (a stand-in on 127.0.0.1) gives for its NIP.</summary>
+        [Fact]
+        public void DodajKntZGusZakladaKontrahentaZDanymiGus()
+        {
+            Dane(OptimaFixture.Firma, true, nip: "7792200050");
+            using (var gus = new LocalHttpStandIn((path, body) => path == "/podmiot?nip=7792200050"
+                ? System.Tuple.Create(200, "text/xml", "<DanePodmiotu><Nazwa>KOWAL SP. Z O.O.</Nazwa><Miejscowosc>Poznań</Miejscowosc><Dane><Ulica>ul. Polna</Ulica><NrDomu>7</NrDomu><KodPocztowyKreska>60-001</KodPocztowyKreska></Dane></DanePodmiotu>")
+                : System.Tuple.Create(404, "text/plain", "")))
+            {
+                System.Environment.SetEnvironmentVariable("BIR_SERVICE_URL", gus.Url);
+                Otworz(new List<string>(), out GridControl grid, okno => ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.DodajKntZGUS).PerformClick(),
+                    f => f is Common.Scan.View.Dialogs.AddMultiClientsDialog && ClickOk(f));
+            }
+
+            var knt = new ADODB.Connection(OptimaFixture.Baza).Tabela("CDN.Kontrahenci").Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Knt_Nip"] == "7792200050");
+            Assert.Equal(new object[] { "KOWAL SP. Z O.O.", "ul. Polna", "7", "60-001", "Poznań" }, new[] { "Knt_Nazwa1", "Knt_Ulica", "Knt_NrDomu", "Knt_KodPocztowy", "Knt_Miasto" }.Select(c => knt[c]));
+        }
+
+        private static bool ClickOk(Form f)
+        {
+            ((Button)ProgramFixture.Find(f, "okButton")).PerformClick();
+            if (f.DialogResult != DialogResult.OK)
+                f.DialogResult = DialogResult.Cancel;
+            return true;
+        }
+
+        /// <summary>"E-mail" lists the office mailbox's mails with attachments (IMAP, Konfiguracja 72: the dovecot of .ci/imap.sh); the PDF of the mail ticked lands in the client's folder.</summary>
+        [Fact]
+        public void EmailWczytujeZalacznikDoKataloguKlienta()
+        {
+            var df = Dane(OptimaFixture.Firma, true);
+            df.Kontrahent.FolderPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N"));
+            using (var t = fx.Context.DbSession.BeginTransaction())
+            {
+                fx.Context.DbSession.Update(df.Kontrahent);
+                t.Commit();
+            }
+            var skrzynka = new Mailer.MailSetting { Server = System.Environment.GetEnvironmentVariable("MAILER_IMAP_HOST") ?? "127.0.0.1", Port = int.Parse(System.Environment.GetEnvironmentVariable("MAILER_IMAP_PORT") ?? "10143"), User = System.Environment.GetEnvironmentVariable("MAILER_IMAP_USER") ?? "mailtest", Password = System.Environment.GetEnvironmentVariable("MAILER_IMAP_PASSWORD") ?? "mailtest" };
+            string temat = "Faktura " + System.Guid.NewGuid();
+            var pdf = new System.IO.MemoryStream();
+            var dokument = new PdfSharp.Pdf.PdfDocument();
+            dokument.AddPage();
+            dokument.Save(pdf);
+            var tresc = new MimeKit.BodyBuilder { TextBody = "faktura" };
+            tresc.Attachments.Add("fv.pdf", pdf.ToArray());
+            var mail = new MimeKit.MimeMessage { Subject = temat, Date = System.DateTimeOffset.Now, Body = tresc.ToMessageBody() };
+            mail.From.Add(new MimeKit.MailboxAddress("Klient", "klient@test.local"));
+            using (var imap = new MailKit.Net.Imap.ImapClient())
+            {
+                imap.Connect(skrzynka.Server, skrzynka.Port, MailKit.Security.SecureSocketOptions.None);
+                imap.Authenticate(skrzynka.User, skrzynka.Password);
+                imap.Inbox.Append(new MailKit.AppendRequest(mail));
+            }
+            Meltalix.DB.ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.ImapSettings, Newtonsoft.Json.JsonConvert.SerializeObject(skrzynka), fx.Context.DbSession);
+            AppLoader.Load(fx.Context, false);
+            var komunikaty = new List<string>();
+
+            Otworz(komunikaty, out GridControl grid, okno => ProgramFixture.RibbonItem(okno, "E-mail").PerformClick(), f =>
+            {
+                if (!(f is Common.Scan.View.Dialogs.ImapImportDocsDialog))
+                    return false;
+                var widok = (DevExpress.XtraGrid.Views.Grid.GridView)((GridControl)ProgramFixture.Find(f, "mailGrid")).MainView;
+                widok.ClearSelection();
+                foreach (int h in Enumerable.Range(0, widok.DataRowCount).Where(h => ((Mailer.MailMessage)widok.GetRow(h)).Subject == temat))
+                    widok.SelectRow(h);
+                return ClickOk(f);
+            });
+
+            Assert.Equal(new[] { "Wczytano plików: 1" }, komunikaty);
+            Assert.Single(System.IO.Directory.GetFiles(df.Kontrahent.FolderPath, "*.pdf"));
+        }
+
+        /// <summary>"Wyszukaj" leaves in the list the scans whose invoice number or seller's NIP holds the text typed in its dialog.</summary>
+        [Fact]
+        public void WyszukajZostawiaSkanONumerzeLubNipie()
+        {
+            var df = Dane(OptimaFixture.Firma, true);
+            var f = new Faktura();
+            f.NrFaktury.NrFaktury = "FV 202/2024";
+            f.Kontrahent.NIP = "7792200050";
+            using (var t = fx.Context.DbSession.BeginTransaction())
+            {
+                fx.Context.DbSession.Save(new DaneFaktury { Kontrahent = df.Kontrahent, Xml = Faktura.SerializeObject(f), Status = DaneFakturyStatus.Nowy, TypeDoc = TypRejestruView.Zakup, DataSkanowania = System.DateTime.Today, PrzetworzonoPlik = false });
+                t.Commit();
+            }
+            string szukany = null;
+            var zostalo = new List<string>();
+            Otworz(new List<string>(), out GridControl grid, okno =>
+            {
+                var widok = (DevExpress.XtraGrid.Views.Grid.GridView)okno.Controls.Find("mainGrid", true).OfType<GridControl>().First().MainView;
+                foreach (var tekst in new[] { "FV 202", "7010002137" })
+                {
+                    szukany = tekst;
+                    ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.Wyszukaj).PerformClick();
+                    Application.DoEvents();
+                    zostalo.Add(string.Join(",", Enumerable.Range(0, widok.DataRowCount).Select(h => ((ScanDataClass)widok.GetRow(h)).Faktura.NrFaktury.NrFaktury)));
+                }
+            }, d =>
+            {
+                if (!(d is Common.Scan.View.Dialogs.SearchInInvoicesDialog))
+                    return false;
+                ProgramFixture.Find(d, "szukajEdit").Text = szukany;
+                return ClickOk(d);
+            });
+
+            Assert.Equal(new[] { "FV 202/2024", "FZ 21/03/2024" }, zostalo);
         }
     }
 }

@@ -1,6 +1,7 @@
 using Common.FK.Core;
 using Common.UI;
 using Common.UI.Dialogs;
+using Meltalix.Business;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
 using System;
@@ -12,7 +13,8 @@ using System.Windows.Forms;
 namespace Common.Scan.View.Dialogs
 {
     /// <summary>
-    /// Zakłada w programie FK kontrahentów zaznaczonych dokumentów, których (po NIP) jeszcze tam nie ma.
+    /// Zakłada w programie FK kontrahentów zaznaczonych dokumentów, których (po NIP) jeszcze tam nie ma,
+    /// z nazwą i adresem z rejestru GUS.
     /// </summary>
     public class AddMultiClientsDialog : BaseOkCancelDialog
     {
@@ -32,7 +34,7 @@ namespace Common.Scan.View.Dialogs
                 string nip = (knt.NIP ?? string.Empty).Replace("-", "").Trim();
                 if (nip.Length == 0 || !nipy.Add(nip) || program.KontrahentExistByNip(nip).Exist)
                     continue;
-                kontrahenciList.Items.Add(new KontrahentItem
+                var item = new KontrahentItem
                 {
                     Akronim = string.IsNullOrEmpty(knt.Kod) ? nip : knt.Kod,
                     NIP = nip,
@@ -42,7 +44,9 @@ namespace Common.Scan.View.Dialogs
                     NrLokalu = knt.NrLokalu,
                     KodPocztowy = knt.KodPocztowy,
                     Miejscowosc = knt.Miejscowosc
-                }, true);
+                };
+                item.LoadFromGus(ContextApp.GusApiKey);
+                kontrahenciList.Items.Add(item, true);
             }
             kontrahenciList.DisplayMember = "Nazwa";
             mainPanel.Controls.Add(kontrahenciList);

@@ -9,8 +9,9 @@ using System.Windows.Forms;
 namespace Common.Scan.View.Dialogs
 {
     /// <summary>
-    /// Wyszukiwanie w dokumentach listy: wpisany tekst, a pod nim numery dokumentów, które go zawierają
-    /// (wybrany numer staje się szukanym tekstem).
+    /// Wyszukiwanie w dokumentach listy: wpisany tekst, a pod nim dokumenty, których numer faktury, numer w FK
+    /// lub NIP sprzedawcy go zawiera (wybrany dokument daje szukanemu tekstowi swój numer); znalezione dostają
+    /// szukany tekst w SearchCol, po którym lista je filtruje.
     /// </summary>
     public class SearchInInvoicesDialog : BaseOkCancelDialog
     {
@@ -25,12 +26,13 @@ namespace Common.Scan.View.Dialogs
             Width = 420;
             Height = 320;
             szukajEdit = new TextEdit { Name = "szukajEdit", Dock = DockStyle.Top };
-            wynikiList = new ListBox { Name = "wynikiList", Dock = DockStyle.Fill };
+            wynikiList = new ListBox { Name = "wynikiList", Dock = DockStyle.Fill, FormattingEnabled = true };
             szukajEdit.EditValueChanged += (s, e) => Szukaj();
+            wynikiList.Format += (s, e) => e.Value = string.Join(" | ", Pola((ScanDataClass)e.ListItem).Where(p => !string.IsNullOrEmpty(p)));
             wynikiList.SelectedIndexChanged += (s, e) =>
             {
-                if (wynikiList.SelectedItem is string nr)
-                    szukajEdit.Text = nr;
+                if (wynikiList.SelectedItem is ScanDataClass d)
+                    szukajEdit.Text = Pola(d).FirstOrDefault(p => !string.IsNullOrEmpty(p));
             };
             mainPanel.Controls.Add(wynikiList);
             mainPanel.Controls.Add(szukajEdit);
@@ -44,10 +46,13 @@ namespace Common.Scan.View.Dialogs
             string txt = szukajEdit.Text;
             if (string.IsNullOrWhiteSpace(txt))
                 return;
-            foreach (var nr in dokumenty.Select(d => d.NumerDokumentu)
-                .Where(n => !string.IsNullOrEmpty(n) && n.IndexOf(txt, StringComparison.OrdinalIgnoreCase) >= 0).Distinct())
-                wynikiList.Items.Add(nr);
+            foreach (var d in dokumenty.Where(d => Pasuje(d, txt)))
+                wynikiList.Items.Add(d);
         }
+
+        private static string[] Pola(ScanDataClass d) => new[] { d.Faktura?.NrFaktury?.NrFaktury, d.NumerDokumentu, d.Faktura?.Kontrahent?.NIP };
+
+        private static bool Pasuje(ScanDataClass d, string txt) => Pola(d).Any(p => !string.IsNullOrEmpty(p) && p.IndexOf(txt, StringComparison.OrdinalIgnoreCase) >= 0);
 
         protected override bool IsFormValid()
         {
@@ -59,6 +64,8 @@ namespace Common.Scan.View.Dialogs
 
         protected override void OnOkClick()
         {
+            foreach (var d in dokumenty)
+                d.SearchCol = Pasuje(d, SearchTxt) ? SearchTxt : string.Empty;
             DialogResult = DialogResult.OK;
         }
     }
