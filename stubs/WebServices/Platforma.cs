@@ -10,6 +10,8 @@
 //                          names them: id, owner = seller's NIP, number, issueDate yyyy-MM-dd, ...,
 //                          lines: [{pos, goodsName, ...}]) of the company and month asked
 //   getCorrectedInvoicesNip  the corrections of platforma/korekty.json whose "nip" is the one asked
+//   getInvoicePdfById      the invoice's PDF: the file platforma/pdf/<id>.pdf, Base64
+// Arrays and structs the product sends by reference (href, SOAP encoding) are read where they point.
 // A call with a session key the stand-in did not hand out gets a fault.
 using Newtonsoft.Json.Linq;
 using System;
@@ -36,8 +38,8 @@ namespace WebServices
             XElement wywolanie = Soap.Wywolanie(body);
             string metoda = wywolanie.Name.LocalName;
             var p = new JObject();
-            foreach (var e in wywolanie.Elements())
-                p[e.Name.LocalName] = e.HasElements ? (JToken)new JArray(e.Elements().Select(i => new JObject(i.Elements().Select(f => new JProperty(f.Name.LocalName, f.Value))))) : e.Value;
+            foreach (var e in wywolanie.Elements().Select(e => new { e.Name, w = Cel(e) }))
+                p[e.Name.LocalName] = e.w.HasElements ? (JToken)new JArray(e.w.Elements().Select(Cel).Select(i => new JObject(i.Elements().Select(f => new JProperty(f.Name.LocalName, Cel(f).Value))))) : e.w.Value;
             string czas = S("time", ((long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds).ToString());
             if (metoda == "getMeltalixSessionKey")
             {
@@ -80,6 +82,13 @@ namespace WebServices
                             && DateTime.Parse((string)f["issueDate"]).Month.ToString() == (string)p["month"] && DateTime.Parse((string)f["issueDate"]).Year.ToString() == (string)p["year"]);
                         return Wynik(metoda, Tablica("invoicesList", "invoiceEx3", lista) + czas);
                     }
+                case "getInvoicePdfById":
+                    {
+                        string pdf = System.IO.Path.Combine(dane.Folder, "platforma", "pdf", (string)p["id"] + ".pdf");
+                        if (!System.IO.File.Exists(pdf))
+                            return Blad("Brak faktury " + (string)p["id"]);
+                        return Wynik(metoda, S("pdf", Convert.ToBase64String(System.IO.File.ReadAllBytes(pdf))) + czas);
+                    }
                 case "getCorrectedInvoicesNip":
                     {
                         var lista = dane.Wczytaj("platforma/korekty.json").OfType<JObject>().Where(f => (string)f["nip"] == (string)p["nip"]);
@@ -87,6 +96,15 @@ namespace WebServices
                     }
             }
             return Blad("Licencja odrzucona");
+        }
+
+        /// <summary>
+        /// The value an encoded call gives by reference (href="#id": the element of the body with that id), else the element.
+        /// </summary>
+        private static XElement Cel(XElement e)
+        {
+            string href = (string)e.Attribute("href");
+            return href == null ? e : e.Document.Descendants().First(x => (string)x.Attribute("id") == href.TrimStart('#'));
         }
 
         /// <summary>

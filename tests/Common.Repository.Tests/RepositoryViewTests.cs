@@ -119,8 +119,8 @@ namespace Common.Repository.Tests
 
         /// <summary>
         /// Two sales documents of last month (and one of the month before, not listed) are sent
-        /// to the repository service: each arrives with its number, contractor and amounts, the
-        /// service's id is stored in the send log, the rows show as sent, the client is notified.
+        /// to the repository service (the platform stand-in of stubs/WebServices): each arrives with its number,
+        /// contractor (its name too), amounts and VAT lines, the service's id is stored in the send log, the rows show as sent, the client is notified.
         /// </summary>
         [Fact]
         public void SendsTwoDocumentsOfTheMonthAndMarksThemSent()
@@ -132,18 +132,17 @@ namespace Common.Repository.Tests
             RepositoryFixture.DodajFakture(db, 2, "FS 2/" + m.Month, new DateTime(m.Year, m.Month, 20), 250m);
             var wczesniej = m.AddMonths(-1);
             RepositoryFixture.DodajFakture(db, 3, "FS 9/" + wczesniej.Month, new DateTime(wczesniej.Year, wczesniej.Month, 10), 40m);
-            using (var service = new RepositoryServiceStandIn())
+            using (var service = new WebServicesProcess())
             {
-                var wynik = Uruchom(service.Url, v => v.SelectAll());
+                var wynik = Uruchom(service.Url + "platforma", v => v.SelectAll());
+                var dokumenty = Newtonsoft.Json.Linq.JArray.Parse(service.Wczytaj("platforma/sendDocumentRepository.json"));
 
                 Assert.True(wynik.Zalogowano, string.Join("|", wynik.Komunikaty));
                 Assert.Empty(wynik.Komunikaty);
-                Assert.Equal(new[] { "FS 1/" + m.Month, "FS 2/" + m.Month }, service.Dokumenty.Select(d => d["doc_number"]).OrderBy(x => x));
-                var pierwszy = service.Dokumenty.Single(d => d["doc_number"] == "FS 1/" + m.Month);
-                Assert.Equal("7010002137", pierwszy["nip"]);
-                Assert.Equal("5260001246", pierwszy["owner_nip"]);
-                Assert.Equal("123.00", pierwszy["total_gross"]);
-                Assert.Equal("SPRZEDAZ", pierwszy["category_name"]);
+                Assert.Equal(new[] { "FS 1/" + m.Month, "FS 2/" + m.Month }, dokumenty.Select(d => (string)d["doc_number"]).OrderBy(x => x));
+                var pierwszy = dokumenty.Single(d => (string)d["doc_number"] == "FS 1/" + m.Month);
+                Assert.Equal(new[] { "7010002137", "Alfa S.A.", "5260001246", "123.00", "SPRZEDAZ" }, new[] { "nip", "name", "owner_nip", "total_gross", "category_name" }.Select(k => (string)pierwszy[k]));
+                Assert.Equal("100", (string)pierwszy["vat_lines"][0]["net"]);
                 Assert.Contains(wynik.Wysylka, l => l.Contains("FS 2/" + m.Month) && l.Contains("R-"));
                 Assert.All(wynik.Wiersze, r => Assert.True(r.IsSend));
                 Assert.Equal(2, wynik.Wiersze.Count);

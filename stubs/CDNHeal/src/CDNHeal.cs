@@ -242,10 +242,11 @@ namespace CDNHeal
 
 namespace CDNHeal
 {
-    /// <summary>The contractor's full name: its name lines joined.</summary>
+    /// <summary>The contractor's full name: its name lines joined; its main e-mail: its Knt_Email.</summary>
     public partial class KontrahentClass
     {
         public dynamic NazwaPelna => string.Join(" ", System.Linq.Enumerable.Where(new[] { GetString("Knt_Nazwa1"), GetString("Knt_Nazwa2"), GetString("Knt_Nazwa3") }, n => n.Length > 0));
+        public dynamic EmailGl => GetString("Knt_Email");
     }
 
     /// <summary>The contractors of a session's database as a collection (AddNew gives a new one, saved with the session).</summary>
