@@ -31,6 +31,7 @@ namespace Common.Konektor.View.Tests
             public List<string> Komunikaty = new List<string>();
             public string Log;
             public bool OknoImportuZostalo;
+            public bool OknoDruku;
             public List<FakturyOnline> Wiersze;
         }
 
@@ -55,7 +56,7 @@ namespace Common.Konektor.View.Tests
         /// downloaded and listed, then "Dodaj do FK" with the import options (payment form
         /// formaPlatnosci, the sales category) imports them.
         /// </summary>
-        private static Przebieg Uruchom(string url, string formaPlatnosci, ProgramFKTyp program = ProgramFKTyp.Optima, string firma = RepositoryFixture.Firma, Action<ContextApp> ustaw = null)
+        private static Przebieg Uruchom(string url, string formaPlatnosci, ProgramFKTyp program = ProgramFKTyp.Optima, string firma = RepositoryFixture.Firma, Action<ContextApp> ustaw = null, string przycisk = null)
         {
             var settings = (ApplicationSettingsBase)typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
             settings["Meltalix_Business_MeltalixService_MeltalixService"] = url;
@@ -79,7 +80,9 @@ namespace Common.Konektor.View.Tests
                 RepositoryFixture.OpenModule(main, "Faktury online");
                 var view = (FakturyOnlinePanel)main.MdiChildren.Single();
                 var mainView = (GridView)typeof(Common.Core.View.Views.BaseGridFkView).GetField("mainView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-                RepositoryFixture.RibbonItem(view, program == ProgramFKTyp.Insert ? Langs.Konektor.ZapiszDoInsert : Langs.Konektor.DodajDoFk).PerformClick();
+                if (przycisk != null)
+                    mainView.SelectAll();
+                RepositoryFixture.RibbonItem(view, przycisk ?? (program == ProgramFKTyp.Insert ? Langs.Konektor.ZapiszDoInsert : Langs.Konektor.DodajDoFk)).PerformClick();
                 Application.DoEvents();
                 wynik.Wiersze = Enumerable.Range(0, mainView.DataRowCount).Select(h => (FakturyOnline)mainView.GetRow(h)).ToList();
                 main.Close();
@@ -144,6 +147,13 @@ namespace Common.Konektor.View.Tests
                     }
                     return true;
                 }
+                if (f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
+                {
+                    // The print window: the user gives up.
+                    wynik.OknoDruku = true;
+                    f.DialogResult = DialogResult.Cancel;
+                    return true;
+                }
                 if (f.Name == "KomunikatForm")
                 {
                     wynik.Komunikaty.Add(RepositoryFixture.CloseMessage(f));
@@ -183,6 +193,36 @@ namespace Common.Konektor.View.Tests
                     Assert.Equal(FakturyOnlineFlag.Eskport, w.FakturyOnlineFlag);
                     Assert.Equal(Convert.ToString(wpisy[w.Numer]["VaN_VaNID"]), w.IdFk);
                 });
+            }
+        }
+
+        /// <summary>
+        /// "Drukuj zaznaczone" over the platform stand-in (stubs/WebServices): the month's invoice is listed,
+        /// its PDF fetched from the platform (getInvoicePdfById) and the print window opens.
+        /// </summary>
+        [Fact]
+        public void DrukujZaznaczonePobieraPdfFaktury()
+        {
+            RepositoryFixture.PrepareDatabase();
+            RepositoryFixture.FillHost();
+            var m = Miesiac;
+            using (var ws = new WebServicesProcess())
+            {
+                string dzien = new DateTime(m.Year, m.Month, 3).ToString("yyyy-MM-dd");
+                ws.Zapisz("platforma/faktury.json", "[{\"id\":\"W-11\",\"owner\":\"" + NipKlienta + "\",\"type\":\"0\",\"number\":\"FV 1/" + m.Month + "\",\"issueDate\":\"" + dzien + "\",\"saleDate\":\"" + dzien + "\",\"paymentDate\":\"" + dzien
+                    + "\",\"payMethod\":\"10\",\"place\":\"Warszawa\",\"buyerNip\":\"5260250274\",\"buyerNipType\":\"1\",\"buyerName\":\"Gamma sp. j.\",\"buyerStreet\":\"Długa\",\"buyerNumber\":\"1\",\"buyerFlat\":\"\",\"buyerZip\":\"30-001\",\"buyerCity\":\"Kraków\","
+                    + "\"net\":\"100.00\",\"vat\":\"23.00\",\"gross\":\"123.00\",\"paid\":\"0\",\"notes\":\"\",\"lines\":[{\"pos\":\"1\",\"goodsName\":\"Usługa\",\"quantity\":\"1\",\"unit\":\"szt\",\"vatRate\":\"23\",\"price\":\"100.00\",\"net\":\"100.00\",\"vat\":\"23.00\",\"gross\":\"123.00\"}]}]");
+                var pdf = new PdfSharp.Pdf.PdfDocument();
+                pdf.AddPage();
+                string plik = System.IO.Path.Combine(ws.Folder, "platforma", "pdf", "W-11.pdf");
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(plik));
+                pdf.Save(plik);
+
+                var wynik = Uruchom(ws.Url + "platforma", "przelew", przycisk: "Drukuj zaznaczone");
+
+                Assert.Empty(wynik.Komunikaty);
+                Assert.Equal("FV 1/" + m.Month, wynik.Wiersze.Single().Numer);
+                Assert.True(wynik.OknoDruku);
             }
         }
 
