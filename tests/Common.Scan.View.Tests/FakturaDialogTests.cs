@@ -179,6 +179,29 @@ namespace Common.Scan.View.Tests
             Assert.Equal("anna", zapisany.Zatwierdzil);
         }
 
+        /// <summary>"Podziel" on the VAT line 101.99 / 23.46: both halves' VAT is rounded to the grosz in Optima's register.</summary>
+        [Fact]
+        public void PodzielonaPozycjaMaVatDoGroszaWRejestrze()
+        {
+            Skan("7010002137");
+            global::Optima.Common.Logic.OptimaContext.Instance.Slowniki.StatusyDostawcy[0] = "Krajowa";
+            var komunikaty = new List<string>();
+
+            Otworz(komunikaty, out GridControl grid, okno => OtworzDokument(okno, dlg =>
+            {
+                Pozycje(dlg).Single().KwotaNetto = 101.99m;
+                Pozycje(dlg).Single().KwotaVat = 23.46m;
+                Pole<SimpleButton>(dlg, "podzielButton").PerformClick();
+                Ok(dlg);
+                if (dlg.DialogResult != DialogResult.OK) dlg.Close();
+            }));
+
+            Assert.Equal(new[] { Meltalix.Lang.MainLang.doc_date_no_period_quest }, komunikaty);
+            var tab = new Connection(OptimaFixture.Baza).Tabela("CDN.VatTab").Rows.Cast<System.Data.DataRow>();
+            Assert.Equal(new[] { 50.99m, 51.00m }, tab.Select(r => Convert.ToDecimal(r["VaT_Netto"])).OrderBy(k => k));
+            Assert.Equal(new[] { 11.73m, 11.73m }, tab.Select(r => Convert.ToDecimal(r["VaT_VAT"])));
+        }
+
         /// <summary>
         /// Optima as a program started on its own finds it: the host only in its files (written before,
         /// nothing of it in memory); the module's Optima login takes the company from them and the

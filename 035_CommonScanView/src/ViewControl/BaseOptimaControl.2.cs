@@ -299,11 +299,10 @@ namespace Common.Scan.View.ViewControl
 
                 decimal _percent = percent / 100;
 
-                // The VAT part is rounded to whole units with midpoint away from zero, while the
-                // net part keeps two decimals. Example: VAT 23.45 at 50% gives 12 (11.725 rounds
-                // up), net 101.99 gives 51.00 (50.995 rounds away from zero by default on
-                // Math.Round? no, banker's rounding gives 51.00).
-                poz.KwotaVat = Math.Round(poz.KwotaVat * _percent, MidpointRounding.AwayFromZero);
+                // The VAT part is rounded to two decimals with midpoint away from zero, as the net
+                // part (banker's rounding). Example: VAT 23.45 at 50% gives 11.73 (11.725 rounds
+                // up), net 101.99 gives 51.00 (50.995 rounds to even).
+                poz.KwotaVat = Math.Round(poz.KwotaVat * _percent, 2, MidpointRounding.AwayFromZero);
                 poz.KwotaNetto = Math.Round(poz.KwotaNetto * _percent, 2);
 
                 // Marking the row as split before cloning means the clone is also flagged, so
@@ -324,7 +323,7 @@ namespace Common.Scan.View.ViewControl
 
                 poz2.OdliczeniaID = 0;
                 // Makes the two VAT parts sum exactly to the original VAT, whatever the rounding
-                // did. Example: original VAT 23.45 split 50% gives clone 12 and first row 11.45.
+                // did. Example: original VAT 23.45 split 50% gives clone 11.73 and first row 11.72.
                 poz.KwotaVat = kwotaVatDzielona - poz2.KwotaVat;
 
                 pozycjaClassBindingSource.Add(poz2);

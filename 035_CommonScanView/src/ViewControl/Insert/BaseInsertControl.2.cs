@@ -58,10 +58,10 @@ namespace Common.Scan.View.ViewControl.Insert
             decimal kwotaVat = poz.KwotaVat;
 
 
-            // The VAT half is rounded to whole units while the net half keeps two decimals; e.g.
-            // VAT 23.45 gives 23 here and 0.45 on the new row, net 100.01 gives 50.00 and 50.01
-            // (banker's rounding on the midpoint).
-            poz.KwotaVat = Math.Round(poz.KwotaVat / 2, MidpointRounding.AwayFromZero);
+            // The VAT half is rounded to two decimals as the net half; e.g. VAT 23.45 gives 11.73
+            // here and 11.72 on the new row, net 100.01 gives 50.00 and 50.01 (banker's rounding
+            // on the midpoint, VAT's midpoint away from zero).
+            poz.KwotaVat = Math.Round(poz.KwotaVat / 2, 2, MidpointRounding.AwayFromZero);
             poz.KwotaNetto = Math.Round(poz.KwotaNetto / 2, 2);
 
             PozycjaVat newPoz = new PozycjaVat(Insert.NazwyStawekVat);
@@ -113,9 +113,9 @@ namespace Common.Scan.View.ViewControl.Insert
             decimal div = procent_23 / 100;
 
 
-            // VAT is rounded to whole units with midpoint away from zero, while net uses the
+            // VAT is rounded to two decimals with midpoint away from zero, while net uses the
             // two-decimal default, which is banker's rounding.
-            poz.KwotaVat = Math.Round(poz.KwotaVat * div, MidpointRounding.AwayFromZero);
+            poz.KwotaVat = Math.Round(poz.KwotaVat * div, 2, MidpointRounding.AwayFromZero);
             poz.KwotaNetto = Math.Round(poz.KwotaNetto * div, 2);
 
             PozycjaVat newPoz = new PozycjaVat(Insert.NazwyStawekVat);
