@@ -307,6 +307,12 @@ namespace DevExpress.Pdf
 
         internal PdfGraphics()
         {
+            ResolveFonts();
+        }
+
+        /// <summary>Lets PDFsharp find font files where it finds none (outside Windows).</summary>
+        internal static void ResolveFonts()
+        {
             lock (FontLock)
             {
                 if (GlobalFontSettings.FallbackFontResolver == null)

@@ -194,9 +194,12 @@ namespace DevExpress.XtraBars
             {
                 if (ActAsDropDown)
                 {
-                    return new ToolStripDropDownButton { DropDown = DropDownControl };
+                    var button = new ToolStripDropDownButton { DropDown = DropDownControl };
+                    button.DropDownOpening += (s, e) => DropDownControl.ShowLinks();
+                    return button;
                 }
                 var split = new ToolStripSplitButton { DropDown = DropDownControl };
+                split.DropDownOpening += (s, e) => DropDownControl.ShowLinks();
                 split.ButtonClick += (s, e) => OnClick(link);
                 return split;
             }
@@ -542,9 +545,15 @@ namespace DevExpress.XtraBars
         /// <summary>The menu shows the links as they are when it opens.</summary>
         protected override void OnOpening(CancelEventArgs e)
         {
+            ShowLinks();
+            base.OnOpening(e);
+        }
+
+        /// <summary>Puts the links into the menu; a drop-down button does it before it opens (Mono opens no menu without items).</summary>
+        internal void ShowLinks()
+        {
             Items.Clear();
             ItemLinks.ShowOn(Items);
-            base.OnOpening(e);
         }
     }
 

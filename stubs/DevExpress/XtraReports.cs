@@ -15,7 +15,7 @@ namespace DevExpress.XtraReports.UI
         public string DisplayName { get; set; }
         public string Name { get; set; }
 
-        /// <summary>Writes the pages the preview shows into a PDF file (one picture per page).</summary>
+        /// <summary>Writes the pages the preview shows into a PDF file, their text as text.</summary>
         public void ExportToPdf(string path)
         {
             new ReportPrintTool(this).ExportToPdf(path);
@@ -44,25 +44,9 @@ namespace DevExpress.XtraReports.UI
 
         internal void ExportToPdf(string path)
         {
-            var link = Link();
             using (var doc = new PdfSharp.Pdf.PdfDocument())
             {
-                foreach (var page in link.Pages)
-                {
-                    var pdfPage = doc.AddPage();
-                    pdfPage.Width = PdfSharp.Drawing.XUnit.FromInch(page.Width / 100.0);
-                    pdfPage.Height = PdfSharp.Drawing.XUnit.FromInch(page.Height / 100.0);
-                    using (var ms = new System.IO.MemoryStream())
-                    {
-                        page.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                        ms.Position = 0;
-                        using (var img = PdfSharp.Drawing.XImage.FromStream(ms))
-                        using (var gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(pdfPage))
-                        {
-                            gfx.DrawImage(img, 0, 0, pdfPage.Width.Point, pdfPage.Height.Point);
-                        }
-                    }
-                }
+                Link().ExportToPdf(doc);
                 doc.Save(path);
             }
         }

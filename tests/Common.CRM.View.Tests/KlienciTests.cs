@@ -136,6 +136,69 @@ namespace Common.CRM.View.Tests
             Directory.Delete(nowy);
         }
 
+        /// <summary>
+        /// "Generuj dokumenty" → "Andeks do umowy" on a client with a contract writes the annex PDF the dialog
+        /// names: the contract's date, the office and the client, the new fee and its date (read back with pdftotext).
+        /// </summary>
+        [Fact]
+        public void AneksDoUmowyZapisujePdfZDanymiUmowyIStron()
+        {
+            CrmViewFixture.PrepareDatabase();
+            var plik = Path.Combine(Path.GetTempPath(), "aneks-" + Guid.NewGuid().ToString("N") + ".pdf");
+            var komunikaty = new List<string>();
+            CrmViewFixture.RunUi(() =>
+            {
+                var main = CrmViewFixture.StartMain(out var ctx);
+                var biuro = new Kontrahenci { Nazwa = "Biuro Rachunkowe Saldo", NIP = "1130001010", Aktywny = true, TypPodmiotu = TypPodmiotuDB.KontrahentMob };
+                using (var tr = ctx.DbSession.BeginTransaction())
+                {
+                    ctx.DbSession.Save(biuro);
+                    ctx.DbSession.Save(new Kontrahenci { Nazwa = "Piekarnia Kłos", NIP = "5260001246", OptimaLogin = "KLOS", Aktywny = true, TypPodmiotu = TypPodmiotuDB.KontrahentMob, DataPodpisaniaUmowy = new DateTime(2024, 2, 1) });
+                    tr.Commit();
+                }
+                Meltalix.DB.ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.BiuroRachunkoweID, biuro.ID, ctx.DbSession);
+                AppLoader.Load(ctx, false);
+                CrmViewFixture.OpenModule(main, "Teczki klientów");
+                var modul = main.MdiChildren.OfType<ClientsViewV2>().Single();
+                var teczki = (TeczkiKlientowView)CrmViewFixture.Find(modul, "teczkiKlientowView");
+                var zrodlo = (BindingSource)((DevExpress.XtraGrid.GridControl)typeof(Common.Core.View.Controls.BaseGridView)
+                    .GetField("mainGrid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(teczki)).DataSource;
+                ((DevExpress.XtraGrid.Views.Grid.GridView)typeof(Common.Core.View.Controls.BaseGridView)
+                    .GetField("mainView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(teczki)).FocusedRowHandle
+                    = zrodlo.List.Cast<Kontrahenci>().ToList().FindIndex(k => k.OptimaLogin == "KLOS");
+                ((ToolStripDropDownItem)CrmViewFixture.RibbonItem(modul, "Generuj dokumenty")).ShowDropDown();
+                CrmViewFixture.RibbonItem(modul, "Andeks do umowy").PerformClick();
+                main.Close();
+            }, f =>
+            {
+                if (f.Name == "KomunikatForm")
+                {
+                    komunikaty.Add(CrmViewFixture.CloseMessage(f));
+                    return true;
+                }
+                if (f is AneksDialog && f.DialogResult == DialogResult.None)
+                {
+                    ((DevExpress.XtraEditors.DateEdit)CrmViewFixture.Find(f, "dataOdEdit")).EditValue = new DateTime(2027, 1, 1);
+                    CrmViewFixture.Find(f, "kwotaEdit").Text = "450";
+                    CrmViewFixture.Find(f, "plikEdit").Text = plik;
+                    CrmViewFixture.Click(f, "okButton");
+                    return true;
+                }
+                return false;
+            });
+
+            Assert.Empty(komunikaty);
+            string tekst;
+            using (var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + plik + "\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
+            {
+                tekst = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+            }
+            File.Delete(plik);
+            foreach (var s in new[] { "Aneks do umowy", "Umowa z dnia 01.02.2024", "Biuro Rachunkowe Saldo", "Piekarnia Kłos", "5260001246", "Obowiązuje od 01.01.2027", "Opłata miesięczna 450,00 zł" })
+                Assert.Contains(s, System.Text.RegularExpressions.Regex.Replace(tekst, " +", " "));
+        }
+
         /// <summary>The client form with an empty name is refused: message, nothing saved.</summary>
         [Fact]
         public void FormularzKlientaBezNazwyNieZapisuje()

@@ -822,7 +822,11 @@ namespace Common.CRM.View.Controls
             if (kontrahent == null)
                 return;
             var dialog = new AneksDialog(kontrahent) { Context = this.contextApp };
-            dialog.ShowDialog();
+            if (dialog.ShowDialog() != DialogResult.OK)
+                return;
+
+            var report = new AneksReport(dialog.Params);
+            report.ExportToPdf(dialog.FileName);
         }
 
         public void GenerujProtokolPrzekazaniaDok()

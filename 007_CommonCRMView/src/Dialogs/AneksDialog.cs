@@ -1,8 +1,8 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Windows.Forms;
-using Common.Enums;
-using Common.UI;
+using Common.CRM.View.Reports;
 using Common.UI.Dialogs;
 using DevExpress.XtraEditors;
 using Meltalix.DB.Model;
@@ -10,26 +10,34 @@ using Meltalix.DB.Model;
 namespace Common.CRM.View.Dialogs
 {
     /// <summary>
-    /// Aneks do umowy z klientem: nowa opłata miesięczna za obsługę biura od podanej daty. Zapis
-    /// dodaje płatność klienta (Biuro) i ustawia jego opłatę miesięczną.
+    /// Aneks do umowy z klientem: nowa opłata miesięczna za obsługę biura od podanej daty i plik
+    /// PDF, do którego trafi.
     /// </summary>
     public class AneksDialog : BaseOkCancelDialog
     {
         private readonly Kontrahenci knt;
         private readonly DateEdit dataOdEdit;
         private readonly TextEdit kwotaEdit;
+        private readonly TextEdit plikEdit;
 
-        public AneksDialog(Kontrahenci knt) : base("Zapisz")
+        public AneksDialog(Kontrahenci knt) : base("Generuj")
         {
             this.knt = knt;
             Text = "Aneks do umowy [" + knt.Nazwa + "]";
-            Size = new System.Drawing.Size(460, 200);
+            Size = new System.Drawing.Size(460, 230);
             mainPanel.Wiersz("Umowa z dnia", new LabelControl { Name = "umowaLabel", Text = knt.DataPodpisaniaUmowy?.ToString("yyyy-MM-dd") ?? "-" });
             dataOdEdit = mainPanel.Wiersz("Obowiązuje od", new DateEdit { Name = "dataOdEdit" });
             kwotaEdit = mainPanel.Wiersz("Opłata miesięczna", new TextEdit { Name = "kwotaEdit", Text = knt.PlatnoscMs?.ToString(CultureInfo.GetCultureInfo("pl-PL")) ?? "" });
+            plikEdit = mainPanel.Wiersz("Plik PDF", new TextEdit { Name = "plikEdit" });
             var d = DateTime.Today.AddMonths(1);
             dataOdEdit.EditValue = new DateTime(d.Year, d.Month, 1);
+            var dir = !string.IsNullOrEmpty(knt.FolderDokumentow) && Directory.Exists(knt.FolderDokumentow) ? knt.FolderDokumentow : Path.GetTempPath();
+            plikEdit.Text = Path.Combine(dir, "Aneks_" + DateTime.Today.ToString("yyyyMMdd") + ".pdf");
         }
+
+        public AneksParams Params { get; private set; }
+
+        public string FileName => plikEdit.Text?.Trim() ?? string.Empty;
 
         private bool Kwota(out decimal v)
         {
@@ -43,6 +51,8 @@ namespace Common.CRM.View.Dialogs
                 m_ErrorProvider.SetError(kwotaEdit, "Podaj kwotę opłaty");
             if (dataOdEdit.EditValue == null)
                 m_ErrorProvider.SetError(dataOdEdit, "Podaj datę");
+            if (string.IsNullOrEmpty(FileName))
+                m_ErrorProvider.SetError(plikEdit, "Podaj plik PDF");
             return !m_ErrorProvider.HasErrors;
         }
 
@@ -50,33 +60,14 @@ namespace Common.CRM.View.Dialogs
         {
             base.OnOkClick();
             Kwota(out var kwota);
-            using (var t = Context.DbSession.BeginTransaction())
+            Params = new AneksParams
             {
-                try
-                {
-                    var p = new PlatnosciKnt
-                    {
-                        Kontrahenci = knt,
-                        DataOd = dataOdEdit.DateTime.Date,
-                        DataDo = dataOdEdit.DateTime.Date.AddYears(100),
-                        Kwota = kwota,
-                        PlatnoscKntTyp = PlatnoscKntTyp.Biuro
-                    };
-                    Context.DbSession.Save(p);
-                    knt.PlatnosciKnt.Add(p);
-                    knt.PlatnoscMs = kwota;
-                    knt.EditUser = Context.LoginUser?.Name;
-                    knt.EditDate = DateTime.Now;
-                    Context.DbSession.Update(knt);
-                    t.Commit();
-                    DialogResult = DialogResult.OK;
-                }
-                catch (Exception ex)
-                {
-                    t.Rollback();
-                    CommonDialogs.MessageBoxError(ex);
-                }
-            }
+                Klient = knt,
+                Biuro = Context.BiuroRachunkowe,
+                DataOd = dataOdEdit.DateTime.Date,
+                Kwota = kwota
+            };
+            DialogResult = DialogResult.OK;
         }
     }
 }
