@@ -45,7 +45,7 @@ namespace Common.Scan.View.Tests
         private static string[] Wyciag(string nr, string okres, string pocz, string kwota1, string kwota2, string konc) => new[] {
             "Wyciąg bankowy nr " + nr, "Rachunek: PL61 1090 1014 0000 0712 1981 2874", "Waluta rachunku: PLN",
             "Okres: " + okres, "Saldo początkowe: " + pocz, "Data operacji|Data księg.|Opis operacji|Kwota|Saldo po operacji",
-            kwota1, "||Jan Kowalski", kwota2, "||ABC Usługi Sp. z o.o.", "Saldo końcowe: " + konc };
+            kwota1, "||Jan Kowalski 27 1140 2004 0000 3002 0135 5387", kwota2, "||ABC Usługi Sp. z o.o.", "Saldo końcowe: " + konc };
 
         /// <summary>Lines top down, columns split by '|'; amounts right-aligned in their column, as banks print them.</summary>
         private static void Linie(string[] lines, Func<string, double> width, Action<string, double, int> draw)
@@ -151,6 +151,8 @@ namespace Common.Scan.View.Tests
             File.WriteAllText(Path.Combine(wyciagi, "notatka.pdf"), "to nie jest PDF");
             var klient = Klient(Path.Combine(dir, "klient"));
             new Connection(OptimaFixture.Baza).Execute("INSERT INTO CDN.BnkRaporty (BRp_BRpID, BRp_NumerPelny, BRp_DataDok, BRp_DataZam, BRp_Zamkniety) VALUES (1, 'RKB/1/2026/BANK', '2026-11-01', '2026-12-31', 0)");
+            // The payer's account is ALFA's (a contractor with a NIP) in Optima's payment schemes.
+            new Connection(OptimaFixture.Baza).Execute("INSERT INTO CDN.SchematPlatnosci (SPL_PodmiotID, SPL_RachunekNr, SPL_RachunekNr0) VALUES (1, '27 1140 2004 0000 3002 0135 5387', '27114020040000300201355387')");
 
             var komunikaty = new List<string>();
             string ocrLog = null, importLog = null;
@@ -231,6 +233,7 @@ namespace Common.Scan.View.Tests
             Assert.True(zapisy.Count == 4, importLog);
             Assert.All(zapisy, r => Assert.Equal(1, Convert.ToInt32(r["BZp_BRpID"])));
             Assert.Contains(zapisy, r => Convert.ToString(r["BZp_NumerPelny"]).EndsWith("/1/RKB/1/2026/BANK"));
+            Assert.Contains(zapisy, r => Convert.ToInt32(r["BZp_PodmiotID"]) == 1);
             // The joined statement and one MT940 file per statement, each with its entries.
             var pliki = Directory.GetFiles(cel).Select(Path.GetFileName).OrderBy(n => n).ToArray();
             Assert.Equal(new[] { "wyciag_SantanderBP__.sta", "wyciag_SantanderBP_011126_301126.sta", "wyciag_SantanderBP_011226_311226.sta" }, pliki);

@@ -92,7 +92,7 @@ namespace Common.Migrations.View.Dialogs
             try
             {
                 var nipSource = optima.GetKontrahentNipByBank(knt.KontoBankowe, out var akr, out var id);
-                if (string.IsNullOrEmpty(nipSource))
+                if (!string.IsNullOrEmpty(nipSource))
                 {
                     knt.NIP = nipSource;
                     knt.Akronim = akr;
