@@ -145,7 +145,7 @@ namespace Common.Scan.Tests
             {
                 AccountNr = "61109010140000071219812874", NrWyciagu = "3/2024", Currency = "PLN",
                 PeriodFrom = new DateTime(2024, 3, 1), PeriodTo = new DateTime(2024, 3, 31),
-                SaldoPoczatkowe = 1000m, SaldoKoncowe = 900m,
+                SaldoPoczatkowe = 0m, SaldoKoncowe = -100m,
                 Transakcje = new List<BankTransaction>
                 {
                     new BankTransaction { BookingDate = new DateTime(2024, 3, 20), Amount = -150m, Typ = "020", Description = "FV/1/2024", PartnerName = "Dostawca A", PartnerAccountNo = "" },
@@ -157,8 +157,8 @@ namespace Common.Scan.Tests
             Assert.StartsWith(":60F:C240331PLN", lines[3]);
             var pozycje = lines.Where(l => l.StartsWith(":61:")).ToList();
             Assert.StartsWith(":61:2403050305", pozycje[0]);
-            Assert.StartsWith(":61:2403200320", pozycje[1]);
-            Assert.StartsWith(":62F:C240331PLN", lines.Single(l => l.StartsWith(":62F:")));
+            Assert.StartsWith(":61:2403200320DN150NTRF", pozycje[1]);
+            Assert.Equal(":62F:D240331PLN100", lines.Single(l => l.StartsWith(":62F:")));
         }
     }
 }

@@ -27,14 +27,14 @@ namespace Common.Scan.Helpers
 			output += ":28C: " + import.NrWyciagu + "\n";
 			// The opening balance gets D when negative and C otherwise, so zero is written as a
 			// credit.
-			output += string.Format(":60F:{0}{1:yyMMdd}{2}{3}\n", import.SaldoPoczatkowe < 0 ? "D" : "C", import.PeriodTo, import.Currency, import.SaldoPoczatkowe);
+			output += string.Format(":60F:{0}{1:yyMMdd}{2}{3}\n", import.SaldoPoczatkowe < 0 ? "D" : "C", import.PeriodTo, import.Currency, System.Math.Abs(import.SaldoPoczatkowe));
 			return output;
 		}
 
 		private static string GetFooter(BankImport import)
 		{
-			string wynik = string.Empty + string.Format(":62F:{0}{1:yyMMdd}{2}{3}\n", import.SaldoKoncowe < 0 ? "D" : "C", import.PeriodTo, import.Currency, import.SaldoKoncowe);
-			wynik += string.Format(":64:{0}{1:yyMMdd}{2}{3}\n", import.SaldoKoncowe < 0 ? "D" : "C", import.PeriodTo, import.Currency, import.SaldoKoncowe);
+			string wynik = string.Empty + string.Format(":62F:{0}{1:yyMMdd}{2}{3}\n", import.SaldoKoncowe < 0 ? "D" : "C", import.PeriodTo, import.Currency, System.Math.Abs(import.SaldoKoncowe));
+			wynik += string.Format(":64:{0}{1:yyMMdd}{2}{3}\n", import.SaldoKoncowe < 0 ? "D" : "C", import.PeriodTo, import.Currency, System.Math.Abs(import.SaldoKoncowe));
 			return wynik;
 		}
 
@@ -42,7 +42,7 @@ namespace Common.Scan.Helpers
 		{
 			// The booking date is used twice: once as yyMMdd value date and once as MMdd entry
 			// date, e.g. 240315 then 0315.
-			string output = string.Empty + string.Format(":61:{0:yyMMdd}{1:MMdd}{2}N{3}NTRFNOREF //\n", op.BookingDate, op.BookingDate, op.ZnakOperacji(), op.Amount);
+			string output = string.Empty + string.Format(":61:{0:yyMMdd}{1:MMdd}{2}N{3}NTRFNOREF //\n", op.BookingDate, op.BookingDate, op.ZnakOperacji(), System.Math.Abs(op.Amount));
 			output += ":86:<00" + op.Typ + "<\n";
 			output += "<20" + op.Description + "\n";
 			output += "<27" + op.PartnerName + "\n";
