@@ -61,7 +61,7 @@ namespace Common.Scan.Tests
                     db.Context.DbSession.Save(knt);
                     t.Commit();
                 }
-                Directory.CreateDirectory(new ClientMainPathGenerator(knt).SprzedazPath.DoneDirFull);
+                Directory.CreateDirectory(Path.Combine(knt.FolderPath, "Wyciag"));
 
                 var helper = new KsefDownloaderHelper(knt, db.Context);
                 helper.Download(null, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), TypFakturyKsef.Zakup);
@@ -128,7 +128,7 @@ namespace Common.Scan.Tests
                     db.Context.DbSession.Save(knt);
                     t.Commit();
                 }
-                Directory.CreateDirectory(new ClientMainPathGenerator(knt).SprzedazPath.DoneDirFull);
+                Directory.CreateDirectory(Path.Combine(knt.FolderPath, "Wyciag"));
 
                 new KsefDownloaderHelper(knt, db.Context).Download(null, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), TypFakturyKsef.Zakup);
 

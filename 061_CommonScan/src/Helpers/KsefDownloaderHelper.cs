@@ -138,6 +138,7 @@ namespace Common.Scan.Helpers
 
 			// The file goes to the sales done directory regardless of invoice type, named for
 			// example "ksef_ABC.pdf" for index "ABC"; an existing file is overwritten.
+			Directory.CreateDirectory(clientPaths.SprzedazPath.DoneDirFull);
 			string tmpFile = Path.Combine(clientPaths.SprzedazPath.DoneDirFull, "ksef_" + indeks + ".pdf");
 			report.ExportToPdf(tmpFile);
 
