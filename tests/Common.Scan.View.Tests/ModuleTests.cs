@@ -169,6 +169,23 @@ namespace Common.Scan.View.Tests
         }
 
         /// <summary>
+        /// With no online panel address (Konfiguracja UrlOcr empty, as on a new installation) the
+        /// download fails as a missing address and WebClient writes no file `/login`.
+        /// </summary>
+        [Fact]
+        public void BezAdresuPaneluOnlineNicNieZapisujeNaDysku()
+        {
+            Dane(OptimaFixture.Firma, true);
+            var komunikaty = new List<string>();
+            var start = System.DateTime.Now.AddSeconds(-1);
+
+            Otworz(komunikaty, "", out GridControl grid);
+
+            Assert.Equal(new[] { "Invalid URI: The URI is empty." }, komunikaty);
+            Assert.False(System.IO.File.Exists("/login") && System.IO.File.GetLastWriteTime("/login") > start);
+        }
+
+        /// <summary>
         /// A client whose card lacks the guardian, e-mail, phone and a payment for the period is not
         /// logged in: the panel lists what is missing and shows no documents.
         /// </summary>

@@ -75,15 +75,17 @@ namespace Meltalix.Business.ExternalApi
 
         private string Send(string method, string path, string body)
         {
+            // An empty address fails here: WebClient would take the bare path for a local file.
+            var adres = new Uri(new Uri(url, UriKind.Absolute), url + path);
             using (var wc = new WebClient { Encoding = Encoding.UTF8 })
             {
                 wc.Headers[HttpRequestHeader.Accept] = "application/json";
                 if (!string.IsNullOrEmpty(token))
                     wc.Headers[HttpRequestHeader.Authorization] = "Bearer " + token;
                 if (method == "GET")
-                    return wc.DownloadString(url + path);
+                    return wc.DownloadString(adres);
                 wc.Headers[HttpRequestHeader.ContentType] = "application/json";
-                return wc.UploadString(url + path, method, body);
+                return wc.UploadString(adres, method, body);
             }
         }
     }
