@@ -20,7 +20,16 @@ namespace Common.Core.Tests
         /// <summary>A self-signed certificate put in the current user's store (Mono's files under ~/.config/.mono).</summary>
         static MonoCert DodajCertyfikat(string cn, DateTime od, DateTime @do, bool zKluczem)
         {
-            var rsa = new RSACryptoServiceProvider(2048);
+            // Mono's X509Certificate2 (BoringSSL) refuses a private key one of whose parts is padded
+            // with a leading zero byte (about one key in 100): such a key is made again.
+            RSACryptoServiceProvider rsa;
+            RSAParameters k;
+            do
+            {
+                rsa = new RSACryptoServiceProvider(2048);
+                k = rsa.ExportParameters(true);
+            }
+            while (new[] { k.D, k.DP, k.DQ, k.InverseQ }.Any(b => b[0] == 0));
             var builder = new Mono.Security.X509.X509CertificateBuilder(3)
             {
                 SerialNumber = Guid.NewGuid().ToByteArray(),
@@ -76,17 +85,19 @@ namespace Common.Core.Tests
         [Fact]
         public void SelectCertWybieraWaznyCertyfikatZKluczemPrywatnym()
         {
-            var wazny = DodajCertyfikat("Meltalix test wazny", DateTime.Now.AddDays(-1), DateTime.Now.AddDays(30), true);
+            // The store is the user's, shared with test runs at the same time: the names are this run's own.
+            string cn = "Meltalix test wazny " + Guid.NewGuid().ToString("N");
+            var wazny = DodajCertyfikat(cn, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(30), true);
             var wygasly = DodajCertyfikat("Meltalix test wygasly", DateTime.Now.AddDays(-30), DateTime.Now.AddDays(-1), true);
             try
             {
                 var signer = new TestSigner();
-                var (wynik, lista) = WybierzWOknie(signer, "Meltalix test wazny");
+                var (wynik, lista) = WybierzWOknie(signer, cn);
 
                 Assert.True(wynik, signer.Error);
-                Assert.Contains("Meltalix test wazny", lista);
+                Assert.Contains(cn, lista);
                 Assert.DoesNotContain("Meltalix test wygasly", lista);
-                Assert.Equal("CN=Meltalix test wazny", signer.Wybrany.Subject);
+                Assert.Equal("CN=" + cn, signer.Wybrany.Subject);
                 Assert.True(signer.Wybrany.HasPrivateKey);
             }
             finally
