@@ -1,4 +1,5 @@
 using Common.Enums;
+using Meltalix.DB;
 using Meltalix.DB.Model;
 using NHibernate.Linq;
 using System;
@@ -15,8 +16,8 @@ using Zeus.Utils.Workers;
 namespace Zeus.Utils.Tests
 {
     /// <summary>
-    /// The scheduled job opens the program's database in a context of its own, which replaces the
-    /// process-wide session factory; it runs with a fixture of its own.
+    /// The scheduled job opens the program's database in a context of its own; it runs with a
+    /// fixture of its own.
     /// </summary>
     [CollectionDefinition("ZeusJob")]
     public class ZeusJobCollection : ICollectionFixture<ZeusFixture>
@@ -35,7 +36,7 @@ namespace Zeus.Utils.Tests
 
         /// <summary>
         /// SendJob scheduled through AppLoader.AddJob runs at its time in a context of its own and
-        /// sends the due set, acting for the program user who scheduled it.
+        /// sends the due set, acting for the program user who scheduled it; the open program saves after it.
         /// </summary>
         [Fact]
         public void SendJobWysylaOZadanymCzasie()
@@ -71,10 +72,10 @@ namespace Zeus.Utils.Tests
             Assert.True(wyslany.DataWys >= termin.AddSeconds(-1));
             for (int i = 0; i < 60 && PlatnikFunctions.IsPlatnikRun(); i++)
                 Thread.Sleep(500);
-            // the job's own context replaced and closed the process-wide session factory
-            fx.Context.InitDbSession(Common.Settings.ApplicationSettings.GetConnectionItems(fx.Context.Settings.Settings)[0]);
-            s = fx.Context.DbSession;
-            pk = s.Get<PlikKedu>(pk.ID);
+            // the ZeUS configuration page's "Zapisz" in the open program
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.KeduFolder, fx.KeduDir, s);
+            UserConfigWrapper.SaveConfigValue(UserConfigKey.ZeusBazaBiura, fx.Context.LoginUser, "BIURO");
+            s.Refresh(pk);
             Assert.Equal(KeduStatusDb.Wyslany, pk.KeduStatus);
         }
     }

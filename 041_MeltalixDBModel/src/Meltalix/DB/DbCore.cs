@@ -13,7 +13,8 @@ namespace Meltalix.DB
     /// <summary>
     /// Fabryka sesji bazy programu. Dialekt i sterownik pochodzą z hibernate.cfg.xml leżącego obok
     /// programu, parametry połączenia od wywołującego, mapowanie z atrybutów klas Meltalix.DB.Model.
-    /// Fabryka jest wspólna dla całego procesu: kolejne CreateDbFactory ją zastępuje.
+    /// Fabryka jest wspólna dla całego procesu: CreateDbFactory na tej samej bazie korzysta z niej,
+    /// na innej ją zastępuje. Close zamyka tylko fabrykę utworzoną przez ten obiekt.
     /// </summary>
     public class DbCore
     {
@@ -24,6 +25,8 @@ namespace Meltalix.DB
         public static string ConnectionString { get; private set; }
 
         public Exception Error { get; private set; }
+
+        private ISessionFactory utworzona;
 
         private const string BoolEqIntOperator =
             "CREATE OR REPLACE FUNCTION bool_eq_int(boolean, integer) RETURNS boolean AS 'SELECT $1 = ($2 <> 0)' LANGUAGE sql IMMUTABLE; " +
@@ -38,6 +41,12 @@ namespace Meltalix.DB
         public bool CreateDbFactory(string connString, bool updateSchema, bool showSql)
         {
             ISessionFactory factory = null;
+            if (!updateSchema && SessionFactory != null && !SessionFactory.IsClosed && connString == ConnectionString)
+            {
+                Error = null;
+                return true;
+            }
+
             try
             {
                 var cfg = new Configuration();
@@ -72,7 +81,7 @@ namespace Meltalix.DB
                 }
 
                 SessionFactory?.Close();
-                SessionFactory = factory;
+                SessionFactory = utworzona = factory;
                 ConnectionString = connString;
                 Error = null;
                 return true;
@@ -101,10 +110,14 @@ namespace Meltalix.DB
 
         public void Close()
         {
-            if (SessionFactory != null)
+            if (utworzona != null)
             {
-                SessionFactory.Close();
-                SessionFactory = null;
+                utworzona.Close();
+                if (SessionFactory == utworzona)
+                {
+                    SessionFactory = null;
+                }
+                utworzona = null;
             }
         }
 
