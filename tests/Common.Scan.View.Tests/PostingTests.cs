@@ -463,6 +463,8 @@ namespace Common.Scan.View.Tests
                     {
                         if (f is Common.Insert.Dialogs.LoginInsertDialog dlg)
                         {
+                            // GT's rates are read as text in the program's Polish regional settings
+                            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
                             ((DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(dlg, "firmaComboBox")).EditValue = baza;
                             ProgramFixture.Find(dlg, "hasloEdit").Text = haslo;
                             ((DevExpress.XtraEditors.CheckEdit)ProgramFixture.Find(dlg, "zlozonaCheckEdit")).Checked = zlozona;
@@ -530,6 +532,11 @@ namespace Common.Scan.View.Tests
                 zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
                 using (var db = BazaGt(sql, baza))
                     wpis = db.vat__EwidVAT.AsEnumerable().SingleOrDefault(v => v.ev_Id.ToString() == zapisany.IdDokProgramFK);
+            }, uzupelnij: dok =>
+            {
+                // the net amount read by OCR corrected in the VAT lines grid's "Netto" column
+                var widok = (DevExpress.XtraGrid.Views.Grid.GridView)((GridControl)ProgramFixture.Find(dok, "pozycjeGrid")).MainView;
+                widok.SetRowCellValue(0, widok.VisibleColumns.Single(c => c.Caption == "Netto"), 130m);
             });
 
             Assert.IsType<ScanPanelInsert>(okno);
@@ -538,7 +545,7 @@ namespace Common.Scan.View.Tests
             Assert.Equal("FZ 61/03/2024", wpis.ev_NrDokumentu);
             Assert.Equal(1, wpis.ev_IdTypuEwidVAT);
             Assert.Equal(10, wpis.ev_IdKh);
-            Assert.Equal(new[] { 100m, 23m, 123m }, new[] { wpis.ev_Netto, wpis.ev_KwotaVAT, wpis.ev_Brutto });
+            Assert.Equal(new[] { 130m, 29.9m, 159.9m }, new[] { wpis.ev_Netto, wpis.ev_KwotaVAT, wpis.ev_Brutto });
         }
 
         /// <summary>
