@@ -441,7 +441,7 @@ namespace Common.Scan.View.Tests
         /// a dialog the document opens.
         /// </summary>
         private Form ZalogujInsert(string haslo, List<string> komunikaty, Action<Common.Insert.InsertClass> sprawdz, Action<DaneFaktury, string, SqlServerStandIn> poOknie = null,
-            bool zlozona = false, Action<SqlServerStandIn, string> ksiegi = null, Action<FakturaCoreDialog> uzupelnij = null, Func<Form, bool> dialog = null)
+            bool zlozona = false, Action<SqlServerStandIn, string> ksiegi = null, Action<FakturaCoreDialog> uzupelnij = null, Func<Form, bool> dialog = null, string nip = "7010002137")
         {
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Insert;
             var dir = Path.Combine(Path.GetTempPath(), "gt-" + Guid.NewGuid().ToString("N"));
@@ -457,7 +457,7 @@ namespace Common.Scan.View.Tests
                     if (poOknie == null)
                         Klient(baza);
                     else
-                        df = Skan(baza, "FZ 61/03/2024", "7010002137");
+                        df = Skan(baza, "FZ 61/03/2024", nip);
                     Common.Insert.InsertClass zalogowany = null;
                     var okno = Zaksieguj(komunikaty, f =>
                     {
@@ -593,6 +593,55 @@ namespace Common.Scan.View.Tests
             Assert.Equal("Samochód służbowy", kategoria.kat_Podtytul);
             Assert.Equal(1, kategoria.kat_Id);
             Assert.Equal(kategoria.kat_Id, wpis.ev_IdKategorii);
+        }
+
+        /// <summary>
+        /// A scan from a seller GT lacks: the user picks the VAT register and adds the seller with "Dodaj kontrahenta";
+        /// GT keeps the new contractor's registers empty, the chosen register stays and the entry lands in it.
+        /// </summary>
+        [Fact]
+        public void KontrahentDodanyZDokumentuInsertuZostawiaWybranaEwidencje()
+        {
+            var komunikaty = new List<string>();
+            Common.Insert.DB.V173.vat__EwidVAT wpis = null;
+            Common.Insert.DB.V173.kh__Kontrahent nowy = null;
+
+            ZalogujInsert(GtHaslo, komunikaty, i => { }, (df, baza, sql) =>
+            {
+                fx.Context.DbSession.Clear();
+                var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+                using (var db = BazaGt(sql, baza))
+                {
+                    wpis = db.vat__EwidVAT.AsEnumerable().SingleOrDefault(v => v.ev_Id.ToString() == zapisany.IdDokProgramFK);
+                    nowy = db.kh__Kontrahent.Single(k => k.kh_Id != 10);
+                }
+            }, ksiegi: (sql, baza) =>
+            {
+                using (var db = BazaGt(sql, baza))
+                {
+                    db.kh_Parametr.Add(new Common.Insert.DB.V173.kh_Parametr { khp_Rodzaj = 0 });
+                    db.SaveChanges();
+                }
+            }, uzupelnij: dok =>
+            {
+                ((DevExpress.XtraEditors.LookUpEdit)ProgramFixture.Find(dok, "ewidencjaEdit")).EditValue = 1;
+                var edit = (DevExpress.XtraEditors.ButtonEdit)ProgramFixture.Find(dok, "kntKodEdit");
+                edit.PerformClick(edit.Properties.Buttons.Single(b => "AddKnt".Equals(b.Tag)));
+            }, dialog: f =>
+            {
+                if (!(f is KontrahentInsertDialog) || f.DialogResult != DialogResult.None)
+                    return false;
+                ProgramFixture.Find(f, "nazwaEdit").Text = "Nowy Dostawca S.A.";
+                ((Button)ProgramFixture.Find(f, "okButton")).PerformClick();
+                if (f.Visible && f.DialogResult != DialogResult.OK)
+                    f.DialogResult = DialogResult.Cancel;
+                return true;
+            }, nip: "5260250274");
+
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            Assert.Null(nowy.kh_IdEwVATZak);
+            Assert.Equal(1, wpis.ev_IdTypuEwidVAT);
+            Assert.Equal(nowy.kh_Id, wpis.ev_IdKh);
         }
 
         /// <summary>

@@ -71,13 +71,13 @@ namespace Common.Insert.DB.V173
 
         public string kh_Nazwisko { get; set; }
 
-        public int kh_IdEwVATSpKateg { get; set; }
+        public int? kh_IdEwVATSpKateg { get; set; }
 
-        public int kh_IdEwVATSp { get; set; }
+        public int? kh_IdEwVATSp { get; set; }
 
-        public int kh_IdEwVATZakKateg { get; set; }
+        public int? kh_IdEwVATZakKateg { get; set; }
 
-        public int kh_IdEwVATZak { get; set; }
+        public int? kh_IdEwVATZak { get; set; }
 
         public int kh_Rodzaj { get; set; }
 
