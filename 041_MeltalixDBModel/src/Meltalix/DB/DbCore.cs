@@ -13,8 +13,8 @@ namespace Meltalix.DB
     /// <summary>
     /// Fabryka sesji bazy programu. Dialekt i sterownik pochodzą z hibernate.cfg.xml leżącego obok
     /// programu, parametry połączenia od wywołującego, mapowanie z atrybutów klas Meltalix.DB.Model.
-    /// Fabryka jest wspólna dla całego procesu: CreateDbFactory na tej samej bazie korzysta z niej,
-    /// na innej ją zastępuje. Close zamyka tylko fabrykę utworzoną przez ten obiekt.
+    /// Fabryka jest wspólna dla całego procesu: CreateDbFactory na tej samej, niepustej bazie korzysta
+    /// z niej, w innym razie ją zastępuje. Close zamyka tylko fabrykę utworzoną przez ten obiekt.
     /// </summary>
     public class DbCore
     {
@@ -27,6 +27,8 @@ namespace Meltalix.DB
         public Exception Error { get; private set; }
 
         private ISessionFactory utworzona;
+
+        private static Configuration konfiguracja;
 
         private const string BoolEqIntOperator =
             "CREATE OR REPLACE FUNCTION bool_eq_int(boolean, integer) RETURNS boolean AS 'SELECT $1 = ($2 <> 0)' LANGUAGE sql IMMUTABLE; " +
@@ -41,14 +43,15 @@ namespace Meltalix.DB
         public bool CreateDbFactory(string connString, bool updateSchema, bool showSql)
         {
             ISessionFactory factory = null;
-            if (!updateSchema && SessionFactory != null && !SessionFactory.IsClosed && connString == ConnectionString)
-            {
-                Error = null;
-                return true;
-            }
-
             try
             {
+                if (!updateSchema && SessionFactory != null && !SessionFactory.IsClosed && connString == ConnectionString
+                    && !IsEmpty(konfiguracja, (ISessionFactoryImplementor)SessionFactory))
+                {
+                    Error = null;
+                    return true;
+                }
+
                 var cfg = new Configuration();
                 cfg.Configure(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigFileName));
                 cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionString, connString);
@@ -82,6 +85,7 @@ namespace Meltalix.DB
 
                 SessionFactory?.Close();
                 SessionFactory = utworzona = factory;
+                konfiguracja = cfg;
                 ConnectionString = connString;
                 Error = null;
                 return true;
