@@ -13,7 +13,8 @@ namespace Meltalix.DB
     /// <summary>
     /// Fabryka sesji bazy programu. Dialekt i sterownik pochodzą z hibernate.cfg.xml leżącego obok
     /// programu, parametry połączenia od wywołującego, mapowanie z atrybutów klas Meltalix.DB.Model.
-    /// Fabryka jest wspólna dla całego procesu: kolejne CreateDbFactory ją zastępuje.
+    /// Fabryka jest wspólna dla całego procesu: CreateDbFactory na tej samej, niepustej bazie korzysta
+    /// z niej, w innym razie ją zastępuje. Close zamyka tylko fabrykę utworzoną przez ten obiekt.
     /// </summary>
     public class DbCore
     {
@@ -24,6 +25,10 @@ namespace Meltalix.DB
         public static string ConnectionString { get; private set; }
 
         public Exception Error { get; private set; }
+
+        private ISessionFactory utworzona;
+
+        private static Configuration konfiguracja;
 
         private const string BoolEqIntOperator =
             "CREATE OR REPLACE FUNCTION bool_eq_int(boolean, integer) RETURNS boolean AS 'SELECT $1 = ($2 <> 0)' LANGUAGE sql IMMUTABLE; " +
@@ -40,6 +45,13 @@ namespace Meltalix.DB
             ISessionFactory factory = null;
             try
             {
+                if (!updateSchema && SessionFactory != null && !SessionFactory.IsClosed && connString == ConnectionString
+                    && !IsEmpty(konfiguracja, (ISessionFactoryImplementor)SessionFactory))
+                {
+                    Error = null;
+                    return true;
+                }
+
                 var cfg = new Configuration();
                 cfg.Configure(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigFileName));
                 cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionString, connString);
@@ -72,7 +84,8 @@ namespace Meltalix.DB
                 }
 
                 SessionFactory?.Close();
-                SessionFactory = factory;
+                SessionFactory = utworzona = factory;
+                konfiguracja = cfg;
                 ConnectionString = connString;
                 Error = null;
                 return true;
@@ -101,10 +114,14 @@ namespace Meltalix.DB
 
         public void Close()
         {
-            if (SessionFactory != null)
+            if (utworzona != null)
             {
-                SessionFactory.Close();
-                SessionFactory = null;
+                utworzona.Close();
+                if (SessionFactory == utworzona)
+                {
+                    SessionFactory = null;
+                }
+                utworzona = null;
             }
         }
 
