@@ -1,3 +1,4 @@
+using Common.PDF;
 using Common.UI;
 using Meltalix.Business;
 using Meltalix.Business.Wrappers;
@@ -5,7 +6,9 @@ using Meltalix.DB.Model;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 
 namespace Common.Scaning
 {
@@ -26,19 +29,19 @@ namespace Common.Scaning
         }
 
         /// <summary>
-        /// Skanuje do katalogu tymczasowego i wczytuje skany do katalogu zakupów klienta (wielostronicowe:
-        /// jeden dokument z wielu stron, inaczej dokument na stronę); zwraca ścieżki wczytanych plików.
+        /// Skanuje strony do katalogu tymczasowego i wczytuje je (dokument na stronę, jak "Wczytaj plik") do
+        /// katalogu sprzedaży lub zakupów klienta; zwraca ścieżki wczytanych plików.
         /// </summary>
-        public List<string> Scan(bool wieleStron)
+        public List<string> Scan(bool sprzedaz)
         {
             string dir = Path.Combine(Path.GetTempPath(), "skan_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             try
             {
-                var pliki = ScanToDir(dir, context, wieleStron);
+                var pliki = ScanToDir(dir, context, true);
                 if (pliki.Count == 0)
                     return new List<string>();
-                return ClientFileWrapper.DoCopyFiles2(context, klient, pliki.ToArray(), string.Empty, wieleStron, "pl", context.LoginUser.ID, false, false, false);
+                return ClientFileWrapper.DoCopyFiles2(context, klient, pliki.ToArray(), string.Empty, false, "pl", context.LoginUser.ID, false, false, sprzedaz);
             }
             finally
             {
@@ -67,30 +70,56 @@ namespace Common.Scaning
             }
         }
 
+        /// <summary>
+        /// Skanuje do dir jeden plik PDF (wielostronicowy: strony do końca podajnika lub do odmowy kolejnej
+        /// strony); zwraca listę z tym plikiem.
+        /// </summary>
         public static List<string> ScanToDir(string dir, ContextApp context, bool wieleStron = false)
         {
             var pliki = new List<string>();
-            var plik = Path.Combine(dir, "skan_" + DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + ".pdf");
+            var strony = Path.Combine(dir, "skan_" + DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + "_");
+            var obrazy = new List<Image>();
             try
             {
-                var psi = new ProcessStartInfo("scanimage", (wieleStron ? "--batch-count=-1 " : "") + "--format=pdf --output-file \"" + plik + "\"")
+                var psi = new ProcessStartInfo("scanimage", (wieleStron ? "--batch-prompt --batch=\"" + strony + "%d.png\"" : "--output-file \"" + strony + "1.png\"") + " --format=png")
                 {
                     UseShellExecute = false,
                     RedirectStandardError = true,
+                    RedirectStandardInput = true,
                     CreateNoWindow = true,
                 };
                 using (var p = Process.Start(psi))
                 {
-                    string blad = p.StandardError.ReadToEnd();
+                    string blad = string.Empty, linia;
+                    while ((linia = p.StandardError.ReadLine()) != null)
+                    {
+                        blad += linia + Environment.NewLine;
+                        if (!linia.StartsWith("Press Ctrl + D"))
+                            continue;
+                        if (File.Exists(strony + "1.png") && CommonDialogs.MessageBoxYesNo("Skanować kolejną stronę?") != DialogResult.Yes)
+                            p.StandardInput.Close();
+                        else
+                            p.StandardInput.WriteLine();
+                    }
                     p.WaitForExit();
-                    if (p.ExitCode != 0 || !File.Exists(plik))
+                    if (p.ExitCode != 0 || !File.Exists(strony + "1.png"))
                         throw new Exception("Błąd skanowania: " + blad);
                 }
-                pliki.Add(plik);
+                for (int i = 1; File.Exists(strony + i + ".png"); i++)
+                    obrazy.Add(Image.FromStream(new MemoryStream(File.ReadAllBytes(strony + i + ".png"))));
+                var pdf = new ExportImages2Pdf(dir);
+                pdf.Export(obrazy, "pl", context.LoginUser.ID);
+                pliki.Add(pdf.FileInfo.FullName);
             }
             catch (Exception ex)
             {
                 CommonDialogs.MessageBoxError(ex);
+            }
+            finally
+            {
+                obrazy.ForEach(o => o.Dispose());
+                for (int i = 1; File.Exists(strony + i + ".png"); i++)
+                    File.Delete(strony + i + ".png");
             }
             return pliki;
         }

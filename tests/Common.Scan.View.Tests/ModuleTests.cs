@@ -128,10 +128,16 @@ namespace Common.Scan.View.Tests
                     if (tak != null)
                     {
                         komunikaty.Add(ProgramFixture.Find(f, "komunikatLabel").Text);
-                        tak.PerformClick();
+                        // The scanner's next page is refused.
+                        (komunikaty.Last() == "Skanować kolejną stronę?" ? (Button)ProgramFixture.Find(f, "nieButton") : tak).PerformClick();
                     }
                     else
                         komunikaty.Add(ProgramFixture.CloseMessage(f));
+                    return true;
+                }
+                if (f is Common.Core.View.Dialogs.LoggerDialog log && log.Finished)
+                {
+                    ProgramFixture.Click(log, "closeButton");
                     return true;
                 }
                 if (f is OptimaLoginModDlg dlg)
@@ -247,6 +253,41 @@ namespace Common.Scan.View.Tests
             Assert.StartsWith("/api/search/nip/7010002137?", pytania.Single());
             fx.Context.DbSession.Clear();
             Assert.True(fx.Context.DbSession.Query<NipsCheck>().Single(n => n.NIP == "7010002137").PlatnikVat);
+        }
+
+        /// <summary>"Skanuj" → "Sprzedaż" with SANE's test device: the page goes as a PDF into the client's Sale folder, which "OCR na żądanie" then reads or sets aside.</summary>
+        [Fact]
+        public void SkanSprzedazyTrafiaDoKataloguSprzedazy()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "dll.conf"), "test\n");
+            System.Environment.SetEnvironmentVariable("SANE_CONFIG_DIR", dir);
+            System.Environment.SetEnvironmentVariable("SANE_DEFAULT_DEVICE", "test");
+            var klient = Dane(OptimaFixture.Firma, true).Kontrahent;
+            using (var t = fx.Context.DbSession.BeginTransaction())
+            {
+                klient.FolderPath = dir;
+                klient.ScanSale = true;
+                t.Commit();
+            }
+            var komunikaty = new List<string>();
+            string[] zeskanowane = null;
+
+            Otworz(komunikaty, out GridControl grid, okno =>
+            {
+                var skanuj = (ToolStripDropDownItem)ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.Skanuj);
+                skanuj.DropDown.Show(okno, new System.Drawing.Point(10, 10));
+                Application.DoEvents();
+                skanuj.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Sprzedaż").PerformClick();
+                zeskanowane = System.IO.Directory.GetFiles(System.IO.Path.Combine(dir, "Sale"), "*.pdf");
+                ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.OcrNaZadanie).PerformClick();
+            });
+
+            Assert.Equal(new[] { "Skanować kolejną stronę?" }, komunikaty);
+            Assert.Single(zeskanowane);
+            var poOcr = System.IO.Directory.GetFiles(System.IO.Path.Combine(dir, "Sale"), "*.pdf", System.IO.SearchOption.AllDirectories).Single();
+            Assert.Contains(System.IO.Path.GetFileName(System.IO.Path.GetDirectoryName(poOcr)), new[] { "Bledne", "Przetworzone" });
         }
     }
 }
