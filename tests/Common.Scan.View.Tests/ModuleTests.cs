@@ -128,16 +128,10 @@ namespace Common.Scan.View.Tests
                     if (tak != null)
                     {
                         komunikaty.Add(ProgramFixture.Find(f, "komunikatLabel").Text);
-                        // The scanner's next page is refused.
-                        (komunikaty.Last() == "Skanować kolejną stronę?" ? (Button)ProgramFixture.Find(f, "nieButton") : tak).PerformClick();
+                        tak.PerformClick();
                     }
                     else
                         komunikaty.Add(ProgramFixture.CloseMessage(f));
-                    return true;
-                }
-                if (f is Common.Core.View.Dialogs.LoggerDialog log && log.Finished)
-                {
-                    ProgramFixture.Click(log, "closeButton");
                     return true;
                 }
                 if (f is OptimaLoginModDlg dlg)
@@ -255,7 +249,7 @@ namespace Common.Scan.View.Tests
             Assert.True(fx.Context.DbSession.Query<NipsCheck>().Single(n => n.NIP == "7010002137").PlatnikVat);
         }
 
-        /// <summary>"Skanuj" → "Sprzedaż" with SANE's test device: the page goes as a PDF into the client's Sale folder, which "OCR na żądanie" then reads or sets aside.</summary>
+        /// <summary>"Skanuj" → "Sprzedaż" with SANE's test device (no further page): the page goes as a PDF into the client's Sale folder, which "OCR na żądanie" then reads or sets aside.</summary>
         [Fact]
         public void SkanSprzedazyTrafiaDoKataloguSprzedazy()
         {
@@ -274,15 +268,47 @@ namespace Common.Scan.View.Tests
             var komunikaty = new List<string>();
             string[] zeskanowane = null;
 
-            Otworz(komunikaty, out GridControl grid, okno =>
+            using (var panel = new LocalHttpStandIn((path, body) => System.Tuple.Create(200, "application/json", path.StartsWith("/login") ? "{\"token\":\"t1\"}" : "[]")))
             {
-                var skanuj = (ToolStripDropDownItem)ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.Skanuj);
-                skanuj.DropDown.Show(okno, new System.Drawing.Point(10, 10));
-                Application.DoEvents();
-                skanuj.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Sprzedaż").PerformClick();
-                zeskanowane = System.IO.Directory.GetFiles(System.IO.Path.Combine(dir, "Sale"), "*.pdf");
-                ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.OcrNaZadanie).PerformClick();
-            });
+                ProgramFixture.RunOnWindowThread(() =>
+                {
+                    var main = ProgramFixture.MainWindow(new MainForm(), fx.Context, new[] { ModulesName.SKANY }, c =>
+                    {
+                        c.Licencja.ServiceUrl = panel.Url;
+                        c.LicencjaOnline.ScanAccess = true;
+                    });
+                    ProgramFixture.OpenModule(main, ModulesName.SKANY);
+                    var okno = main.MdiChildren.Single();
+                    var skanuj = (ToolStripDropDownItem)ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.Skanuj);
+                    skanuj.DropDown.Show(okno, new System.Drawing.Point(10, 10));
+                    Application.DoEvents();
+                    skanuj.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Sprzedaż").PerformClick();
+                    zeskanowane = System.IO.Directory.GetFiles(System.IO.Path.Combine(dir, "Sale"), "*.pdf");
+                    ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.OcrNaZadanie).PerformClick();
+                    main.Close();
+                }, f =>
+                {
+                    if (f.Name == "KomunikatForm")
+                    {
+                        komunikaty.Add(ProgramFixture.Find(f, "komunikatLabel").Text);
+                        ProgramFixture.Click(f, komunikaty.Last() == "Skanować kolejną stronę?" ? "nieButton" : "okButton");
+                        return true;
+                    }
+                    if (f is Common.Core.View.Dialogs.LoggerDialog log && log.Finished)
+                    {
+                        ProgramFixture.Click(log, "closeButton");
+                        return true;
+                    }
+                    if (f is OptimaLoginModDlg dlg)
+                    {
+                        ProgramFixture.Find(dlg, "operatorEdit").Text = OptimaFixture.Operator;
+                        ProgramFixture.Find(dlg, "hasloEdit").Text = OptimaFixture.Haslo;
+                        ProgramFixture.Click(dlg, "okButton");
+                        return true;
+                    }
+                    return false;
+                }, 200);
+            }
 
             Assert.Equal(new[] { "Skanować kolejną stronę?" }, komunikaty);
             Assert.Single(zeskanowane);
