@@ -382,5 +382,72 @@ namespace Common.Scan.View.Tests
 
             Assert.Equal(new[] { "FV 202/2024", "FZ 21/03/2024" }, zostalo);
         }
+
+        /// <summary>"Skanuj" → "Sprzedaż" with SANE's test device (no further page): the page goes as a PDF into the client's Sale folder, which "OCR na żądanie" then reads or sets aside.</summary>
+        [Fact]
+        public void SkanSprzedazyTrafiaDoKataloguSprzedazy()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "dll.conf"), "test\n");
+            System.Environment.SetEnvironmentVariable("SANE_CONFIG_DIR", dir);
+            System.Environment.SetEnvironmentVariable("SANE_DEFAULT_DEVICE", "test");
+            var klient = Dane(OptimaFixture.Firma, true).Kontrahent;
+            using (var t = fx.Context.DbSession.BeginTransaction())
+            {
+                klient.FolderPath = dir;
+                klient.ScanSale = true;
+                t.Commit();
+            }
+            var komunikaty = new List<string>();
+            string[] zeskanowane = null;
+
+            using (var panel = new LocalHttpStandIn((path, body) => System.Tuple.Create(200, "application/json", path.StartsWith("/login") ? "{\"token\":\"t1\"}" : "[]")))
+            {
+                ProgramFixture.RunOnWindowThread(() =>
+                {
+                    var main = ProgramFixture.MainWindow(new MainForm(), fx.Context, new[] { ModulesName.SKANY }, c =>
+                    {
+                        c.Licencja.ServiceUrl = panel.Url;
+                        c.LicencjaOnline.ScanAccess = true;
+                    });
+                    ProgramFixture.OpenModule(main, ModulesName.SKANY);
+                    var okno = main.MdiChildren.Single();
+                    var skanuj = (ToolStripDropDownItem)ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.Skanuj);
+                    skanuj.DropDown.Show(okno, new System.Drawing.Point(10, 10));
+                    Application.DoEvents();
+                    skanuj.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Sprzedaż").PerformClick();
+                    zeskanowane = System.IO.Directory.GetFiles(System.IO.Path.Combine(dir, "Sale"), "*.pdf");
+                    ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.OcrNaZadanie).PerformClick();
+                    main.Close();
+                }, f =>
+                {
+                    if (f.Name == "KomunikatForm")
+                    {
+                        komunikaty.Add(ProgramFixture.Find(f, "komunikatLabel").Text);
+                        ProgramFixture.Click(f, komunikaty.Last() == "Skanować kolejną stronę?" ? "nieButton" : "okButton");
+                        return true;
+                    }
+                    if (f is Common.Core.View.Dialogs.LoggerDialog log && log.Finished)
+                    {
+                        ProgramFixture.Click(log, "closeButton");
+                        return true;
+                    }
+                    if (f is OptimaLoginModDlg dlg)
+                    {
+                        ProgramFixture.Find(dlg, "operatorEdit").Text = OptimaFixture.Operator;
+                        ProgramFixture.Find(dlg, "hasloEdit").Text = OptimaFixture.Haslo;
+                        ProgramFixture.Click(dlg, "okButton");
+                        return true;
+                    }
+                    return false;
+                }, 200);
+            }
+
+            Assert.Equal(new[] { "Skanować kolejną stronę?" }, komunikaty);
+            Assert.Single(zeskanowane);
+            var poOcr = System.IO.Directory.GetFiles(System.IO.Path.Combine(dir, "Sale"), "*.pdf", System.IO.SearchOption.AllDirectories).Single();
+            Assert.Contains(System.IO.Path.GetFileName(System.IO.Path.GetDirectoryName(poOcr)), new[] { "Bledne", "Przetworzone" });
+        }
     }
 }
