@@ -149,10 +149,7 @@ namespace Common.Scan.View.Tests
                     return true;
                 }
                 if (f is Common.Scan.View.Dialogs.ExportInvoicesToFKDialog)
-                {
-                    ((Button)ProgramFixture.Find(f, "okButton")).PerformClick();
-                    return true;
-                }
+                    return ClickOk(f);
                 return false;
             });
             grid = mainGrid;
@@ -275,6 +272,7 @@ namespace Common.Scan.View.Tests
             fx.Context.DbSession.Clear();
             Assert.True(fx.Context.DbSession.Query<NipsCheck>().Single(n => n.NIP == "7010002137").PlatnikVat);
         }
+
         /// <summary>"Dodaj knt z GUS" creates the scan's seller in Optima with the name and address GUS (a stand-in on 127.0.0.1) gives for its NIP.</summary>
         [Fact]
         public void DodajKntZGusZakladaKontrahentaZDanymiGus()
