@@ -31,6 +31,8 @@ namespace Common.Scan.View.Tests
         private readonly OptimaFixture fx;
         /// <summary>"Tryb poprawiania" of the login dialog.</summary>
         private bool trybPoprawiania;
+        /// <summary>"Tryb EOD" of the login dialog.</summary>
+        private bool trybEod;
 
         public ModuleTests(OptimaFixture fx)
         {
@@ -143,6 +145,7 @@ namespace Common.Scan.View.Tests
                     ProgramFixture.Find(dlg, "operatorEdit").Text = OptimaFixture.Operator;
                     ProgramFixture.Find(dlg, "hasloEdit").Text = OptimaFixture.Haslo;
                     ((CheckBox)ProgramFixture.Find(dlg, "trybPoprawianiaCheck")).Checked = trybPoprawiania;
+                    ((CheckBox)ProgramFixture.Find(dlg, "eodCheck")).Checked = trybEod;
                     ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
                     if (dlg.DialogResult != DialogResult.OK)
                         dlg.DialogResult = DialogResult.Cancel;
@@ -173,6 +176,30 @@ namespace Common.Scan.View.Tests
             Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
             Assert.IsType<ScanPanelOptima>(okno);
             Assert.Equal("FZ 21/03/2024", Wiersze(grid).Single().Faktura.NrFaktury.NrFaktury);
+        }
+
+        /// <summary>
+        /// Logged in with "Tryb EOD" the status bar warns; "Wyloguj" and a login without it leave no warning.
+        /// </summary>
+        [Fact]
+        public void OstrzezenieTrybuEodZnikaPoWylogowaniu()
+        {
+            Dane(OptimaFixture.Firma, true);
+            trybEod = true;
+            string przed = null;
+            DevExpress.XtraBars.BarStaticItem ostrzezenie = null;
+
+            Otworz(new List<string>(), out GridControl grid, okno =>
+            {
+                ostrzezenie = (DevExpress.XtraBars.BarStaticItem)typeof(Common.Core.View.Views.BaseLoginFkView).GetField("infoLabel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno);
+                przed = ostrzezenie.Visibility + " " + ostrzezenie.Caption;
+                ProgramFixture.RibbonItem(okno, "Wyloguj").PerformClick();
+                trybEod = false;
+                ProgramFixture.RibbonItem(okno, "Zaloguj").PerformClick();
+            });
+
+            Assert.Equal("Always UWAGA - Tryb poprawiania + EOD aktywne", przed);
+            Assert.Equal(DevExpress.XtraBars.BarItemVisibility.Never, ostrzezenie.Visibility);
         }
 
         /// <summary>

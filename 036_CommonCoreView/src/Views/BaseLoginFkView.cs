@@ -79,10 +79,14 @@ namespace Common.Core.View.Views
         }
 
         /// <summary>
-        /// Wylogowanie z programu FK - nadpisywane w klasach pochodnych
+        /// Wylogowanie z programu FK - nadpisywane w klasach pochodnych; chowa komunikat z paska stanu
         /// </summary>
         protected virtual void LogoutFk()
         {
+            if (infoLabel != null)
+            {
+                infoLabel.Visibility = BarItemVisibility.Never;
+            }
         }
 
         /// <summary>
