@@ -120,6 +120,21 @@ namespace Common.Scan.View.Tests
                 widok.SelectRow(w);
         }
 
+        /// <summary>Enter on the list's focused row: the panel opens its statement window.</summary>
+        private static void Enter(Form okno) => typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(okno.Controls.Find("mainGrid", true).First(), new object[] { new KeyEventArgs(Keys.Enter) });
+
+        /// <summary>Posts into the open cash/bank report 1 (entries without a contractor too) and closes; the dialog's log.</summary>
+        private static string Ksieguj(ZapisyKBImportWBDialog kb)
+        {
+            ((LookUpEdit)ProgramFixture.Find(kb, "raportEdit")).EditValue = 1;
+            ((CheckEdit)ProgramFixture.Find(kb, "addKntEmptyCheck")).Checked = true;
+            ProgramFixture.Click(kb, "importButton");
+            string log = string.Join("\n", ((ListBox)ProgramFixture.Find(kb, "logListBox")).Items.Cast<object>());
+            ProgramFixture.Click(kb, "okButton");
+            return log;
+        }
+
         /// <summary>Closes a message (kept in komunikaty) or logs in to Optima; false for any other window.</summary>
         private static bool Odpowiedz(Form f, List<string> komunikaty)
         {
@@ -172,8 +187,7 @@ namespace Common.Scan.View.Tests
                 // The second row's statement number corrected in the statement window (Enter on its row).
                 Zaznacz(okno, 1);
                 poprawiony = (ScanBankImportsDataClass)((BindingSource)grid.DataSource).List[1];
-                typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+                Enter(okno);
 
                 Zaznacz(okno, 0, 1);
                 ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.ImportFK).PerformClick();
@@ -198,11 +212,7 @@ namespace Common.Scan.View.Tests
                 }
                 if (f is ZapisyKBImportWBDialog kb && importLog == null)
                 {
-                    ((LookUpEdit)ProgramFixture.Find(kb, "raportEdit")).EditValue = 1;
-                    ((CheckEdit)ProgramFixture.Find(kb, "addKntEmptyCheck")).Checked = true;
-                    ProgramFixture.Click(kb, "importButton");
-                    importLog = string.Join("\n", ((ListBox)ProgramFixture.Find(kb, "logListBox")).Items.Cast<object>());
-                    ProgramFixture.Click(kb, "okButton");
+                    importLog = Ksieguj(kb);
                     return true;
                 }
                 if (f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
@@ -248,7 +258,8 @@ namespace Common.Scan.View.Tests
         /// "Pobierz z emSzmal" of "Transakcje bankowe": the client's account (its bank login kept in
         /// the database) asked at the emSzmal stand-in of stubs/WebServices (050's setting
         /// Meltalix_Business_ExternalApi_EmSzmalAPI) for the month's operations with the password the
-        /// user types; they become a new statement of the account.
+        /// user types; they become a new statement of the account, listed in the panel, opened and
+        /// posted to Optima's cash/bank report.
         /// </summary>
         [Fact]
         public void TransakcjeBankowePobranieZEmSzmal()
@@ -267,8 +278,12 @@ namespace Common.Scan.View.Tests
             var pierwszy = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             string Operacja(string konto, DateTime dzien, string kwota, string saldo, string opis) => "{\"AccountNumber\":\"" + konto + "\",\"TransactionRefNumber\":\"" + opis + "\",\"TransactionOperationDate\":\"" + dzien.ToString("yyyy-MM-dd")
                 + "\",\"TransactionBookingDate\":\"" + dzien.ToString("yyyy-MM-dd") + "\",\"TransactionAmount\":" + kwota + ",\"TransactionBalance\":" + saldo + ",\"TransactionType\":\"P\",\"TransactionDescription\":\"" + opis + "\",\"TransactionPartnerName\":\"Jan Nowak\"}";
+            new Connection(OptimaFixture.Baza).Execute($"INSERT INTO CDN.BnkRaporty (BRp_BRpID, BRp_NumerPelny, BRp_DataDok, BRp_DataZam, BRp_Zamkniety) VALUES (1, 'RKB/1/BANK', '{pierwszy:yyyy-MM-dd}', '{pierwszy.AddMonths(1).AddDays(-1):yyyy-MM-dd}', 0)");
             var komunikaty = new List<string>();
             bool zatwierdzono = false;
+            List<ScanBankImportsDataClass> wiersze = null;
+            Form otwarty = null;
+            string importLog = null;
             using (var ws = new Meltalix.Tests.Shared.WebServicesProcess())
             {
                 ws.Zapisz("emszmal/licencje.json", "[{\"APIId\":\"biuro-api\",\"APIKey\":\"klucz-api\"}]");
@@ -283,7 +298,13 @@ namespace Common.Scan.View.Tests
                 {
                     var main = ProgramFixture.MainWindow(new MainForm(), fx.Context, new[] { "Transakcje bankowe" }, ctx => ctx.Licencja.LimitKlientow = 50);
                     ProgramFixture.OpenModule(main, "Transakcje bankowe");
-                    ProgramFixture.RibbonItem(main.MdiChildren.Single(), Common.Scan.Langs.Scan.ImportESzmal).PerformClick();
+                    var okno = main.MdiChildren.Single();
+                    ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.ImportESzmal).PerformClick();
+                    // The reloaded list shows the download; Enter opens it, then it is posted to Optima's cash/bank report.
+                    wiersze = ((BindingSource)okno.Controls.Find("mainGrid", true).OfType<GridControl>().First().DataSource).List.Cast<ScanBankImportsDataClass>().ToList();
+                    Zaznacz(okno, 0);
+                    Enter(okno);
+                    ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.ImportFK).PerformClick();
                     main.Close();
                 }, f =>
                 {
@@ -296,6 +317,17 @@ namespace Common.Scan.View.Tests
                         ProgramFixture.Click(es, "okButton");
                         return true;
                     }
+                    if (f is WyciagCoreDialog wd)
+                    {
+                        otwarty = wd;
+                        ProgramFixture.Click(wd, "okButton");
+                        return true;
+                    }
+                    if (f is ZapisyKBImportWBDialog kb && importLog == null)
+                    {
+                        importLog = Ksieguj(kb);
+                        return true;
+                    }
                     return false;
                 });
             }
@@ -306,6 +338,14 @@ namespace Common.Scan.View.Tests
             Assert.Equal(new[] { "FV/1", "FV/2" }, wyciag.Transakcje.OrderBy(t => t.SortOrder).Select(t => t.Description));
             Assert.Equal(1000m, wyciag.SaldoPoczatkowe);
             Assert.Equal(1250m, wyciag.SaldoKoncowe);
+            var wiersz = Assert.Single(wiersze);
+            Assert.Equal(wyciag.ID, wiersz.Import.ID);
+            Assert.Equal(new[] { 1000m, 1250m }, new[] { wiersz.SaldoPoczatkowe, wiersz.SaldoKoncowe });
+            Assert.IsType<EmSzmalWyciagDialog>(otwarty);
+            var zapisy = new Connection(OptimaFixture.Baza).Tabela("CDN.BnkZapisy").Rows.Cast<DataRow>().ToList();
+            Assert.True(zapisy.Count == 2, importLog);
+            Assert.All(zapisy, r => Assert.Equal(1, Convert.ToInt32(r["BZp_BRpID"])));
+            Assert.Equal(new[] { 500m, 250m }, zapisy.Select(r => Convert.ToDecimal(r["BZp_Kwota"])));
         }
     }
 }

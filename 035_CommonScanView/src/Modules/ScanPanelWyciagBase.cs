@@ -662,14 +662,14 @@ namespace Common.Scan.View.Modules {
             if (typFilterGroup.SelectedIndex == 0) {
                 listaImport = this.Context.DbSession.Query<BankImport>()
                  .Where(r => r.CreatedOn.Value >= data_od && r.CreatedOn.Value <= data_do.EndDay())
-                 .Where(r => r.DaneWyciag.Kontrahent.ID == customer.ID)
+                 .Where(r => r.DaneWyciag.Kontrahent.ID == customer.ID || (r.DaneWyciag == null && r.Account.Kontrahent.ID == customer.ID))
                  .ToList();
             } else {
                 // A statement is listed only when both PeriodFrom and PeriodTo fall inside the
                 // range. A period that crosses either edge is left out.
                 listaImport = this.Context.DbSession.Query<BankImport>()
                    .Where(r => r.PeriodFrom.Value >= data_od && r.PeriodTo.Value <= data_do.Date.EndDay())
-                   .Where(r => r.DaneWyciag.Kontrahent.ID == customer.ID)
+                   .Where(r => r.DaneWyciag.Kontrahent.ID == customer.ID || (r.DaneWyciag == null && r.Account.Kontrahent.ID == customer.ID))
                    .ToList();
             }
 
