@@ -69,6 +69,10 @@ namespace SpyService
         /// <summary>
         /// Termin zadania: od StartTime (pora dnia w tickach) danego dnia, w weekend tylko z
         /// RunWeekend, i gdy od LastRun minęło Freq minut/godzin/dni (dni liczone datą).
+        /// Minuty i godziny liczone są w pełnych minutach zaokrąglonych do najbliższej: LastRun to
+        /// start zadania, kilka sekund po ticku (czeka na blokadę OCR), więc tick co minutę przychodzi
+        /// niecałe Freq minut po nim i jest już terminem; tick za wcześnie nie wypada nigdy (wymagałby
+        /// LastRun pół minuty przed tickiem), a start spóźniony o pół minuty lub więcej przesuwa termin o tick.
         /// </summary>
         public static bool Termin(WorkerData w, DateTime now)
         {
@@ -91,9 +95,9 @@ namespace SpyService
             switch (w.FreqType ?? FreqType.Dzien)
             {
                 case FreqType.Minuta:
-                    return last.AddMinutes(w.Freq) <= now;
+                    return (int)Math.Round((now - last).TotalMinutes) >= w.Freq;
                 case FreqType.Godzina:
-                    return last.AddHours(w.Freq) <= now;
+                    return (int)Math.Round((now - last).TotalMinutes) >= w.Freq * 60;
                 default:
                     return last.Date.AddDays(w.Freq) <= now.Date;
             }

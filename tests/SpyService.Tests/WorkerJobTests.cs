@@ -138,6 +138,21 @@ namespace SpyService.Tests
         }
 
         /// <summary>
+        /// A row every minute (or every hour) whose last run started a few seconds after its tick is
+        /// due at the next (60th) tick, a little under a minute (an hour) later, and not a tick before.
+        /// </summary>
+        [Fact]
+        public void ZadanieCoMinuteWKazdymTicku()
+        {
+            var tick = DateTime.Today.AddHours(10);
+            var w = new WorkerData { Active = true, Freq = 1, FreqType = FreqType.Minuta, RunWeekend = true, LastRun = tick.AddSeconds(5) };
+            Assert.True(WorkerJob.Termin(w, tick.AddMinutes(1)));
+            w.FreqType = FreqType.Godzina;
+            Assert.False(WorkerJob.Termin(w, tick.AddMinutes(59)));
+            Assert.True(WorkerJob.Termin(w, tick.AddHours(1)));
+        }
+
+        /// <summary>
         /// A row whose part is not beside the service: logged and skipped, no run recorded.
         /// </summary>
         [Fact]
