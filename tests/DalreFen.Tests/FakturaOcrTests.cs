@@ -73,6 +73,26 @@ namespace DalreFen.Tests
             Assert.Equal(new[] { "23:1000.00:230.00", "5:200.00:10.00" }, Pozycje(ocr.Faktura));
         }
 
+        /// <summary>
+        /// Tesseract's TSV lies in the page's own folder, not at the top of the OCR temp folder,
+        /// which CleadTmpDir and "OCR na żądanie" empty while other readers work.
+        /// </summary>
+        [Fact]
+        public void TsvTesseractaWKataloguStrony()
+        {
+            string tmp = Path.Combine(Pliki.Dir, "tmp-tsv");
+            string skan = Pliki.PdfZObrazu("skan-tsv.pdf", Pliki.Png(Pliki.Pdf("fv-tsv.pdf", Pliki.Faktura(Wyst, Wyst))));
+            using (var strony = new PdfConverter(skan, 150))
+            {
+                strony.Init(tmp, Languages.Polish);
+                ResultsItem wynik = new TesseractEngine { TmpDir = tmp }.RecognizeImage(strony.PdfConvertResult.InvoiceItems, OcrParamFlag.NONE);
+
+                Assert.False(wynik.IsError, wynik.Error);
+                Assert.Empty(Directory.GetFiles(tmp));
+                Assert.Single(Directory.GetFiles(Path.GetDirectoryName(strony.PdfConvertResult.InvoiceItems[0].ImgFile), "*.tsv"));
+            }
+        }
+
         [Fact]
         public void KartySkanStartIZwyklaStrona()
         {
