@@ -47,7 +47,8 @@ namespace Common.Scan.View.Tests
             "Okres: " + okres, "Saldo początkowe: " + pocz, "Data operacji|Data księg.|Opis operacji|Kwota|Saldo po operacji",
             kwota1, "||Jan Kowalski 27 1140 2004 0000 3002 0135 5387", kwota2, "||ABC Usługi Sp. z o.o.", "Saldo końcowe: " + konc };
 
-        /// <summary>Lines top down, columns split by '|'; amounts right-aligned in their column, as banks print them.</summary>
+        /// <summary>Lines top down, columns split by '|'; amounts right-aligned in their column, as banks print them
+        /// (in the rows without thousand spaces, so the balance is one word and is read with the row's amount).</summary>
         private static void Linie(string[] lines, Func<string, double> width, Action<string, double, int> draw)
         {
             for (int i = 0; i < lines.Length; i++)
@@ -160,9 +161,9 @@ namespace Common.Scan.View.Tests
             string wyciagi = Directory.CreateDirectory(Path.Combine(dir, "klient", "Wyciag")).FullName;
             string cel = Directory.CreateDirectory(Path.Combine(dir, "mt940")).FullName;
             Pdf(Path.Combine(wyciagi, "listopad.pdf"), Wyciag("11/2026", "01.11.2026 - 30.11.2026", "10 000,00",
-                "03.11.2026|03.11.2026|Przelew przychodzący|1 500,00|11 500,00", "10.11.2026|10.11.2026|Przelew wychodzący|-300,00|11 200,00", "11 200,00"), false);
+                "03.11.2026|03.11.2026|Przelew przychodzący|1500,00|11500,00", "10.11.2026|10.11.2026|Przelew wychodzący|-300,00|11200,00", "11 200,00"), false);
             Pdf(Path.Combine(wyciagi, "grudzien.pdf"), Wyciag("12/2026", "01.12.2026 - 31.12.2026", "11 200,00",
-                "04.12.2026|04.12.2026|Przelew przychodzący|2 000,00|13 200,00", "15.12.2026|15.12.2026|Przelew wychodzący|-700,00|12 500,00", "12 500,00"), true);
+                "04.12.2026|04.12.2026|Przelew przychodzący|2000,00|13200,00", "15.12.2026|15.12.2026|Przelew wychodzący|-700,00|12500,00", "12 500,00"), true);
             File.WriteAllText(Path.Combine(wyciagi, "notatka.pdf"), "to nie jest PDF");
             var klient = Klient(Path.Combine(dir, "klient"));
             new Connection(OptimaFixture.Baza).Execute("INSERT INTO CDN.BnkRaporty (BRp_BRpID, BRp_NumerPelny, BRp_DataDok, BRp_DataZam, BRp_Zamkniety) VALUES (1, 'RKB/1/2026/BANK', '2026-11-01', '2026-12-31', 0)");
@@ -238,9 +239,11 @@ namespace Common.Scan.View.Tests
             fx.Context.DbSession.Clear();
             string numer = "K/" + poprawiony.Import.DaneWyciag.WyciagJson.Split(new[] { "\"NrWyciagu\":\"" }, StringSplitOptions.None)[1].Split('"')[0];
             Assert.Equal(numer, fx.Context.DbSession.Get<BankImport>(poprawiony.Import.ID).NrWyciagu);
-            // Both statements' four entries posted to the open cash/bank report, numbered by Optima.
+            // Both statements' four entries posted to the open cash/bank report with their amounts and directions, numbered by Optima.
             var zapisy = new Connection(OptimaFixture.Baza).Tabela("CDN.BnkZapisy").Rows.Cast<DataRow>().ToList();
             Assert.True(zapisy.Count == 4, importLog);
+            Assert.Equal(new[] { 2000m, 700m, 1500m, 300m }, zapisy.Select(r => Convert.ToDecimal(r["BZp_Kwota"])));
+            Assert.Equal(new[] { 1, -1, 1, -1 }, zapisy.Select(r => Convert.ToInt32(r["BZp_Kierunek"])));
             Assert.All(zapisy, r => Assert.Equal(1, Convert.ToInt32(r["BZp_BRpID"])));
             Assert.Contains(zapisy, r => Convert.ToString(r["BZp_NumerPelny"]).EndsWith("/1/RKB/1/2026/BANK"));
             Assert.Contains(zapisy, r => Convert.ToInt32(r["BZp_PodmiotID"]) == 1);
