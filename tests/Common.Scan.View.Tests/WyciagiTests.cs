@@ -262,7 +262,8 @@ namespace Common.Scan.View.Tests
         /// the database) asked at the emSzmal stand-in of stubs/WebServices (050's setting
         /// Meltalix_Business_ExternalApi_EmSzmalAPI) for the month's operations with the password the
         /// user types; they become a new statement of the account, listed in the panel, opened and
-        /// posted to Optima's cash/bank report.
+        /// posted to Optima's cash/bank report. Two later downloads of the month store only the new
+        /// operation as a second statement, then none.
         /// </summary>
         [Fact]
         public void TransakcjeBankowePobranieZEmSzmal()
@@ -283,18 +284,19 @@ namespace Common.Scan.View.Tests
                 + "\",\"TransactionBookingDate\":\"" + dzien.ToString("yyyy-MM-dd") + "\",\"TransactionAmount\":" + kwota + ",\"TransactionBalance\":" + saldo + ",\"TransactionType\":\"P\",\"TransactionDescription\":\"" + opis + "\",\"TransactionPartnerName\":\"Jan Nowak\"}";
             new Connection(OptimaFixture.Baza).Execute($"INSERT INTO CDN.BnkRaporty (BRp_BRpID, BRp_NumerPelny, BRp_DataDok, BRp_DataZam, BRp_Zamkniety) VALUES (1, 'RKB/1/BANK', '{pierwszy:yyyy-MM-dd}', '{pierwszy.AddMonths(1).AddDays(-1):yyyy-MM-dd}', 0)");
             var komunikaty = new List<string>();
-            bool zatwierdzono = false;
+            int pobrania = 0, listowane = 0;
             List<ScanBankImportsDataClass> wiersze = null;
-            Form otwarty = null;
+            Form otwarty = null, pobierany = null;
             string importLog = null;
             using (var ws = new Meltalix.Tests.Shared.WebServicesProcess())
             {
                 ws.Zapisz("emszmal/licencje.json", "[{\"APIId\":\"biuro-api\",\"APIKey\":\"klucz-api\"}]");
                 ws.Zapisz("emszmal/rachunki.json", "[{\"APIId\":\"biuro-api\",\"ProviderId\":7,\"UserLogin\":\"jan.kowalski\",\"UserPassword\":\"haslo1\",\"AccountNumber\":\"27114020040000300201355387\",\"AccountCurrency\":\"PLN\",\"AccountBalance\":1250.0,\"AccountAvailableFunds\":1250.0}]");
-                ws.Zapisz("emszmal/operacje.json", "[" + Operacja("27114020040000300201355387", pierwszy.AddDays(-1), "100.00", "1000.00", "poprzedni miesiac") + ","
+                string operacje = "[" + Operacja("27114020040000300201355387", pierwszy.AddDays(-1), "100.00", "1000.00", "poprzedni miesiac") + ","
                     + Operacja("27114020040000300201355387", pierwszy, "500.00", "1500.00", "FV/1") + ","
                     + Operacja("27114020040000300201355387", DateTime.Today, "-250.00", "1250.00", "FV/2") + ","
-                    + Operacja("11109010140000071219812875", DateTime.Today, "7.00", "7.00", "inny rachunek") + "]");
+                    + Operacja("11109010140000071219812875", DateTime.Today, "7.00", "7.00", "inny rachunek");
+                ws.Zapisz("emszmal/operacje.json", operacje + "]");
                 var ustawienia = typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings");
                 ustawienia.GetProperty("Item", new[] { typeof(string) }).SetValue(ustawienia.GetProperty("Default").GetValue(null), ws.Url + "emszmal", new object[] { "Meltalix_Business_ExternalApi_EmSzmalAPI" });
                 ProgramFixture.RunOnWindowThread(() =>
@@ -308,16 +310,28 @@ namespace Common.Scan.View.Tests
                     Zaznacz(okno, 0);
                     Enter(okno);
                     ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.ImportFK).PerformClick();
+                    // Later in the month: one more operation, then nothing new.
+                    ws.Zapisz("emszmal/operacje.json", operacje + "," + Operacja("27114020040000300201355387", DateTime.Today, "80.00", "1330.00", "FV/3") + "]");
+                    ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.ImportESzmal).PerformClick();
+                    ProgramFixture.RibbonItem(okno, Common.Scan.Langs.Scan.ImportESzmal).PerformClick();
+                    listowane = ((BindingSource)okno.Controls.Find("mainGrid", true).OfType<GridControl>().First().DataSource).List.Count;
                     main.Close();
                 }, f =>
                 {
                     if (Odpowiedz(f, komunikaty))
                         return true;
-                    if (f is EmSzmalImportDialog es && !zatwierdzono)
+                    if (f is EmSzmalImportDialog es && es != pobierany)
                     {
-                        zatwierdzono = true;
+                        pobierany = es;
+                        pobrania++;
                         ProgramFixture.Find(es, "hasloEdit").Text = "haslo1";
                         ProgramFixture.Click(es, "okButton");
+                        return true;
+                    }
+                    if (f == pobierany && komunikaty.Count >= pobrania)
+                    {
+                        // Left open after its message (nothing new): cancelled.
+                        ProgramFixture.Click(f, "cancelButton");
                         return true;
                     }
                     if (f is WyciagCoreDialog wd)
@@ -335,9 +349,13 @@ namespace Common.Scan.View.Tests
                 });
             }
 
-            Assert.Contains("Pobrano operacji: 2", komunikaty);
+            Assert.Equal(new[] { "Pobrano operacji: 2", "Pobrano operacji: 1", "Brak nowych operacji w wybranym okresie." }, komunikaty);
             fx.Context.DbSession.Clear();
-            var wyciag = fx.Context.DbSession.Query<BankImport>().Single(b => b.Account.ID == rachunek.ID);
+            var wyciagi = fx.Context.DbSession.Query<BankImport>().Where(b => b.Account.ID == rachunek.ID).OrderBy(b => b.ID).ToList();
+            Assert.Equal(new[] { 2, 2 }, new[] { wyciagi.Count, listowane });
+            Assert.Equal("FV/3", Assert.Single(wyciagi[1].Transakcje).Description);
+            Assert.Equal(new[] { 1250m, 1330m }, new[] { wyciagi[1].SaldoPoczatkowe, wyciagi[1].SaldoKoncowe });
+            var wyciag = wyciagi[0];
             Assert.Equal(new[] { "FV/1", "FV/2" }, wyciag.Transakcje.OrderBy(t => t.SortOrder).Select(t => t.Description));
             Assert.Equal(1000m, wyciag.SaldoPoczatkowe);
             Assert.Equal(1250m, wyciag.SaldoKoncowe);

@@ -6,6 +6,7 @@ using Meltalix.Business;
 using Meltalix.Business.ExternalApi;
 using Meltalix.DB.Model;
 using NHibernate;
+using NHibernate.Linq;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -74,9 +75,16 @@ namespace Common.Scan.View.Dialogs
             var rachunek = Rachunek;
             var api = EmSzmalAPI.GetInstance(Context.DbSession);
             var operacje = api.GetAccountHistory(rachunek, Common.Functions.Converters.Encrypt(hasloEdit.Text), new DateRange(odEdit.DateTime.Date, doEdit.DateTime.Date));
+            if (operacje != null && operacje.Count > 0)
+            {
+                // Referencja z banku jest unikalna: operacje pobrane wcześniej (okresy się pokrywają) są pomijane.
+                var referencje = operacje.Select(o => o.TransactionRefNumber ?? string.Empty).ToList();
+                var zapisane = Context.DbSession.Query<BankTransaction>().Where(t => referencje.Contains(t.RefNumber)).Select(t => t.RefNumber).ToList();
+                operacje = operacje.Where(o => !zapisane.Contains(o.TransactionRefNumber ?? string.Empty)).ToList();
+            }
             if (operacje == null || operacje.Count == 0)
             {
-                CommonDialogs.MessageBoxInfo(api.IsMessage ? api.Message : "Brak operacji w wybranym okresie.");
+                CommonDialogs.MessageBoxInfo(api.IsMessage ? api.Message : "Brak nowych operacji w wybranym okresie.");
                 return;
             }
             var wyciag = new BankImport
