@@ -41,12 +41,13 @@ namespace Meltalix.Mailing
                         file_name,
                         values);
 
-                // Only reached when loading did not throw. Any load exception is swallowed, and no
-                // mail is sent.
+                // Only reached when loading did not throw. Any load exception is passed on to the
+                // caller, and no mail is sent.
                 can_send = true;
             }
             catch
             {
+                throw;
             }
         }
 
