@@ -218,11 +218,10 @@ namespace Common.Insert.Deklaracje
             dekl_Pole oPole = pola.FirstOrDefault(p => p.dp_NrPola == nr_pola);
             if (oPole != null)
             {// Istnieje dane pole, wiec zwracam jego wartosc
-                // Commas replace dots before parsing, so the value only parses right under a
-                // culture with a decimal comma. With a dot-decimal culture, "12.50" turns into
-                // "12,50" and the comma is read as a group separator, giving 1250. A null or
+                // Dots replace commas before parsing and the invariant culture is used, so
+                // either decimal separator parses the same under any culture. A null or
                 // non-numeric value throws here rather than returning 0.
-                return System.Convert.ToDecimal(oPole.dp_Wartosc.Replace('.', ','));
+                return System.Convert.ToDecimal(oPole.dp_Wartosc.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return 0;
