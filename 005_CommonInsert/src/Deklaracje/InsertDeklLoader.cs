@@ -54,10 +54,9 @@ namespace Common.Insert.Deklaracje
             List<Podatek> wynik = new List<Podatek>();
             using (var ctx = new Entities(fp.ConnectionString))
             {
-                // Only returns lying entirely inside the month are picked up. A quarterly return
-                // spanning three months is matched only if its range still fits inside this
-                // month's bounds.
-                List<dekl__Ewid> oZatwPodatkiDane = ctx.dekl__Ewid.Where(t => t.de_OkresOd >= data_od && t.de_OkresDo <= data_do).ToList();
+                // Only returns whose period ends inside the month are picked up. A quarterly
+                // return spanning three months is matched in the month its range ends.
+                List<dekl__Ewid> oZatwPodatkiDane = ctx.dekl__Ewid.Where(t => t.de_OkresDo >= data_od && t.de_OkresDo <= data_do).ToList();
                 foreach (dekl__Ewid oDeklaracja in oZatwPodatkiDane)
                 {// Przechodze na dekalrajce ktore sa zatwierdzone
                     // Reset on every pass, so a form name outside the switch produces no item
