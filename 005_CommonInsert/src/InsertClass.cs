@@ -287,6 +287,9 @@ namespace Common.Insert
 
                 KontrahenciList = null;
                 KontaAnalityczne = null;
+                listSchemats = null;
+                pozycjeSchematowDekretow = null;
+                DictKontaKsiegowe.Clear();
             }
             catch
             {
@@ -1011,12 +1014,15 @@ namespace Common.Insert
                 if (rvat.Korekta)
                 {
                     var kor = db.vat__EwidVAT.FirstOrDefault(x => x.ev_IdKh == rvat.Podmiot.ID && x.ev_NrDokumentu == rvat.DokumentKorygowany);
-                    foreach (var poz in kor.vat_DaneVAT)
+                    if (kor != null)
                     {
-                        var p = rvat.Pozycje.FirstOrDefault(x => (int)x.IdStawka == poz.dv_IdStawkiVAT);
-                        if (p != null)
+                        foreach (var poz in kor.vat_DaneVAT)
                         {
-                            p.KwotaNetto -= poz.dv_Netto;
+                            var p = rvat.Pozycje.FirstOrDefault(x => (int)x.IdStawka == poz.dv_IdStawkiVAT);
+                            if (p != null)
+                            {
+                                p.KwotaNetto -= poz.dv_Netto;
+                            }
                         }
                     }
 
@@ -1026,7 +1032,10 @@ namespace Common.Insert
                     }
                     vat.ev_KorektaVATNrDokKorygowany = rvat.DokumentKorygowany;
                     vat.ev_KorektaVATTyp = 1;
-                    kor.ev_WlaczKorygowanieVAT = true;
+                    if (kor != null)
+                    {
+                        kor.ev_WlaczKorygowanieVAT = true;
+                    }
                 }
                 if (rvat.Typ == TypRejestru.Zakup)
                 {
