@@ -128,6 +128,8 @@ namespace Mailer
                         // GetFileName strips any directory part sent in the attachment name,
                         // keeping writes inside dirOut.
                         string fileName = Path.GetFileName(part.FileName);
+                        if (string.IsNullOrEmpty(fileName))
+                            fileName = Guid.NewGuid().ToString();
 
                         string fileNameOut = Path.Combine(dirOut, fileName);
 
