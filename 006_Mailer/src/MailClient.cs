@@ -82,6 +82,10 @@ namespace Mailer
             {
                 throw ex;
             }
+            finally
+            {
+                message.Dispose();
+            }
         }
 
         /// <summary>
