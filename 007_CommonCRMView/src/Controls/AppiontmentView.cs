@@ -356,9 +356,11 @@ namespace Common.CRM.View.Controls
             this.apt.LabelKey = label.Wartosc;
             this.apt.StatusKey = this.statusEdit.SelectedIndex;
             this.apt.Description = this.opisEdit.Text;
-            // The creator is set to the current user on every save, also when an existing task is
-            // edited.
-            this.apt.CustomFields["CreateUser"] = this.Context.LoginUser.ID;
+            // The creator is set to the current user only when a new task is saved.
+            if (IsNewAppointment)
+            {
+                this.apt.CustomFields["CreateUser"] = this.Context.LoginUser.ID;
+            }
             this.apt.CustomFields["AppointmentType"] = 0;
             if (this.clientEdit.EditValue != null)
             {
@@ -377,10 +379,10 @@ namespace Common.CRM.View.Controls
             {
                 this.apt.CustomFields[0] = CopyAppoitmentFile();
             }
-            // At index 0 the existing reminders are left as they are, not cleared.
+            // At index 0 the existing reminders are cleared and no new one is added.
+            this.apt.Reminders.Clear();
             if (remindEdit.SelectedIndex > 0)
             {
-                this.apt.Reminders.Clear();
                 Reminder reminder = this.apt.CreateNewReminder();
                 // The indexes follow the item order in remindEdit. Index 4, "1 godz.", gives 60
                 // minutes.
@@ -402,7 +404,10 @@ namespace Common.CRM.View.Controls
                 this.apt.Reminders.Add(reminder);
             }
 
-            this.control.DataStorage.Appointments.Add(this.apt);
+            if (IsNewAppointment)
+            {
+                this.control.DataStorage.Appointments.Add(this.apt);
+            }
         }
 
         protected override void Dispose(bool disposing)
