@@ -142,6 +142,7 @@ namespace Common.CRM.View.Controls
             using (var tx = Context.DbSession.BeginTransaction())
             {
                 var platnosciKnt = platnoscKadryView.GetFocusedRow() as Meltalix.DB.Model.PlatnosciKnt;
+                knt.PlatnosciKnt.Remove(platnosciKnt);
                 Context.DbSession.Delete(platnosciKnt);
                 platnosciKntBindingSource.Remove(platnosciKnt);
                 tx.Commit();
