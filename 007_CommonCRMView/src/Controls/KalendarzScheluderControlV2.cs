@@ -87,7 +87,7 @@ namespace Common.CRM.View.Controls
 
         public void Init(Users user)
         {
-            Context.AddLog(DbCore.ConnectionString);
+            Context.AddLog("KalendarzScheluderControlV2.Init");
 
             labelStorage = kalendarzScheduler.Storage.Appointments.Labels;
 
@@ -349,8 +349,8 @@ namespace Common.CRM.View.Controls
         {
             kalendarzScheduler.Views.DayView.Enabled = true;
             // Only whole days count. For example, the 1st 00:00 to the 8th 00:00 gives 7, and a
-            // range shorter than 24 hours gives 0.
-            kalendarzScheduler.Views.DayView.DayCount = (_do - _od).Days;
+            // range shorter than 24 hours still shows one day.
+            kalendarzScheduler.Views.DayView.DayCount = Math.Max(1, (_do - _od).Days);
             kalendarzScheduler.ActiveViewType = SchedulerViewType.Day;
         }
 
