@@ -457,15 +457,24 @@ namespace Common.CRM.View.Controls
                 return;
             }
             this.contextApp.ShowWaiter("Trwa aktualizacja folderów dokumentów", "Proszę czekać");
-            // Rows that are not Kontrahenci are skipped. If one update throws, the waiter is never
-            // closed.
-            foreach (var rowHandle in selectedRows)
+            // Rows that are not Kontrahenci are skipped. If one update throws, the waiter is
+            // closed and the error is shown.
+            try
             {
-                var row = this.mainView.GetRow(rowHandle) as Kontrahenci;
-                if (row != null)
+                foreach (var rowHandle in selectedRows)
                 {
-                    KontrahenciObject.UpdateDocumentsPath(row, this.contextApp.DbSession);
+                    var row = this.mainView.GetRow(rowHandle) as Kontrahenci;
+                    if (row != null)
+                    {
+                        KontrahenciObject.UpdateDocumentsPath(row, this.contextApp.DbSession);
+                    }
                 }
+            }
+            catch (Exception exc)
+            {
+                this.contextApp.CloseWaiter();
+                CommonDialogs.MessageBoxError(exc);
+                return;
             }
             this.contextApp.CloseWaiter();
             CommonDialogs.MessageBoxInfo(Meltalix.Lang.MainLang.update_finish);
