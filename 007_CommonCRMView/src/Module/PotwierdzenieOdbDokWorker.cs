@@ -51,9 +51,11 @@ namespace Common.CRM.View.Module
                     {"{Data}", dlg.DataOdbioru}
                 };
 
-                // The waiter stays open through e-mail, SMS and staff notification; an exception
-                // outside the e-mail try block would skip CloseWaiter.
+                // The waiter stays open through e-mail, SMS and staff notification and is closed
+                // in the finally block even when one of them throws.
                 Context.ShowWaiter("Dodawanie potwierdzenia odbioru dokumentów", "Proszę czekać");
+                try
+                {
                 if (dlg.SendEmail)
                 {
                     var msg = SenderCore.GetMessage(dlg.SzablonEmail.Tresc, replaceStrings);
@@ -101,7 +103,11 @@ namespace Common.CRM.View.Module
                             dlg.Kontrahent.Users.Email);
                     }
                 }
-                Context.CloseWaiter();
+                }
+                finally
+                {
+                    Context.CloseWaiter();
+                }
             }
             return null;
         }
