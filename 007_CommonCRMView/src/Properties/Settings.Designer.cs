@@ -28,7 +28,7 @@ namespace Common.CRM.View.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=db-server.example\\OPTIMA;Initial Catalog=MOBEVODB;User ID=sa;Password=<password>" +
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=db-server.example\\OPTIMA;Initial Catalog=MOBEVODB;Integrated Security=True" +
             "")]
         public string MOBEVODB_CS2 {
             get {
