@@ -135,6 +135,7 @@ namespace Common.Repository.Modules
             // The grid is emptied before logging out so no rows from the closed session remain.
             repositoryItemBindingSource.Clear();
             program.Wyloguj();
+            program = null;
             loginLabel.Caption = MainLang.ZalogujDoProgramuFk;
             EnableDisableControls(true);
         }
