@@ -63,9 +63,9 @@ namespace Common.Repository
                     if (!worker.LoadSource(rejestry.ToArray()))
                     {
                         this.Log.Error("Błąd [0002] " + worker.Error);
-                        // A load failure returns at once, so clients after this one are not
-                        // processed in this run.
-                        return resultX;
+                        // A load failure is logged and this client is skipped, the rest
+                        // still run.
+                        continue;
                     }
                     RepositorySender sender = new RepositorySender(worker.Items, iProgram.Firma.NIP, context);
                     sender.RepositoryEvent += new RepositorySender.RepositoryEventHandler(this.Sender_RepositoryEvent);
