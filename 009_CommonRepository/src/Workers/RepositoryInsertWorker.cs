@@ -131,7 +131,7 @@ namespace Common.Repository.Workers
             if (rvat.ev_RodzajZakupu != null)
             {
                 r.RegisterName =
-                    Insert.Rodzaj.FirstOrDefault(q => q.Wartosc == rvat.ev_RodzajZakupu).Nazwa;
+                    Insert.Rodzaj.FirstOrDefault(q => q.Wartosc == rvat.ev_RodzajZakupu)?.Nazwa;
             }
             LoadOneCore(r);
             int i = 1;
@@ -153,7 +153,7 @@ namespace Common.Repository.Workers
                 {
                     // For type 0 the category comes from the line's type lookup; other documents
                     // use a fixed sales label.
-                    rli.Category = Insert.Rodzaj.FirstOrDefault(q => q.Wartosc == rv.dv_Typ).Nazwa;
+                    rli.Category = Insert.Rodzaj.FirstOrDefault(q => q.Wartosc == rv.dv_Typ)?.Nazwa;
                 }
                 else
                 {
@@ -166,8 +166,8 @@ namespace Common.Repository.Workers
                 rli.Vat = rv.dv_KwotaVAT;
                 //"Col08"
                 StawkaVat stawka=Insert.NazwyStawekVat.FirstOrDefault(q=>(int)q.ID ==rv.dv_IdStawkiVAT);
-                // A VAT rate ID missing from the list gives null stawka and throws here.
-                rli.StawkaVat = InsertClass.GetStawka(stawka.Nazwa);
+                // A VAT rate ID missing from the list is taken as an unknown rate name.
+                rli.StawkaVat = InsertClass.GetStawka(stawka?.Nazwa ?? string.Empty);
                 i++;
                 r.Positions.Add(rli);
             }
