@@ -49,11 +49,11 @@ namespace TelteVia.Analizer.Helpers
                     if (i == null)
                         continue;
 
-                    // A null property value throws here, since val.GetType() is called next.
+                    // A null property value replaces the placeholder with an empty string.
                     object val = pi.GetValue(obj);
                     string replace_val = string.Empty;
                     // Any generic type is treated as a list and cast to IList.
-                    if (val.GetType().IsGenericType)
+                    if (val != null && val.GetType().IsGenericType)
                     {
                         // list
                         foreach (var d in (System.Collections.IList)val)
@@ -61,7 +61,7 @@ namespace TelteVia.Analizer.Helpers
                             replace_val += d.ToString() + break_line;
                         }
                     }
-                    else
+                    else if (val != null)
                     {
                         if (val.GetType() == typeof(decimal))
                         {
