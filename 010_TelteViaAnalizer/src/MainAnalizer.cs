@@ -373,8 +373,8 @@ namespace TelteVia.Analizer
             // jeżeli działanie zostało wykonane, to pomijamy
             List<string> do_wyslania = new List<string>();
             // An invoice leaves the list once a completed task for this stage and client contains
-            // its event ID. The match is a substring test, so an ID contained in a longer ID also
-            // counts.
+            // its event ID. The match is on whole list entries, so an ID contained in a longer ID
+            // does not count.
             foreach (var fv in faktury_do_wyslania)
             {
                 if (IsExecToday(et, k, fv.ZdarzenieIdFk) == false)
@@ -432,12 +432,14 @@ namespace TelteVia.Analizer
         private bool IsExecToday(EtapWindykacji et, Kontrahenci k, string fkId)
         {
             return context.DbSession.Query<TelteViaToDo>()
-                .Any(x =>
+                .Where(x =>
                     x.EtapWindykacji.ID == et.ID &&
                     x.Klient.ID == k.ID &&
                     x.FakturyList.Contains(fkId) &&
                     x.Flag == TelteViaToDoFlag.Wykonany
-                );
+                )
+                .ToList()
+                .Any(x => x.FakturyList.Split('|').Contains(fkId));
         }
 
         public void ExecuteToDo()
