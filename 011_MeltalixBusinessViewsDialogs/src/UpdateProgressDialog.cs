@@ -44,7 +44,8 @@ namespace Meltalix.Business.Views.Dialogs
                 var totalValue = double.Parse(e.TotalBytesToReceive.ToString());
                 downloadSizeLab.Text = $"{recValue} bajtów z {totalValue}";
                 var percentage = recValue / totalValue * 100;
-                progressBarControl1.EditValue = int.Parse(Math.Truncate(percentage).ToString());
+                if (totalValue > 0)
+                    progressBarControl1.EditValue = int.Parse(Math.Truncate(percentage).ToString());
             })); ;
         }
         private void Client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
