@@ -313,7 +313,7 @@ namespace Common.Konektor.View.Dialogs
       this.rodzajEdit.StyleController = (DevExpress.XtraEditors.IStyleController) this.layoutControl2;
       this.rodzajEdit.TabIndex = 9;
       this.daneClassBindingSource.DataSource = (object) typeof (DaneClass);
-      this.kategoriaEdit.EditValue = (object) "[]";
+      this.kategoriaEdit.EditValue = (object) null;
       this.kategoriaEdit.Location = new System.Drawing.Point(77, 40);
       this.kategoriaEdit.Name = "kategoriaEdit";
       this.kategoriaEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
