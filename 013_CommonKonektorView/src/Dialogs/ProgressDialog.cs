@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -43,7 +44,7 @@ namespace Common.Konektor.View.Dialogs
         }
 
         /// <summary>
-        /// closeBtn is enabled again only when ImportWpisy reaches its end. An early return or an
+        /// closeBtn is enabled again when ImportWpisy reaches its end or returns early. An
         /// exception leaves the button disabled.
         /// </summary>
         private void ProgressDialog_Shown(object sender, EventArgs e)
@@ -70,11 +71,12 @@ namespace Common.Konektor.View.Dialogs
             importProgress.Properties.Maximum = tabela.Rows.Count;
             statusLabel.Text = "Dodawanie rejestrów do programu...";
             MelnoRio.AdoSession adoSession = optima.CreateAdoSession();
-            CDNHeal.Kategoria kategoriaZRejestru = GetKategoria(adoSession);
-            // Without a category object, nothing is imported, and the close button is never
-            // enabled again. The only trace is the console line written by GetKategoria.
-            if (kategoriaZRejestru == null)
+            CDNHeal.Kategoria kategoriaZRejestru = kategoria != null ? GetKategoria(adoSession) : null;
+            // Without a category object for a chosen category, nothing is imported. The only
+            // trace is the console line written by GetKategoria.
+            if (kategoria != null && kategoriaZRejestru == null)
             {
+                closeBtn.Enabled = true;
                 return;
             }
             foreach (DataRow row in tabela.Rows)
@@ -133,14 +135,16 @@ namespace Common.Konektor.View.Dialogs
                         {
                             CommonDialogs.MessageBoxError((Exception)comEx);
                         }
-                        // A failed partner save ends the whole import, not just this row. The rows
-                        // that follow are never processed, and the close button stays disabled.
-                        return;
+                        // A failed partner save skips only this row. The rows that follow are
+                        // still processed.
+                        importProgress.PerformStep();
+                        continue;
                     }
                     catch (Exception ex)
                     {
                         CommonDialogs.MessageBoxError(ex);
-                        return;
+                        importProgress.PerformStep();
+                        continue;
                     }
                     AddKonsolaText(string.Format(Meltalix.Lang.MainLang.customer_add_nip, nipToFind));
                 }
@@ -156,7 +160,7 @@ namespace Common.Konektor.View.Dialogs
                 if (!optima.RejestrExist(nrDokumentu))
                 {
                     MelnoRio.AdoSession sesjaRejestr = optima.CreateAdoSession();
-                    if (row[powiazania["dataDok"]] != null)
+                    if (!row.IsNull(powiazania["dataDok"]))
                     {
                         if (typ == Common.Enums.TypPlikuKonektor.Excel)
                         {
@@ -207,11 +211,9 @@ namespace Common.Konektor.View.Dialogs
                     {
                     }
                     MelnoRio.ICollection elementy = ((CDNRVAT.IVAT)rejestrVat).Elementy;
-                    // Dots are replaced with commas before parsing, so "123.45" parses under a
-                    // comma-decimal culture. The parse uses the current culture, so under a
-                    // dot-decimal culture "123.45" becomes "123,45". There a comma is a group
-                    // separator, and the amount would read as 12345.
-                    if (powiazania.ContainsKey("netto23") && row[powiazania["netto23"]] != null && decimal.TryParse(row[powiazania["netto23"]].ToString().Replace(".", ","), out var netto23))
+                    // Commas are replaced with dots before parsing, and the parse uses the
+                    // invariant culture, so "123,45" and "123.45" both read as 123.45.
+                    if (powiazania.ContainsKey("netto23") && row[powiazania["netto23"]] != null && decimal.TryParse(row[powiazania["netto23"]].ToString().Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out var netto23))
                     {
                         // If no rate with this value exists, vat23 is null and the element keeps
                         // its default rate.
@@ -219,7 +221,7 @@ namespace Common.Konektor.View.Dialogs
                         decimal cena_vat23 = default(decimal);
                         if (powiazania.ContainsKey("vat23"))
                         {
-                            decimal.TryParse(row[powiazania["vat23"]].ToString().Replace(".", ","), out cena_vat23);
+                            decimal.TryParse(row[powiazania["vat23"]].ToString().Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out cena_vat23);
                         }
                         // A zero or unparsable net amount adds no element for this rate. A missing
                         // or unparsable VAT column leaves cena_vat23 at 0, and DodajJeden then
@@ -229,33 +231,33 @@ namespace Common.Konektor.View.Dialogs
                             DodajJeden((CDNRVAT.VATElement)(object)elementy.AddNew(null), netto23, vat23, cena_vat23);
                         }
                     }
-                    if (powiazania.ContainsKey("netto8") && row[powiazania["netto8"]] != null && decimal.TryParse(row[powiazania["netto8"]].ToString().Replace(".", ","), out var netto8))
+                    if (powiazania.ContainsKey("netto8") && row[powiazania["netto8"]] != null && decimal.TryParse(row[powiazania["netto8"]].ToString().Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out var netto8))
                     {
                         Meltalix.Data.Items.StawkaVat vat8 = optima.NazwyStawekVat.FirstOrDefault((Meltalix.Data.Items.StawkaVat x) => x.Wartosc == 8m);
                         decimal cena_vat8 = default(decimal);
                         if (powiazania.ContainsKey("vat8"))
                         {
-                            decimal.TryParse(row[powiazania["vat8"]].ToString().Replace(".", ","), out cena_vat8);
+                            decimal.TryParse(row[powiazania["vat8"]].ToString().Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out cena_vat8);
                         }
                         if (netto8 != decimal.Zero)
                         {
                             DodajJeden((CDNRVAT.VATElement)(object)elementy.AddNew(null), netto8, vat8, cena_vat8);
                         }
                     }
-                    if (powiazania.ContainsKey("netto5") && row[powiazania["netto5"]] != null && decimal.TryParse(row[powiazania["netto5"]].ToString().Replace(".", ","), out var netto5))
+                    if (powiazania.ContainsKey("netto5") && row[powiazania["netto5"]] != null && decimal.TryParse(row[powiazania["netto5"]].ToString().Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out var netto5))
                     {
                         Meltalix.Data.Items.StawkaVat vat5 = optima.NazwyStawekVat.FirstOrDefault((Meltalix.Data.Items.StawkaVat x) => x.Wartosc == 5m);
                         decimal cena_vat5 = default(decimal);
                         if (powiazania.ContainsKey("vat5"))
                         {
-                            decimal.TryParse(row[powiazania["vat5"]].ToString().Replace(".", ","), out cena_vat5);
+                            decimal.TryParse(row[powiazania["vat5"]].ToString().Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out cena_vat5);
                         }
                         if (netto5 != decimal.Zero)
                         {
                             DodajJeden((CDNRVAT.VATElement)(object)elementy.AddNew(null), netto5, vat5, cena_vat5);
                         }
                     }
-                    if (powiazania.ContainsKey("netto0") && row[powiazania["netto0"]] != null && decimal.TryParse(row[powiazania["netto0"]].ToString().Replace(".", ","), out var netto0))
+                    if (powiazania.ContainsKey("netto0") && row[powiazania["netto0"]] != null && decimal.TryParse(row[powiazania["netto0"]].ToString().Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out var netto0))
                     {
                         // The 0, ZW and NP rates never read a VAT column and always pass 0. Rate 0
                         // is matched by value, while ZW and NP are matched by name.
@@ -266,7 +268,7 @@ namespace Common.Konektor.View.Dialogs
                             DodajJeden((CDNRVAT.VATElement)(object)elementy.AddNew(null), netto0, vat0, cena_vat0);
                         }
                     }
-                    if (powiazania.ContainsKey("nettoZW") && row[powiazania["nettoZW"]] != null && decimal.TryParse(row[powiazania["nettoZW"]].ToString().Replace(".", ","), out var nettoZW))
+                    if (powiazania.ContainsKey("nettoZW") && row[powiazania["nettoZW"]] != null && decimal.TryParse(row[powiazania["nettoZW"]].ToString().Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out var nettoZW))
                     {
                         Meltalix.Data.Items.StawkaVat vatZW = optima.NazwyStawekVat.FirstOrDefault((Meltalix.Data.Items.StawkaVat x) => x.Nazwa == "ZW");
                         decimal cena_vatZW = default(decimal);
@@ -275,7 +277,7 @@ namespace Common.Konektor.View.Dialogs
                             DodajJeden((CDNRVAT.VATElement)(object)elementy.AddNew(null), nettoZW, vatZW, cena_vatZW);
                         }
                     }
-                    if (powiazania.ContainsKey("nettoNP") && row[powiazania["nettoNP"]] != null && decimal.TryParse(row[powiazania["nettoNP"]].ToString().Replace(".", ","), out var nettoNP))
+                    if (powiazania.ContainsKey("nettoNP") && row[powiazania["nettoNP"]] != null && decimal.TryParse(row[powiazania["nettoNP"]].ToString().Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out var nettoNP))
                     {
                         Meltalix.Data.Items.StawkaVat vatNP = optima.NazwyStawekVat.FirstOrDefault((Meltalix.Data.Items.StawkaVat x) => x.Nazwa == "NP");
                         decimal cena_vatNP = default(decimal);
