@@ -688,7 +688,7 @@ namespace Common.Konektor.View.Modules {
             // contractor ID. The net account is the leaf account under the first account whose
             // name contains "sprzedaż". Either one stays as in the mask if nothing matches.
             if (mask.Default) {
-                var kntKonto201 = sage.Konta.Where(x => x.Konto == 201 && x.KontoStr.EndsWith(kntId ?? "")).FirstOrDefault();
+                var kntKonto201 = sage.Konta.Where(x => x.Konto == 201 && x.KontoStr.EndsWith(kntId == null ? "" : "-" + kntId)).FirstOrDefault();
                 if (kntKonto201 != null) {
                     mask.kontoKontrahent = kntKonto201.KontoStr;
                 }
