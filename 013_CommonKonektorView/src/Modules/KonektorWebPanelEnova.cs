@@ -154,8 +154,8 @@ namespace Common.Konektor.View.Modules
             foreach (DaneWebClass f in dane_import)
             {
                 // Documents already marked as processed are skipped; a null PrzetworzonoPlik
-                // throws here.
-                if (f.DaneFaktury.PrzetworzonoPlik.Value)
+                // counts as not processed.
+                if (f.DaneFaktury.PrzetworzonoPlik == true)
                 {
                     dlg.AddZdarzenie("Dokument " + f.Faktura.NrFaktury + " znajduje się już w bazie");
                     dlg.importProgress.PerformStep();
@@ -192,7 +192,17 @@ namespace Common.Konektor.View.Modules
                 // and not entered again.
                 if (!enova.RejestrExist(f.Faktura.NrFaktury))
                 {
-                    RejestrVatEnovaItem rejestr = GetRvat(enova, f.Faktura, kont);
+                    RejestrVatEnovaItem rejestr;
+                    try
+                    {
+                        rejestr = GetRvat(enova, f.Faktura, kont);
+                    }
+                    catch (Exception ex)
+                    {
+                        dlg.AddZdarzenie("Błąd dodawania faktury " + f.Faktura.NrFaktury + ": " + ex.Message);
+                        dlg.importProgress.PerformStep();
+                        continue;
+                    }
 
                     ICreatorItem creator2 = MainRejestrVatCreator.GetRvatCreator((IProgramFKClass)enova);
                     if (creator2.Create(rejestr))
@@ -271,8 +281,12 @@ namespace Common.Konektor.View.Modules
             foreach (Pozycja p in f.PozycjeFvat)
             {
                 // Each line's VAT rate is looked up by its name in enova; a rate with no match
-                // leaves stawka null and fails on stawka.ID.
+                // stops building this document with an error message.
                 var stawka = enova.StawkaVatByName(p.StawkaVat);
+                if (stawka == null)
+                {
+                    throw new Exception("Nie znaleziono stawki VAT " + p.StawkaVat);
+                }
 
                 rv.AddPozycja(enova, p.KwotaNetto, p.KwotaVat, p.KwotaBrutto, (int)stawka.ID);
             }
