@@ -162,13 +162,14 @@ namespace Common.Konektor.View.Modules
                             MelnoRio.AdoSession session = optima.CreateAdoSession();
                             data = item.Faktura.DataDok;
                             var rejestry = (MelnoRio.ICollection)session.CreateObject("CDN.RejestryVAT", null);
-                            // The payment form is always "przelew". The lookup of
-                            // item.Faktura.Platnosc is assigned to a local that is never read, so
-                            // the invoice's own payment name does not reach the query.
+                            // The payment form defaults to "przelew". When item.Faktura.Platnosc
+                            // matches a form known to Optima, ignoring case, that form is used.
                             string forma_p = "przelew";
                             if (!string.IsNullOrEmpty(item.Faktura.Platnosc))
                             {
                                 var optima_forma = optima.FormyPlatnosci.FirstOrDefault(f => f.ToLower() == item.Faktura.Platnosc.ToLower());
+                                if (optima_forma != null)
+                                    forma_p = optima_forma;
                             }
 
                             FormaPlatnosci forma_znaleziona;
