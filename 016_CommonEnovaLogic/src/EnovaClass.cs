@@ -242,7 +242,7 @@ namespace Common.Enova.Logic
             using (var session = Enova.CreateSession(false, false))
             {
                 foreach (Kontrahent kontrahent in CRMModule.GetInstance(session).Kontrahenci)
-                    KontrahenciList.Add(GetKontrahentItem(kontrahent));
+                    KontrahenciList.Add(GetKontrahentEnovaItem(kontrahent));
             }
         }
 
@@ -286,8 +286,8 @@ namespace Common.Enova.Logic
         }
 
         /// <summary>
-        /// Filled with KontrahentItem by GetKontrahenci, so casts of its entries to
-        /// KontrahentEnovaItem, as in GetKontrahentItemByAkronim and DocumentsList, do not succeed
+        /// Filled with KontrahentEnovaItem by GetKontrahenci, so casts of its entries to
+        /// KontrahentEnovaItem, as in GetKontrahentItemByAkronim and DocumentsList, succeed
         /// for these entries.
         /// </summary>
         public List<IKontrahentItem> KontrahenciList { get; set; } = new List<IKontrahentItem>();
