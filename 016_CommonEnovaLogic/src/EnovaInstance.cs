@@ -101,15 +101,13 @@ namespace Common.Enova.Logic
         }
 
         /// <summary>
-        /// The contractor is looked up through a session that is disposed before the caller uses
-        /// the row.
+        /// The contractor is looked up through a read-only session that stays open so the caller
+        /// can use the row.
         /// </summary>
         public Kontrahent GetKontrahentByAkronim(string kod)
         {
-            using (Session s = this.CreateSession(true, false))
-            {
-                return CRMModule.GetInstance(s).Kontrahenci.WgKodu[kod];
-            }
+            Session s = this.CreateSession(true, false);
+            return CRMModule.GetInstance(s).Kontrahenci.WgKodu[kod];
         }
 
         public DefinicjaStawkiVat GetStawkaVATByID(int id, Session session)
