@@ -87,7 +87,7 @@ namespace Common.Enova.Logic
 
                         dok.PodlegaVAT = rvat_item.PodlegaVAT;
 
-                        if (dok.KorektaDo != null)
+                        if (rvat_item.KorektaDo != null)
                         {
                             dok.KorektaDo = c.DokEwidencja[rvat_item.KorektaDo.ID];
                         }
