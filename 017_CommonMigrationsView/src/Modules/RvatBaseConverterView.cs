@@ -132,13 +132,14 @@ namespace Common.Migrations.View.Modules
             {
                 try
                 {
-                    // If LoadFile throws, CloseWaiter is skipped and only the error box is shown.
+                    // If LoadFile throws, the waiter is closed in the catch before the error box is shown.
                     Context.ShowWaiter(Langs.Migrations.TrwaPrzetwarzaniePliku, "Proszę czekać");
                     LoadFile(fileHelper.Files[0]);
                     Context.CloseWaiter();
                 }
                 catch (Exception ex)
                 {
+                    Context.CloseWaiter();
                     CommonDialogs.MessageBoxError(ex, "Nieprawidłowy format pliku");
                 }
             }
