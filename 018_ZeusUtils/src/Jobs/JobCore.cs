@@ -58,7 +58,7 @@ namespace Zeus.Utils.Jobs
 
                 LogFile.AddLog2("Połączono z bazą danych [" + ctx.Settings.Settings.Database + "]");
 
-                // This path returns without closing DbCore.
+                // This path returns early; DbCore is closed in the finally block.
                 if (!ctx.Vars.ZeusEnable)
                 {
                     LogFile.AddLog2("W konfiguracji moduł ZEUS jest wyłączony");
@@ -67,12 +67,14 @@ namespace Zeus.Utils.Jobs
 
                 StartOneConfig(ctx);
 
-                ctx.DbCore.Close();
-
             }
             catch (Exception ex)
             {
                 LogFile.AddLogEx(ex, "[RunByConfig]");
+            }
+            finally
+            {
+                ctx.DbCore.Close();
             }
 
             return Task.CompletedTask;
