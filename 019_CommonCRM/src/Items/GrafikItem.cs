@@ -330,9 +330,10 @@ namespace Common.CRM.Items
                         Okres = this.okres
                     };
                 }
-                // Reloads the row from the database, so any unsaved change held in the session
+                // Reloads a stored row from the database, so any unsaved change held in the session
                 // copy is discarded.
-                this.session.Refresh(this.grafik_klienta);
+                if (this.session.Contains(this.grafik_klienta))
+                    this.session.Refresh(this.grafik_klienta);
                 // Only accounting-department declaration types are listed. Distinct shows a type
                 // sent several times once, and the text is empty when nothing was sent.
                 this.SendEmailToClientInfo = string.Join(", ", this.grafik_klienta.GrafikElements.Where(x => x.WyslanoEmail && x.TypDeklaracji.GetTypDekl() == TypDeklaracjiDzialFirmy.Ksiegowosc).Select(x => x.TypDeklaracji.DisplayAttr()).Distinct());
