@@ -197,7 +197,8 @@ namespace Common.CRM.Items
                         Okres = this.okres
                     };
                 }
-                this.session.Refresh(this.GrafikDb);
+                else
+                    this.session.Refresh(this.GrafikDb);
                 if (knt.OpiekunKadry != null)
                     this.Opiekun = knt.OpiekunKadry.Name;
                 // Takes the parameter record with StatusHistoryczny 1. If none exists, GUS and
