@@ -55,6 +55,7 @@ namespace Common.CRM
             context.DbSession.Refresh(klient);
             var current = typOpiekuna == TypOpiekuna.Ksiegowosc ? klient.Users : klient.OpiekunKadry;
             var ostatni_wpis = klient.Opiekunowie.FirstOrDefault(q => q.TypOpiekuna == typOpiekuna && !q.Historyczny);
+            if (current == user) return;
             if (current != null)
             {
                 // A client assigned before any history existed gets a backfilled entry. It starts
