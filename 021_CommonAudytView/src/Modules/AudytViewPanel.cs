@@ -216,6 +216,11 @@ namespace Common.Audyt.View.Modules
             if (zapisyView != null)
                 zapisyView.LogoutFK();
 
+            ZapiszStatystyke();
+        }
+
+        private void ZapiszStatystyke()
+        {
             stop_watch.Stop();
             // Only the statistics of the tab open at logout are saved; the other tab's counts are
             // dropped.
@@ -270,7 +275,10 @@ namespace Common.Audyt.View.Modules
             // ponownie logowanie do FK
             ChangeFirmDialog dialog = new ChangeFirmDialog(program, false) { Context = Context };
             if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                ZapiszStatystyke();
                 AfterLogin(program.Firma.NazwaProgramFK);
+            }
         }
         private void SelectAll_ItemClick(object sender, ItemClickEventArgs e)
         {
