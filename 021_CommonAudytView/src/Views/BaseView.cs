@@ -602,6 +602,11 @@ namespace Common.Audyt.View.Views
             sb.Text = Common.Audyt.Langs.Audyt.PokazDokument;
 
             sb.Tag = 0;
+
+            if ( ReferenceEquals( dlg , sender ) )
+            {
+                dlg = null;
+            }
         }
 
         /// <summary>
