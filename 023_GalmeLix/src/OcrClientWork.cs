@@ -50,9 +50,11 @@ namespace GalmeLix
                 ocr.OcrEvent += Ocr_OcrEvent;
 
                 var reader = new ReadFaktury(ctx.DbSession, klient);
-                // The unlock below runs only if both folders finish without throwing; an exception
-                // leaves the client locked.
+                // The unlock below runs in a finally block, so the client is released even when
+                // reading a folder throws.
                 reader.LockKontrahent(true, klientId);
+                try
+                {
                 var gen = new ClientMainPathGenerator(klient);
 
 
@@ -67,8 +69,11 @@ namespace GalmeLix
 
 
                 gen.Dispose(); gen = null;
-
-                reader.LockKontrahent(false, klientId);
+                }
+                finally
+                {
+                    reader.LockKontrahent(false, klientId);
+                }
             }
 
 
