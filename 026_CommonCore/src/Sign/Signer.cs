@@ -55,7 +55,7 @@ namespace Common.Core.Sign
                     }
                 }
                 x509Store.Close();
-                return true;
+                return cert != null;
             }
             catch (Exception ex)
             {
