@@ -159,15 +159,15 @@ namespace Common.Synchronizacja.Classes
         }
 
         /// <summary>
-        /// Missing field gives zero. The dot is turned into a comma before parsing, so a value such
-        /// as "123.45" parses as 123,45 only under a culture with a decimal comma; a malformed
+        /// Missing field gives zero. A comma is turned into a dot before parsing with the invariant
+        /// culture, so "123.45" and "123,45" give the same amount under any culture; a malformed
         /// value throws.
         /// </summary>
         private decimal GetWartoscPola(ICollection<dekl_Pole> pola, int nr_pola)
         {
             var pole = pola.FirstOrDefault(p => p.dp_NrPola == nr_pola);
             if (pole != null)
-                return System.Convert.ToDecimal(pole.dp_Wartosc.Replace(".", ","));
+                return System.Convert.ToDecimal(pole.dp_Wartosc.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
             return decimal.Zero;
         }
