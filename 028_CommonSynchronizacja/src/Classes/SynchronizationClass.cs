@@ -28,12 +28,12 @@ namespace Common.Synchronizacja.Classes
             try
             {
                 string Typ = "10";
-                // For quarterly filing, mies is scaled as mies/12*4 with banker's rounding.
-                // Examples: 3 gives 1, 6 gives 2, 12 gives 4, 4 gives 1 (1.33), 2 gives 1 (0.67)
-                // and 1 gives 0 (0.33).
+                // For quarterly filing, mies is replaced by its quarter number.
+                // Examples: 3 gives 1, 6 gives 2, 12 gives 4, 4 gives 2, 2 gives 1
+                // and 1 gives 1.
                 if (kwart)
                 {
-                    var new_mies = Math.Round(Convert.ToInt32(mies) / 12D * 4D, MidpointRounding.ToEven);
+                    var new_mies = GetKwartal(mies);
                     mies = new_mies.ToString();
                     Typ = "20";
                 }
