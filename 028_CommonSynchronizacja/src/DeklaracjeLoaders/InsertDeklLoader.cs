@@ -41,20 +41,22 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
 
             using (Entities dbContext = new Entities(insertClass.ConnectionString))
             {
-                // Only declarations whose full period falls inside the month are selected, so a
-                // quarter such as Jan–Mar is missed when loading January or February.
+                // Declarations whose period ends inside the month are selected, so a quarter such
+                // as Jan–Mar is loaded with March.
                 List<dekl__Ewid> dekl_lst = dbContext.dekl__Ewid
-                    .Where(t => t.de_OkresOd >= data_od && t.de_OkresDo <= data_do)
+                    .Where(t => t.de_OkresDo >= data_od && t.de_OkresDo <= data_do)
                     .ToList();
 
                 DeklaracjaDaneInsert temp_d = new DeklaracjaDaneInsert();
                 List<Podatek> ls = new List<Podatek>();
                 foreach (dekl__Ewid item in dekl_lst)
                 {
-                    // Uses the template version with the item's de_idWzorca; a null result here
-                    // fails on the switch below.
+                    // Uses the template version with the item's de_idWzorca; an item without one
+                    // is skipped.
                     dekl_WersjaLatest versionDek = dbContext.dekl_WersjaLatest
                         .FirstOrDefault(x => x.dw_Id == item.de_idWzorca);
+                    if (versionDek == null)
+                        continue;
                     Podatek podatek = new Podatek(dane_dekl);
                     switch (versionDek.dw_DeklNazwa)
                     {
@@ -66,9 +68,8 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                                 podatek.TypFormularza = "36";
                                 podatek.Typ = TypDeklaracji.PIT36_L;
                                 podatek.Elementy = temp_d.GetPit36Dane(item, versionDek.dw_WersjaOryg);
-                                var P1 = item.dekl_Pole.FirstOrDefault(c => c.dp_NrPola == 1);
-                                // Stores the field 1 object itself; the document senders later
-                                // call ToString on it.
+                                var P1 = DeklaracjaDaneInsert.GetWartoscPolaStr(item.dekl_Pole, 1);
+                                // Stores the text value of field 1.
                                 podatek.AddZmienna("ident_wlasciciela", P1);
                                 podatek.UrzadSkarbowy = DeklaracjaDaneInsert.GetWartoscPolaStr(item.dekl_Pole, 9);
                                 AddItemToList(item, versionDek.dw_DeklNazwa, versionDek.dw_WersjaOryg, podatek);
@@ -81,7 +82,7 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                                 podatek.RodzajSzablonu = RodzajSzablonu.PIT;
                                 podatek.Typ = TypDeklaracji.PIT36_L;
                                 podatek.Elementy = temp_d.GetPit36LDane(item, versionDek.dw_WersjaOryg);
-                                var P1 = item.dekl_Pole.FirstOrDefault(c => c.dp_NrPola == 1);
+                                var P1 = DeklaracjaDaneInsert.GetWartoscPolaStr(item.dekl_Pole, 1);
                                 podatek.AddZmienna("ident_wlasciciela", P1);
                                 podatek.UrzadSkarbowy = DeklaracjaDaneInsert.GetWartoscPolaStr(item.dekl_Pole, 5);
                                 AddItemToList(item, versionDek.dw_DeklNazwa, versionDek.dw_WersjaOryg, podatek);
@@ -94,7 +95,7 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                                 podatek.RodzajSzablonu = RodzajSzablonu.PIT;
                                 podatek.Typ = TypDeklaracji.PIT5_L;
                                 podatek.Elementy = temp_d.GetPit5Dane(item, versionDek.dw_WersjaOryg);
-                                var P1 = item.dekl_Pole.FirstOrDefault(c => c.dp_NrPola == 1);
+                                var P1 = DeklaracjaDaneInsert.GetWartoscPolaStr(item.dekl_Pole, 1);
                                 podatek.AddZmienna("ident_wlasciciela", P1);
                                 podatek.UrzadSkarbowy = DeklaracjaDaneInsert.GetWartoscPolaStr(item.dekl_Pole, 5);
                                 AddItemToList(item, versionDek.dw_DeklNazwa, versionDek.dw_WersjaOryg, podatek);
@@ -107,7 +108,7 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                                 podatek.RodzajSzablonu = RodzajSzablonu.PIT;
                                 podatek.Typ = TypDeklaracji.PIT5_L;
                                 podatek.Elementy = temp_d.GetPit5LDane(item, versionDek.dw_WersjaOryg);
-                                var P1 = item.dekl_Pole.FirstOrDefault(c => c.dp_NrPola == 1);
+                                var P1 = DeklaracjaDaneInsert.GetWartoscPolaStr(item.dekl_Pole, 1);
                                 podatek.AddZmienna("ident_wlasciciela", P1);
                                 podatek.UrzadSkarbowy = DeklaracjaDaneInsert.GetWartoscPolaStr(item.dekl_Pole, 5);
                                 AddItemToList(item, versionDek.dw_DeklNazwa, versionDek.dw_WersjaOryg, podatek);
@@ -166,9 +167,8 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                         Podatek podatek = new Podatek(dane_dekl);
                         podatek.AddZmienna("wspolnik", false);
                         podatek.AddZmienna("numer", "");
-                        // The month comes from dzn_Miesiac and the year from dzn_Data, so these
-                        // can come from different dates.
-                        podatek.AddZmienna("deklaracja", d.dzn_Miesiac.Value.Month.ToString() + "/" + d.dzn_Data.Year);
+                        // The month and the year both come from dzn_Miesiac.
+                        podatek.AddZmienna("deklaracja", d.dzn_Miesiac.Value.Month.ToString() + "/" + d.dzn_Miesiac.Value.Year);
                         //ustawianie danych dla deklaracji
                         podatek.Typ = TypDeklaracji.ZUS_DRA;
                         podatek.RodzajSzablonu = RodzajSzablonu.Dowolny;
