@@ -15,21 +15,17 @@ namespace Common.Analizer
 
 
         /// <summary>
-        /// Flags a row only when both its year and its month differ from the declaration period, so
-        /// a date in the right month of another year, or another month of the right year, passes.
+        /// Flags a row when its year or its month differs from the declaration period.
         /// </summary>
         public void DoAnalize(AnalizParams p, JpkItem jpkItem)
         {
             foreach (var x in jpkItem.Items)
             {
-                if (x.DataZakupu.Year != jpkItem.Rok)
+                if (x.DataZakupu.Year != jpkItem.Rok || x.DataZakupu.Month != jpkItem.Miesiac)
                 {
-                    if (x.DataZakupu.Month != jpkItem.Miesiac)
-                    {
-                        ResultsItems.Add(CreateItem(x.NazwaKontahenta, x.NipKontrahenta,
-                            x.NumerDokumentu, x.KodyJpk,
-                            string.Format("Data sprzedaży {0:dd-MM-yyyy} sugeruje, że dokument pownien być ujęty w deklaracji za miesiąc {1}. ", x.DataZakupu, x.DataZakupu.Month.GetMonthName())));
-                    }
+                    ResultsItems.Add(CreateItem(x.NazwaKontahenta, x.NipKontrahenta,
+                        x.NumerDokumentu, x.KodyJpk,
+                        string.Format("Data sprzedaży {0:dd-MM-yyyy} sugeruje, że dokument pownien być ujęty w deklaracji za miesiąc {1}. ", x.DataZakupu, x.DataZakupu.Month.GetMonthName())));
                 }
             }
         }
