@@ -85,9 +85,9 @@ namespace Common.Analizer
             var jpk = jpkImport.ImportJpk(jpkFileklient.FilePath);
             foreach (var x in analizJpk.Items.Where(x => x.TypRejestru == typRejestru))
             {
-                // The second condition tests the outer row, which the outer filter already
-                // guarantees, so only the tax number narrows this loop.
-                foreach (var item in jpk.Items.Where(a => a.NipKontrahenta == x.NipKontrahenta && x.TypRejestru == typRejestru))
+                // The second condition keeps older rows to the same register, so both the tax
+                // number and the register narrow this loop.
+                foreach (var item in jpk.Items.Where(a => a.NipKontrahenta == x.NipKontrahenta && a.TypRejestru == typRejestru))
                 {
                     // Exact match, ignoring case.
                     if (item.NumerDokumentu.ToUpper() == x.NumerDokumentu.ToUpper())
