@@ -110,9 +110,9 @@ namespace Common.Analizer
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    throw new Exception("Błąd wczytywania pliku JPK " + file.FullName, ex);
                 }
             }
 
