@@ -46,13 +46,13 @@ namespace Common.Symfonia.Creators
             {
                 kwota = kwota + pozVat.KwotaBrutto;
             }
-            // With a rate, Wkwota keeps the summed gross and Kwota becomes gross divided by the
-            // rate, e.g. 1230.00 / 4.10 = 300.00.
+            // With a rate, Wkwota keeps the summed gross and Kwota becomes gross multiplied by the
+            // rate, e.g. 300.00 * 4.10 = 1230.00.
             Decimal wartoscDokumentu = 0;
             if (rVat.Kurs != 0)
             {
                 wartoscDokumentu = kwota;
-                kwota = Math.Round(wartoscDokumentu / rVat.Kurs, 2);
+                kwota = Math.Round(wartoscDokumentu * rVat.Kurs, 2);
             }
             // ID 0 means the counterparty has not been resolved yet, so it is looked up by NIP.
             if (rVat.Podmiot.ID == 0)
@@ -249,7 +249,7 @@ namespace Common.Symfonia.Creators
         }
 
         /// <summary>
-        /// With a nonzero rate, Wkwota keeps the passed amount and Kwota becomes it divided by the
+        /// With a nonzero rate, Wkwota keeps the passed amount and Kwota becomes it multiplied by the
         /// rate, rounded to 2 places.
         /// </summary>
         private short AddZapisy(int strona, decimal kwota, int idRozl, int id_dok, DateTime okres, string konto, string opis, string waluta, decimal kurs, int? tabelaKursu)
@@ -258,7 +258,7 @@ namespace Common.Symfonia.Creators
             if (kurs != 0)
             {
                 kwotaZl = kwota;
-                kwota = Math.Round(kwotaZl / kurs,2 );
+                kwota = Math.Round(kwotaZl * kurs,2 );
             }
             var f = new ZapisSave ();
             f.Uid=Guid.NewGuid();
@@ -342,7 +342,7 @@ namespace Common.Symfonia.Creators
             decimal wPozycjaVat = pozycja.KwotaVat;
 
             // Here the item amounts are treated as currency and multiplied by the rate, e.g.
-            // 100.00 * 4.10 = 410.00, unlike the division used for postings.
+            // 100.00 * 4.10 = 410.00, as is done for postings.
             if (rVat.Kurs > 0)
             {
                 wOdPozycjaNetto = wPozycjaNetto;
@@ -464,9 +464,9 @@ namespace Common.Symfonia.Creators
             t.rozliczona=0;
             t.ksRozlicz=0;
             t.ksRoznKurs=0;
-            // Both open balances take the original element amount, not the converted one.
+            // The currency balance takes the original element amount, the złoty balance the converted one.
             t.doRozlWal=konto.Kwota;
-            t.doRozlZl=konto.Kwota;
+            t.doRozlZl=kwota;
 
             t.orgStrona=1;
             t.zaliczka=0;
