@@ -236,10 +236,9 @@ namespace Common.Symfonia
                 foreach (var el in ini.ReadSection("Lista firm"))
                 {
                     lst.Add(el.Value);
-                    // Dictionary.Add throws on a repeated company name or on a second call. The
-                    // empty catch then returns the partial list, and firmy_path keeps the entries
-                    // added up to that point.
-                    firmy_path.Add(el.Value, ini.ReadString("Katalogi firm", el.Key));
+                    // A repeated company name or a second call overwrites the stored folder for
+                    // that name.
+                    firmy_path[el.Value] = ini.ReadString("Katalogi firm", el.Key);
                 }
             }
             catch { }
@@ -453,10 +452,9 @@ namespace Common.Symfonia
             if (this.kontrahenci_symfonia == null)
                 return string.Empty;
 
-           // This is a substring match, so a short or partial NIP returns the first contractor
-           // whose NIP contains it. An empty nip matches the first entry, and a null nip throws
-           // ArgumentNullException.
-           var k = this.kontrahenci_symfonia.FirstOrDefault(r => r.NIPBezKresek.IndexOf(nip) > -1);
+           // Only a contractor whose NIP equals nip exactly is returned; an empty or null nip
+           // matches nothing.
+           var k = this.kontrahenci_symfonia.FirstOrDefault(r => !string.IsNullOrEmpty(nip) && r.NIPBezKresek == nip);
             if (k == null)
                 return string.Empty;
 
