@@ -176,11 +176,8 @@ namespace Common.Scan.View.Dialogs
                 CommonDialogs.MessageBoxInfo(MainLang.error_form);
                 return;
             }
-            Converters.DecimalTryParse(nettoEdit.Text, out decimal netto);
-            // The original line is reduced only here, after validation passes, so a cancelled or
-            // invalid dialog leaves it untouched. The caller reads Pozycja afterwards for the new
-            // line; both parts add up to the original net amount.
-            poz.KwotaNetto -= netto;
+            // The original line is left untouched here: the caller reads Pozycja afterwards for the
+            // new line and reduces the original line by its amounts, so both parts add up to it.
             this.DialogResult = DialogResult.OK;
         }
 
