@@ -147,9 +147,9 @@ namespace Common.Scan.View.Modules
                 {
                     df_list.Add(mainView.GetRow(index) as ScanDataClass);
                 }
-                // The file is removed from disk before the database delete is committed, so a
-                // failure later in the loop leaves files deleted while their records are rolled
-                // back.
+                // The files are removed from disk only after the database delete is committed, so a
+                // failure in the loop leaves both the files and their records in place.
+                var pliki_do_usuniecia = new List<string>();
                 using (ITransaction transaction = Context.DbSession.BeginTransaction())
                 {
                     Context.AddLog("Ilość dokumentów do usunięcia: " + df_list.Count);
@@ -161,16 +161,20 @@ namespace Common.Scan.View.Modules
                         // deleted.
                         if (row.DaneFaktury.PrzetworzonoPlik.Value == false)
                         {
-                            if (File.Exists(row.DaneFaktury.PdfName))
-                            {
-                                File.Delete(row.DaneFaktury.PdfName);
-                            }
+                            pliki_do_usuniecia.Add(row.DaneFaktury.PdfName);
                             Context.DbSession.Delete(row.DaneFaktury);
                             scanDataClassBindingSource.Remove(row);
                             Context.AddLog("Usunięto plik -> " + row.DaneFaktury.PdfName);
                         }
                     }
                     transaction.Commit();
+                }
+                foreach (string plik in pliki_do_usuniecia)
+                {
+                    if (File.Exists(plik))
+                    {
+                        File.Delete(plik);
+                    }
                 }
                 mainView.RefreshData();
                 CommonDialogs.MessageBoxInfo(Meltalix.Lang.MainLang.rows_delete);
@@ -498,9 +502,9 @@ namespace Common.Scan.View.Modules
                 df.Status = (DaneFakturyStatus)item.Status;
                 df.OcrTime = item.OcrTime;
                 df.WorkingTimeBySpr = item.WorkingTime;
-                // The cost is added to any earlier value, so downloading the same document again
-                // increases its labour cost.
-                df.KosztPracowniczy += Common.Core.Calculators.PoliczKosztPracy(kosz_sek, item.WorkingTime);
+                // The cost is computed from the downloaded working time, so downloading the same
+                // document again does not increase its labour cost.
+                df.KosztPracowniczy = Common.Core.Calculators.PoliczKosztPracy(kosz_sek, item.WorkingTime);
                 var faktura = DalreFen.DaneFaktury.Faktura.DeserializeXml(df.Xml);
                 AddToSource(GetScanData(df, faktura));
                 Context.DbSession.Update(df);
