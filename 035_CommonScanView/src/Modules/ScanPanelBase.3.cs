@@ -375,7 +375,7 @@ namespace Common.Scan.View.Modules
 
         /// <summary>
         /// The upload is started asynchronously and its outcome is not awaited. Any exception
-        /// raised while starting it is swallowed.
+        /// raised while starting it is logged.
         /// </summary>
         protected void SendEdiXml(string xml, string id)
         {
@@ -383,8 +383,10 @@ namespace Common.Scan.View.Modules
             {
                 soap.Service.updateScanDataAsync(soap.GetSessionKey(), ContextApp.API_KEY, id, xml, string.Empty);
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                Context.AddLogEx("Skany->SendEdiXml", ex);
+            }
         }
 
         #endregion
@@ -584,21 +586,14 @@ namespace Common.Scan.View.Modules
             if (data_list.Count == 0) { return; }
 
             Cursor.Current = Cursors.WaitCursor;
-            // The flag starts as true. Once a row that is already flagged is reached, it becomes
-            // false for that row and for every row after it. Rows handled before that point stay
-            // flagged. For example, with rows flagged as [no, yes, no], the result is [yes, no,
-            // no].
-            bool nie_ksiegowac = true;
+            // The flag is cleared on all selected rows when every one of them is already flagged.
+            // Otherwise all selected rows become flagged.
+            bool nie_ksiegowac = !data_list.All(d => d.DaneFaktury.NieKsiegowac);
 
             using (ITransaction transaction = Context.DbSession.BeginTransaction())
             {
                 foreach (ScanDataClass data in data_list)
                 {
-                    if (data.DaneFaktury.NieKsiegowac)
-                    {
-                        nie_ksiegowac = false;
-                    }
-
                     data.DaneFaktury.NieKsiegowac = nie_ksiegowac;
                     // A document that is not to be booked also counts as processed. Clearing the
                     // flag returns it to Niezatwierdzony and unprocessed.
@@ -671,13 +666,19 @@ namespace Common.Scan.View.Modules
                     Context.AddLog("Ilość dokumentów do usunięcia: " + data_list.Count.ToString());
                     Cursor.Current = Cursors.WaitCursor;
 
-                    // Each record is deleted in the session, its PDF is removed from disk if it
-                    // exists, and the row is taken out of the binding source. Database changes
-                    // become permanent only at the commit below.
+                    // Each record is deleted in the session. Only after the commit below is its
+                    // PDF removed from disk if it exists, and the row taken out of the binding
+                    // source.
+                    foreach (ScanDataClass data in data_list)
+                    {
+                        Context.DbSession.Delete(data.DaneFaktury);
+                    }
+
+                    transaction.Commit();
+
                     foreach (ScanDataClass data in data_list)
                     {
                         string file_name = data.DaneFaktury.PdfName;
-                        Context.DbSession.Delete(data.DaneFaktury);
 
                         if (File.Exists(file_name))
                         {
@@ -688,7 +689,6 @@ namespace Common.Scan.View.Modules
                         Context.AddLog("Usunięto plik (pernamentnie): " + file_name);
                     }
 
-                    transaction.Commit();
                     // Rebinds the grid so that the removed rows disappear.
                     mainGrid.DataSource = scanDataClassBindingSource;
                     CommonDialogs.MessageBoxInfo(MainLang.rows_delete);
