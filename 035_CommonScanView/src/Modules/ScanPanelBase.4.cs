@@ -57,9 +57,9 @@ namespace Common.Scan.View.Modules
 					Cursor.Current = Cursors.WaitCursor;
 
 					// Undoing approval swaps XML back: the current NewXml becomes Xml and NewXml
-					// is cleared, so running this twice in a row leaves Xml null.
+					// is cleared; when there is no NewXml, the current Xml is kept.
 					data.DaneFaktury.PrzetworzonoPlik = false;
-					data.DaneFaktury.Xml = data.DaneFaktury.NewXml;
+					data.DaneFaktury.Xml = data.DaneFaktury.NewXml ?? data.DaneFaktury.Xml;
 					data.DaneFaktury.Status = DaneFakturyStatus.Nowy;
 					data.DaneFaktury.NewXml = null;
 
@@ -504,10 +504,10 @@ namespace Common.Scan.View.Modules
 			{
 				if (tag == 1)
 				{
-					// Days are dropped and seconds are not zero-padded: 1 h 5 min 7 s gives
-					// "65:7".
-					var total = totalTime.Minutes + (totalTime.Hours * 60);
-					e.TotalValue = $"{total}:{ totalTime.Seconds}";
+					// Days count towards the minutes and seconds are zero-padded: 1 h 5 min 7 s
+					// gives "65:07".
+					var total = (long)totalTime.TotalMinutes;
+					e.TotalValue = $"{total}:{ totalTime.Seconds:D2}";
 				}
 			}
 		}
