@@ -42,8 +42,8 @@ namespace Common.Scan.View.Modules
         {
             try
             {
-                // Throws no exception out of this method: any failure from the lookup or the
-                // copies below is swallowed, leaving the record as it was.
+                // Any failure from the lookup or the copies below is logged; the record keeps
+                // the values copied so far and the list goes on loading.
                 var dd = enova.GetRVatByID<RejestrVatEnovaItem>(id);
                 // An ID with no register entry leaves every field of the record unchanged.
                 if (dd == null) return;
@@ -54,8 +54,9 @@ namespace Common.Scan.View.Modules
                 d.Vat = dd.RazemVat;
                 d.Brutto = dd.RazemBrutto;
             }
-            catch
+            catch (System.Exception ex)
             {
+                Context.AddLogEx("Skany->LoadDocumentByID", ex);
             }
         }
     }
