@@ -870,9 +870,11 @@ public class ScanPanelWyciagAccount : BaseGridFkView
         BinaryOperator filterBank = null;
         if (bankComboBoxEdit.SelectedIndex > 0)
         {
-            // The selected item is a bank description string. If it does not parse as a BankEnum
-            // name, bank keeps its default value and the filter uses that.
-            Enum.TryParse(bankComboBoxEdit.SelectedItem.ToString(), out BankEnum bank);
+            // The selected item is a bank description string. It is matched against the
+            // description of each BankEnum value.
+            var selectedBank = bankComboBoxEdit.SelectedItem.ToString();
+            var bank = Enum.GetValues(typeof(BankEnum)).Cast<BankEnum>()
+                .FirstOrDefault(b => b.DescriptionAttr() == selectedBank);
             filterBank = new BinaryOperator("Import.Account.Bank", (int) (bank), BinaryOperatorType.Equal);
         }
 
