@@ -239,7 +239,8 @@ namespace Common.Scan.View.Modules {
                 if (commit_item.OpenNext) {
                     this.OpenNext();
                 }
-            } catch (Exception) {
+            } catch (Exception ex) {
+                CommonDialogs.MessageBoxError(ex);
             }
         }
 
@@ -1163,12 +1164,13 @@ namespace Common.Scan.View.Modules {
                 // only created for the Optima program type.
                 ZapisyKBImportWBDialog zik = new ZapisyKBImportWBDialog((OptimaClass)program, importbo) { Context = this.Context };
 
-                zik.ShowDialog();
-                // The flag is set on the loaded imports after the dialog closes, whatever the
-                // dialog's result.
-                listSelectedRow.ForEach(x => {
-                    x.Import.ImportFk = true;
-                });
+                // The flag is set on the loaded imports of the merged account after the dialog
+                // closes with OK.
+                if (zik.ShowDialog() == DialogResult.OK) {
+                    listSelectedRow.Where(x => x.Import.AccountNr == importbo.AccountNr).ToList().ForEach(x => {
+                        x.Import.ImportFk = true;
+                    });
+                }
             } catch (Exception ex) {
                 CommonDialogs.MessageBoxError(ex);
             } finally {
