@@ -80,7 +80,7 @@ namespace Common.Scan.View.ViewControl
 
                 // The suggested category is used only when no bookkeeping category id was
                 // recognised.
-                if (string.IsNullOrEmpty(faktura.Kategoria.IdFk))
+                if (faktura.Kategoria == null || string.IsNullOrEmpty(faktura.Kategoria.IdFk))
                 {
                     popup.KategoriaKod = faktura.KategoriaEva.Kod;
                     popup.KategoriaOpis = faktura.KategoriaEva.Nazwa;
