@@ -458,8 +458,9 @@ namespace Common.Scan.View.ViewControl
 					kategoriaPodpowiedzLayoutItem.HideToCustomization();
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				XtraMessageBox.Show(ex.Message);
 			}
 		}
 
