@@ -12,6 +12,7 @@ using Meltalix.DB.Model;
 using DevExpress.XtraLayout;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using DevExpress.XtraEditors.DXErrorProvider;
@@ -210,7 +211,7 @@ public partial class CoreView : XtraUserControl
             // reached by this loop.
             foreach (var layout in groups)
             {
-                foreach (LayoutControlItem item in layout.Items)
+                foreach (LayoutControlItem item in layout.Items.OfType<LayoutControlItem>())
                 {
                     // Layout items with no hosted control, such as empty space items or labels,
                     // are skipped.
