@@ -360,13 +360,10 @@ namespace Common.Scan.View.ViewControl.Enova {
         public bool NewDocument() {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             try {
-                // The warning appears only when both the year and the month of the issue date
-                // differ from the working period. An issue date in another month of the same year
-                // passes without a question.
-                if (dataWystawieniaEdit.DateTime.Year != okres_roboczy.Year) {
-                    if (dataWystawieniaEdit.DateTime.Month != okres_roboczy.Month) {
-                        if (CommonDialogs.MessageBoxYesNo(MainLang.doc_date_no_period_quest) == System.Windows.Forms.DialogResult.No) return false;
-                    }
+                // The warning appears when either the year or the month of the issue date
+                // differs from the working period.
+                if (dataWystawieniaEdit.DateTime.Year != okres_roboczy.Year || dataWystawieniaEdit.DateTime.Month != okres_roboczy.Month) {
+                    if (CommonDialogs.MessageBoxYesNo(MainLang.doc_date_no_period_quest) == System.Windows.Forms.DialogResult.No) return false;
                 }
 
                 // This dereferences kontrahent, so it relies on a counterparty having been
