@@ -15,6 +15,7 @@ namespace Common.Scan.View.ViewControl.Enova
         public EnovaZakupControl(FkViewParams p)
             : base(p)
         {
+            InitializeComponent();
         }
 
         private IContainer components = null;
