@@ -40,7 +40,7 @@ namespace Common.Scan.View.ViewControl.Insert
                 DataKursyEdit_EditValueChanged(sender, e);
             else
             {
-                kurs = (decimal)0.0001;
+                kurs = 1;
                 SetKontaWaluty();
             }
         }
@@ -57,9 +57,9 @@ namespace Common.Scan.View.ViewControl.Insert
         {
             try
             {
-                // Master view mode is turned off while the rate is fetched and turned back on only
-                // after success; if the fetch throws, it stays off and the waiter is not closed
-                // here.
+                // Master view mode is turned off while the rate is fetched and turned back on
+                // afterwards; if the fetch throws, the waiter is closed and the mode restored in
+                // the catch.
                 pozycjeView.OptionsDetail.EnableMasterViewMode = false;
                 if (!dataKursyEdit.Enabled)
                     return;
@@ -70,6 +70,8 @@ namespace Common.Scan.View.ViewControl.Insert
             }
             catch (Exception ex)
             {
+                context_app.CloseWaiter();
+                pozycjeView.OptionsDetail.EnableMasterViewMode = true;
                 CommonDialogs.MessageBoxError(ex);
                 kursLabel.Text = "Brak";
             }
