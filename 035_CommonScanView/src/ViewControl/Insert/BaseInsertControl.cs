@@ -321,10 +321,9 @@ namespace Common.Scan.View.ViewControl.Insert
             f.MetodaKasowa = odliczajPoZaplaceniuEdit.Checked;
             if (odliczajPoZaplaceniuEdit.Checked)
             {
-                // The VAT period is year and month joined with no padding, so March 2024 gives
-                // "20243". SetScanSource reads six characters back, so a one-digit month does not
-                // come back in the same form.
-                f.OkresVAT = string.Format("{0}{1}", Convert.ToInt32(rokRozlEdit.Value), Convert.ToInt32(miesiacRozlEdit.Value));
+                // The VAT period is year and month joined with the month padded to two digits, so
+                // March 2024 gives "202403". SetScanSource reads these six characters back.
+                f.OkresVAT = string.Format("{0}{1:00}", Convert.ToInt32(rokRozlEdit.Value), Convert.ToInt32(miesiacRozlEdit.Value));
             }
             f.DataOperacji = Converters.DateToString(dataZaplatyEdit.DateTime);
             f.Termin = new TerminClass { Name = terminEdit.DateTime.ToShortDateString(), Dni = Convert.ToInt32(dniEdit.Value) };
@@ -352,11 +351,11 @@ namespace Common.Scan.View.ViewControl.Insert
                     LpPozycji = count_poz + 1,
                     KwotaNetto = pozycjaVat.KwotaNetto,
                     KwotaVat = pozycjaVat.KwotaVat,
-                    StawkaVat = pozycjaVat.StawkaVat.ToString(),
+                    StawkaVat = pozycjaVat.StawkaVat?.ToString(),
                     StawkaVatId = pozycjaVat.IdStawka.ToString(),
                     RodzajZakupId = p.RodzajID
                 };
-                // Without a chosen rate the rate text keeps the default ToString of the item, and
+                // Without a chosen rate the rate text stays null, and
                 // StawkaVatMob is not set.
                 if (pozycjaVat.StawkaVat != null)
                 {
