@@ -356,7 +356,7 @@ namespace Common.Scan.View.ViewControl.Insert
                         konto.Kwota = vatKonto;
                         konto.KwotaWaluta = vatKonto;
 
-                        decimal vatWalutaKonto = pozycjeVat.Where(x => (int) x.IdStawka == konto.IdStawkaVat && x.PozycjeWaluta.Count > 0).Sum(x => x.PozycjeWaluta.FirstOrDefault().Vat);
+                        decimal vatWalutaKonto = pozycjeVat.Where(x => (int) x.IdStawka == konto.IdStawkaVat && x.PozycjeWaluta != null && x.PozycjeWaluta.Count > 0).Sum(x => x.PozycjeWaluta.FirstOrDefault().Vat);
 
                         if (vatWalutaKonto  > 0)
                             konto.Kwota = vatWalutaKonto;
@@ -553,13 +553,13 @@ namespace Common.Scan.View.ViewControl.Insert
                 dataDekretacjiEdit.EditValue = dok.dkr_DataDekretacji;
                 dataDekretacjiEdit.Enabled = true;
                 dataDekretacjiEdit.Visible = true;
-                nrDekretuTextEdit1.Text = dok.dkr_Numer.ToString();
                 kursLabel.Text = dok.dkr_KursDokumentu.ToString();
 
                 // The register symbol of the imported document is added and selected, so the combo
                 // box shows it even if it was not in the list.
                 typDekretuComboBoxEdit1.Properties.Items.Add(dok.dkr_Rejestr);
-                typDekretuComboBoxEdit1.SelectedIndex = 0;
+                typDekretuComboBoxEdit1.SelectedItem = dok.dkr_Rejestr;
+                nrDekretuTextEdit1.Text = dok.dkr_Numer.ToString();
 
                 foreach (dkr_Pozycja pozycja in dok.dkr_Pozycja)
                 {
@@ -718,7 +718,7 @@ namespace Common.Scan.View.ViewControl.Insert
         {
             var ewidencja = ewidencjaEdit.GetSelectedDataRow() as EwidencjaItem;
 
-            if (ewidencja.ID == 13 || ewidencja.ID == 9)
+            if (ewidencja?.ID == 13 || ewidencja?.ID == 9)
             {
                 layoutControlItem32.Visibility = LayoutVisibility.Always;
             }
