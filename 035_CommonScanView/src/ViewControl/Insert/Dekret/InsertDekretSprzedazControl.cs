@@ -60,7 +60,9 @@ namespace Common.Scan.View.ViewControl.Insert.Dekret
         protected override bool OnNewDocument(EwidencjaItem ewidencja)
         {
             DekretInsertCretor creator = new DekretInsertCretor((IProgramFKClass)Insert) ;
-            // Convert.ToInt32 on the year and month text throws on empty or non-numeric input.
+            // Empty or non-numeric year and month text is passed on as 0.
+            int.TryParse(rokRozlEdit.Text, out int rokVat);
+            int.TryParse(miesiacRozlEdit.Text, out int miesiacVat);
             RejestrVatInsertItem item = new RejestrVatInsertItem()
             {
                 EwidencjaID = ewidencja.ID,
@@ -74,8 +76,8 @@ namespace Common.Scan.View.ViewControl.Insert.Dekret
                 Kategoria = kategoriaEdit.GetSelectedDataRow() as KategoriaKodOpisClass,
                 OdliczajVatPoZaplaceniu = odliczajPoZaplaceniuEdit.Checked,
                 DataOtrzymania = dataOtrzymaniaEdit.DateTime,
-                RokVat = Convert.ToInt32(rokRozlEdit.Text),
-                MiesiacVat = Convert.ToInt32(miesiacRozlEdit.Text),
+                RokVat = rokVat,
+                MiesiacVat = miesiacVat,
                 DataZaplaty =dataZaplatyEdit.DateTime,
                 DataZakDostawy = dataZakupuEdit.DateTime,
                 DataKursu = dataKursyEdit.DateTime,
@@ -141,11 +143,17 @@ namespace Common.Scan.View.ViewControl.Insert.Dekret
                     s.TransakcjaVat = ew.TransakcjaVat;
                     s.Typ = TypRejestru.Zakup;
                     s.Dekretuj = false;
-                    creator.Create(s);
-                    var id_wpis2 = creator.ReturnObject.ToString();
-                    // The links are added in both directions, so each entry points to the other.
-                    creator.DodajPowiazania(id_wpis, id_wpis2);
-                    creator.DodajPowiazania(id_wpis2, id_wpis);
+                    if (creator.Create(s))
+                    {
+                        var id_wpis2 = creator.ReturnObject.ToString();
+                        // The links are added in both directions, so each entry points to the other.
+                        creator.DodajPowiazania(id_wpis, id_wpis2);
+                        creator.DodajPowiazania(id_wpis2, id_wpis);
+                    }
+                    else
+                    {
+                        CommonDialogs.MessageBoxError(creator.Error);
+                    }
 
                 }
                 return true;
