@@ -152,12 +152,16 @@ namespace Common.Scan.View.ViewControl.Insert.Dekret
                     rVatItem2.DataZaplaty = null;
                     rVatItem2.Dekretuj = false;
 
-                    dekretZakupCreator.Create(rVatItem2);
-                    var rv_id = dekretZakupCreator.ReturnObject.ToString();
+                    if (dekretZakupCreator.Create(rVatItem2))
+                    {
+                        var rv_id = dekretZakupCreator.ReturnObject.ToString();
 
-                    //dodanie powiązania
-                    dekretZakupCreator.DodajPowiazania(id_wpis, rv_id);
-                    dekretZakupCreator.DodajPowiazania(rv_id, id_wpis);
+                        //dodanie powiązania
+                        dekretZakupCreator.DodajPowiazania(id_wpis, rv_id);
+                        dekretZakupCreator.DodajPowiazania(rv_id, id_wpis);
+                    }
+                    else
+                        Common.UI.CommonDialogs.MessageBoxError(dekretZakupCreator.Error);
                 }
 
                 return true;
