@@ -124,9 +124,12 @@ namespace Common.Scan.View.ViewControl.Insert
 					_legacyFakturaVatSprzedaz.DodajPowiazania = true;
 					_legacyFakturaVatSprzedaz.PowiazaniaId = id_wpis;
 
-					// The result of this Create is not checked; the method returns true whatever
-					// it reports.
-					_rvatCreator.Create(_legacyFakturaVatSprzedaz);
+					// When this Create fails its error is shown and the method returns false.
+					if(!_rvatCreator.Create(_legacyFakturaVatSprzedaz))
+					{
+						CommonDialogs.MessageBoxError(_rvatCreator.Error);
+						return false;
+					}
 					_rvatCreator.ReturnObject.ToString();
 				}
 
