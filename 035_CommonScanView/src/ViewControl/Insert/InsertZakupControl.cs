@@ -113,7 +113,10 @@ namespace Common.Scan.View.ViewControl.Insert
                     sprzedaz.Rodzaj = null;
                     sprzedaz.Pozycje.ForEach(x => x.RodzajID = 0);
 
-                    creator.Create(sprzedaz);
+                    if (!creator.Create(sprzedaz))
+                    {
+                        throw new Exception(creator.Error);
+                    }
                     string idSprzedaz = creator.ReturnObject.ToString();
                     // The link is written in both directions, purchase to sales and sales to
                     // purchase. Each entry can then find the other.
@@ -147,9 +150,8 @@ namespace Common.Scan.View.ViewControl.Insert
 
             if (f.Odliczenia != null)
             {
-                // Sets the deduction mode by its text. The value must match one of the combo's
-                // item strings.
-                odliczenieEdit.Text = f.Odliczenia.ToString();
+                // Sets the deduction mode by its index in the combo's item list.
+                odliczenieEdit.SelectedIndex = Convert.ToInt32(f.Odliczenia);
             }
             else
             {
@@ -359,8 +361,8 @@ namespace Common.Scan.View.ViewControl.Insert
                 faktura.RodzajId = rodzaj.Wartosc;
             }
 
-            // The deduction mode is stored as the combo's index. OnSetScanSource reads it back
-            // with ToString, which turns it into text such as "0".
+            // The deduction mode is stored as the combo's index. OnSetScanSource selects it back
+            // by that index.
             faktura.Odliczenia = odliczenieEdit.SelectedIndex;
 
             DaneClass przypadek = przypadekSzczEdit.GetSelectedDataRow() as DaneClass;
