@@ -91,6 +91,8 @@ namespace Common.Scan.View.ViewControl.InsertNexo.Controls
             rvat.MiesiacOdliczenia = miesiacNaliczeniaEdit.DateTime;
             rvat.OdliczajVatPoZaplacie = naliczajVatPoZaplacieCheck.Checked;
             rvat.ProporcjaBazowa = proporcjaBazowaCheck.Checked;
+            rvat.WplywNaRozliczenieVat = wplywNaRozliczenieVatCheck.Checked;
+            rvat.TypDokumentuJpk = typDokumentuJpkEdit.GetSelectedDataRow() as ValueItem;
 
             rvat.Transakcja = transakcjaEdit.GetSelectedDataRow() as TransakcjaVatNexoItem;
             rvat.Rejestr = rejestrEdit.GetSelectedDataRow() as RejestrVatNexoItem;
