@@ -74,9 +74,8 @@ namespace Common.Scan.View.ViewControl.MojeBiuro
 		{
 			if (e.Kontrahent == null)
 			{
-				// Zero rather than null, so CheckForm's HasValue test still passes after the
-				// supplier is cleared.
-				kontrahentId = 0;
+				// Null, so CheckForm's HasValue test reports the missing supplier.
+				kontrahentId = null;
 				return;
 			}
 			kontrahentId = kontrahentInput.SelectedKnt.ID;
@@ -203,7 +202,9 @@ namespace Common.Scan.View.ViewControl.MojeBiuro
 
 			if (faktura.Kategoria != null && !string.IsNullOrEmpty(faktura.Kategoria.IdFk))
 			{
-				kategoriaEdit.EditValue = Convert.ToInt32(faktura.Kategoria.IdFk);
+				KategoriaKodOpisClass kat = MojeBiuro.KategorieList.FirstOrDefault(x => x.ID.ToString() == faktura.Kategoria.IdFk);
+				if (kat != null)
+					kategoriaEdit.EditValue = kat.Opis;
 			}
 
 			kraj_kod_iso = faktura.Kontrahent.CountryCode;
@@ -643,8 +644,8 @@ namespace Common.Scan.View.ViewControl.MojeBiuro
 		{
 			try
 			{
-				// Master-detail mode is off during the lookup; on failure the waiter and this mode
-				// are left as they were when the exception was raised.
+				// Master-detail mode is off during the lookup; on failure the waiter is closed and
+				// this mode is left as it was when the exception was raised.
 				pozycjeView.OptionsDetail.EnableMasterViewMode = false;
 				if (!dataKursyEdit.Enabled)
 					return;
@@ -660,6 +661,7 @@ namespace Common.Scan.View.ViewControl.MojeBiuro
 			}
 			catch (Exception ex)
 			{
+				context_app.CloseWaiter();
 				CommonDialogs.MessageBoxError(ex);
 			}
 		}
