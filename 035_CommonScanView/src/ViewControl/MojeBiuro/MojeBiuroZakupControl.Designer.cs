@@ -163,6 +163,7 @@ namespace Common.Scan.View.ViewControl.MojeBiuro
             // 
             // panelControl3
             // 
+            this.panelControl3.Controls.Add(this.layoutControl2);
             this.panelControl3.Location = new System.Drawing.Point(12, 194);
             this.panelControl3.Size = new System.Drawing.Size(656, 560);
             // 
