@@ -34,7 +34,7 @@ namespace Common.Scan.View.ViewControl.MojeBiuro
                 VatregisterDate = dataOtrzymaniaEdit.DateTime,
                 Contractor = new IdObj { Id = kontrahentId.Value },
                 PaymentDate = terminEdit.DateTime,
-                Description = kategoriaEdit.EditValue.ToString(),
+                Description = kategoriaEdit.EditValue == null ? null : kategoriaEdit.EditValue.ToString(),
                 Currency = walutaEdit.Text,
                 ExpenseParts = new Dictionary<string, The2>()
             };
