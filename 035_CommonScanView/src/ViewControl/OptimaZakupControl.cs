@@ -258,6 +258,11 @@ namespace Common.Scan.View.ViewControl
                     _wnt = true;
                     _currency = this.Optima.WalutaDomyslna;
                 }
+                if (!_wnt && _pozycje == null)
+                {
+                    CommonDialogs.MessageBoxInfo("Brak pozycji dla odwrotnego obciążenia, nie można zaksięgować faktury");
+                    return null;
+                }
 
                 // The purchase document must be saved before the internal sale is generated from
                 // it, and that sale must be saved before the return document is generated from it.
