@@ -42,6 +42,7 @@ namespace Common.Scan.View.ViewControl.Symfonia
         protected string rejestr_skrot = string.Empty;
 
         private int selectedRow = -1;
+        private ElementKonta selectedElement;
 
         public BaseSymfoniaControl(FkViewParams p) : base(p)
         {
@@ -237,10 +238,10 @@ namespace Common.Scan.View.ViewControl.Symfonia
                 pozycjaVatFiKBindingSource.Add(poz);
             }
 
-            // Stored postings are read first. AddKontoItem then clears them and rebuilds them from
-            // the VAT lines and the account mask.
+            // Postings built while the form was filled are cleared, and the stored postings are
+            // shown.
+            kontoItemBindingSource.Clear();
             ReadKontoItem(dane_fvat.IdDokProgramFK, dane_fvat.Notatka);
-            AddKontoItem(dok.RejestrSkrot);
         }
 
         /// <summary>
@@ -252,10 +253,9 @@ namespace Common.Scan.View.ViewControl.Symfonia
         {
             Cursor.Current = Cursors.WaitCursor;
             try {
-                // The prompt appears only when both the year and the month differ from the working
-                // period.
-                if (dataDokumentuEdit.DateTime.Year != okres_roboczy.Year) {
-                    if (dataDokumentuEdit.DateTime.Month != okres_roboczy.Month && CommonDialogs.MessageBoxYesNo(MainLang.doc_date_no_period_quest) == System.Windows.Forms.DialogResult.No)
+                // The prompt appears when the year or the month differs from the working period.
+                if (dataDokumentuEdit.DateTime.Year != okres_roboczy.Year || dataDokumentuEdit.DateTime.Month != okres_roboczy.Month) {
+                    if (CommonDialogs.MessageBoxYesNo(MainLang.doc_date_no_period_quest) == System.Windows.Forms.DialogResult.No)
                         return false;
                 }
                 if (Sage.DocumentExist(nrFvatEdit.Text, kontrahentInput1.SelectedKnt.ID) && CommonDialogs.MessageBoxYesNo(MainLang.doc_name_exist_fk_quest) == System.Windows.Forms.DialogResult.No)
@@ -449,9 +449,9 @@ namespace Common.Scan.View.ViewControl.Symfonia
                 var kntId = kontrahentInput1.SelectedKnt != null ? kontrahentInput1.SelectedKnt.ID.ToString() : "x";
                 if (m.Default == true) {
                     // With the default mask, the contractor account is the first 202 account whose
-                    // string ends with the contractor id, and the VAT account is the first leaf
-                    // 330 account. When either is not found, the mask value stays.
-                    var kontoKontrahent = Sage.Konta.FirstOrDefault(x => x.Konto == 202 && x.KontoStr.EndsWith(kntId));
+                    // string ends with a dash and the contractor id, and the VAT account is the first
+                    // leaf 330 account. When either is not found, the mask value stays.
+                    var kontoKontrahent = Sage.Konta.FirstOrDefault(x => x.Konto == 202 && x.KontoStr.EndsWith("-" + kntId));
                     if (kontoKontrahent != null)
                         m.kontoKontrahent = kontoKontrahent.KontoStr;
                     var kontoVat = Sage.Konta.FirstOrDefault(x => x.Konto == 330 && x.Listek);
@@ -705,6 +705,7 @@ namespace Common.Scan.View.ViewControl.Symfonia
             // The row under the cursor in the detail view is remembered for delete. It is negative
             // when the menu opens outside a data row.
             selectedRow = e.HitInfo.RowHandle;
+            selectedElement = ((DevExpress.XtraGrid.Views.Grid.GridView)sender).GetRow(selectedRow) as ElementKonta;
         }
 
         /// <summary>
@@ -724,12 +725,10 @@ namespace Common.Scan.View.ViewControl.Symfonia
         {
             if (selectedRow < 0)
                 return;
-            int[] drRows = kontaView.GetSelectedRows();
-            var parentRow = kontoItemBindingSource.List[drRows[0]] as KontoItem;
+            var parentRow = kontoItemBindingSource.List.Cast<KontoItem>().FirstOrDefault(k => k.Elements.Contains(selectedElement));
 
-            // The remembered detail row handle is used as the index into the master row's
-            // elements.
-            parentRow.Elements.RemoveAt(selectedRow);
+            // The remembered element is removed from the posting row that holds it.
+            parentRow.Elements.Remove(selectedElement);
 
             kontaGrid.RefreshDataSource();
             ExpandAllRows(kontaView, false);
@@ -764,7 +763,7 @@ namespace Common.Scan.View.ViewControl.Symfonia
             if(walutaComboBoxEdit1.SelectedIndex>0) {
 
                 try {
-                    string waluta = walutaComboBoxEdit1.SelectedText;
+                    string waluta = walutaComboBoxEdit1.SelectedItem.ToString();
                     DateTime data = dataKursuDateEdit1.DateTime;
                     // The rate date is never later than the document date. An empty date, or one
                     // after the document date, is replaced by the document date.
