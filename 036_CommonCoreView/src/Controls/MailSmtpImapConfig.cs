@@ -33,13 +33,13 @@ namespace Common.Core.View.Controls
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem3;
         
         /// <summary>
-        /// Builds a fresh snapshot from the editors on every read, so the port text must parse as
-        /// an integer. IsValid, GetJson and the connection test all read through here.
+        /// Builds a fresh snapshot from the editors on every read; port text that does not parse as
+        /// an integer gives port 0. IsValid, GetJson and the connection test all read through here.
         /// </summary>
         public MailSetting MailSetting => new MailSetting()
         {
             Password = this.passEdit.Text,
-            Port = Convert.ToInt32(portEdit.Text),
+            Port = int.TryParse(portEdit.Text, out var port) ? port : 0,
             Server = serverEdit.Text,
             SSL = sslCheck.Checked,
             User = userEdit.Text,
