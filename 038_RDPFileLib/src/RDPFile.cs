@@ -319,18 +319,20 @@ namespace RDPFileLib
             // command is sent.
             FileProperties fp = GetFileProperties(RemoteClientFileName);
             string ret = SendCommand(FileCommand.uploadfile, RemoteClientFileName);
-            // On any reply other than "uploadfileok" the method returns silently and no local file
+            // On any reply other than "uploadfileok" an exception is raised and no local file
             // is created.
             if (ret.Split('|')[0] == "uploadfileok")
             {
-                // OpenOrCreate does not truncate, so if an existing local file is longer than the
-                // download, its tail remains after the new data.
-                using (FileStream fs = File.Open(LocalFile, FileMode.OpenOrCreate, System.IO.FileAccess.Write))
+                // Create truncates an existing local file, so no old tail remains after the new
+                // data.
+                using (FileStream fs = File.Open(LocalFile, FileMode.Create, System.IO.FileAccess.Write))
                 {
                     UploadFile(fp.FileSize, fs);
                     fs.Close();
                 }
             }
+            else
+                throw new ApplicationException(ret);
 
         }
 
@@ -458,8 +460,7 @@ namespace RDPFileLib
 
             // The process id is optional in the reply; "executefileok" alone, or with an empty id,
             // yields -1.
-            if (retS.Length >= 2)
-                ret = retS[1];
+            ret = retS.Length >= 2 ? retS[1] : "";
 
             if (String.IsNullOrEmpty(ret))
                 return -1;
@@ -494,8 +495,7 @@ namespace RDPFileLib
             if (retS[0] != "remoteprocessexistsok")
                 throw new ApplicationException(ret);
 
-            if (retS.Length >= 2)
-                ret = retS[1];
+            ret = retS.Length >= 2 ? retS[1] : "";
 
             // A reply without an id field counts as "process not running".
             if (String.IsNullOrEmpty(ret))
@@ -591,10 +591,13 @@ namespace RDPFileLib
             // no extra fields.
             if (ret.ToLower() != "sbbxadessignatureok")
                 throw new ApplicationException(ret);
-            // The local original is deleted before the signed copy is fetched; if that fetch
-            // fails, the caller has neither file.
+            // The signed copy is fetched to a local temp file first; the original is replaced
+            // only after that fetch succeeds.
+            string lfn = Path.GetTempFileName();
+            UploadFileFromRemoteClient(filePath, lfn);
             File.Delete(xmlFilePath);
-            UploadFileFromRemoteClient(filePath, xmlFilePath);
+            File.Copy(lfn, xmlFilePath);
+            File.Delete(lfn);
             DeleteFile(filePath);
         }
 
