@@ -24,7 +24,7 @@ namespace Meltalix.DB.Model
         [Property]
         public virtual BankEnum Bank { get {
                 if (_bank == BankEnum.none 
-                        && Number.Length > 10
+                        && Number != null && Number.Length > 10
                         && int.TryParse(Number.Replace(" ", "").Substring(2, 4), out int a))
                 {
                     _bank = (BankEnum)a;
