@@ -56,21 +56,21 @@ namespace Meltalix.DB.Model
         public virtual IList<EtapWindykacji> EtapyWindykacji { get; set; }
 
         /// <summary>
-        /// This cascade is All-Delete-Orphan, so deleting the scheme also deletes the client rows
-        /// that reference it, not just the link.
+        /// This cascade is save-update, so deleting the scheme or removing a client from this list
+        /// only clears the link and keeps the client rows.
         /// </summary>
         [JsonIgnore]
-        [Bag(0, Lazy = CollectionLazy.True, Cascade = "All-Delete-Orphan", Fetch = CollectionFetchMode.Subselect)]
+        [Bag(0, Lazy = CollectionLazy.True, Cascade = "save-update", Fetch = CollectionFetchMode.Subselect)]
         [Key(1, Column = "SchematWindykacjiId", ForeignKey = "FK_Schemat_Kontrahent_Id")]
         [OneToMany(2, ClassType = typeof(Kontrahenci))]
         public virtual IList<Kontrahenci> Kontrahenci { get; set; }
 
         /// <summary>
         /// The same cascade applies through the second foreign key, so clients linked as note
-        /// recipients are deleted with the scheme too.
+        /// recipients are only unlinked when the scheme is deleted.
         /// </summary>
         [JsonIgnore]
-        [Bag(0, Lazy = CollectionLazy.True, Cascade = "All-Delete-Orphan", Fetch = CollectionFetchMode.Subselect)]
+        [Bag(0, Lazy = CollectionLazy.True, Cascade = "save-update", Fetch = CollectionFetchMode.Subselect)]
         [Key(1, Column = "SchematWindykacjiNotId", ForeignKey = "FK_SchematNot_Kontrahent_Id")]
         [OneToMany(2, ClassType = typeof(Kontrahenci))]
         public virtual IList<Kontrahenci> KontrahenciNoty { get; set; }
