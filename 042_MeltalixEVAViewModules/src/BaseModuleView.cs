@@ -596,7 +596,7 @@ namespace Meltalix.EVA.View.Modules
 				{
 					// 1 when some client of the program FK has the same NIP with dashes and spaces
 					// removed, otherwise 0; 2 marks an unverified NIP flag on the invoice.
-					sdc.KontrahentStatus = Convert.ToInt32(this.program.KontrahenciList.Count(q => q.NIP.Replace("-", "").Trim().Equals(sdc.Faktura.Kontrahent.NIP)) > 0); //sprawdzenie, czy kontrahent istnieje w programie FK
+					sdc.KontrahentStatus = Convert.ToInt32(this.program.KontrahenciList.Count(q => (q.NIP ?? string.Empty).Replace("-", "").Replace(" ", "").Trim().Equals(sdc.Faktura.Kontrahent.NIP)) > 0); //sprawdzenie, czy kontrahent istnieje w programie FK
 				}
 			}
 			this.scanDataClassBindingSource.Add(sdc);
@@ -1004,8 +1004,7 @@ namespace Meltalix.EVA.View.Modules
 				return;
 			}
 			// Starts at the already advanced focused row and skips rows that are already
-			// confirmed; EditFaktura then works on whatever row is focused, so this only decides
-			// whether another dialog opens.
+			// confirmed; the first other row is focused and opened with EditFaktura.
 			for (int i = focus; i < this.mainView.RowCount; i++)
 			{
 				var row = this.mainView.GetRow(i) as ScanDataClass;
@@ -1015,6 +1014,7 @@ namespace Meltalix.EVA.View.Modules
 				}
 				else
 				{
+					this.mainView.FocusedRowHandle = i;
 					this.EditFaktura();
 					break;
 				}
@@ -1204,7 +1204,7 @@ namespace Meltalix.EVA.View.Modules
 			try
 			{
 				Context.ShowWaiter(EVA.TrwaOtwieranieAplikacji, "Proszę czekać");
-				Process.Start(Path.Combine(Application.StartupPath, "MeltalixReader.exe"), row.DaneFaktury.PdfName);
+				Process.Start(Path.Combine(Application.StartupPath, "MeltalixReader.exe"), "\"" + row.DaneFaktury.PdfName + "\"");
 				return;
 
 			}
@@ -1404,6 +1404,7 @@ namespace Meltalix.EVA.View.Modules
 				using (var transaction = Context.DbSession.BeginTransaction())
 				{
 					Context.ShowWaiter(EVA.TrwaPrzenoszenie, "Proszę czekać");
+					var moved = new List<KeyValuePair<ScanDataClass, string>>();
 					try
 					{
 						EvaAPI api = new EvaAPI(Context.Licencja.ServiceEvaUrl);
@@ -1413,8 +1414,8 @@ namespace Meltalix.EVA.View.Modules
 							d.DaneFaktury.Kontrahent = dlg.Client;
 							FileInfo file = new FileInfo(d.DaneFaktury.PdfName);
 							// Any answer other than exactly "OK" aborts the whole move; files
-							// already moved in earlier iterations stay moved while the transaction
-							// is not committed.
+							// already moved in earlier iterations are moved back and the
+							// transaction is not committed.
 							if (!api.ChangeDocumentClient(d.DaneFaktury.WebIndeks, dlg.Client.EvaApiId).Equals("OK"))
 							{
 								throw new Exception("Błąd zmiany na serwerze API");
@@ -1425,6 +1426,7 @@ namespace Meltalix.EVA.View.Modules
 							// register type; MoveTo throws if a file of the same name is already
 							// there.
 							file.MoveTo(kop);
+							moved.Add(new KeyValuePair<ScanDataClass, string>(d, d.DaneFaktury.PdfName));
 							d.DaneFaktury.PdfName = kop;
 							this.Context.AddLog("Przesieniono plik " + file.Name + " do klienta " + dlg.Client.OptimaLogin);
 							Context.DbSession.Update(d.DaneFaktury);
@@ -1434,6 +1436,11 @@ namespace Meltalix.EVA.View.Modules
 					}
 					catch (Exception ex)
 					{
+						foreach (var m in moved)
+						{
+							File.Move(m.Key.DaneFaktury.PdfName, m.Value);
+							m.Key.DaneFaktury.PdfName = m.Value;
+						}
 						CommonDialogs.MessageBoxError(ex);
 					}
 					finally
@@ -1492,11 +1499,21 @@ namespace Meltalix.EVA.View.Modules
 				return;
 			}
 			Context.ShowWaiter(EVA.PobieranieDokumentu, "Proszę czekać");
-			foreach (var s in selected_rows)
+			try
 			{
-				GetAgainOneDocumentFromEva(s);
+				foreach (var s in selected_rows)
+				{
+					GetAgainOneDocumentFromEva(s);
+				}
 			}
-			Context.CloseWaiter();
+			catch (Exception ex)
+			{
+				CommonDialogs.MessageBoxError(ex);
+			}
+			finally
+			{
+				Context.CloseWaiter();
+			}
 			this.mainView.RefreshData();
 		}
 
@@ -1667,6 +1684,7 @@ namespace Meltalix.EVA.View.Modules
 						menu_items[i].Enabled = fak.DaneFaktury.PrzetworzonoPlik == true && fak.ID_Wpis == -1;
 						break;
 					case "NieKsiegowacItem":
+						menu_items[i].Enabled = true;
 						if (fak.DaneFaktury.PrzetworzonoPlik == true && !fak.DaneFaktury.NieKsiegowac)
 						{
 							menu_items[i].Enabled = false;
