@@ -346,7 +346,7 @@ namespace Common.Migrations.Classes
                 q.Akronim = string.Format("{0}_{1}", knt.Nip, knt.ID);
             }
             else
-                q.Akronim = knt.Nazwa;
+                q.Akronim = knt.Nip;
 
             q.UstawNazwe(knt.Nazwa);
             q.Email = knt.Email;
