@@ -51,10 +51,6 @@ namespace Common.Migrations.Classes
         public string MR_UZ { get; set; }
         [XmlElement(ElementName = "I_42")]
         public string I_42 { get; set; }
-        /// <summary>
-        /// The converter's code table spells this code with a trailing space, so a plain comparison
-        /// with this name would not match.
-        /// </summary>
         [XmlElement(ElementName = "I_63")]
         public string I_63 { get; set; }
         [XmlElement(ElementName = "B_SPV")]

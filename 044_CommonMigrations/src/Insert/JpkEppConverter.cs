@@ -13,7 +13,7 @@ namespace Common.Migrations.Insert
         private readonly CsvConfiguration conf;
         private readonly string[] jpkListKode = new string[]
         {
-            "SW","EE","TP","TT_WNT","TT_D","MR_T","MR_UZ","I_42","I_63 ","B_SPV","B_SPV_DOSTAWA","B_MPV_PROWIZJA","MPP","","GTU_01","GTU_02","GTU_03","GTU_04","GTU_05","GTU_06","GTU_07","GTU_08","GTU_09","GTU_10","GTU_11","GTU_12","GTU_13"
+            "SW","EE","TP","TT_WNT","TT_D","MR_T","MR_UZ","I_42","I_63","B_SPV","B_SPV_DOSTAWA","B_MPV_PROWIZJA","MPP","","GTU_01","GTU_02","GTU_03","GTU_04","GTU_05","GTU_06","GTU_07","GTU_08","GTU_09","GTU_10","GTU_11","GTU_12","GTU_13"
         };
 
         public Dictionary<string, List<string>> JpkList { get; }
