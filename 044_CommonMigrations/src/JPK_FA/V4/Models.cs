@@ -934,6 +934,7 @@ namespace Common.Migrations.JPK_FA.V4
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        [System.ComponentModel.DefaultValueAttribute("false")]
         public string P_21A {
             get {
                 return this.p_21AField;
@@ -945,6 +946,7 @@ namespace Common.Migrations.JPK_FA.V4
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        [System.ComponentModel.DefaultValueAttribute("false")]
         public string P_21B {
             get {
                 return this.p_21BField;
@@ -956,6 +958,7 @@ namespace Common.Migrations.JPK_FA.V4
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        [System.ComponentModel.DefaultValueAttribute("false")]
         public string P_21C {
             get {
                 return this.p_21CField;
