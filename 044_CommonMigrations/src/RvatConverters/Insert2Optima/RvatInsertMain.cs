@@ -284,7 +284,10 @@ namespace Common.Migrations.RvatConverters.Insert2Optima
                         {
                             var acc2 = program.KodyJpkVat.FirstOrDefault(x => x.Kod == kod);
 
-                            kody.Add(acc2);
+                            if (acc2 != null)
+                            {
+                                kody.Add(acc2);
+                            }
                         }
                         rejestr.KodyJpkVat = kody;
                     }
