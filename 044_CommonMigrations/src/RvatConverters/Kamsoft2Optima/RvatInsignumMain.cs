@@ -87,11 +87,11 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
                             knt = new KontrahentItem
                             {
                                 Akronim = kntCvs.NazwaSkrocona,
-                                Ulica = adr.Ulica,
-                                KodPocztowy = adr.KodPocztowy,
-                                Miejscowosc = adr.Miasto,
-                                NrDomu = adr.NrDomu,
-                                NrLokalu = adr.NrLokalu,
+                                Ulica = adr?.Ulica,
+                                KodPocztowy = adr?.KodPocztowy,
+                                Miejscowosc = adr?.Miasto,
+                                NrDomu = adr?.NrDomu,
+                                NrLokalu = adr?.NrLokalu,
                                 NIP = kntCvs.NIP
                             };
                             knt.UstawNazwe(kntCvs.NazwaPelna);
@@ -139,11 +139,11 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
                             knt = new KontrahentItem
                             {
                                 Akronim = kntCvs.NazwaSkrocona,
-                                Ulica = adr.Ulica,
-                                KodPocztowy = adr.KodPocztowy,
-                                Miejscowosc = adr.Miasto,
-                                NrDomu = adr.NrDomu,
-                                NrLokalu = adr.NrLokalu,
+                                Ulica = adr?.Ulica,
+                                KodPocztowy = adr?.KodPocztowy,
+                                Miejscowosc = adr?.Miasto,
+                                NrDomu = adr?.NrDomu,
+                                NrLokalu = adr?.NrLokalu,
                                 NIP = kntCvs.NIP
                             };
                             knt.UstawNazwe(kntCvs.NazwaPelna);
@@ -212,7 +212,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
             foreach (PropertyInfo pi in jpk.GetType().GetProperties())
             {
                 var value = pi.GetValue(jpk);
-                if (value != null && string.IsNullOrEmpty(value.ToString()) && value.ToString() == "0")
+                if (value != null && !string.IsNullOrEmpty(value.ToString()) && value.ToString() != "0")
                 {
                     r.Add(new KodJPKVatItem { Kod = pi.Name, Nazwa = pi.Name });
                 }
