@@ -64,7 +64,7 @@ namespace Common.Migrations.RvatConverters.Symfonia2Optima
         /// <summary>
         /// kod pocztowy
         /// </summary>
-        [SymfoniaElement("kkhodpocz")]
+        [SymfoniaElement("khkodpocz")]
         public string KodPocztowy { get; set; } = string.Empty;
 
         /// <summary>
