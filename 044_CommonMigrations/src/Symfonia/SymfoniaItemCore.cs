@@ -75,10 +75,10 @@ namespace Common.Migrations.Symfonia
 
         private object ValuesConverter(object v, Type t)
         {
-            // The dot is replaced with a comma because Convert.ToDecimal uses the current culture,
-            // which here is Polish, so "12.50" becomes "12,50", read as 12.5.
+            // A comma is replaced with a dot and the value is read with the invariant culture,
+            // so "12.50" and "12,50" are both read as 12.5 whatever the current culture is.
             if (t == typeof(decimal))
-                return Convert.ToDecimal(v.ToString().Replace('.', ','));
+                return Convert.ToDecimal(v.ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
             else if (t == typeof(DateTime))
                 return Functions.Converters.StringToDate(v.ToString());
             else
