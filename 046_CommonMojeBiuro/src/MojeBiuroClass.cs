@@ -56,7 +56,7 @@ namespace Common.MojeBiuro
                 new KategoriaKodOpisClass
                 {
                     ID = 4,
-                    Kod = "vehicle_expense ",
+                    Kod = "vehicle_expense",
                     Opis = "Inne wydatki związane z bieżącym użytkowaniem pojazdu",
                     Rodzaj = 1
                 }
@@ -299,9 +299,9 @@ namespace Common.MojeBiuro
         public ExistResult KontrahentExistByNip(string nip)
         {
             // Matching uses string.Equals, so it is exact and case-sensitive with no trimming; a
-            // contractor with a null NIP throws here, and a list not yet loaded (or cleared by
-            // Wyloguj) throws too.
-            var kontr = KontrahenciList.FirstOrDefault((x) => x.NIP.Equals(nip));
+            // contractor with a null NIP is skipped, and a list not yet loaded (or cleared by
+            // Wyloguj) throws.
+            var kontr = KontrahenciList.FirstOrDefault((x) => x.NIP != null && x.NIP.Equals(nip));
             return kontr == null
                 ? new ExistResult(false)
                 : new ExistResult(true) { ItemId = kontr.ID };
