@@ -251,7 +251,7 @@ namespace Meltalix.Data.Items
       var doc = new ExchangeDocument
       {
         DocumentDate = this.DataDeklaracji,
-        FormType = this.TypStr,
+        FormType = this.Typ.DescriptionAttr(),
         FormVersion = Wersjaformularza,
         MonthDoc = this.Miesiac,
         NipPayer = this.NIP,
