@@ -98,8 +98,8 @@ namespace Meltalix.Business.Items
         }
 
         /// <summary>
-        /// Returns the active companies with EvaEnable=1, sorted. There is no "is null" clause, so
-        /// rows with a null TypPodmiotu are not returned, unlike in ListaFirm.
+        /// Returns the active companies with EvaEnable=1, sorted. As in ListaFirm, rows with a null
+        /// TypPodmiotu are included.
         /// </summary>
         public List<string> ListaEvaFirm()
         {
@@ -107,7 +107,7 @@ namespace Meltalix.Business.Items
 
 
             lista.AddRange(
-                ContextApp.DbSession.CreateQuery($"select OptimaLogin from Kontrahenci where EvaEnable=1 and Aktywny=1 and TypPodmiotu!=1")
+                ContextApp.DbSession.CreateQuery($"select OptimaLogin from Kontrahenci where EvaEnable=1 and Aktywny=1 and (TypPodmiotu!=1 or TypPodmiotu is null)")
                 .List<string>());
 
             return lista.OrderBy(q => q).ToList();
