@@ -208,7 +208,7 @@ namespace Faktobot.Logic
             }
 
             // The charge applies only above the limit, but it covers every invoice, not just the
-            // excess: 25 invoices with a limit of 20 at 2.00 gives a line with Netto 50 and Ilosc
+            // excess: 25 invoices with a limit of 20 at 2.00 gives a line with Netto 2.00 and Ilosc
             // 25.
             if(iloscFvat<=p.LimitFaktur)
             {
@@ -220,7 +220,7 @@ namespace Faktobot.Logic
             {
                 item.Pozycje.Add(new PozycjaRejestruItem
                 {
-                    Netto=dopl,
+                    Netto=p.KwotaFvatPonadLimit,
                     Ilosc=iloscFvat,
                     NazwaTowaruUslugi=cennikConf.FakturyPonadLimit.KodTowarUsluga
                 });
