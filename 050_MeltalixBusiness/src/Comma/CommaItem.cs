@@ -108,18 +108,19 @@ namespace Meltalix.Business.Comma {
 
         /// <summary>
         /// The replacements run in order, and some outputs are inputs of later steps. For example
-        /// "Ą" becomes "Ź", which the later "Ź" rule turns into " ". Reordering these lines changes
+        /// "Ń" becomes "Ą", so the "Ą" rule runs before it. Reordering these lines changes
         /// the output.
         /// </summary>
         private string ChangeEncoding(string text) {
-            text = text.Replace("Ą", "Ź");
+            text = text.Replace("ś", "ž");
             text = text.Replace("Ć", "•");
-            text = text.Replace("Ę", "'\x90");
+            text = text.Replace("Ę", "\x90");
             text = text.Replace("Ł", "ś");
-            text = text.Replace("Ń", "Ą");
             text = text.Replace("Ó", "Ł");
             text = text.Replace("Ś", "'");
             text = text.Replace("Ź", " ");
+            text = text.Replace("Ą", "Ź");
+            text = text.Replace("Ń", "Ą");
             text = text.Replace("Ż", "ˇ");
             text = text.Replace("ą", "†");
             text = text.Replace("ć", "Ť");
@@ -127,7 +128,6 @@ namespace Meltalix.Business.Comma {
             text = text.Replace("ł", "’");
             text = text.Replace("ń", "¤");
             text = text.Replace("ó", "˘");
-            text = text.Replace("ś", "ž");
             text = text.Replace("ź", "¦");
             text = text.Replace("ż", "§");
             return text;
