@@ -38,7 +38,6 @@ namespace Meltalix.Business.ExternalApi
                     );
 
                 var options = new RestSharp.RestClientOptions(url);
-                options.Authenticator = new RestSharp.Authenticators.JwtAuthenticator(ContextApp.AiMeltalixApiToken);
 
                 // The token is read from ContextApp, so a token from an earlier login in the same
                 // process is reused instead of logging in again.
