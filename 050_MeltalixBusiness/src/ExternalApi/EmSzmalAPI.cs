@@ -111,6 +111,9 @@ namespace Meltalix.Business.ExternalApi
                 && lastLogout.CreatedOn > lastLogin.CreatedOn)
                 return false;
 
+            if (string.IsNullOrEmpty(lastLogin.Message))
+                return false;
+
             // The logged SayHello response body holds the SessionId and optional Agreement that a
             // fresh login would return.
             CreateAccoutRequest(lastLogin.Message);
@@ -202,11 +205,14 @@ namespace Meltalix.Business.ExternalApi
                 .FirstOrDefault();
             // The loop ends only when the newest account-history log has a Success value; a log
             // written by AddLogDB stays null until SetLogDB records the outcome. Inside the loop
-            // the one-hour window is dropped, so any newer pending entry keeps it waiting.
+            // the same one-hour window applies and the entry is reloaded from the database, so a
+            // pending entry keeps it waiting only until it ages out of the window.
             while (lastRequest != null && lastRequest.Success == null)
             {
                 Thread.Sleep(2000);
-                lastRequest = dbSession.Query<BankApiLog>().Where(x => x.AccountNumber != null).OrderByDescending(x => x.CreatedOn).FirstOrDefault();
+                lastRequest = dbSession.Query<BankApiLog>().Where(x => x.CreatedOn > DateTime.Now.AddHours(-1) && x.AccountNumber != null).OrderByDescending(x => x.CreatedOn).FirstOrDefault();
+                if (lastRequest != null)
+                    dbSession.Refresh(lastRequest);
             }
         }
 
@@ -400,6 +406,8 @@ namespace Meltalix.Business.ExternalApi
             // Logs out before releasing the client; a non-OK reply throws from Dispose.
             Task.Run(() => Logout()).Wait();
             restClient = null;
+            if (_instance == this)
+                _instance = null;
         }
     }
 }
