@@ -133,9 +133,8 @@ namespace Meltalix.Business.ExternalApi
 
             string json_response = response.Content;
             var obj = JsonConvert.DeserializeObject<ReturnItem2>(json_response);
-            // Unlike the shared helper, a non-null but empty Errors list also throws, with an
-            // empty message.
-            if (obj.Errors != null)
+            // As in the shared helper, an empty Errors list is treated as success, the same as null.
+            if (obj.Errors != null && obj.Errors.Count > 0)
             {
                 string msg = string.Empty;
                 foreach (var item in obj.Errors)
