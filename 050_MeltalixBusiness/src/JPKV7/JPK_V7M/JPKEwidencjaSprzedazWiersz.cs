@@ -434,6 +434,20 @@ namespace Meltalix.Business.JPKV7.JPK_V7M
             set
             {
                 this._tp = value;
+                this.tpFieldSpecified = true;
+            }
+        }
+
+        [XmlIgnore()]
+        public bool TPSpecified
+        {
+            get
+            {
+                return this.tpFieldSpecified;
+            }
+            set
+            {
+                this.tpFieldSpecified = value;
             }
         }
 
