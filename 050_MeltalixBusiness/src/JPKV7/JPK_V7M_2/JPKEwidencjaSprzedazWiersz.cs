@@ -358,6 +358,17 @@ namespace Meltalix.Business.JPKV7.JPK_V7M_2 {
             }
             set {
                 _tp = value;
+                tpFieldSpecified = true;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool TPSpecified {
+            get {
+                return tpFieldSpecified;
+            }
+            set {
+                tpFieldSpecified = value;
             }
         }
         
