@@ -69,9 +69,8 @@ namespace DalreFen.Analizers.Items
 		}
 
 		/// <summary>
-		/// The first new date gets a result built from its own match. After that, _res is no longer
-		/// null, so every later new date in the same call is stored with that same first result,
-		/// including its item and position. Each date is added only once.
+		/// When _res is null, each new date gets a result built from its own match; otherwise it is
+		/// stored with the given result. Each date is added only once.
 		/// </summary>
 		protected void SearchDate(Dictionary<DateTime, ResultFakturaItem> daty, ResultFakturaItem _res, LineItem line, string l, string pattern)
 		{
@@ -85,9 +84,7 @@ namespace DalreFen.Analizers.Items
 				{
 					if (!daty.ContainsKey(dt.Value))
 					{
-						if (_res == null)
-							_res = new ResultFakturaItem(line, SearchPosition(m.Value, line), dt);
-						daty.Add(dt.Value, _res);
+						daty.Add(dt.Value, _res ?? new ResultFakturaItem(line, SearchPosition(m.Value, line), dt));
 					}
 				}
 			}
@@ -169,7 +166,7 @@ namespace DalreFen.Analizers.Items
 						Match m = regex.Match(line.Text);
 						if (m.Success)
 						{
-							string res = m.Value.Replace(md, String.Format("-{0}-", mies.Key)).Replace(" ", "");
+							string res = m.Value.ToLower().Replace(md, String.Format("-{0}-", mies.Key)).Replace(" ", "");
 							DateTime? dt = Common.Functions.DateExtension.String2Dt(res);
 							if (!dt.HasValue)
 								continue;
