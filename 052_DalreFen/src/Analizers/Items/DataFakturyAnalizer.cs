@@ -160,8 +160,8 @@ namespace DalreFen.Analizers.Items
 			foreach (ResultFakturaItem w in daty)
 			{
 
-				// The loop starts at index 1.
-				for (int i = 1; i < words.Length; i++)
+				// The loop starts at index 0.
+				for (int i = 0; i < words.Length; i++)
 				{
 					r = new Regex(words[i], RegexOptions.IgnoreCase);
 					Match m = r.Match(w.Line.BaseText);
