@@ -159,11 +159,9 @@ namespace DalreFen.Analizers.Items
 
             foreach (LineItem li in faktura_vat)
             {
-                // Skips the first 11 characters, the length of the default "faktura vat" keyword,
-                // even when a language swaps in a keyword of another length. The cut is measured
-                // from the start of the line, not from where the keyword was found, and a line
-                // shorter than 11 characters makes Substring throw.
-                string text = li.Text.Substring(11);
+                // Skips everything up to the end of the language's keyword, measured from where
+                // the keyword was found in the line.
+                string text = li.Text.Substring(li.Text.ToLower().IndexOf(faktura_word) + faktura_word.Length);
                 var numery = text.Trim().Split(' ').ToList();
                 // Except removes every "nr", "nr:" and "numer" token and also collapses duplicate
                 // tokens, so numery[0] is the first distinct token that is not one of these words.
@@ -433,10 +431,9 @@ namespace DalreFen.Analizers.Items
                     Match m = r.Match(line.Text);
                     if (m.Success)
                     {
-                        // The match offset is looked up in the uppercased line. Because matching
-                        // ignores case, a match in lower case is not found here, IndexOf returns
-                        // -1, and pos then ends up as just the match length.
-                        int pos = line.Text.ToUpper().IndexOf(m.Value) + m.Value.Length;
+                        // The match offset is taken from the match itself, so a keyword in any
+                        // case is located correctly.
+                        int pos = m.Index + m.Value.Length;
                         if (line.Text.Length > pos + 1)
                         {
                             // The +1 skips the single character straight after the keyword, which
