@@ -57,10 +57,9 @@ namespace DalreFen.Analizers.Items
             for (int i = 0; i < ResultsOcr.Count; i++)
             {
                 ObnizkaCheckResult odnizka = ResultsOcr[i].SprawdzCzyJestObnizka();
-                // The lines after a discount marker are computed here, but GetPozycjeFvat below
-                // receives every line of the page.
+                // Only the lines after a discount marker are passed to GetPozycjeFvat below.
                 List<LineItem> lines = odnizka.Znaleziono ? ResultsOcr[i].Lines.Where(x => x.LineNumer > odnizka.Line.LineNumer).ToList() : ResultsOcr[i].Lines;
-                PozycjeCollections kwoty_fvat = GetPozycjeFvat(ResultsOcr[i].Lines);
+                PozycjeCollections kwoty_fvat = GetPozycjeFvat(lines);
                 foreach (var item in kwoty_fvat.Pozycje)
                     result.AddPozycja(item.Netto, item.Vat, item.StawkaVat, item.StawkaVatMob, item.Line);
             }
@@ -531,10 +530,13 @@ namespace DalreFen.Analizers.Items
             string txt = BuildText(line.Text);
             CurrencyFinder currencyFinder = new CurrencyFinder();
             currencyFinder.SearchAmounts(line);
-            // If the raw line gives fewer than 4 amounts, the cleaned text is searched as well;
-            // the finder's lists then hold the results of both searches.
+            // If the raw line gives fewer than 4 amounts, the cleaned text is searched instead;
+            // the finder's lists then hold the results of that search.
             if (currencyFinder.Kwoty.Count < 4)
+            {
+                currencyFinder = new CurrencyFinder();
                 currencyFinder.SearchAmounts(txt.GetClearText());
+            }
             List<decimal> kwoty = distinct ? currencyFinder.KwotyDistinct : currencyFinder.Kwoty;
             foreach (var match in kwoty)
             {
@@ -584,8 +586,10 @@ namespace DalreFen.Analizers.Items
             LineItem line = Lines.FirstOrDefault(g => g.LineId == line_id);
 
             List<decimal> decimals = new List<decimal>();
-            List<decimal> kwoty = FindKwotyInLine(line);
-            if (kwoty.Count(b => b == kwota) > 1)
+            // The line text is searched without the word pass, which would add each amount again.
+            CurrencyFinder currencyFinder = new CurrencyFinder();
+            currencyFinder.SearchAmounts(line.Text);
+            if (currencyFinder.Kwoty.Count(b => b == kwota) > 1)
                 decimals.Add(kwota);
 
             return decimals;
