@@ -138,7 +138,7 @@ namespace DalreFen.Helpers
                         if (DELTA_KWOTY_OD1000.ContainsKey(st.Value))
                             delta = DELTA_KWOTY_OD1000[st.Value];
                     }
-                    if (kwoty.Any(c => c - delta <= brutto && c + delta >= brutto))
+                    if (kwoty.Any(c => c != k && c - delta <= brutto && c + delta >= brutto))
                         return true;
                 }
             }
