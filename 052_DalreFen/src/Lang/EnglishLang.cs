@@ -142,7 +142,7 @@ namespace DalreFen.Lang
         {
             get
             {
-                return "GPB";
+                return "GBP";
             }
         }
 
@@ -150,7 +150,7 @@ namespace DalreFen.Lang
         {
             get
             {
-                return new[] { "cart", "cash" };
+                return new[] { "card", "cash" };
             }
         }
 
