@@ -93,7 +93,7 @@ namespace DalreFen.Lang
                     {6 , "Juni"},
                     {7 , "Juli"},
                     {8 , "August"},
-                    {9 , "SeptemberSep"},
+                    {9 , "September; Sep"},
                     {10 , "Oktober"},
                     {11 , "November; Nov"},
                     {12 , "Dezember"},
@@ -110,7 +110,7 @@ namespace DalreFen.Lang
             {
                 return new Dictionary<string, string[]>
                 {
-                    { "Überlauf", new[]{ "Überlauf", "Uberlauf"} },
+                    { "Überweisung", new[]{ "Überweisung", "Uberweisung"} },
                     { "andere", new[]{ "andere"} }
                 };
             }
