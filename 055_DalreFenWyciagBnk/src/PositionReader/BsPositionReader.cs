@@ -41,8 +41,11 @@ namespace DalreFen.WyciagBnk.PositionReader
                 // Here the address lines are kept in the group rather than stored as
                 // AdresKontrahenta.
                 list = txt.Split(new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
-                newPozycja.NazwaKontrahenta = list[0];
-                list.RemoveAt(0);
+                if (list.Count > 0)
+                {
+                    newPozycja.NazwaKontrahenta = list[0];
+                    list.RemoveAt(0);
+                }
                 txt = string.Join("\n", list);
             }
             groups[index] = txt + "\n" + last;
