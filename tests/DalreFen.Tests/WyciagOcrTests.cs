@@ -116,7 +116,7 @@ namespace DalreFen.Tests
             Assert.Equal(new[]
             {
                 $"{Od.AddDays(2):dd.MM}||1500.00|11500.00|JAN KOWALSKI||61109010140000071219812874|FAKTURA FV/1/2026|False",
-                $"{Od.AddDays(9):dd.MM}||-50.00|11450.00|||||False",
+                $"{Od.AddDays(9):dd.MM}||-50.00|11450.00||||OPŁATA ZA PROWADZENIE RACHUNKU|False",
             }, w.Pozycje.Select(Opis));
         }
     }

@@ -140,6 +140,8 @@ namespace DalreFen.WyciagBnk.PositionReader
                     }
 
                 }
+                else
+                    pozycja.Opis = desc.Trim();
                 AddPozycje(item.Key,pozycja);
             }
         }
