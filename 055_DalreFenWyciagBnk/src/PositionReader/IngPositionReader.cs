@@ -59,10 +59,13 @@ namespace DalreFen.WyciagBnk.PositionReader
             else
             {
                 // Fallback when no name/address is recognised: first non-empty line is the name,
-                // the rest the address. Empty desc would throw here.
+                // the rest the address. Empty desc leaves the name unset.
                 opisy = desc.Split(new[] { "\n" }, System.StringSplitOptions.RemoveEmptyEntries).ToList();
-                newPozycja.NazwaKontrahenta = opisy[0];
-                opisy.RemoveAt(0);
+                if (opisy.Count > 0)
+                {
+                    newPozycja.NazwaKontrahenta = opisy[0];
+                    opisy.RemoveAt(0);
+                }
                 newPozycja.AdresKontrahenta = string.Join(" ", opisy);
             }
 
