@@ -26,12 +26,12 @@ namespace DalreFen.WyciagBnk.PositionReader
 
 
 
-            // Column split is the smallest X shared by two or more words; none gives an exception
-            // on First().
+            // Column split is the smallest X shared by two or more words; when there is none,
+            // the default 0 merges with the first column and the row stays a single group.
             var slowa = words.GroupBy(x => x.X).Where(x => x.Count() > 1).ToDictionary(x => x.Key, x => x.ToList());
             var index = new HashSet<int>
             {
-                0,slowa.Select(x=>x.Key).First(),  (int)linesPoz[0].Words[0].PageWidth
+                0,slowa.Select(x=>x.Key).FirstOrDefault(),  (int)linesPoz[0].Words[0].PageWidth
             };
             // HashSet removes a duplicate if that X equals 0 or the page width.
             var order = index.OrderBy(x => x).ToList();
