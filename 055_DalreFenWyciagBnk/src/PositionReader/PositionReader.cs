@@ -466,7 +466,7 @@ namespace DalreFen.WyciagBnk.PositionReader
                     dir = false;
                     pozycja = listaPozycji.Last();
                 }
-                CheckKwotaPo(saldoPoczatkowe, pozycja, !dir ? this.Pozycje.Count - 2 : 0, saldoKoncowe);
+                CheckKwotaPo(saldoPoczatkowe, pozycja, !dir ? this.Pozycje.Count - 2 : 1, saldoKoncowe);
                 // Each row is checked against the balance after of the previous row in walking
                 // order.
                 for (int i = 1; i < this.Pozycje.Count; i++)
