@@ -41,10 +41,6 @@ namespace Common.Optima.Creators
 
                 var nip = obj.Kontrahent.NIP;
 
-                // The duplicate check runs only when the counterparty has a NIP, so entries for
-                // counterparties without one are never rejected as duplicates.
-                if (!String.IsNullOrEmpty(nip) && Optima.DocumetnExist(obj.NumerDokumentu, nip))
-                    throw new Exception(MainLang.DocumentExist);
                 AdoSession sesja = Optima.CreateAdoSession();
                 ICollection vat_zbior = (ICollection)sesja.CreateObject("CDN.RejestryVAT", null);
                 VAT vat = null;
@@ -56,6 +52,12 @@ namespace Common.Optima.Creators
                 {
                     vat = (VAT)Optima.GetRejestrVat(sesja, obj.ID);
                 }
+
+                // The duplicate check runs only when the counterparty has a NIP, so entries for
+                // counterparties without one are never rejected as duplicates. An edited entry
+                // that keeps its own document number is not checked against itself.
+                if (!String.IsNullOrEmpty(nip) && !(obj.Edit && String.Equals(vat.Dokument, obj.NumerDokumentu)) && Optima.DocumetnExist(obj.NumerDokumentu, nip))
+                    throw new Exception(MainLang.DocumentExist);
 
                 // A counterparty type other than Zwykly or Przelewowy, or an AddByType outside the
                 // three cases, leaves Podmiot unset.
