@@ -193,7 +193,7 @@ namespace Common.Optima.Deklaracje
                         p.DeklaracjaItem = d.GetPit5Dane();
                         // The quarterly flag is set only after the form data is loaded; a
                         // non-empty quarter string means a quarterly return.
-                        p.Zmienne["kwartal"] = !string.IsNullOrEmpty(d.Wartosc["KwartalString"].ToString());
+                        p.Zmienne["kwartal"] = !string.IsNullOrEmpty(GetPoleDek(d, "KwartalString")?.ToString());
                         p.Typ = TypDeklaracji.PIT5_L;
                         is_added = true;
                         break;
