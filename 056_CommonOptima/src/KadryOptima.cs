@@ -117,9 +117,12 @@ namespace Common.Optima
         public void AddCzasPracyUmowaZlecenie(UmowaZlecenieItem uz)
         {
             MelnoRio.AdoSession session = Optima.CreateAdoSession();
-            // A null result from the lookup is not checked here, so an unknown employee code fails
-            // on the next line.
+            // A null result from the lookup means an unknown employee code and is reported at once.
             CDNPrac.Pracownik p = GetPracownikByKod(uz.PracownikAkronik, session);
+            if (p == null)
+            {
+                throw new Exception($"Brak pracownika o kodzie {uz.PracownikAkronik}");
+            }
             // The contract is found by its full number, with quotes doubled for the same reason as
             // the employee lookup.
             CDNPrac.Umowa umowa = (CDNPrac.Umowa)p.Umowy[$"UMW_NumerPelny='{uz.NumerUmowy?.Replace("'", "''")}'"];
