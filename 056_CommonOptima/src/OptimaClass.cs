@@ -1899,7 +1899,7 @@ namespace Common.Optima
 		/// </summary>
 		public List<RejestrVatItem> GetRejestryByPodmiot(int id)
 		{
-			string query = $"select * from CDN.VatNag where VaN_PodID='{id}' and VaN_Korekta=0";
+			string query = $"select * from [{GetDatabaseName(NazwaFirmy)}].CDN.VatNag where VaN_PodID='{id}' and VaN_Korekta=0";
 			Recordset configValue = GetConfigValue(query, false);
 			if (configValue == null)
 			{
