@@ -21,13 +21,15 @@ namespace Common.PDF
             settings.UseMonochrome = true;
             settings.Compression = CompressionMethod.JPEG;
 
-            MagickImageCollection collection = new MagickImageCollection();
-            collection.Read(file, settings);
-            foreach (var image in collection)
+            using (MagickImageCollection collection = new MagickImageCollection())
             {
-                // Each page is moved across as JPEG encoded in base64 text.
-                var img = Tools.Base64ToImage(image.ToBase64(MagickFormat.Jpe));
-                imgs.Add(img);
+                collection.Read(file, settings);
+                foreach (var image in collection)
+                {
+                    // Each page is moved across as JPEG encoded in base64 text.
+                    var img = Tools.Base64ToImage(image.ToBase64(MagickFormat.Jpe));
+                    imgs.Add(img);
+                }
             }
 
             return imgs;
