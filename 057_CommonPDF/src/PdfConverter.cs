@@ -48,9 +48,9 @@ namespace Common.PDF
         /// </summary>
         public static bool DoConvert(string old_file, string dest_dir, out string err, out string file_name)
         {
+            List<Bitmap> imgs = new List<Bitmap>();
             try
             {
-                List<Bitmap> imgs = new List<Bitmap>();
                 using (var rasterizer = new Ghostscript.NET.Rasterizer.GhostscriptRasterizer())
                 {
                     // Opened with ReadWrite access, so a read-only or locked file fails and
@@ -70,7 +70,7 @@ namespace Common.PDF
                     rasterizer.Close();
                 }
                 err = string.Empty;
-                // The bitmaps are not disposed after the rebuild.
+                // The bitmaps are disposed after the rebuild.
                 return DoConvert(imgs, dest_dir, out err, out file_name);
             }
             catch (FileLoadException e1)
@@ -84,6 +84,13 @@ namespace Common.PDF
                 err = e.Message;
                 file_name = string.Empty;
                 return false;
+            }
+            finally
+            {
+                foreach (var bmp in imgs)
+                {
+                    bmp?.Dispose();
+                }
             }
 
         }
