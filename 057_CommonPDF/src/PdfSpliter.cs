@@ -35,7 +35,7 @@ namespace Common.PDF
                 switch (fi.Extension.ToLower())
                 {
                     case ".pdf":
-
+                        int first = Files.Count;
                         using (PdfDocumentProcessor processor = new PdfDocumentProcessor())
                         {
                             processor.LoadDocument(pdf_file);
@@ -79,7 +79,7 @@ namespace Common.PDF
                         }
 
                         //oznacz plik
-                        Files.ForEach(x => { PdfTools.AddPdfInfo(x, lang, author.ToString()); });
+                        Files.GetRange(first, Files.Count - first).ForEach(x => { PdfTools.AddPdfInfo(x, lang, author.ToString()); });
                         break;
 
                     case ".jpg":
@@ -87,14 +87,16 @@ namespace Common.PDF
                     case ".tif":
                     case ".tiff":
                     case ".png":
-                        // The bitmap keeps the source file locked because it is never disposed.
-                        Bitmap img = new Bitmap(fi.FullName);
-                        string dest = Path.Combine(dir, string.Format("{0}_{1:ddMMyyyy}_{2:hhmmss}_{3}.pdf", defaultFileName, DateTime.Now, DateTime.Now, DateTime.Now.Millisecond));
-                        ExportPdfOnePage saveIMG = new ExportPdfOnePage(dir);
-                        // With no author, -1 is written as author.
-                        int a = author.HasValue ? author.Value : -1;
-                        saveIMG.Export(img, lang, a, dest);
-                        Files.Add(saveIMG.FileInfo.FullName);
+                        // The bitmap keeps the source file locked until it is disposed after export.
+                        using (Bitmap img = new Bitmap(fi.FullName))
+                        {
+                            string dest = Path.Combine(dir, string.Format("{0}_{1:ddMMyyyy}_{2:hhmmss}_{3}.pdf", defaultFileName, DateTime.Now, DateTime.Now, DateTime.Now.Millisecond));
+                            ExportPdfOnePage saveIMG = new ExportPdfOnePage(dir);
+                            // With no author, -1 is written as author.
+                            int a = author.HasValue ? author.Value : -1;
+                            saveIMG.Export(img, lang, a, dest);
+                            Files.Add(saveIMG.FileInfo.FullName);
+                        }
                         break;
 
 
@@ -156,10 +158,12 @@ namespace Common.PDF
                         string dest = Path.Combine(dir, string.Format(
                             "{0}_{1:ddMMyyyy}_{2:hhmmss}_{3}.pdf", defaultFileName, DateTime.Now, DateTime.Now,
                             DateTime.Now.Millisecond));
-                        Bitmap img = new Bitmap(fi.FullName);
-                        ExportPdfOnePage saveIMG = new ExportPdfOnePage(dir);
-                        int a = author.HasValue ? author.Value : -1;
-                        saveIMG.Export(img, lang, a, dest);
+                        using (Bitmap img = new Bitmap(fi.FullName))
+                        {
+                            ExportPdfOnePage saveIMG = new ExportPdfOnePage(dir);
+                            int a = author.HasValue ? author.Value : -1;
+                            saveIMG.Export(img, lang, a, dest);
+                        }
                         Files.Add(dest);
                         break;
 
