@@ -34,12 +34,6 @@ namespace Common.JpkProgram
 
         public void UpdateKlient(KontrahentItem k)
         {
-            // This throws whenever a client with the same code exists, which is exactly the client
-            // it would replace.
-            if (Klienci.Any(x => x.Akronim == k.Akronim))
-            {
-                throw new System.Exception("Istnieje już klient z kodem " + k.Akronim);
-            }
             var kk = Klienci.FirstOrDefault(x => x.Akronim == k.Akronim);
             Klienci.Remove(kk);
             Klienci.Add(k);
