@@ -141,10 +141,16 @@ namespace Common.Kadry.View.Modules
             var kadry = KadryInitializer.Init(program);
 
             // The client record is matched by being active and by a login equal to the program's
-            // company name; if none matches, login_knt is null and the label line below throws.
+            // company name; if none matches, the module is logged out and nothing is loaded.
             login_knt =
                 Context.DbSession.Query<Kontrahenci>()
                     .FirstOrDefault(a => a.Aktywny && a.OptimaLogin == program.Firma.NazwaProgramFK);
+
+            if (login_knt == null)
+            {
+                LogoutFk();
+                return;
+            }
 
             Context.ShowWaiter("Pobieranie listy pracowników", "Proszę czekać");
             pracownikItemBindingSource.DataSource = kadry.GetPracownicy(false);
@@ -154,8 +160,6 @@ namespace Common.Kadry.View.Modules
             Context.CloseWaiter();
 
 
-            // Reads login_knt without a null check, so it depends on the query above having found
-            // an active client.
             loginLabel.Caption = "Zalogowano do: [" + login_knt.OptimaLogin + "]";
         }
         protected override void LogoutFk()
