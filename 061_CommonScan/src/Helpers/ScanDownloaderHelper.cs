@@ -232,7 +232,7 @@ namespace Common.Scan.Helpers
 			{
 				OnScanDownlaod(new ScanDownloaderEvent(ex.Message));
 
-				return url;
+				throw;
 			}
 		}
 	}
