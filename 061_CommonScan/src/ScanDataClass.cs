@@ -106,8 +106,8 @@ namespace Common.Scan
                 return (Math.Round(p,2) * 100);
 
             // With 3 rate rows p4 is 0.15 and each equal net amount or equal rate adds 0.075; an
-            // empty array divides by zero.
-            var p4 = 0.45m / faktura.PozycjeFvat.PozycjaNr.Length;
+            // empty array gives 0.
+            var p4 = faktura.PozycjeFvat.PozycjaNr.Length > 0 ? 0.45m / faktura.PozycjeFvat.PozycjaNr.Length : 0m;
             var p5 = p4 / 2;
             netto_old += faktura.PozycjeFvat.NettoRazem;
             netto_new += faktura_old.PozycjeFvat.NettoRazem;
