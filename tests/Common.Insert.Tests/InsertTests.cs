@@ -123,5 +123,29 @@ namespace Common.Insert.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        [Fact]
+        public void Pit36AmountIsReadTheSameUnderADotDecimalCulture()
+        {
+            using (var db = new Entities(conn))
+            {
+                db.dekl__Ewid.Add(new dekl__Ewid { de_Id = 3, de_idWzorca = 1, de_OkresOd = new DateTime(2024, 1, 1), de_OkresDo = new DateTime(2024, 12, 31) });
+                db.dekl_Pole.Add(new dekl_Pole { dp_Id = 1, dp_IdDeklaracji = 3, dp_NrPola = 53, dp_Wartosc = "12.50" });
+                db.SaveChanges();
+            }
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                using (var db = new Entities(conn))
+                {
+                    Assert.Equal(12.50m, db.dekl__Ewid.Single(x => x.de_Id == 3).GetPit36Dane(20).Przychod);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
