@@ -124,5 +124,36 @@ namespace Common.Insert.Tests
             // the next purchase count of March sees it
             Assert.Equal(2, new InsertStats(insert).GetFkDocCount("Firma_Sql", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), TypRejestru.Zakup));
         }
+
+        [Fact]
+        public void CorrectionOfDocumentMissingFromRegisterIsEntered()
+        {
+            var creator = new RejestrVatInsertCretor(insert);
+            var item = new RejestrVatInsertItem
+            {
+                EwidencjaID = 1,
+                Typ = TypRejestru.Zakup,
+                NumerDokumentu = "KFZ/1/2024",
+                Korekta = true,
+                DokumentKorygowany = "FZ/7/2023",
+                DataWystawienia = new DateTime(2024, 3, 10),
+                DataOtrzymania = new DateTime(2024, 3, 12),
+                DataZakDostawy = new DateTime(2024, 3, 10),
+                Termin = new DateTime(2024, 3, 24),
+                RokVat = 2024,
+                MiesiacVat = 3,
+                Waluta = "PLN",
+                Podmiot = new KontrahentItem { NIP = "5260001246" },
+                Rodzaj = new Common.FK.Items.DaneClass { Wartosc = 3 },
+                Pozycje = new System.Collections.Generic.List<PozycjaVat> { new PozycjaVat { KwotaNetto = -100m, KwotaVat = -23m } }
+            };
+
+            Assert.True(creator.Create(item), ((Meltalix.Data.Interfaces.ICreatorItem)creator).Error);
+
+            using (var db = new Entities(conn))
+            {
+                Assert.Equal("FZ/7/2023", db.vat__EwidVAT.Single(x => x.ev_NrDokumentu == "KFZ/1/2024").ev_KorektaVATNrDokKorygowany);
+            }
+        }
     }
 }
