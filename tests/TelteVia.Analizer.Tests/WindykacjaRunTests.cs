@@ -207,5 +207,25 @@ namespace TelteVia.Analizer.Tests
                 Assert.Equal("B30", s.Query<WindykacjaLog>().Single().EtapKod);
             }
         }
+
+        /// <summary>
+        /// A done task of the e-mail stage for another invoice of the client, whose event ID
+        /// contains this invoice's one (501 against 50), does not count for this invoice: its
+        /// reminder is sent.
+        /// </summary>
+        [Fact]
+        public void ZadanieInnejFakturyNieWstrzymujePrzypomnienia()
+        {
+            var alfa = Klient("ALFA2", "600100200");
+            Naleznosc(10, "ALFA2", "ksiegowosc@alfa.test", 50, "FS/5/2026", DateTime.Today.AddDays(-7), 1230m);
+            var schemat = Schemat(alfa);
+            Zapisz(new TelteViaToDo { EtapWindykacji = schemat.EtapyWindykacji[0], Klient = alfa, Flag = TelteViaToDoFlag.Wykonany, DataUtworzenia = DateTime.Today.AddDays(-1), TypSchematu = TypSchematuWindyk.Faktura, FakturyList = "501" });
+            Zadanie();
+
+            new SpyService.WorkerJob().Execute();
+            Polacz();
+
+            Assert.Equal("ksiegowosc@alfa.test", Assert.Single(smtp.Messages).To.Mailboxes.Single().Address);
+        }
     }
 }
