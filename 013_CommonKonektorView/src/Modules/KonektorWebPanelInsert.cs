@@ -130,7 +130,7 @@ namespace Common.Konektor.View.Modules
 
                 // Already processed documents are logged and counted on the progress bar but not
                 // imported.
-                if (f.DaneFaktury.PrzetworzonoPlik.Value)
+                if (f.DaneFaktury.PrzetworzonoPlik == true)
                 {
                     dlg.AddZdarzenie(string.Format(Langs.Konektor.DokumentJestJuzPtrzetworzony, f.Faktura.NrFaktury));
                     dlg.importProgress.PerformStep();
