@@ -176,6 +176,14 @@ namespace Common.Enova.Logic.Tests
             Assert.Single(enova.KontrahenciList);
         }
 
+        [Fact]
+        public void Kontrahent_ZListyPoZalogowaniu_ZnajdowanyPoKodzie()
+        {
+            var enova = Zaloguj(NowaBaza());
+
+            Assert.Equal("Dostawca Sp. z o.o.", enova.GetKontrahentItemByAkronim("DOSTAWCA").Nazwa);
+        }
+
         /// <summary>The register entry as the connector screen builds it from an OCR'd invoice.</summary>
         private static RejestrVatEnovaItem ZFaktury(EnovaClass enova, Faktura f, bool zPlatnoscia)
         {
