@@ -246,6 +246,28 @@ namespace Common.Enova.Logic.Tests
         }
 
         [Fact]
+        public void Korekta_FakturyZakupu_WskazujeKorygowanyDokument()
+        {
+            string baza = NowaBaza();
+            var enova = Zaloguj(baza);
+            var creator = new RejestrVatEnovaCretor(enova);
+            Assert.True(creator.Create(ZFaktury(enova, FakturaOcr(), true)), creator.Error);
+            var f = FakturaOcr();
+            f.NrFaktury.NrFaktury = "KOR/1/2026";
+            var korekta = ZFaktury(enova, f, true);
+            korekta.KorektaDo = enova.GetRVatByID<RejestrVatEnovaItem>(creator.IdFk);
+
+            var creatorKorekty = new RejestrVatEnovaCretor(enova);
+            Assert.True(creatorKorekty.Create(korekta), creatorKorekty.Error);
+
+            using (var s = BusApplication.Instance[baza].Login(false, Operator, Haslo).CreateSession(true, false))
+            {
+                var dok = CoreModule.GetInstance(s).DokEwidencja[Convert.ToInt32(creatorKorekty.IdFk)];
+                Assert.Equal(Convert.ToInt32(creator.IdFk), dok.KorektaDo.ID);
+            }
+        }
+
+        [Fact]
         public void FakturaZakupu_BezSposobuZaplaty_NicNieZapisuje()
         {
             var enova = Zaloguj(NowaBaza());
