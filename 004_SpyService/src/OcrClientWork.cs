@@ -49,6 +49,8 @@ namespace SpyService
                         // Sets the client's lock before any file is read; it is cleared again
                         // further down.
                         reader.LockKontrahent(true, klientId);
+                        try
+                        {
                         ClientMainPathGenerator path = new ClientMainPathGenerator(klient);
 
                         reader.ReadCurrentFolder(clientDocs.DocZakup, path.ZakupPath, ocr, new OcrParams(false));
@@ -59,9 +61,12 @@ namespace SpyService
                         }
 
                         path.Dispose(); path = null;
-                        // Runs only if both folder reads succeed; after an exception the lock
-                        // stays set until StopOCR or another process clears it.
-                        reader.LockKontrahent(false, klientId);
+                        }
+                        finally
+                        {
+                            // Runs also when a folder read throws, so the lock is always cleared.
+                            reader.LockKontrahent(false, klientId);
+                        }
                         ocr.CleadTmpDir();
                     }
 
