@@ -271,13 +271,13 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                 p.AddElement("Kwota", 0m);
         }
         /// <summary>
-        /// Converts the dot in the p37 value to a comma before parsing with the current culture; a
+        /// Converts a comma in the p37 value to a dot before parsing with the invariant culture; a
         /// failed parse returns 0, and a missing node throws.
         /// </summary>
         private decimal GetCurrencyVat(XmlDocument xml)
         {
             decimal amount;
-            decimal.TryParse(xml.SelectSingleNode("/ZUSDRA/IV/p37").InnerText.Replace(".", ","), out amount);
+            decimal.TryParse(xml.SelectSingleNode("/ZUSDRA/IV/p37").InnerText.Replace(",", "."), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out amount);
             return amount;
         }
     }
