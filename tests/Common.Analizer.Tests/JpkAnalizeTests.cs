@@ -97,6 +97,31 @@ namespace Common.Analizer.Tests
             }
         }
 
+        /// <summary>
+        /// A sale dated in another month of the declaration's year is flagged as well.
+        /// </summary>
+        [Fact]
+        public void DataSprzedazyZInnegoMiesiacaTegoSamegoRoku()
+        {
+            var jpk = JpkV7M(2024, 3,
+                "<SprzedazWiersz><LpSprzedazy>1</LpSprzedazy><NrKontrahenta>5260250274</NrKontrahenta><NazwaKontrahenta>Alfa sp. z o.o.</NazwaKontrahenta>" +
+                "<DowodSprzedazy>FV/7/02/2024</DowodSprzedazy><DataWystawienia>2024-03-01</DataWystawienia><DataSprzedazy>2024-02-27</DataSprzedazy><K_19>100.00</K_19><K_20>23.00</K_20></SprzedazWiersz>");
+            var knt = KlientZPlikiem(catalog, "1234563218", jpk);
+
+            using (var s = DbCore.GetCurrentSession())
+            {
+                var loader = new JpkLoader(s);
+                loader.Load(knt.OptimaLogin, DateTime.Now.AddDays(-1), new DateTime(2024, 3, 1));
+                var analizer = new MainAnalizer<DateAnalizer>().GetInstance();
+                analizer.Init(s, s.Get<Kontrahenci>(knt.ID));
+                analizer.DoAnalize(new AnalizParams(), loader.JpkItems.Single());
+
+                var wynik = Assert.Single(analizer.ResultsItems);
+                Assert.Equal("FV/7/02/2024", wynik.NrFaktury);
+                Assert.Contains("27-02-2024", wynik.Message);
+            }
+        }
+
         private static System.Configuration.ApplicationSettingsBase Ustawienia => (System.Configuration.ApplicationSettingsBase)typeof(Meltalix.Business.ContextApp).Assembly
             .GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
 
