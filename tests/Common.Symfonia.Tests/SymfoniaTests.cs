@@ -286,6 +286,18 @@ namespace Common.Symfonia.Tests
                 // Rozrachunek tylko na koncie rozrachunkowym kontrahenta.
                 var roz = Assert.Single(DbCore.GetList<rozrachunki>().Where(r => r.dokId == id));
                 Assert.Equal(123m, roz.doRozlZl);
+
+                // Ta sama faktura w euro po kursie 4,00: nagłówek, zapisy i rozrachunek w złotych.
+                rvat.NumerDokumentu = "FZ 8/2024";
+                rvat.NrEwidencji = sage.GetNumerDokumentu("FVZ");
+                rvat.Waluta = "EUR";
+                rvat.Kurs = 4m;
+                var walutowy = new RejestrVatSageSymfoniaCretor(sage);
+                Assert.True(walutowy.Create(rvat), walutowy.Error);
+                var idEur = (int)walutowy.ReturnObject;
+                Assert.Equal(492m, DbCore.GetList<Dokumenty>().Single(x => x.Id == idEur).Kwota);
+                Assert.Equal(new[] { 492m, 400m, 92m }, DbCore.GetList<Zapisy>().Where(z => z.Dokument == idEur).OrderBy(z => z.IdDlaRozliczen).Select(z => z.Kwota).ToArray());
+                Assert.Equal(492m, DbCore.GetList<rozrachunki>().Single(r => r.dokId == idEur).doRozlZl);
             }
             finally
             {
