@@ -56,7 +56,7 @@ namespace Common.Core.Tests
         }
 
         /// <summary>Acts as the user: when the picker opens, notes what it lists and confirms the certificate named cn.</summary>
-        static (bool wynik, List<string> lista) WybierzWOknie(Signer signer, string cn)
+        static (bool wynik, List<string> lista) WybierzWOknie(Signer signer, string cn, bool anuluj = false)
         {
             var lista = new List<string>();
             using (var timer = new Timer { Interval = 200 })
@@ -75,7 +75,7 @@ namespace Common.Core.Tests
                         lista.Add(item.Text);
                         item.Selected = item.Text == cn;
                     }
-                    ((IButtonControl)okno.AcceptButton).PerformClick();
+                    ((IButtonControl)(anuluj ? okno.CancelButton : okno.AcceptButton)).PerformClick();
                 };
                 timer.Start();
                 return (signer.SelectCert(), lista);
@@ -104,6 +104,25 @@ namespace Common.Core.Tests
             {
                 Usun(wazny);
                 Usun(wygasly);
+            }
+        }
+
+        [Fact]
+        public void SelectCertAnulowanyNieZwracaSukcesu()
+        {
+            string cn = "Meltalix test anulowany " + Guid.NewGuid().ToString("N");
+            var wazny = DodajCertyfikat(cn, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(30), true);
+            try
+            {
+                var signer = new TestSigner();
+                var (wynik, _) = WybierzWOknie(signer, cn, true);
+
+                Assert.False(wynik);
+                Assert.Null(signer.Wybrany);
+            }
+            finally
+            {
+                Usun(wazny);
             }
         }
 
