@@ -154,6 +154,27 @@ namespace Common.Synchronizacja.Tests
         }
     
         /// <summary>
+        /// An Insert declaration's amount written with a decimal point keeps its value under a
+        /// culture whose decimal separator is a point.
+        /// </summary>
+        [Fact]
+        public void DeklaracjaInsert_KwotaZKropkaPodKulturaZKropka()
+        {
+            var d = new Common.Insert.DB.V173.dekl__Ewid();
+            d.dekl_Pole.Add(new Common.Insert.DB.V173.dekl_Pole { dp_NrPola = 209, dp_Wartosc = "1234.56" });
+            var kultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                Assert.Equal(1234.56m, new Classes.DeklaracjaDaneInsert().GetPit36Dane(d, 20)["do_zaplaty"]);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = kultura;
+            }
+        }
+    
+        /// <summary>
         /// The SMS notice goes through the SMSApi client (its endpoint a stand-in on 127.0.0.1) with
         /// the office's SMSApi account from the configuration; a refusal comes back as an error.
         /// </summary>
