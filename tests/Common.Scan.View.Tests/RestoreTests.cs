@@ -65,7 +65,7 @@ namespace Common.Scan.View.Tests
         }
 
         /// <summary>Opens the panel from its menu button and runs akcja in it; messages are read and answered Tak.</summary>
-        private void Otworz(List<string> komunikaty, System.Action<Form> akcja)
+        private void Otworz(List<string> komunikaty, System.Action<Form> akcja, string rola = "Ksiegowa")
         {
             using (var panel = new LocalHttpStandIn((path, body) => System.Tuple.Create(200, "application/json", path.StartsWith("/login") ? "{\"token\":\"t1\"}" : "[]")))
             {
@@ -75,7 +75,7 @@ namespace Common.Scan.View.Tests
                     var ctx = fx.Context;
                     ctx.LoadLicencja();
                     ctx.Licencja.ServiceUrl = panel.Url;
-                    var rule = new Rules { Name = "Ksiegowa", Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.SKANY, ModuleAccess = ModuleAccess.ReadWrite } }.SerializeToString() };
+                    var rule = new Rules { Name = rola, Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = ModulesName.SKANY, ModuleAccess = ModuleAccess.ReadWrite } }.SerializeToString() };
                     var user = new Users { Name = "anna", Rules = rule, Password = "tajne".ToMd5() };
                     using (var tr = ctx.DbSession.BeginTransaction())
                     {
@@ -137,6 +137,20 @@ namespace Common.Scan.View.Tests
             {
                 conn.Open();
                 using (var cmd = new Npgsql.NpgsqlCommand("select status || '/' || przetworzonoplik || '/' || nieksiegowac from danefaktury where id = @id", conn))
+                {
+                    cmd.Parameters.AddWithValue("id", id);
+                    return System.Convert.ToString(cmd.ExecuteScalar());
+                }
+            }
+        }
+
+        /// <summary>The scan's read invoice (XML) as stored.</summary>
+        private static string Xml(int id)
+        {
+            using (var conn = new Npgsql.NpgsqlConnection(OptimaFixture.ConnectionString))
+            {
+                conn.Open();
+                using (var cmd = new Npgsql.NpgsqlCommand("select xml from danefaktury where id = @id", conn))
                 {
                     cmd.Parameters.AddWithValue("id", id);
                     return System.Convert.ToString(cmd.ExecuteScalar());
@@ -216,6 +230,24 @@ namespace Common.Scan.View.Tests
             Assert.Equal(1, wierszy);
             Assert.True(File.Exists(pdf));
             Assert.Equal((int)DaneFakturyStatus.Nowy + "/false/false", przywrocony);
+        }
+
+        /// <summary>
+        /// The administrator's "Cofnij zatwierdzenie" on a scan never approved keeps the invoice read
+        /// from it: there is no earlier XML to go back to.
+        /// </summary>
+        [Fact]
+        public void CofnijZatwierdzenieNiezatwierdzonegoSkanuZostawiaOdczytanaFakture()
+        {
+            var df = Skan(out string pdf);
+            string odczytana = df.Xml;
+            var komunikaty = new List<string>();
+
+            Otworz(komunikaty, okno => WybierzZMenu(okno, Common.Scan.Langs.Scan.CofnijZatwierdzenie), "Administrator");
+
+            Assert.Single(komunikaty);
+            Assert.Equal(odczytana, Xml(df.ID));
+            Assert.Equal((int)DaneFakturyStatus.Nowy + "/false/false", Odczytaj(df.ID));
         }
     }
 }
