@@ -410,13 +410,13 @@ namespace Common.Scan.View.Modules {
                     list.Add(mainView.GetRow(rowHandel) as ScanBankImportsDataClass);
                 }
 
+                var pliki_do_usuniecia = new List<string>();
                 using (var trs = this.Context.DbSession.BeginTransaction()) {
                     foreach (var v in list) {
-                        // PDF files are removed from disk at once. Only the database deletions
-                        // wait for the commit.
-                        if (v.Import.DaneWyciag != null && File.Exists(v.Import.DaneWyciag.PdfName)) {
-                            File.Delete(v.Import.DaneWyciag.PdfName);
-                            this.Context.AddLog("Usunięto plik -> " + v.Import.DaneWyciag.PdfName);
+                        // PDF files are removed from disk only after the database deletions are
+                        // committed.
+                        if (v.Import.DaneWyciag != null) {
+                            pliki_do_usuniecia.Add(v.Import.DaneWyciag.PdfName);
                         }
 
                         this.Context.DbSession.Delete(v.Import);
@@ -426,6 +426,13 @@ namespace Common.Scan.View.Modules {
                         this.Context.AddLog("Usunięto wyciag -> " + v.Import.ID);
                     }
                     trs.Commit();
+                }
+
+                foreach (string plik in pliki_do_usuniecia) {
+                    if (File.Exists(plik)) {
+                        File.Delete(plik);
+                        this.Context.AddLog("Usunięto plik -> " + plik);
+                    }
                 }
 
                 mainView.RefreshData();
