@@ -467,10 +467,10 @@ namespace Common.Scan.View.ViewControl.Symfonia
                 var kntId = kontrahentInput1.SelectedKnt != null ? kontrahentInput1.SelectedKnt.ID.ToString() : "x";
                 if (m.Default == true) {
                     // With the default mask, the contractor account is the first 201 account
-                    // ending with the id. The net account is the first leaf account under the
-                    // first account whose name contains "sprzedaż", compared in the current
-                    // culture and ignoring case.
-                    var kontoKontrahent = Sage.Konta.Where(x => x.Konto == 201 && x.KontoStr.EndsWith(kntId)).FirstOrDefault();
+                    // ending with a dash and the id. The net account is the first leaf account
+                    // under the first account whose name contains "sprzedaż", compared in the
+                    // current culture and ignoring case.
+                    var kontoKontrahent = Sage.Konta.Where(x => x.Konto == 201 && x.KontoStr.EndsWith("-" + kntId)).FirstOrDefault();
                     if (kontoKontrahent != null)
                         m.kontoKontrahent = kontoKontrahent.KontoStr;
                     var kontoSprzedGlw = Sage.Konta.FirstOrDefault(x => !string.IsNullOrEmpty(x.Nazwa) && x.Nazwa.IndexOf("sprzedaż", StringComparison.CurrentCultureIgnoreCase) >= 0);
