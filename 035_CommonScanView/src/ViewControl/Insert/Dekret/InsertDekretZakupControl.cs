@@ -41,8 +41,10 @@ namespace Common.Scan.View.ViewControl.Insert.Dekret
             if (rodzajEdit.EditValue == null)
                 throw new Exception(Lang.MainLang.select_type_transaction);
 
-            // Convert.ToInt32 throws FormatException when the year or month text is empty or not
-            // numeric. The casts on the special-case editors throw when their EditValue is null.
+            // Empty or non-numeric year and month text is passed on as 0. The casts on the
+            // special-case editors throw when their EditValue is null.
+            int.TryParse(rokRozlEdit.Text, out int rokVat);
+            int.TryParse(miesiacRozlEdit.Text, out int miesiacVat);
             RejestrVatInsertItem rVatItem = new RejestrVatInsertItem
             {
                 EwidencjaID = ewidencja.ID,
@@ -55,8 +57,8 @@ namespace Common.Scan.View.ViewControl.Insert.Dekret
                 Kategoria = kategoriaEdit.GetSelectedDataRow() as Meltalix.Data.Items.KategoriaKodOpisClass,
                 OdliczajVatPoZaplaceniu = odliczajPoZaplaceniuEdit.Checked,
                 DataOtrzymania = dataOtrzymaniaEdit.DateTime,
-                RokVat = Convert.ToInt32(rokRozlEdit.Text),
-                MiesiacVat = Convert.ToInt32(miesiacRozlEdit.Text),
+                RokVat = rokVat,
+                MiesiacVat = miesiacVat,
                 DataZakDostawy = dataZakupuEdit.DateTime,
                 Termin = terminEdit.DateTime,
                 TerminCheck = terminCheck.Checked,
