@@ -75,10 +75,11 @@ namespace Common.Scan.View.ViewControl.Insert
 			_rejestr.OdliczajVatPoZaplaceniu = odliczajPoZaplaceniuEdit.Checked;
 			_rejestr.DataOtrzymania = dataOtrzymaniaEdit.DateTime;
 
-			// Convert.ToInt32 throws on text that is not a whole number; an empty field also
-			// fails, because the text is not null.
-			_rejestr.RokVat = Convert.ToInt32(rokRozlEdit.Text);
-			_rejestr.MiesiacVat = Convert.ToInt32(miesiacRozlEdit.Text);
+			// Empty or non-numeric year and month text is passed on as 0.
+			int.TryParse(rokRozlEdit.Text, out int rokVat);
+			int.TryParse(miesiacRozlEdit.Text, out int miesiacVat);
+			_rejestr.RokVat = rokVat;
+			_rejestr.MiesiacVat = miesiacVat;
 			_rejestr.DataZaplaty = dataZaplatyEdit.DateTime;
 			_rejestr.DataZakDostawy = dataZakupuEdit.DateTime;
 			_rejestr.Termin = terminEdit.DateTime;
