@@ -30,6 +30,8 @@ namespace Common.Scan.View.ViewControl.Insert
             }
 
             RejestrVatInsertCretor creator = new RejestrVatInsertCretor(this.Insert);
+            int.TryParse(rokRozlEdit.Text, out int rokVat);
+            int.TryParse(miesiacRozlEdit.Text, out int miesiacVat);
             RejestrVatInsertItem item = new RejestrVatInsertItem
             {
                 EwidencjaID = ewidencja.ID,
@@ -42,8 +44,8 @@ namespace Common.Scan.View.ViewControl.Insert
                 Kategoria = kategoriaEdit.GetSelectedDataRow() as KategoriaKodOpisClass,
                 OdliczajVatPoZaplaceniu = odliczajPoZaplaceniuEdit.Checked,
                 DataOtrzymania = dataOtrzymaniaEdit.DateTime,
-                RokVat = Convert.ToInt32(rokRozlEdit.Text),
-                MiesiacVat = Convert.ToInt32(miesiacRozlEdit.Text),
+                RokVat = rokVat,
+                MiesiacVat = miesiacVat,
                 DataZakDostawy = dataZakupuEdit.DateTime,
                 Termin = terminEdit.DateTime,
                 TerminCheck = terminCheck.Checked,
