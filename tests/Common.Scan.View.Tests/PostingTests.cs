@@ -805,5 +805,40 @@ namespace Common.Scan.View.Tests
             Assert.Equal(new[] { "202-" + sage.KontrahentExistByNip("7010002137").ItemId, "402", "221-2" }, zapisy.Select(z => z.Konto).ToArray());
             Assert.Equal(new[] { 123m, 100m, 23m }, zapisy.Select(z => z.Kwota).ToArray());
         }
+
+        /// <summary>A document dated in another month of the working year is saved in Symfonia only after the out-of-period question.</summary>
+        [Fact]
+        public void DokumentSymfoniiZInnegoMiesiacaPytaOOkresRoboczy()
+        {
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.SymfoniaFiK;
+            string baza = FirmaSymfonii();
+            var df = Skan(baza, "FZ 52/03/2024", "7010002137");
+            var komunikaty = new List<string>();
+            var data = new DateTime(DateTime.Today.Year, DateTime.Today.Month == 1 ? 2 : 1, 15);
+
+            Zaksieguj(komunikaty, f =>
+            {
+                if (f is LoginSageSymfoniaFilterDialog dlg)
+                {
+                    ((DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(dlg, "firmaComboBox")).EditValue = baza;
+                    ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                    if (dlg.Visible && dlg.DialogResult != DialogResult.OK)
+                        dlg.DialogResult = DialogResult.Cancel;
+                    return true;
+                }
+                return false;
+            }, dok => ((DevExpress.XtraEditors.DateEdit)ProgramFixture.Find(dok, "dataDokumentuEdit")).DateTime = data);
+
+            fx.Context.DbSession.Clear();
+            var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+            using (var t = fx.Context.DbSession.BeginTransaction())
+            {
+                // the other Symfonia test logs into the same company and must find its own client
+                zapisany.Kontrahent.OptimaLogin = null;
+                t.Commit();
+            }
+            Assert.Equal(new[] { Meltalix.Lang.MainLang.doc_date_no_period_quest }, komunikaty);
+            Assert.Equal(DaneFakturyStatus.Zatwierdzony, zapisany.Status);
+        }
     }
 }
