@@ -614,8 +614,11 @@ namespace RDPFileLib
             if (ret.ToLower() != "sbbpadessignatureok")
                 throw new ApplicationException(ret);
 
+            string lfn = Path.GetTempFileName();
+            UploadFileFromRemoteClient(filePath, lfn);
             File.Delete(xmlFilePath);
-            UploadFileFromRemoteClient(filePath, xmlFilePath);
+            File.Copy(lfn, xmlFilePath);
+            File.Delete(lfn);
             DeleteFile(filePath);
         }
 
