@@ -55,9 +55,8 @@ namespace Meltalix.DB.Model
             {
                 // Only when the stored value is 0 and AccountNr has more than 10 characters: takes
                 // the four characters at offset 2 after removing spaces and uses them as the enum
-                // value. A null value is left alone, and AccountNr must not be null or the length
-                // check throws.
-                if(_bank == 0 && AccountNr.Length > 10  && int.TryParse(AccountNr.Replace(" ", "").Substring(2, 4), out int paramBank))
+                // value. A null value or a null AccountNr is left alone.
+                if(_bank == 0 && AccountNr != null && AccountNr.Length > 10  && int.TryParse(AccountNr.Replace(" ", "").Substring(2, 4), out int paramBank))
                 {
                     // Caches the derived value, so later reads return it without parsing again.
                     _bank = (BankEnum)paramBank;
