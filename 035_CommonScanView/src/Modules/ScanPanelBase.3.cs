@@ -537,7 +537,7 @@ namespace Common.Scan.View.Modules
             try
             {
                 Context.ShowWaiter(MainLang.TrwaOtwieranieAplikacji, "Proszę czekać");
-                Process.Start(Path.Combine(Application.StartupPath, "MeltalixReader.exe"), item.DaneFaktury.PdfName);
+                Process.Start(Path.Combine(Application.StartupPath, "MeltalixReader.exe"), "\"" + item.DaneFaktury.PdfName + "\"");
             }
             catch (Exception ex)
             {
