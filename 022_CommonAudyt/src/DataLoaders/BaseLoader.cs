@@ -70,7 +70,7 @@ namespace Common.Audyt.DataLoaders
             // An empty path means no recognised invoice is linked to this entry.
             var path = GetDocumentPath(id_program_fk);
             if (!string.IsNullOrEmpty(path))
-                Process.Start(System.IO.Path.Combine(Application.StartupPath, "MeltalixReader.exe"), path);
+                Process.Start(System.IO.Path.Combine(Application.StartupPath, "MeltalixReader.exe"), "\"" + path + "\"");
             else
                 CommonDialogs.MessageBoxInfo(MainLang.FilePDFNoExist);
         }
