@@ -756,7 +756,7 @@ namespace Common.Scan.View.Modules
         {
             if (!sdc.Faktura.Kontrahent.FlagaNip)
                 sdc.KontrahentStatus = (int)ScanDataStatus.NieZnajdzionoInormacjiOKontrahencie;
-            else sdc.KontrahentStatus = Convert.ToInt32(program.KontrahenciList.Count(q => q.NIP.Replace("-", "").Trim().Equals(sdc.Faktura.Kontrahent.NIP.Replace("-", ""))) > 0);
+            else sdc.KontrahentStatus = Convert.ToInt32(program.KontrahenciList.Count(q => (q.NIP ?? string.Empty).Replace("-", "").Trim().Equals(sdc.Faktura.Kontrahent.NIP.Replace("-", ""))) > 0);
             
             // Called from the download running in the progress dialog, so the binding source is
             // changed on the UI thread.
