@@ -65,6 +65,24 @@ namespace RDPFileLib.Tests
         }
 
         /// <summary>
+        /// A file fetched over an older, longer local copy replaces it whole; no tail of the old
+        /// copy stays after the new data.
+        /// </summary>
+        [Fact]
+        public void UploadFileFromRemoteClientReplacesLongerLocalFile()
+        {
+            string client_file = Path.Combine(NewDir(), "faktura.pdf");
+            byte[] content = Enumerable.Range(0, 3000).Select(i => (byte)(i % 7)).ToArray();
+            File.WriteAllBytes(client_file, content);
+            string local = Path.Combine(NewDir(), "kopia.pdf");
+            File.WriteAllBytes(local, Enumerable.Repeat((byte)1, 8000).ToArray());
+
+            new RDPFile().UploadFileFromRemoteClient(client_file, local);
+
+            Assert.Equal(content, File.ReadAllBytes(local));
+        }
+
+        /// <summary>
         /// A file of this machine saved on the client: its length is announced, then it goes in
         /// pieces of CHANNEL_CHUNK_LENGTH - 2 bytes.
         /// </summary>
