@@ -158,6 +158,29 @@ namespace Meltalix.DB.Tests
         }
 
         [Fact]
+        public void SchematWindykacji_Deleted_KeepsItsClients()
+        {
+            int id;
+            using (var s = DbCore.GetCurrentSession())
+            {
+                var schemat = Save(s, new SchematWindykacji { Kod = "S" + tag, Nazwa = "Schemat " + tag });
+                id = Save(s, new Kontrahenci { Nazwa = "S " + tag, SchematWindykacji = schemat }).ID;
+            }
+            using (var s = DbCore.GetCurrentSession())
+            using (var tr = s.BeginTransaction())
+            {
+                s.Delete(s.Query<SchematWindykacji>().Single(x => x.Kod == "S" + tag));
+                tr.Commit();
+            }
+            using (var s = DbCore.GetCurrentSession())
+            {
+                var k = s.Get<Kontrahenci>(id);
+                Assert.Equal("S " + tag, k?.Nazwa);
+                Assert.Null(k.SchematWindykacji);
+            }
+        }
+
+        [Fact]
         public void Konfiguracja_SavedValueIsReadByHelpers()
         {
             using (var s = DbCore.GetCurrentSession())
