@@ -157,6 +157,17 @@ namespace Common.Migrations.Tests
         }
 
         [Fact]
+        public void Symfonia_AmountWithDecimalPointReadAsIs()
+        {
+            var poz = new Common.Migrations.RvatConverters.Symfonia2Optima.SymfoniaRejestrPozycja(new[] { "wartosc=12.50", "Stawka=23" });
+
+            poz.LoadData();
+
+            Assert.Equal(12.50m, poz.Wartosc);
+            Assert.Equal(23m, poz.Stawka);
+        }
+
+        [Fact]
         public void JpkFa_MalformedFileIsRefused()
         {
             var optima = fx.Zalogowany();
