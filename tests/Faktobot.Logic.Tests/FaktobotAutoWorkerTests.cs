@@ -123,6 +123,28 @@ namespace Faktobot.Logic.Tests
             Assert.Equal(0, optima.GetOptimaValue("select count(*) from CDN.TraNag").Fields[0].Value);
         }
 
+        [Fact]
+        public void InvoicesAboveTheLimitAreBilledAtTheRateEach()
+        {
+            using (var s = DbCore.GetCurrentSession())
+                ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.FaktobotConfig, "{\"Podstawowa\":{\"Select\":true,\"KodTowarUsluga\":\"OBSLUGA\"},\"FakturyPonadLimit\":{\"Select\":true,\"KodTowarUsluga\":\"FAKTURY PONAD LIMIT\"}}", s);
+            var alfa = Klient("ALFA_FIRMA", "7010002137", "ALFA", true, 500m);
+            alfa.FaktobotLiczSprzedaz = false;
+            alfa.PlatnosciKnt[0].LimitFaktur = 2;
+            alfa.PlatnosciKnt[0].KwotaFvatPonadLimit = 2m;
+            Zapisz(alfa);
+            var baza = new Connection(OptimaFixture.Baza);
+            for (int id = 1; id <= 3; id++)
+                baza.Execute($"INSERT INTO CDN.VatNag (VaN_VaNID, VaN_Typ, VaN_RokMies) VALUES ({id}, 2, 202403)");
+            var optima = (OptimaClass)Common.FK.Core.LoginFkCore.SimpleLogin(OptimaFixture.Operator, OptimaFixture.Haslo, OptimaFixture.Firma, ProgramFKTyp.Optima);
+            optima.Init(context);
+            optima.GetKontrahenci();
+
+            Assert.Equal(new[] { "Dodano fakture: FA/1/2024 dla klienta ALFA_FIRMA" }, Uruchom(optima));
+            // 3 invoices above the limit of 2 at 2.00 each: 500 + 3 x 2.00.
+            Assert.Equal(506m, Convert.ToDecimal(optima.GetOptimaValue("select TrN_RazemNetto from CDN.TraNag").Fields["TrN_RazemNetto"].Value));
+        }
+
         private class Zbierz : IProgress<ProgressItem>
         {
             private readonly List<string> etykiety;
