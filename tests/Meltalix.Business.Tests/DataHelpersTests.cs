@@ -59,6 +59,26 @@ namespace Meltalix.Business.Tests
         }
 
         [Fact]
+        public void CommaFileHoldsPolishCapitalsAsMazoviaCodes()
+        {
+            var entry = new RejestrVatItem
+            {
+                Rejestr = "ZAKUP",
+                NumerDokumentu = "FV/2/2024",
+                Kontrahent = new KontrahentItem { NIP = "5260001246", Ulica = "Ęko 1", Miejscowosc = "Łask" },
+                Pozycje = new List<PozycjaRejestruItem> { new PozycjaRejestruItem { Netto = 10m, StawkaVatSymbol = StawkiVAT.Stawka23 } }
+            };
+            string file = Path.GetTempFileName();
+            new CommaItem(new List<RejestrVatItem> { entry }).SaveToFile(file, false);
+            string written = new string(File.ReadAllBytes(file).Select(b => (char)b).ToArray());
+            File.Delete(file);
+
+            // Mazovia codes: Ł is 0x9C, Ę is 0x90.
+            Assert.Contains("\"\u009Cask\"", written);
+            Assert.Contains("\"\u0090ko 1\"", written);
+        }
+
+        [Fact]
         public void KeduReaderTakesPayerAndDeclarationFromZusdra()
         {
             string file = Path.Combine(Path.GetTempPath(), "kedu-" + Guid.NewGuid().ToString("N") + ".xml");
