@@ -1105,6 +1105,8 @@ namespace Meltalix.EVA.View.Modules
 			{
 				faktury.Add(mainView.GetRow(r) as ScanDataClass);
 			}
+			// The files are removed from disk only after the database delete is committed.
+			var pliki_do_usuniecia = new List<string>();
 			using (var transaction = Context.DbSession.BeginTransaction())
 			{
 				foreach (var row in faktury)
@@ -1113,15 +1115,19 @@ namespace Meltalix.EVA.View.Modules
 					// removes them.
 					if (row.DaneFaktury.Status != DaneFakturyStatus.Zatwierdzony)
 					{
-						if (File.Exists(row.DaneFaktury.PdfName))
-						{
-							File.Delete(row.DaneFaktury.PdfName);
-						}
+						pliki_do_usuniecia.Add(row.DaneFaktury.PdfName);
 						Context.DbSession.Delete(row.DaneFaktury);
 						scanDataClassBindingSource.Remove(row);
 					}
 				}
 				transaction.Commit();
+				foreach (string plik in pliki_do_usuniecia)
+				{
+					if (File.Exists(plik))
+					{
+						File.Delete(plik);
+					}
+				}
 				if (this.mainView.FocusedRowHandle > -1)
 				{
 					this.mainView.UnselectRow(this.mainView.FocusedRowHandle);
