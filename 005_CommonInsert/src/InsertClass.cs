@@ -783,7 +783,7 @@ namespace Common.Insert
                 {
                     ID = Convert.ToInt32(dr["vat_Id"]),
                     Nazwa = dr["vat_Symbol"].ToString(),
-                    Wartosc = Convert.ToDecimal(dr["vat_Stawka"].ToString().Replace(".", ","))
+                    Wartosc = Convert.ToDecimal(dr["vat_Stawka"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture)
                 };
                 res.Add(stawka);
             }
