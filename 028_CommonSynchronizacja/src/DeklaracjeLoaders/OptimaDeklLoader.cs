@@ -173,9 +173,8 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                             if (dekl.TypDeklar == TypDeklarEnum.TDkl_PIT5L)
                                 podatek.TypFormularza = "5L";
                             podatek.Elementy = deklaracjeDane.GetPit5Dane(dekl);
-                            // Quarterly flag is true whenever KwartalString is non-empty; a null
-                            // value here throws, since it is not inside a try.
-                            podatek.Zmienne["kwartal"] = !String.IsNullOrEmpty((dekl.get_Wartosc("KwartalString")).ToString());
+                            // Quarterly flag is true whenever KwartalString is non-empty.
+                            podatek.Zmienne["kwartal"] = !String.IsNullOrEmpty(GetPoleDek(dekl, "KwartalString")?.ToString());
                             podatek.Typ = TypDeklaracji.PIT5_L;
                             add = true;
                             break;
