@@ -31,13 +31,14 @@ namespace DalreFen.Tests
 
         /// <summary>
         /// Wyciąg banku bez własnego czytnika (Santander, 1090): kolumny dat, opisu, kwoty i salda.
+        /// Inny rachunek wybiera bank i jego czytnik.
         /// </summary>
-        static string Wyciag(string name, string saldoPoOplacie)
+        static string Wyciag(string name, string saldoPoOplacie, string rachunek = "PL61 1090 1014 0000 0712 1981 2874")
         {
             var t = new List<(double, double, string)>
             {
                 (40, 50, "Wyciąg bankowy nr 11/2026"), (450, 50, "Strona 1 z 1"),
-                (40, 70, "Rachunek: PL61 1090 1014 0000 0712 1981 2874"),
+                (40, 70, "Rachunek: " + rachunek),
                 (40, 85, "Waluta rachunku: PLN"),
                 (40, 100, $"Okres: {Pliki.D(Od)} - {Pliki.D(Do)}"),
                 (40, 115, "Saldo początkowe: 10 000,00"),
@@ -89,6 +90,19 @@ namespace DalreFen.Tests
 
             Assert.Equal(3, w.Pozycje.Count);
             Assert.DoesNotContain(w.Pozycje, p => p.Warning);
+        }
+
+        /// <summary>
+        /// Ten sam wyciąg z rachunku banku spółdzielczego (8493) i jego czytnikiem: wiersz z jedną
+        /// linią w kolumnie kontrahenta nie przerywa czytania pozostałych pozycji.
+        /// </summary>
+        [Fact]
+        public void WyciagBankuSpoldzielczegoCzytanyWCalosci()
+        {
+            WyciagBankowy w = Czytaj(Wyciag("wyciag-bs.pdf", "11 150,00", "PL69 8493 0004 0000 0000 0012 3456"));
+
+            Assert.Equal(BankEnum.BankSpoldzielczy, w.RodzajBanku);
+            Assert.Equal(new[] { 1500m, -300m, -50m }, w.Pozycje.Select(p => p.Kwota));
         }
 
         [Fact]
