@@ -138,6 +138,46 @@ namespace SpyService.Tests
         }
 
         /// <summary>
+        /// The same job when the panel cannot give the invoice's PDF: the invoice stays waiting on
+        /// the panel, nothing is stored in DaneFaktury and the panel is not told it was taken.
+        /// </summary>
+        [Fact]
+        public void WorkerJobZostawiaFaktureBezPlikuWPaneluOnline()
+        {
+            var k = fx.Klient("bezpliku");
+            k.NIP = "5250001090";
+            using (var s = DbCore.GetCurrentSession())
+            using (var t = s.BeginTransaction())
+            {
+                s.Update(k);
+                t.Commit();
+            }
+            string xml = DalreFen.DaneFaktury.Faktura.SerializeObject(new DalreFen.DaneFaktury.Faktura());
+            using (var panel = new LocalHttpStandIn((path, body) =>
+            {
+                if (path.StartsWith("/login"))
+                    return Tuple.Create(200, "application/json", "{\"token\":\"t1\"}");
+                if (path.StartsWith("/invoices?nip=5250001090"))
+                    return Tuple.Create(200, "application/json", "[\"IDX-2\"]");
+                if (path.StartsWith("/invoice?nip=5250001090&indeks=IDX-2"))
+                    return Tuple.Create(200, "application/json", JsonConvert.SerializeObject(new { Indeks = "IDX-2", DataSkanowania = "01.03.2024 10:00:00", DocUrl = "http://127.0.0.1:1/pliki/IDX-2.pdf", TypeDoc = 0, Xml = xml, RecognaizeQual = 90m, Catalog = "Zakupy" }));
+                return Tuple.Create(200, "application/json", path.StartsWith("/invoices") ? "[]" : "{}");
+            }))
+            {
+                KonfiguracjaTableHelper.UrlOcr = panel.Url;
+                Zadanie("Pobieranie bez pliku", "Common.Scan", "Common.Scan.ScanDownloaderWorker");
+
+                new WorkerJob().Execute();
+                Polacz();
+
+                Assert.Contains(panel.Requests, r => r.StartsWith("/invoice?nip=5250001090"));
+                Assert.DoesNotContain(panel.Requests, r => r.StartsWith("/invoice/commit"));
+            }
+            using (var s = DbCore.GetCurrentSession())
+                Assert.Empty(s.Query<DaneFaktury>().Where(d => d.Kontrahent.ID == k.ID).ToList());
+        }
+
+        /// <summary>
         /// A row every minute (or every hour) whose last run started a few seconds after its tick is
         /// due at the next (60th) tick, a little under a minute (an hour) later, and not a tick before.
         /// </summary>
