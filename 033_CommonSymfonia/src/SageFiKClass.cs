@@ -398,37 +398,37 @@ namespace Common.Symfonia
 			Ini.Net.IniFile iniFile = new Ini.Net.IniFile(this.app_data);
 			foreach (KeyValuePair<string, string> keyValuePair in iniFile.ReadSection("Lista firm"))
 			{
-				string text = iniFile.ReadString("Katalogi firm", keyValuePair.Key);
+				string connectionString = iniFile.ReadString("Katalogi firm", keyValuePair.Key);
 				Dictionary<string, string> dictionary = new Dictionary<string, string>();
-				string[] array = text.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
-				for (int i = 0; i < array.Length; i++)
+				string[] parts = connectionString.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+				for (int i = 0; i < parts.Length; i++)
 				{
 					// Only the first "=" is significant. A value containing "=" is truncated, for
 					// example "PWD=a=b" gives "a".
-					string[] array2 = array[i].Split(new char[] { '=' });
-					if (array2.Count<string>() >= 2)
+					string[] keyValue = parts[i].Split(new char[] { '=' });
+					if (keyValue.Length >= 2)
 					{
 						// A repeated key within one connection string throws ArgumentException,
 						// and the whole company listing then fails.
-						dictionary.Add(array2[0], array2[1]);
+						dictionary.Add(keyValue[0], keyValue[1]);
 					}
 				}
-				string text2 = null;
-				string text3 = null;
-				dictionary.TryGetValue("SERVER", out text2);
-				dictionary.TryGetValue("DATABASE", out text3);
+				string server = null;
+				string database = null;
+				dictionary.TryGetValue("SERVER", out server);
+				dictionary.TryGetValue("DATABASE", out database);
 				this.setttings = SageSetting.Load();
-				// Throws when SERVER is absent (text2 is null), unless the configured server is
+				// Throws when SERVER is absent (server is null), unless the configured server is
 				// null too. Entries for other servers are skipped.
-				if (this.setttings.Server.Equals(text2) || this.setttings.Server.Equals(text2.Trim(new char[] { '\\' })))
+				if (this.setttings.Server.Equals(server) || this.setttings.Server.Equals(server.Trim(new char[] { '\\' })))
 				{
 					// Deduplication key is "server_database". firmy_path itself is keyed by
 					// database only, so one database on two server spellings would throw on Add.
-					string text4 = string.Format("{0}_{1}", text2, text3);
-					if (!hashSet.Contains(text4))
+					string key = string.Format("{0}_{1}", server, database);
+					if (!hashSet.Contains(key))
 					{
-						this.firmy_path.Add(text3, dictionary);
-						hashSet.Add(text4);
+						this.firmy_path.Add(database, dictionary);
+						hashSet.Add(key);
 					}
 				}
 			}
@@ -437,17 +437,17 @@ namespace Common.Symfonia
 			if (this.setttings.GetCompanyWhithServer)
 			{
 				this.GetFirmyDB();
-				foreach (KeyValuePair<string, Dictionary<string, string>> keyValuePair2 in this.companyCS)
+				foreach (KeyValuePair<string, Dictionary<string, string>> company in this.companyCS)
 				{
-					string text5 = null;
-					string text6 = null;
-					keyValuePair2.Value.TryGetValue("SERVER", out text5);
-					keyValuePair2.Value.TryGetValue("DATABASE", out text6);
-					string text7 = string.Format("{0}_{1}", text5, text6);
-					if (!hashSet.Contains(text7))
+					string server = null;
+					string database = null;
+					company.Value.TryGetValue("SERVER", out server);
+					company.Value.TryGetValue("DATABASE", out database);
+					string key = string.Format("{0}_{1}", server, database);
+					if (!hashSet.Contains(key))
 					{
-						this.firmy_path.Add(text6, keyValuePair2.Value);
-						hashSet.Add(text7);
+						this.firmy_path.Add(database, company.Value);
+						hashSet.Add(key);
 					}
 				}
 			}
@@ -508,13 +508,13 @@ namespace Common.Symfonia
 		public virtual void GetKontrahenci()
 		{
 			this.KontrahenciList = new List<IKontrahentItem>();
-			List<Kontrahent> list = DbCore.GetList<Kontrahent>();
-			List<OfficeAddresses> list2 = DbCore.GetList<OfficeAddresses>();
-			foreach (Kontrahent contraktor in list)
+			List<Kontrahent> kontrahenci = DbCore.GetList<Kontrahent>();
+			List<OfficeAddresses> adresy = DbCore.GetList<OfficeAddresses>();
+			foreach (Kontrahent contraktor in kontrahenci)
 			{
 				// Contractors without an office address are left out of the list, so they cannot
 				// be found by NIP, code or ID.
-				OfficeAddresses officeAddresses = list2.FirstOrDefault((OfficeAddresses x) => x.ContactGuid == contraktor.ContactGuid);
+				OfficeAddresses officeAddresses = adresy.FirstOrDefault((OfficeAddresses x) => x.ContactGuid == contraktor.ContactGuid);
 				if (officeAddresses != null)
 				{
 					KontrahentItem item = new KontrahentItem
@@ -735,12 +735,12 @@ namespace Common.Symfonia
 				{
 					try
 					{
-						int num2;
+						int idTabeli;
 						// If the table has the currency with a rate of 0, data is not moved and
 						// the same date is read again, so the loop does not end. Only a throw
 						// moves it back.
-						num = tabelaKursuWalut.GetKurs(waluta, out num2);
-						tableId = new int?(num2);
+						num = tabelaKursuWalut.GetKurs(waluta, out idTabeli);
+						tableId = new int?(idTabeli);
 					}
 					catch
 					{
@@ -870,7 +870,7 @@ namespace Common.Symfonia
 					// When the last analytic level is the contractor kind, one account per
 					// contractor is added. The contractor ID goes in that level's Wart slot. A
 					// final "x" entry with -1 in that slot and type 2 is added as well.
-					int num2 = planKont.LastPoziom();
+					int poziomKontrahenta = planKont.LastPoziom();
 					if (planKont.TypPoziomu(planKont.LastPoziom()) == kontrahentElemKind)
 					{
 						foreach (IKontrahentItem kontrahentItem in this.KontrahenciList)
@@ -881,11 +881,11 @@ namespace Common.Symfonia
 								Skrot = kontrahentItem.Akronim,
 								Nazwa = kontrahentItem.Nazwa,
 								Konto = planKont.Syntet,
-								Wart1 = ((num2 == 1) ? kontrahentItem.ID : planKont.Wart1),
-								Wart2 = ((num2 == 2) ? kontrahentItem.ID : planKont.Wart2),
-								Wart3 = ((num2 == 3) ? kontrahentItem.ID : planKont.Wart3),
-								Wart4 = ((num2 == 4) ? kontrahentItem.ID : planKont.Wart4),
-								Wart5 = ((num2 == 5) ? kontrahentItem.ID : planKont.Wart5),
+								Wart1 = ((poziomKontrahenta == 1) ? kontrahentItem.ID : planKont.Wart1),
+								Wart2 = ((poziomKontrahenta == 2) ? kontrahentItem.ID : planKont.Wart2),
+								Wart3 = ((poziomKontrahenta == 3) ? kontrahentItem.ID : planKont.Wart3),
+								Wart4 = ((poziomKontrahenta == 4) ? kontrahentItem.ID : planKont.Wart4),
+								Wart5 = ((poziomKontrahenta == 5) ? kontrahentItem.ID : planKont.Wart5),
 								Listek = planKont.Listek,
 								Rozrachunkowe = 1
 							};
@@ -897,11 +897,11 @@ namespace Common.Symfonia
 							Skrot = "x",
 							Nazwa = "x",
 							Konto = planKont.Syntet,
-							Wart1 = ((num2 == 1) ? -1 : planKont.Wart1),
-							Wart2 = ((num2 == 2) ? -1 : planKont.Wart2),
-							Wart3 = ((num2 == 3) ? -1 : planKont.Wart3),
-							Wart4 = ((num2 == 4) ? -1 : planKont.Wart4),
-							Wart5 = ((num2 == 5) ? -1 : planKont.Wart5),
+							Wart1 = ((poziomKontrahenta == 1) ? -1 : planKont.Wart1),
+							Wart2 = ((poziomKontrahenta == 2) ? -1 : planKont.Wart2),
+							Wart3 = ((poziomKontrahenta == 3) ? -1 : planKont.Wart3),
+							Wart4 = ((poziomKontrahenta == 4) ? -1 : planKont.Wart4),
+							Wart5 = ((poziomKontrahenta == 5) ? -1 : planKont.Wart5),
 							Listek = planKont.Listek,
 							Rozrachunkowe = 2
 						};
@@ -925,46 +925,46 @@ namespace Common.Symfonia
 			{
 				// A section name is expected as "Konta<type><4-char year>". Names shorter than
 				// four characters after trimming throw and stop loading.
-				string text = iniFile2.Sekcja.Replace("Konta", "").Trim();
-				string text2 = text.Substring(text.Length - 4);
+				string nazwaSekcji = iniFile2.Sekcja.Replace("Konta", "").Trim();
+				string rok = nazwaSekcji.Substring(nazwaSekcji.Length - 4);
 				Dictionary<string, MaskaKonta> dictionary;
-				if (!this.maskiKont.TryGetValue(text2, out dictionary))
+				if (!this.maskiKont.TryGetValue(rok, out dictionary))
 				{
 					dictionary = new Dictionary<string, MaskaKonta>();
-					this.maskiKont.Add(text2, dictionary);
+					this.maskiKont.Add(rok, dictionary);
 				}
 				// Replace removes every occurrence of the year text, not only the trailing one.
-				string text3 = text.Replace(text2, "");
+				string typ = nazwaSekcji.Replace(rok, "");
 				MaskaKonta maskaKonta;
-				if (!dictionary.TryGetValue(text3, out maskaKonta))
+				if (!dictionary.TryGetValue(typ, out maskaKonta))
 				{
 					maskaKonta = new MaskaKonta
 					{
 						Default = false
 					};
-					dictionary.Add(text3, maskaKonta);
+					dictionary.Add(typ, maskaKonta);
 				}
-				string text4 = iniFile2.Napis;
+				string konto = iniFile2.Napis;
 				switch (iniFile2.Klucz)
 				{
 				case "kontrahenta":
-					if (!string.IsNullOrEmpty(text4))
+					if (!string.IsNullOrEmpty(konto))
 					{
-						maskaKonta.kontoKontrahent = text4;
+						maskaKonta.kontoKontrahent = konto;
 					}
 					break;
 				case "kwoty netto":
-					if (!string.IsNullOrEmpty(text4))
+					if (!string.IsNullOrEmpty(konto))
 					{
-						maskaKonta.KontoNetto = text4;
+						maskaKonta.KontoNetto = konto;
 					}
 					break;
 				// Output and input VAT both set the same field, so the last one read wins.
 				case "kwoty VAT należny":
 				case "kwoty VAT naliczony":
-					if (!string.IsNullOrEmpty(text4))
+					if (!string.IsNullOrEmpty(konto))
 					{
-						maskaKonta.KontoVat = text4;
+						maskaKonta.KontoVat = konto;
 					}
 					break;
 				}
@@ -1052,19 +1052,19 @@ namespace Common.Symfonia
 				// Repeats the query filter. Convert.ToInt32 throws on a null field.
 				if (Convert.ToInt32(rejVat.DId) == id_dok && Convert.ToInt32(rejVat.RokDok) == rok_id)
 				{
-					decimal num2 = this.String2Decimal(rejVat.BruttoWaluta);
-					decimal num3 = this.String2Decimal(rejVat.NettoWaluta);
-					decimal num4 = this.String2Decimal(rejVat.VatWaluta);
-					decimal num5 = this.String2Decimal(rejVat.Brutto);
-					decimal num6 = this.String2Decimal(rejVat.Netto);
-					decimal num7 = this.String2Decimal(rejVat.Vat);
+					decimal bruttoWaluta = this.String2Decimal(rejVat.BruttoWaluta);
+					decimal nettoWaluta = this.String2Decimal(rejVat.NettoWaluta);
+					decimal vatWaluta = this.String2Decimal(rejVat.VatWaluta);
+					decimal brutto = this.String2Decimal(rejVat.Brutto);
+					decimal netto = this.String2Decimal(rejVat.Netto);
+					decimal vat = this.String2Decimal(rejVat.Vat);
 					PozycjaVatFiK pozycja = new PozycjaVatFiK(this.NazwyStawekVat, Convert.ToInt32(rejVat.Def), rejestryZakupu)
 					{
 						Okres = rejVat.Okres.Value,
 						ABCD = rejVat.Typabc,
-						KwotaBrutto = (num2 == 0m) ? num5 : num2,
-						KwotaNetto = ((num3 == 0m) ? num6 : num3),
-						KwotaVat = ((num4 == 0m) ? num7 : num4),
+						KwotaBrutto = (bruttoWaluta == 0m) ? brutto : bruttoWaluta,
+						KwotaNetto = ((nettoWaluta == 0m) ? netto : nettoWaluta),
+						KwotaVat = ((vatWaluta == 0m) ? vat : vatWaluta),
 						IdStawka = Convert.ToInt32(rejVat.Stawka),
 						UE = Convert.ToBoolean(rejVat.Ue),
 						Usluga = Convert.ToBoolean(rejVat.Usluga),
@@ -1190,9 +1190,9 @@ namespace Common.Symfonia
 				rejestrVatSymfoniaItem.Pozycje = this.GetPozycjeFromDok(Convert.ToInt32(id), wartosc);
 				rejestrVatSymfoniaItem.KodyJpkVat = new List<Meltalix.Data.Items.KodJPKVatItem>();
 				// Throws when AtrJpkV7 is null. Codes are separated by commas.
-				foreach (string text2 in dokById.AtrJpkV7.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries))
+				foreach (string kod in dokById.AtrJpkV7.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries))
 				{
-					rejestrVatSymfoniaItem.KodyJpkVat.Add(this.GetKodJpkPanelOnline(text2));
+					rejestrVatSymfoniaItem.KodyJpkVat.Add(this.GetKodJpkPanelOnline(kod));
 				}
 			}
 			// Looks up by the current fiscal year, not the document's year. With no due date, the
