@@ -161,23 +161,23 @@ namespace Meltalix.Business.Comma {
         
         /// <summary>
         /// Decoding stops at the first zero byte inside the range, so the result can be shorter
-        /// than num2.
+        /// than count.
         /// </summary>
-        public override string GetString(byte[] array, int num, int num2) {
-            if ((array == null)) {
+        public override string GetString(byte[] bytes, int index, int count) {
+            if ((bytes == null)) {
                 throw new System.NullReferenceException();
             }
-            // The range check does not test num2 for a negative value. A negative num2 makes the
+            // The range check does not test count for a negative value. A negative count makes the
             // loop run zero times.
-            if (((num < 0) 
-                        || ((num + num2) 
-                        > array.Length))) {
+            if (((index < 0) 
+                        || ((index + count) 
+                        > bytes.Length))) {
                 throw new System.IndexOutOfRangeException();
             }
             StringBuilder result = new StringBuilder();
-            for (int i = num; ((i < (num + num2)) 
-                        && (array[i] != 0)); i += 1) {
-                result.Append(Convert2(array[i]));
+            for (int i = index; ((i < (index + count)) 
+                        && (bytes[i] != 0)); i += 1) {
+                result.Append(Convert2(bytes[i]));
             }
             return result.ToString();
         }
@@ -185,76 +185,76 @@ namespace Meltalix.Business.Comma {
         /// <summary>
         /// Always equal to the char count, because every char encodes to exactly one byte.
         /// </summary>
-        public override int GetByteCount(char[] array, int num, int result) {
-            return result;
+        public override int GetByteCount(char[] chars, int index, int count) {
+            return count;
         }
         
         /// <summary>
-        /// Writes num2 bytes starting at array2[num3] and returns num2. Both ranges are checked
+        /// Writes charCount bytes starting at bytes[byteIndex] and returns charCount. Both ranges are checked
         /// before any byte is written.
         /// </summary>
-        public override int GetBytes(char[] array, int num, int num2, byte[] array2, int num3) {
-            if (((array2 == null) 
-                        || (array == null))) {
+        public override int GetBytes(char[] chars, int charIndex, int charCount, byte[] bytes, int byteIndex) {
+            if (((bytes == null) 
+                        || (chars == null))) {
                 throw new System.NullReferenceException();
             }
-            if (((num < 0) 
-                        || ((num + num2) 
-                        > array.Length))) {
+            if (((charIndex < 0) 
+                        || ((charIndex + charCount) 
+                        > chars.Length))) {
                 throw new System.IndexOutOfRangeException();
             }
-            if (((num3 < 0) 
-                        || ((num3 + num2) 
-                        > array2.Length))) {
+            if (((byteIndex < 0) 
+                        || ((byteIndex + charCount) 
+                        > bytes.Length))) {
                 throw new System.IndexOutOfRangeException();
             }
-            for (int i = 0; (i < num2); i += 1) {
-                array2[(num3 + i)] = Convert1(array[(num + i)]);
+            for (int i = 0; (i < charCount); i += 1) {
+                bytes[(byteIndex + i)] = Convert1(chars[(charIndex + i)]);
             }
-            return num2;
+            return charCount;
         }
         
         /// <summary>
         /// Always equal to the byte count, because every byte decodes to one char.
         /// </summary>
-        public override int GetCharCount(byte[] array, int num, int result) {
-            return result;
+        public override int GetCharCount(byte[] bytes, int index, int count) {
+            return count;
         }
         
         /// <summary>
         /// Unlike GetString, this keeps zero bytes and decodes the whole range, so its length can
         /// differ from GetString for the same bytes.
         /// </summary>
-        public override int GetChars(byte[] array, int num, int num2, char[] array2, int num3) {
-            if (((array == null) 
-                        || (array2 == null))) {
+        public override int GetChars(byte[] bytes, int byteIndex, int byteCount, char[] chars, int charIndex) {
+            if (((bytes == null) 
+                        || (chars == null))) {
                 throw new System.NullReferenceException();
             }
-            if (((num < 0) 
-                        || ((num + num2) 
-                        > array.Length))) {
+            if (((byteIndex < 0) 
+                        || ((byteIndex + byteCount) 
+                        > bytes.Length))) {
                 throw new System.IndexOutOfRangeException();
             }
-            if (((num3 < 0) 
-                        || ((num3 + num2) 
-                        > array2.Length))) {
+            if (((charIndex < 0) 
+                        || ((charIndex + byteCount) 
+                        > chars.Length))) {
                 throw new System.IndexOutOfRangeException();
             }
-            for (int i = 0; (i < num2); i += 1) {
-                array2[(num3 + i)] = Convert2(array[(num + i)]);
+            for (int i = 0; (i < byteCount); i += 1) {
+                chars[(charIndex + i)] = Convert2(bytes[(byteIndex + i)]);
             }
-            return num2;
+            return byteCount;
         }
         
         /// <summary>
         /// With one byte per char, the worst case equals the char count.
         /// </summary>
-        public override int GetMaxByteCount(int result) {
-            return result;
+        public override int GetMaxByteCount(int charCount) {
+            return charCount;
         }
         
-        public override int GetMaxCharCount(int result) {
-            return result;
+        public override int GetMaxCharCount(int byteCount) {
+            return byteCount;
         }
     }
 }
