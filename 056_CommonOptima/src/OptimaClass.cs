@@ -2081,10 +2081,10 @@ namespace Common.Optima
 						TypFaktury = Convert.ToInt32(optimaValue.Fields["VaN_Typ"].Value.ToString()),
 						KategoriaOpis = optimaValue.Fields["VaN_Kategoria"].Value.ToString()
 					};
-					int num2 = 0;
-					if (int.TryParse(optimaValue.Fields["VaN_KatID"].Value.ToString(), out num2))
+					int katId = 0;
+					if (int.TryParse(optimaValue.Fields["VaN_KatID"].Value.ToString(), out katId))
 					{
-						Recordset katgoriaRS = GetKatgoriaRS(num2);
+						Recordset katgoriaRS = GetKatgoriaRS(katId);
 						if (katgoriaRS != null)
 						{
 							fakturaApiModel.KategoriaKod = katgoriaRS.Fields["Kat_KodSzczegol"].Value.ToString();
@@ -2168,19 +2168,19 @@ namespace Common.Optima
 					RachunekBankowy = optimaValue.Fields["BZp_RachunekNr"].Value.ToString(),
 					Numer = optimaValue.Fields["BZp_NumerPelny"].Value.ToString()
 				};
-				int num2 = optimaValue.Fields["BZp_Rozliczono"].Value.ToInt();
-				int num3 = optimaValue.Fields["BZp_Rozliczono2"].Value.ToInt();
+				int rozliczono = optimaValue.Fields["BZp_Rozliczono"].Value.ToInt();
+				int rozliczono2 = optimaValue.Fields["BZp_Rozliczono2"].Value.ToInt();
 				// Pairs of the two settlement flags that are not listed keep the item's default
 				// Rozliczono value.
-				if (num2 == 1 && num3 == 1)
+				if (rozliczono == 1 && rozliczono2 == 1)
 				{
 					zapisKBItem.Rozliczono = ZapisKBRozliczono.Tak;
 				}
-				else if (num2 == 1 && num3 == 2)
+				else if (rozliczono == 1 && rozliczono2 == 2)
 				{
 					zapisKBItem.Rozliczono = ZapisKBRozliczono.Czesciowo;
 				}
-				else if (num2 == 2 && num3 == 2)
+				else if (rozliczono == 2 && rozliczono2 == 2)
 				{
 					zapisKBItem.Rozliczono = ZapisKBRozliczono.Nie;
 				}
