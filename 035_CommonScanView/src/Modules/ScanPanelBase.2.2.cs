@@ -1,6 +1,0 @@
-namespace Common.Scan.View.Modules
-{
-    public partial class ScanPanelBase
-    {
-    }
-}
