@@ -1978,7 +1978,7 @@ namespace Common.Optima
 			}
 			foreach (Meltalix.Data.Items.KategoriaKodOpisClass kategoriaListSprzedaz in KategorieListSprzedaz)
 			{
-				KategoriaModel item2 = new KategoriaModel()
+				KategoriaModel kategoria = new KategoriaModel()
 				{
 					IdFk = kategoriaListSprzedaz.ID.ToString(),
 					Kod = kategoriaListSprzedaz.Kod,
@@ -1987,48 +1987,48 @@ namespace Common.Optima
 					KolumnaKPiR = kategoriaListSprzedaz.KolumnaKPiR,
 					Rodzaj = kategoriaListSprzedaz.Rodzaj
 				};
-				clientDataModel.Kategorie.Add(item2);
+				clientDataModel.Kategorie.Add(kategoria);
 			}
 			clientDataModel.Rejestry = new List<RejestrModel>();
 			foreach (string rejestryZakup in RejestryZakup)
 			{
-				RejestrModel item3 = new RejestrModel()
+				RejestrModel rejestr = new RejestrModel()
 				{
 					Kod = rejestryZakup,
 					Nazwa = rejestryZakup,
 					Typ = 0
 				};
-				clientDataModel.Rejestry.Add(item3);
+				clientDataModel.Rejestry.Add(rejestr);
 			}
 			foreach (string rejestrySprzedazy in RejestrySprzedazy)
 			{
-				RejestrModel item4 = new RejestrModel()
+				RejestrModel rejestr = new RejestrModel()
 				{
 					Kod = rejestrySprzedazy,
 					Nazwa = rejestrySprzedazy,
 					Typ = 1
 				};
-				clientDataModel.Rejestry.Add(item4);
+				clientDataModel.Rejestry.Add(rejestr);
 			}
 			clientDataModel.StawkiVat = new List<StawkaVatModel>();
 			foreach (Meltalix.Data.Items.StawkaVat nazwyStawekVat in NazwyStawekVat)
 			{
-				StawkaVatModel item5 = new StawkaVatModel()
+				StawkaVatModel stawka = new StawkaVatModel()
 				{
 					IdFk = nazwyStawekVat.ID.ToString(),
 					Nazwa = nazwyStawekVat.Nazwa,
 					Wartosc = Converters.DecimalToLong(nazwyStawekVat.Wartosc)
 				};
-				clientDataModel.StawkiVat.Add(item5);
+				clientDataModel.StawkiVat.Add(stawka);
 			}
 			clientDataModel.FormyPlatnosci = new List<FormaPlatnosciModel>();
 			foreach (string formyPlatnosci in FormyPlatnosci)
 			{
-				FormaPlatnosciModel item6 = new FormaPlatnosciModel
+				FormaPlatnosciModel forma = new FormaPlatnosciModel
 				{
 					Nazwa = formyPlatnosci
 				};
-				clientDataModel.FormyPlatnosci.Add(item6);
+				clientDataModel.FormyPlatnosci.Add(forma);
 			}
 			clientDataModel.KodyJpkVAT = (from a in KodyJpkVat
 										  select new KodJpkVatModel
