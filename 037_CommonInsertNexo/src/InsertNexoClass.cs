@@ -422,31 +422,31 @@ namespace Common.InsertNexo
         public void GetKontrahenci()
         {
             KontrahenciList = new List<Meltalix.Data.Interfaces.IKontrahentItem>();
-            foreach (Podmiot item in Sfera.PodajObiektTypu<IPodmioty>().Dane.WszystkieFirmy())
+            foreach (Podmiot podmiot in Sfera.PodajObiektTypu<IPodmioty>().Dane.WszystkieFirmy())
             {
-                Meltalix.Data.Items.KontrahentItem item2 = new Meltalix.Data.Items.KontrahentItem
+                Meltalix.Data.Items.KontrahentItem kontrahent = new Meltalix.Data.Items.KontrahentItem
                 {
-                    Nazwa = item.Firma.Nazwa,
-                    NIP = item.NIP,
-                    Akronim = item.NazwaSkrocona,
-                    ID = item.Id
+                    Nazwa = podmiot.Firma.Nazwa,
+                    NIP = podmiot.NIP,
+                    Akronim = podmiot.NazwaSkrocona,
+                    ID = podmiot.Id
                 };
-                KontrahenciList.Add(item2);
+                KontrahenciList.Add(kontrahent);
             }
         }
 
         private List<Meltalix.Data.Items.StawkaVat> GetStawkiVat()
         {
             List<Meltalix.Data.Items.StawkaVat> list = new List<Meltalix.Data.Items.StawkaVat>();
-            foreach (InsERT.Moria.ModelDanych.StawkaVat item2 in Sfera.PodajObiektTypu<IStawkiVat>().Dane.Wszystkie())
+            foreach (InsERT.Moria.ModelDanych.StawkaVat stawkaVat in Sfera.PodajObiektTypu<IStawkiVat>().Dane.Wszystkie())
             {
                 // Stawka is stored as a fraction and multiplied by 100, e.g. 0.23 becomes 23;
                 // StawkaVatBySymbol compares against these percentage values.
                 Meltalix.Data.Items.StawkaVat item = new Meltalix.Data.Items.StawkaVat
                 {
-                    ID = item2.Id,
-                    Nazwa = item2.Symbol,
-                    Wartosc = item2.Stawka * new decimal(100)
+                    ID = stawkaVat.Id,
+                    Nazwa = stawkaVat.Symbol,
+                    Wartosc = stawkaVat.Stawka * 100m
                 };
                 list.Add(item);
             }
@@ -457,9 +457,9 @@ namespace Common.InsertNexo
         private List<Meltalix.Data.Items.DaneIdKodClass> GetOpisy()
         {
             List<Meltalix.Data.Items.DaneIdKodClass> list = new List<Meltalix.Data.Items.DaneIdKodClass>();
-            foreach (InsERT.Moria.ModelDanych.OpisOperacjiGospodarczej item2 in Sfera.PodajObiektTypu<IOpisyOperacjiGospodarczych>().Dane.Wszystkie())
+            foreach (InsERT.Moria.ModelDanych.OpisOperacjiGospodarczej opis in Sfera.PodajObiektTypu<IOpisyOperacjiGospodarczych>().Dane.Wszystkie())
             {
-                Meltalix.Data.Items.DaneIdKodClass item = new Meltalix.Data.Items.DaneIdKodClass(item2.Id, item2.Tekst, item2.Uwagi);
+                Meltalix.Data.Items.DaneIdKodClass item = new Meltalix.Data.Items.DaneIdKodClass(opis.Id, opis.Tekst, opis.Uwagi);
                 list.Add(item);
             }
 
@@ -542,17 +542,16 @@ namespace Common.InsertNexo
             RejestryVatSprzedazy = new List<RejestrVatNexoItem>();
             // Margin registers are excluded from both lists. Typ 2 means a purchase register; any
             // other type is treated as sales.
-            foreach (RejestrVAT item2 in Sfera.PodajObiektTypu<IRejestryVAT>().Dane.Wszystkie().Where((RejestrVAT a) => !a.DotyczyMarzy))
+            foreach (RejestrVAT rejestr in Sfera.PodajObiektTypu<IRejestryVAT>().Dane.Wszystkie().Where((RejestrVAT a) => !a.DotyczyMarzy))
             {
-                RejestrVatNexoItem rejestrVatNexoItem = new RejestrVatNexoItem
+                RejestrVatNexoItem item = new RejestrVatNexoItem
                 {
-                    ID = item2.Id,
-                    Kod = item2.Symbol,
-                    Nazwa = item2.Nazwa,
-                    Transakcja = item2.DomyslnaTransakcja?.Id
+                    ID = rejestr.Id,
+                    Kod = rejestr.Symbol,
+                    Nazwa = rejestr.Nazwa,
+                    Transakcja = rejestr.DomyslnaTransakcja?.Id
                 };
-                RejestrVatNexoItem item = rejestrVatNexoItem;
-                if (item2.Typ == 2)
+                if (rejestr.Typ == 2)
                 {
                     RejestryVatZakupu.Add(item);
                 }
@@ -569,34 +568,34 @@ namespace Common.InsertNexo
             KategorieZakupuPozycje = new List<Meltalix.Data.Items.ValueItem>();
             KategorieSprzedazy = new List<Meltalix.Data.Items.ValueItem>();
             KategorieSprzedazyPozycje = new List<Meltalix.Data.Items.ValueItem>();
-            foreach (InsERT.Moria.ModelDanych.KategoriaKsiegowa item in InsERT.Moria.Sfera.UchwytRozszerzenia.KategorieKsiegowe(Sfera).Dane.Wszystkie())
+            foreach (InsERT.Moria.ModelDanych.KategoriaKsiegowa kategoria in InsERT.Moria.Sfera.UchwytRozszerzenia.KategorieKsiegowe(Sfera).Dane.Wszystkie())
             {
-                Meltalix.Data.Items.ValueItem item2 = new Meltalix.Data.Items.ValueItem
+                Meltalix.Data.Items.ValueItem item = new Meltalix.Data.Items.ValueItem
                 {
-                    Id = item.Id,
-                    Value = item.Nazwa
+                    Id = kategoria.Id,
+                    Value = kategoria.Nazwa
                 };
                 // One category can appear in several of the four lists, since each allowed-element
                 // flag is tested independently.
-                DozwolonyElementDokumentuDoKsiegowania dozwoloneElementyDokumentow = (DozwolonyElementDokumentuDoKsiegowania)item.DozwoloneElementyDokumentow;
+                DozwolonyElementDokumentuDoKsiegowania dozwoloneElementyDokumentow = (DozwolonyElementDokumentuDoKsiegowania)kategoria.DozwoloneElementyDokumentow;
                 if (dozwoloneElementyDokumentow.HasFlag(DozwolonyElementDokumentuDoKsiegowania.DokumentZakupu))
                 {
-                    KategorieZakupu.Add(item2);
+                    KategorieZakupu.Add(item);
                 }
 
                 if (dozwoloneElementyDokumentow.HasFlag(DozwolonyElementDokumentuDoKsiegowania.PozycjaDokumentuZakupu))
                 {
-                    KategorieZakupuPozycje.Add(item2);
+                    KategorieZakupuPozycje.Add(item);
                 }
 
                 if (dozwoloneElementyDokumentow.HasFlag(DozwolonyElementDokumentuDoKsiegowania.DokumentSprzedazy))
                 {
-                    KategorieSprzedazy.Add(item2);
+                    KategorieSprzedazy.Add(item);
                 }
 
                 if (dozwoloneElementyDokumentow.HasFlag(DozwolonyElementDokumentuDoKsiegowania.PozycjaDokumentuSprzedazy))
                 {
-                    KategorieSprzedazyPozycje.Add(item2);
+                    KategorieSprzedazyPozycje.Add(item);
                 }
             }
 
@@ -621,9 +620,9 @@ namespace Common.InsertNexo
         public void GetTransakcjeVat()
         {
             TransakcjeVat = new List<DaneClass>();
-            foreach (InsERT.Moria.ModelDanych.TransakcjaVAT item2 in InsERT.Moria.Sfera.UchwytRozszerzenia.TransakcjeVAT(Sfera).Dane.Wszystkie().Where((InsERT.Moria.ModelDanych.TransakcjaVAT x) => x.Aktywna))
+            foreach (InsERT.Moria.ModelDanych.TransakcjaVAT transakcja in InsERT.Moria.Sfera.UchwytRozszerzenia.TransakcjeVAT(Sfera).Dane.Wszystkie().Where((InsERT.Moria.ModelDanych.TransakcjaVAT x) => x.Aktywna))
             {
-                DaneClass item = new DaneClass(item2.Symbol + " " + item2.Nazwa, item2.Id);
+                DaneClass item = new DaneClass(transakcja.Symbol + " " + transakcja.Nazwa, transakcja.Id);
                 TransakcjeVat.Add(item);
             }
 
@@ -633,12 +632,12 @@ namespace Common.InsertNexo
         public void GetStawkiRyczaltu()
         {
             StawkiRyczaltu = new List<Meltalix.Data.Items.ValueItem>();
-            foreach (InsERT.Moria.ModelDanych.StawkaRyczaltowa item2 in InsERT.Moria.Sfera.UchwytRozszerzenia.StawkiRyczaltowe(Sfera).Dane.Wszystkie().Where((InsERT.Moria.ModelDanych.StawkaRyczaltowa x) => x.Aktywna))
+            foreach (InsERT.Moria.ModelDanych.StawkaRyczaltowa stawka in InsERT.Moria.Sfera.UchwytRozszerzenia.StawkiRyczaltowe(Sfera).Dane.Wszystkie().Where((InsERT.Moria.ModelDanych.StawkaRyczaltowa x) => x.Aktywna))
             {
                 Meltalix.Data.Items.ValueItem item = new Meltalix.Data.Items.ValueItem
                 {
-                    Id = item2.Id,
-                    Value = item2.Nazwa
+                    Id = stawka.Id,
+                    Value = stawka.Nazwa
                 };
                 StawkiRyczaltu.Add(item);
             }
@@ -730,9 +729,9 @@ namespace Common.InsertNexo
         public void GetWaluty()
         {
             Waluty = new List<Meltalix.Data.Items.ValueItem>();
-            foreach (InsERT.Moria.ModelDanych.Waluta item2 in Sfera.PodajObiektTypu<IWaluty>().Dane.Wszystkie())
+            foreach (InsERT.Moria.ModelDanych.Waluta waluta in Sfera.PodajObiektTypu<IWaluty>().Dane.Wszystkie())
             {
-                Meltalix.Data.Items.ValueItem item = new Meltalix.Data.Items.ValueItem(item2.Id, item2.Symbol);
+                Meltalix.Data.Items.ValueItem item = new Meltalix.Data.Items.ValueItem(waluta.Id, waluta.Symbol);
                 Waluty.Add(item);
             }
         }
