@@ -718,6 +718,50 @@ namespace Common.Scan.View.Tests
             Assert.Equal(10, rozrachunek.nzf_IdObiektu);
         }
 
+        /// <summary>
+        /// In GT's decree view the user picks EUR (NBP stand-in: 4.3213), fetches the amounts and goes back to PLN:
+        /// the decree is posted at rate 1 with the document's PLN amounts.
+        /// </summary>
+        [Fact]
+        public void DekretInsertuPoPowrocieZEuroDoPlnMaKursJeden()
+        {
+            var komunikaty = new List<string>();
+            Common.Insert.DB.V173.dkr__Dokument dekret = null;
+            List<Common.Insert.DB.V173.dkr_Pozycja> pozycje = null;
+            using (var nbp = new LocalHttpStandIn((path, body) => Tuple.Create(200, "application/json", "{\"table\":\"A\",\"currency\":\"euro\",\"code\":\"EUR\",\"rates\":[{\"no\":\"086/A/NBP/2024\",\"mid\":4.3213}]}")))
+            {
+                var ustawienia = (System.Configuration.ApplicationSettingsBase)typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
+                ustawienia["Meltalix_Business_RESTApi_NBPRestApi"] = nbp.Url;
+                ZalogujInsert(GtHaslo, komunikaty, i => { }, (df, baza, sql) =>
+                {
+                    using (var db = BazaGt(sql, baza))
+                    {
+                        dekret = db.dkr__Dokument.SingleOrDefault();
+                        pozycje = db.dkr_Pozycja.OrderBy(p => p.dko_LpWiersza).ToList();
+                    }
+                }, true, KsiegiGt, dok =>
+                {
+                    ((DevExpress.XtraEditors.CheckEdit)ProgramFixture.Find(dok, "dekretCheckEdit")).Checked = true;
+                    var waluta = (DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(dok, "walutaEdit");
+                    waluta.SelectedIndex = waluta.Properties.Items.IndexOf("EUR");
+                    var pobierz = (Button)ProgramFixture.Find(dok, "pobierzKwotyButton2");
+                    // "Pobierz kwoty" is on the decree's tab, which the user opens first
+                    var strona = pobierz.Parent;
+                    while (!(strona is TabPage))
+                        strona = strona.Parent;
+                    ((TabControl)strona.Parent).SelectedTab = (TabPage)strona;
+                    pobierz.PerformClick();
+                    waluta.SelectedIndex = waluta.Properties.Items.IndexOf("PLN");
+                });
+            }
+
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            Assert.Equal("PLN", dekret.dkr_Waluta);
+            Assert.Equal(1m, dekret.dkr_KursDokumentu);
+            Assert.Equal(new decimal?[] { 100m, 23m, null }, pozycje.Select(p => p.dko_KwotaWn).ToArray());
+            Assert.Equal(new decimal?[] { null, null, 123m }, pozycje.Select(p => p.dko_KwotaMa).ToArray());
+        }
+
         private static readonly string SymfoniaDb = Environment.GetEnvironmentVariable("MELTALIX_SCANVIEW_SAGE_TEST_DB")
             ?? "Host=127.0.0.1;Port=5432;Database=meltalix_scanview_sage_test;Username=meltalix;Password=meltalix";
 
