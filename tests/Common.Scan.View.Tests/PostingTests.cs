@@ -884,5 +884,63 @@ namespace Common.Scan.View.Tests
             Assert.Equal(new[] { Meltalix.Lang.MainLang.doc_date_no_period_quest }, komunikaty);
             Assert.Equal(DaneFakturyStatus.Zatwierdzony, zapisany.Status);
         }
+
+        /// <summary>
+        /// A company without account masks: Symfonia's default mask takes the supplier's settlement account from the
+        /// plan, so supplier 5 is posted to its own 202-5, not to 202-15 of supplier 15 listed before it.
+        /// </summary>
+        [Fact]
+        public void DomyslnaMaskaSymfoniiKsiegujeNaKontoWlasciwegoDostawcy()
+        {
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.SymfoniaFiK;
+            string baza = FirmaSymfonii();
+            using (var c = new NpgsqlConnection(SymfoniaDb))
+            {
+                c.Open();
+                using (var cmd = new NpgsqlCommand("DELETE FROM inifile", c))
+                    cmd.ExecuteNonQuery();
+                foreach (var (id, nip) in new[] { (15, "7740001454"), (5, "5260250274") })
+                {
+                    using (var cmd = new NpgsqlCommand("SELECT setval('kontrahent_id_seq', @id)", c))
+                    {
+                        cmd.Parameters.AddWithValue("id", (long)(id - 1));
+                        cmd.ExecuteNonQuery();
+                    }
+                    var kontakt = Guid.NewGuid();
+                    DbCore.Save(new Common.Sage.DB.Model.Kontrahent { Guid = Guid.NewGuid(), Shortcut = "DOSTAWCA" + id, Name = "Dostawca " + id, NIP = nip, REGON = "", ContactGuid = kontakt, MainElement = Guid.NewGuid(), VATPayerActive = true });
+                    DbCore.Save(new OfficeAddresses { Guid = Guid.NewGuid(), ContactGuid = kontakt, Street = "Krótka", HouseNo = "1", PostCode = "09-400", Place = "Płock" });
+                }
+            }
+            var df = Skan(baza, "FZ 53/03/2024", "5260250274");
+            var komunikaty = new List<string>();
+
+            Zaksieguj(komunikaty, f =>
+            {
+                if (f is LoginSageSymfoniaFilterDialog dlg)
+                {
+                    ((DevExpress.XtraEditors.ComboBoxEdit)ProgramFixture.Find(dlg, "firmaComboBox")).EditValue = baza;
+                    ((Button)ProgramFixture.Find(dlg, "okButton")).PerformClick();
+                    if (dlg.Visible && dlg.DialogResult != DialogResult.OK)
+                        dlg.DialogResult = DialogResult.Cancel;
+                    return true;
+                }
+                return false;
+            });
+
+            fx.Context.DbSession.Clear();
+            var zapisany = fx.Context.DbSession.Get<DaneFaktury>(df.ID);
+            using (var t = fx.Context.DbSession.BeginTransaction())
+            {
+                zapisany.Kontrahent.OptimaLogin = null;
+                t.Commit();
+            }
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            var sage = new Common.Symfonia.SageFiKClass();
+            sage.Init(fx.Context);
+            Assert.True(sage.Zaloguj(string.Empty, baza, string.Empty, string.Empty, false, null, out string err), err);
+            var zapis = sage.GetKontaDocumentById(zapisany.IdDokProgramFK, sage.RokObrachunkowy).SelectMany(k => k.Elements).First();
+            Assert.Equal("202-5", zapis.Konto);
+            Assert.Equal(123m, zapis.Kwota);
+        }
     }
 }
