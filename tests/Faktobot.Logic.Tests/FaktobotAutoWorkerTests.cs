@@ -134,8 +134,9 @@ namespace Faktobot.Logic.Tests
             alfa.PlatnosciKnt[0].KwotaFvatPonadLimit = 2m;
             Zapisz(alfa);
             var baza = new Connection(OptimaFixture.Baza);
-            for (int id = 1; id <= 3; id++)
-                baza.Execute($"INSERT INTO CDN.VatNag (VaN_VaNID, VaN_Typ, VaN_RokMies) VALUES ({id}, 2, 202403)");
+            baza.Execute("INSERT INTO CDN.VatNag (VaN_VaNID, VaN_Typ, VaN_RokMies) VALUES (1, 2, 202403)");
+            baza.Execute("INSERT INTO CDN.VatNag (VaN_VaNID, VaN_Typ, VaN_RokMies) VALUES (2, 2, 202403)");
+            baza.Execute("INSERT INTO CDN.VatNag (VaN_VaNID, VaN_Typ, VaN_RokMies) VALUES (3, 2, 202403)");
             var optima = (OptimaClass)Common.FK.Core.LoginFkCore.SimpleLogin(OptimaFixture.Operator, OptimaFixture.Haslo, OptimaFixture.Firma, ProgramFKTyp.Optima);
             optima.Init(context);
             optima.GetKontrahenci();
