@@ -404,7 +404,7 @@ namespace Meltalix.Mailing
                 var apiMob = new Meltalix.Business.ExternalApi.SOAPMeltalix();
                 var session = apiMob.GetSessionKey();
 
-                var yesterday = DateTime.Today.AddDays(-3);
+                var yesterday = DateTime.Today.AddDays(-1);
                 var startRange = yesterday.ToString("yyyy-MM-dd");
 
                 var bodyHtmlYest = string.Empty;

@@ -2,6 +2,7 @@ using Common.Enums;
 using Common.Functions;
 using Common.Settings;
 using Meltalix.Business;
+using Meltalix.Business.Tests;
 using Meltalix.Data.Items;
 using Meltalix.DB;
 using Meltalix.DB.Model;
@@ -12,6 +13,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Xml.Linq;
 using Xunit;
 
 namespace Meltalix.Mailing.Tests
@@ -94,6 +96,76 @@ namespace Meltalix.Mailing.Tests
             Assert.DoesNotContain("Jan Szef</td><td>", html);
             using (var s2 = DbCore.GetCurrentSession())
                 Assert.NotNull(s2.Get<WorkerData>(idWorker).LastRun);
+            context.CloseDb();
+        }
+
+        /// <summary>
+        /// The worker with the payroll digest on: the client's payroll messages of yesterday, asked
+        /// from the platform (stand-in) by the client's NIP, go to the client's payroll supervisor;
+        /// older messages, already sent in earlier days' digests, are not asked for again.
+        /// </summary>
+        [Fact]
+        public void AktywnoscKadryZaPoprzedniDzien()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            ProgramDatabase.Prepare(ConnectionString, "meltalix-mailing-tests-");
+            var smtp = new SmtpListener();
+            var wiadomosci = new[]
+            {
+                Tuple.Create(DateTime.Today.AddDays(-1).AddHours(9), "Nowy pracownik: Jan Kowalski"),
+                Tuple.Create(DateTime.Today.AddDays(-2).AddHours(9), "Zwolnienie lekarskie: Ewa Lis")
+            };
+            string Wynik(string metoda, string czesci) => "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:soapenc=\"http://schemas.xmlsoap.org/soap/encoding/\">"
+                + "<soap:Body soap:encodingStyle=\"http://schemas.xmlsoap.org/soap/encoding/\"><tns:" + metoda + "Response xmlns:tns=\"urn:MeltalixWebApi\">" + czesci + "<time xsi:type=\"xsd:integer\">0</time></tns:" + metoda + "Response></soap:Body></soap:Envelope>";
+            // the platform answers the client's messages from the day asked onward
+            var portal = new LocalHttpStandIn((path, body) =>
+            {
+                XElement wywolanie = XDocument.Parse(body).Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
+                string metoda = wywolanie.Name.LocalName;
+                if (metoda == "getMeltalixSessionKey")
+                    return Tuple.Create(200, "text/xml; charset=utf-8", Wynik(metoda, "<sessionKey xsi:type=\"xsd:string\">klucz</sessionKey>"));
+                var od = DateTime.Parse(wywolanie.Elements().First(e => e.Name.LocalName == "start").Value, CultureInfo.InvariantCulture);
+                var lista = wiadomosci.Where(w => w.Item1 >= od).ToList();
+                return Tuple.Create(200, "text/xml; charset=utf-8", Wynik(metoda, "<items xsi:type=\"soapenc:Array\" soapenc:arrayType=\"tns:inboxItemEx[" + lista.Count + "]\">"
+                    + string.Concat(lista.Select(w => "<item xsi:type=\"tns:inboxItemEx\"><id xsi:type=\"xsd:string\">1</id><nip xsi:type=\"xsd:string\">6770317026</nip><time xsi:type=\"xsd:string\">" + w.Item1.ToString("yyyy-MM-dd HH:mm:ss")
+                        + "</time><text xsi:type=\"xsd:string\">" + w.Item2 + "</text><type xsi:type=\"xsd:integer\">2</type></item>")) + "</items>"));
+            });
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["Meltalix_Business_MeltalixService_MeltalixService"] = portal.Url + "service.soap";
+
+            var context = new ContextApp(null);
+            context.InitDbSession(ApplicationSettings.GetConnectionItems(context.Settings.Settings)[0]);
+            var s = context.DbSession;
+            var ewa = new Users { Name = "ewa", ImieNazwisko = "Ewa Kadrowa", Email = "kadry@biuro.test" };
+            int idWorker;
+            using (var t = s.BeginTransaction())
+            {
+                s.Save(ewa);
+                s.Save(new Kontrahenci { Nazwa = "Klient Sp. z o.o.", NIP = "6770317026", OptimaLogin = "KLIENT", Aktywny = true, OpiekunKadry = ewa });
+                var w = new WorkerData { Name = "AutoMail", Active = true, Freq = 1, AssemblyName = "Meltalix.Mailing", ClassName = "Meltalix.Mailing.AutoMailWorker", AddDate = DateTime.Now, UserAdd = "test", EditUser = "test" };
+                s.Save(w);
+                idWorker = w.ID;
+                t.Commit();
+            }
+            s.Clear();
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.MailSystemSetting, JsonConvert.SerializeObject(new MailSytemItem
+            {
+                AktywnoscKlientaKadryApi = true,
+                MailSetting = new Mailer.MailSetting { Server = "127.0.0.1", Port = smtp.Port, User = "powiadomienia@biuro.test" }
+            }), s);
+
+            var worker = new AutoMailWorker();
+            worker.Init(context, s, true, idWorker, "AutoMail", null);
+            var res = worker.Start();
+            smtp.Stop();
+            portal.Dispose();
+
+            Assert.True(res.Success);
+            var msg = smtp.Messages.Single();
+            Assert.Equal("kadry@biuro.test", msg.To.Mailboxes.Select(m => m.Address).Distinct().Single());
+            Assert.Equal($"Powiadomienia Meltalix - dla działu kadrowego - aktywność klienta w dniu {DateTime.Today.AddDays(-1):dd-MM-yyyy}", msg.Subject);
+            Assert.Contains("Nowy pracownik: Jan Kowalski", msg.HtmlBody);
+            Assert.DoesNotContain("Zwolnienie lekarskie: Ewa Lis", msg.HtmlBody);
             context.CloseDb();
         }
     }
