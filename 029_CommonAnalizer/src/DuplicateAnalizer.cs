@@ -152,16 +152,17 @@ namespace Common.Analizer
         }
 
         /// <summary>
-        /// Both sides are compared after upper-casing, with the other word taken as written, so
-        /// lower-case numbers will not match here.
+        /// Each side in turn has the pair's character replaced by its look-alike and is compared
+        /// after upper-casing, with the other word taken as written, so lower-case numbers will
+        /// not match here.
         /// </summary>
         private bool CompareWords(ChangeCharItem c, string w1, string w2)
         {
-            var timeWord = w1.ToUpper().Replace(c.SourceWord.ToUpper(), c.SourceWord).ToUpper();
+            var timeWord = w1.ToUpper().Replace(c.SourceWord.ToUpper(), c.DestWord).ToUpper();
             if (timeWord == w2)
                 return true;
 
-            var timeWord2 = w2.ToUpper().Replace(c.SourceWord.ToUpper(), c.SourceWord).ToUpper();
+            var timeWord2 = w2.ToUpper().Replace(c.SourceWord.ToUpper(), c.DestWord).ToUpper();
             if (w1 == timeWord2)
                 return true;
 

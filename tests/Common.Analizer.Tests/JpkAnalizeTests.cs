@@ -122,6 +122,32 @@ namespace Common.Analizer.Tests
             }
         }
 
+        /// <summary>
+        /// A purchase whose number holds the letter O where last month's JPK of the same supplier
+        /// holds a zero is reported as a document with a look-alike number.
+        /// </summary>
+        [Fact]
+        public void DuplikatNumerZLiteraOZamiastZera()
+        {
+            var knt = KlientZPlikiem(catalog, "1234563218", JpkV7M(2024, 3,
+                "<ZakupWiersz><LpZakupu>1</LpZakupu><NrDostawcy>5270103391</NrDostawcy><NazwaDostawcy>Gamma</NazwaDostawcy><DowodZakupu>FZ/1O/24</DowodZakupu><DataZakupu>2024-03-02</DataZakupu><K_42>50.00</K_42><K_43>11.50</K_43></ZakupWiersz>"));
+            File.WriteAllText(Path.Combine(catalog, knt.OptimaLogin, "jpk_v7m_luty.xml"), JpkV7M(2024, 2,
+                "<ZakupWiersz><LpZakupu>1</LpZakupu><NrDostawcy>5270103391</NrDostawcy><NazwaDostawcy>Gamma</NazwaDostawcy><DowodZakupu>FZ/10/24</DowodZakupu><DataZakupu>2024-02-02</DataZakupu><K_42>80.00</K_42><K_43>18.40</K_43></ZakupWiersz>"));
+
+            using (var s = DbCore.GetCurrentSession())
+            {
+                var loader = new JpkLoader(s);
+                loader.Load(knt.OptimaLogin, DateTime.Now.AddDays(-1), new DateTime(2024, 3, 1));
+                var analizer = new MainAnalizer<DuplicateAnalizer>().GetInstance();
+                analizer.Init(s, s.Get<Kontrahenci>(knt.ID));
+                analizer.DoAnalize(new AnalizParams { MiesiaceWstecz = 1 }, loader.JpkItems.Single());
+
+                var wynik = Assert.Single(analizer.ResultsItems);
+                Assert.Equal("FZ/10/24", wynik.NrFaktury);
+                Assert.Contains("podobnym numerze FZ/10/24", wynik.Message);
+            }
+        }
+
         private static System.Configuration.ApplicationSettingsBase Ustawienia => (System.Configuration.ApplicationSettingsBase)typeof(Meltalix.Business.ContextApp).Assembly
             .GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
 
