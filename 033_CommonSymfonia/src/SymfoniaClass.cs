@@ -514,10 +514,26 @@ namespace Common.Symfonia
 
         public StawkaVat StawkaVatBySymbol(StawkaVatSymbol v)
         {
-            // The requested symbol is ignored and the 23 % rate is always returned, provided a
-            // rate with WartoscProcent equal to 23 exists. Calling this before login throws,
-            // because NazwyStawekVat is still null.
-            return this.NazwyStawekVat.FirstOrDefault(q => q.WartoscProcent == 23);
+            // Calling this before login throws, because NazwyStawekVat is still null. The zero
+            // rates (ZW, NP, 0 %) are told apart by name.
+            switch (v)
+            {
+                case StawkaVatSymbol.A:
+                    return this.NazwyStawekVat.FirstOrDefault(q => q.Wartosc == 23);
+                case StawkaVatSymbol.B:
+                    return this.NazwyStawekVat.FirstOrDefault(q => q.Wartosc == 8);
+                case StawkaVatSymbol.C:
+                    return this.NazwyStawekVat.FirstOrDefault(q => q.Wartosc == 5);
+                case StawkaVatSymbol.D:
+                    return this.NazwyStawekVat.FirstOrDefault(q => q.Nazwa.Equals("0 %"));
+                case StawkaVatSymbol.O:
+                case StawkaVatSymbol.N:
+                    return this.NazwyStawekVat.FirstOrDefault(q => q.Nazwa.Equals("NP"));
+                case StawkaVatSymbol.G:
+                    return this.NazwyStawekVat.FirstOrDefault(q => q.Nazwa.Equals("ZW"));
+                default:
+                    throw new Exception(string.Format(MainLang.no_rate_vat, v.ToString()));
+            }
         }
 
         public bool KontrahentKodExist(string kod)

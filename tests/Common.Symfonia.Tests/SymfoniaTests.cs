@@ -326,5 +326,34 @@ namespace Common.Symfonia.Tests
                 ctx.CloseDb();
             }
         }
+
+        /// <summary>
+        /// Symfonia logged into a company of its company file (mkp.firmy.xml) gives for each VAT
+        /// symbol its own rate.
+        /// </summary>
+        [Fact]
+        public void Symfonia_StawkaVatWedlugSymbolu()
+        {
+            var ctx = NowaBaza("haslo");
+            try
+            {
+                var mkp = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Sage", "Config", "MKP");
+                Directory.CreateDirectory(mkp);
+                File.WriteAllText(Path.Combine(mkp, "mkp.firmy.xml"),
+                    "<firmy><firma><baza>FIRMA1</baza><nazwa>Firma Testowa</nazwa><nip>526-025-02-74</nip></firma></firmy>");
+                var symfonia = new SymfoniaClass();
+                string err;
+                Assert.True(symfonia.Zaloguj(string.Empty, "FIRMA1", string.Empty, string.Empty, false, null, out err), err);
+                Assert.Equal("23 %", symfonia.StawkaVatBySymbol(Common.Enums.StawkaVatSymbol.A)?.Nazwa);
+                Assert.Equal("8 %", symfonia.StawkaVatBySymbol(Common.Enums.StawkaVatSymbol.B)?.Nazwa);
+                Assert.Equal("5 %", symfonia.StawkaVatBySymbol(Common.Enums.StawkaVatSymbol.C)?.Nazwa);
+                Assert.Equal("0 %", symfonia.StawkaVatBySymbol(Common.Enums.StawkaVatSymbol.D)?.Nazwa);
+                Assert.Equal("ZW", symfonia.StawkaVatBySymbol(Common.Enums.StawkaVatSymbol.G)?.Nazwa);
+            }
+            finally
+            {
+                ctx.CloseDb();
+            }
+        }
     }
 }
