@@ -175,6 +175,52 @@ namespace Common.Synchronizacja.Tests
         }
     
         /// <summary>
+        /// A ZUS-DRA of an InsERT GT company (GT's store over the SQL Server stand-in) gives its
+        /// social, health and Labour Fund contributions each from its own total on the form.
+        /// </summary>
+        [Fact]
+        public void DeklaracjaInsert_ZusDraSkladkiZWlasnychPol()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "synchro-gt-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
+            try
+            {
+                using (var sql = new Meltalix.Business.Tests.SqlServerStandIn(dir, dir))
+                {
+                    var miesiac = new DateTime(2026, 10, 1);
+                    string baza = Meltalix.Business.Tests.InsertGtFirma.Utworz(sql, db =>
+                    {
+                        var naliczenie = new Common.Insert.DB.V173.dekz__Naliczenie { dzn_Id = 1, dzn_Miesiac = miesiac, dzn_Data = miesiac };
+                        naliczenie.dekz_Deklaracja.Add(new Common.Insert.DB.V173.dekz_Deklaracja { dzd_Id = 1, dzd_IdNaliczenia = 1, dzd_Rodzaj = 4,
+                            dzd_Tresc = "<ZUSDRA><IV><p37>1000,50</p37></IV><V><p5>0.00</p5></V><VI><p7>400.25</p7></VI><VII><p3>60.10</p3></VII><IX><p2>1460.85</p2></IX></ZUSDRA>" });
+                        db.dekz__Naliczenie.Add(naliczenie);
+                    });
+                    var ctx = new ContextApp(null);
+                    ctx.InitDbSession(ApplicationSettings.GetConnectionItems(ctx.Settings.Settings)[0]);
+                    Meltalix.Business.Tests.InsertGtFirma.Ustaw(ctx.DbSession, sql);
+                    var insert = new Common.Insert.InsertClass();
+                    insert.Init(ctx);
+                    insert.GetPracownicy(baza);
+                    string err;
+                    Assert.True(insert.Zaloguj(sql.Server, baza, "Jan Kowalski", Meltalix.Business.Tests.InsertGtFirma.Haslo, false, null, out err), err);
+
+                    var lista = new DeklaracjeLoaders.InsertDeklLoader(insert, ctx).LoadPodatnikData(new Meltalix.Data.Items.DaneDeklaracji { Firma = new Kontrahenci { OptimaLogin = baza } }, miesiac);
+
+                    var dra = Assert.Single(lista, p => p.Typ == TypDeklaracji.ZUS_DRA);
+                    Assert.Equal(1000.50m, dra.Elementy["spoleczne"]);
+                    Assert.Equal(400.25m, dra.Elementy["zdrowotne"]);
+                    Assert.Equal(60.10m, dra.Elementy["fp_fgps"]);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", null);
+                if (Directory.Exists(dir))
+                    Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>
         /// The SMS notice goes through the SMSApi client (its endpoint a stand-in on 127.0.0.1) with
         /// the office's SMSApi account from the configuration; a refusal comes back as an error.
         /// </summary>

@@ -185,11 +185,11 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                         podatek.DataZaplaty = new DateTime(d.dzn_Miesiac.Value.AddMonths(1).Year, d.dzn_Miesiac.Value.AddMonths(1).Month, 25).ToShortDateString();
                         XmlDocument xml_doc = new XmlDocument();
                         xml_doc.LoadXml(zusDra.dzd_Tresc);
-                        // All three elements read the same p37 node, so they always hold the same
-                        // amount.
-                        podatek.AddElement("spoleczne", GetCurrencyVat(xml_doc));
-                        podatek.AddElement("zdrowotne", GetCurrencyVat(xml_doc));
-                        podatek.AddElement("fp_fgps", GetCurrencyVat(xml_doc));
+                        // Each element reads its own total of the form: IV.37 social insurance,
+                        // VI.07 health insurance, VII.03 Labour Fund and FGŚP.
+                        podatek.AddElement("spoleczne", GetCurrencyVat(xml_doc, "/ZUSDRA/IV/p37"));
+                        podatek.AddElement("zdrowotne", GetCurrencyVat(xml_doc, "/ZUSDRA/VI/p7"));
+                        podatek.AddElement("fp_fgps", GetCurrencyVat(xml_doc, "/ZUSDRA/VII/p3"));
                         ls.Add(podatek);
                     }
                 }
@@ -271,13 +271,13 @@ namespace Common.Synchronizacja.DeklaracjeLoaders
                 p.AddElement("Kwota", 0m);
         }
         /// <summary>
-        /// Converts a comma in the p37 value to a dot before parsing with the invariant culture; a
-        /// failed parse returns 0, and a missing node throws.
+        /// Converts a comma in the node's value to a dot before parsing with the invariant culture;
+        /// a failed parse returns 0, and a missing node throws.
         /// </summary>
-        private decimal GetCurrencyVat(XmlDocument xml)
+        private decimal GetCurrencyVat(XmlDocument xml, string pole)
         {
             decimal amount;
-            decimal.TryParse(xml.SelectSingleNode("/ZUSDRA/IV/p37").InnerText.Replace(",", "."), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out amount);
+            decimal.TryParse(xml.SelectSingleNode(pole).InnerText.Replace(",", "."), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out amount);
             return amount;
         }
     }
