@@ -74,12 +74,12 @@ namespace Meltalix.DB.Model
         public virtual DateTime? LastGetTransaction { get; set; }
 
         /// <summary>
-        /// The BankImportId column on the BankImport table points back to this account. Cascade
+        /// The AccountId column on the BankImport table points back to this account. Cascade
         /// none means saving or deleting an account never saves or deletes its imports, and they
         /// load lazily.
         /// </summary>
         [Bag(0, Lazy = CollectionLazy.True, Cascade = "none")]
-        [Key(1, Column = "BankImportId", ForeignKey = "FK_BankAccount_BankImport")]
+        [Key(1, Column = "AccountId", ForeignKey = "FK_BankAccount_BankImport")]
         [OneToMany(2,ClassType = typeof(BankImport))]
         public virtual IList<BankImport> Import { get; set; }
 

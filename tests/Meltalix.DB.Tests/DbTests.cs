@@ -96,6 +96,23 @@ namespace Meltalix.DB.Tests
         }
 
         [Fact]
+        public void BankAccount_Import_HoldsTheImportsOfThatAccount()
+        {
+            int id, importId;
+            using (var s = DbCore.GetCurrentSession())
+            {
+                var konto = Save(s, new BankAccount { Name = "K " + tag, Number = "27114020040000300201355387", CreatedOn = DateTime.Now, Active = true });
+                Save(s, new BankAccount { Name = "Inne " + tag, CreatedOn = DateTime.Now });
+                importId = Save(s, new BankImport { Account = konto, NrWyciagu = "1/" + tag }).ID;
+                id = konto.ID;
+            }
+            using (var s = DbCore.GetCurrentSession())
+            {
+                Assert.Equal(importId, s.Get<BankAccount>(id).Import.Single().ID);
+            }
+        }
+
+        [Fact]
         public void UserConfig_ValueBelongsToItsUserAndIsOverwritten()
         {
             using (var s = DbCore.GetCurrentSession())
