@@ -199,5 +199,23 @@ namespace Zeus.Utils.Tests
             Assert.False(item.IsKorekta);
             Assert.Contains(controller.PlatnikClass.Platnicy, p => p.PlatnikId == delta.ID && p.NIP == "9542751668");
         }
+
+        /// <summary>
+        /// A paged query over Płatnik's database: the second page of one row is the second payer.
+        /// </summary>
+        [Fact]
+        public void ZapytanieStronicowaneWBaziePlatnika()
+        {
+            DodajPlatnika("7792433421", "STRONA1");
+            var drugi = DodajPlatnika("5252248481", "STRONA2");
+            var db = new MainDB();
+            db.CreateFactory("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fx.MdbFile + ";", DbType.MsAccess);
+            using (var s = db.GetCurrentSession())
+            {
+                var strona = s.QueryOver<Platnik.DB.Entities.Platnik>().WhereRestrictionOn(x => x.NAZWASKR).IsLike("STRONA%").OrderBy(x => x.NAZWASKR).Asc.Skip(1).Take(1).List();
+                Assert.Equal(drugi.ID, strona.Single().ID);
+            }
+            db.Close();
+        }
 }
 }
