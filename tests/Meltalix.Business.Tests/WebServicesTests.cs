@@ -6,7 +6,9 @@ using Meltalix.DB.Model;
 using Meltalix.Tests.Shared;
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Web.Services.Protocols;
+using System.Xml;
 using Xunit;
 
 namespace Meltalix.Business.Tests
@@ -112,6 +114,29 @@ namespace Meltalix.Business.Tests
                 Assert.Equal("FV", (string)wzorzec["SlowaKluczowe"][0]);
                 Assert.Equal("anna", (string)wzorzec["uzytkownik"]);
             }
+        }
+
+        /// <summary>
+        /// The e-ZLA report request (no service here, so the envelope that Pobierz posts): well-formed
+        /// SOAP 1.1 with the query in the service's namespace; a password with XML and format
+        /// characters goes as it is.
+        /// </summary>
+        [Fact]
+        public void EzlaReportRequestIsWellFormedSoap()
+        {
+            var koperta = typeof(EzlaSoapApi).GetMethod("ConstructSoapRequest", BindingFlags.NonPublic | BindingFlags.Instance);
+            var ns = new XmlNamespaceManager(new NameTable());
+            ns.AddNamespace("soapenv", "http://schemas.xmlsoap.org/soap/envelope/");
+            ns.AddNamespace("zus", "http://zus/zus.channel.platnikRaportyZla:wsdlPlatnikRaportyZla");
+
+            var xml = new XmlDocument();
+            xml.LoadXml((string)koperta.Invoke(new EzlaSoapApi("biuro", "haslo"), new object[] { "5260250274", new DateTime(2024, 3, 5) }));
+            var zapytanie = xml.SelectSingleNode("/soapenv:Envelope/soapenv:Body/zus:PobierzRaporty", ns);
+            Assert.NotNull(zapytanie);
+            Assert.Equal(new[] { "biuro", "haslo", "5260250274", "2024-03-05" }, zapytanie.ChildNodes.Cast<XmlNode>().Select(n => n.InnerText));
+
+            xml.LoadXml((string)koperta.Invoke(new EzlaSoapApi("biuro", "P&ss<{0}>"), new object[] { "5260250274", new DateTime(2024, 3, 5) }));
+            Assert.Equal("P&ss<{0}>", xml.SelectSingleNode("//zus:PobierzRaporty/haslo", ns).InnerText);
         }
     }
 }
