@@ -71,8 +71,8 @@ namespace Meltalix.Tests
         /// <summary>
         /// Behind the licence, as the program does after InitAuthorize and the login: the main
         /// window with a ContextApp; a module registered in the menu shows its button when the
-        /// user's rights allow it (and not otherwise), and its button opens the module's window
-        /// inside the main window through the IModuleLoader sequence.
+        /// user's rights allow it (and disabled when they leave it out), and its button opens the
+        /// module's window inside the main window through the IModuleLoader sequence.
         /// </summary>
         [Fact]
         public void MenuShowsAllowedModuleAndItsButtonOpensItsWindow()
@@ -131,7 +131,7 @@ namespace Meltalix.Tests
 
             // The program registers its own modules first; the test's two come last.
             Assert.Equal(new[] { "Okno modułu", "Bez uprawnień" }, ModulesInfo.Modules.Select(m => m.Nazwa).Skip(ModulesInfo.Modules.Count - 2));
-            Assert.DoesNotContain(strip, i => i.Text == "Bez uprawnień");
+            Assert.False(strip.Single(i => i.Text == "Bez uprawnień").Enabled);
             var module_view = Assert.IsType<BaseModuleView>(opened);
             Assert.Same(allowed, module_view.Module);
             Assert.Same(ctx, module_view.Context);

@@ -65,7 +65,8 @@ namespace Meltalix.Business.Logic
                         uti.Module.ItemButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
                         break;
                     case ModuleAccess.ReadOnly:
-                        uti.Module.ItemButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                        uti.Module.ItemButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+                        uti.Module.ItemButton.Enabled = false;
                         break;
                     case ModuleAccess.Denied:
                         uti.Module.ItemButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
