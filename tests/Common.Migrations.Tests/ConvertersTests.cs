@@ -110,6 +110,37 @@ namespace Common.Migrations.Tests
             Assert.Empty(conv.Rejestry);
         }
 
+        /// <summary>
+        /// JPK_VAT flags of a newer EPP with more flag columns than the codes known here (WSTO_EE
+        /// set): the known flag (MPP) is kept.
+        /// </summary>
+        [Fact]
+        public void Epp_JpkFlagsOfNewerLayoutKept()
+        {
+            var optima = fx.Zalogowany();
+            var conv = new RvatInsertMain(optima);
+
+            conv.Load(Pliki.Epp(dir, "0", Enumerable.Range(1, 30).Select(i => i == 13 || i == 29 ? "1" : "0").ToArray()));
+
+            var fs = conv.Rejestry.Single(r => r.TypRejestru == TypRejestru.Sprzedaz);
+            Assert.Equal("MPP", fs.KodyJpkVat.Single().Kod);
+        }
+
+        /// <summary>
+        /// A JPK_VAT flag that is not a number: the file is refused with the record named, not
+        /// read without the document's flags.
+        /// </summary>
+        [Fact]
+        public void Epp_JpkFlagNotANumberIsReported()
+        {
+            var optima = fx.Zalogowany();
+            var conv = new RvatInsertMain(optima);
+            var plik = Pliki.Epp(dir, "0", Enumerable.Range(1, 27).Select(i => i == 13 ? "1" : i == 15 ? "T" : "0").ToArray());
+
+            var e = Assert.Throws<Exception>(() => conv.Load(plik));
+            Assert.Contains("FS FS 7/2024", e.Message);
+        }
+
         [Fact]
         public void JpkFa_SalesInvoicesConvertedAndPosted()
         {

@@ -20,9 +20,10 @@ namespace Common.Migrations.Tests
 
         /// <summary>
         /// An EPP export (code page 1250): contractor BETA, purchase FV/123/2024 (23% and 8%), sale
-        /// FS 7/2024 (23%, marked MPP); celEksportu is the INFO block's second field.
+        /// FS 7/2024 (23%, marked MPP); celEksportu is the INFO block's second field; znaczniki, when
+        /// given, are the sale's JPK_VAT flag columns instead.
         /// </summary>
-        public static string Epp(string dir, string celEksportu)
+        public static string Epp(string dir, string celEksportu, string[] znaczniki = null)
         {
             var sb = new StringBuilder();
             sb.Append("[INFO]\r\n");
@@ -40,7 +41,7 @@ namespace Common.Migrations.Tests
             sb.Append("\"23\",23.0000,200.0000,46.0000,246.0000\r\n\r\n");
             sb.Append("[NAGLOWEK]\r\n\"DOKUMENTYZNACZNIKIJPKVAT\"\r\n\r\n[ZAWARTOSC]\r\n");
             // flags: column i is code i-1 of the converter's list; MPP is column 13
-            sb.Append("\"FS FS 7/2024\"," + string.Join(",", Enumerable.Range(1, 27).Select(i => i == 13 ? "1" : "0")) + "\r\n");
+            sb.Append("\"FS FS 7/2024\"," + string.Join(",", znaczniki ?? Enumerable.Range(1, 27).Select(i => i == 13 ? "1" : "0").ToArray()) + "\r\n");
             var plik = Path.Combine(dir, "dokumenty.epp");
             File.WriteAllText(plik, sb.ToString(), Encoding.GetEncoding(1250));
             return plik;

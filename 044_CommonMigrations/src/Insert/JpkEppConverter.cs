@@ -91,11 +91,10 @@ namespace Common.Migrations.Insert
                         symbolKontrahenta = csv.GetField<string>(0);
                         var record = csv.HeaderRecord;
                         // Column i maps to code i - 1 in the code table, because column 0 holds
-                        // the contractor symbol.
-                        for (int i = 1; i < csv.Parser.Count; i++)
+                        // the contractor symbol. Columns past the code table are not read.
+                        for (int i = 1; i < csv.Parser.Count && i <= jpkListKode.Length; i++)
                         {
-                            // A non-integer flag value throws, and the whole record is silently
-                            // skipped.
+                            // A non-integer flag value throws, and the record is reported below.
                             if (csv.GetField<int>(i) == 1)
                             {
                                 jpk.Add(jpkListKode[i - 1]);
@@ -103,12 +102,12 @@ namespace Common.Migrations.Insert
                         }
                     }
                 }
-                // A repeated contractor symbol makes Add throw, so only the first record for that
-                // symbol is kept.
+                // A repeated contractor symbol makes Add throw, reported below as well.
                 jpkList.Add(symbolKontrahenta, jpk);
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                throw new Exception("Nieprawidłowe znaczniki JPK_VAT w pliku EPP: " + z, e);
             }
         }
     }
