@@ -124,6 +124,31 @@ namespace Aml.View.Tests
             Assert.Equal("0", AmlFixture.QueryScalar("SELECT count(*) FROM kontrahenci"));
         }
 
+        /// <summary>
+        /// Podmioty from the menu, Usuń on the office's client stored without a type: it is refused
+        /// as an entry of the Meltalix database, as its edit is, and the client stays.
+        /// </summary>
+        [Fact]
+        public void KlientBezTypuNieUsuniety()
+        {
+            var komunikaty = new List<string>();
+            AmlFixture.RunMain((main, ctx) =>
+            {
+                using (var tr = ctx.DbSession.BeginTransaction())
+                {
+                    ctx.DbSession.Save(new Kontrahenci { Nazwa = "Biuro Klienta Sp. z o.o.", NIP = "5260250274", TypPodmiotu = null });
+                    tr.Commit();
+                }
+                AmlFixture.OpenModule(main, ModulesName.AML_PODMIOTY);
+                var modul = main.MdiChildren.OfType<PodmiotyModule>().Single();
+                ((DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)AmlFixture.Find(modul, "mainGrid")).MainView).FocusedRowHandle = 0;
+                AmlFixture.ClickRibbon(modul, "Usuń");
+            }, f => false, komunikaty);
+
+            Assert.Equal(new[] { "Nie można usunąć kontrahenta z bazy podmiotów Meltalix" }, komunikaty);
+            Assert.Equal("1", AmlFixture.QueryScalar("SELECT count(*) FROM kontrahenci"));
+        }
+
         private static void DodajPodmiot(ContextApp ctx)
         {
             var knt = new Kontrahenci { Nazwa = "Kantor Wymiany Sp. z o.o.", NIP = "5260250274", TypPodmiotu = TypPodmiotuDB.PodmiotAml, TypPodmiotuAml = "OP" };

@@ -157,8 +157,8 @@ namespace Aml.View.Modules
             {
                 return;
             }
-            // Only Oryginalny rows are blocked from deletion.
-            if (kontrahenci.TypPodmiotu == Common.Enums.TypPodmiotuDB.KontrahentMob)
+            // As in editing, rows with no type and Oryginalny rows are blocked from deletion.
+            if (!kontrahenci.TypPodmiotu.HasValue || kontrahenci.TypPodmiotu == Common.Enums.TypPodmiotuDB.KontrahentMob)
             {
                 CommonDialogs.MessageBoxInfo("Nie można usunąć kontrahenta z bazy podmiotów Meltalix");
                 return;
