@@ -56,7 +56,7 @@ namespace Common.Konektor.View.Tests
         /// downloaded and listed, then "Dodaj do FK" with the import options (payment form
         /// formaPlatnosci, the sales category) imports them.
         /// </summary>
-        private static Przebieg Uruchom(string url, string formaPlatnosci, ProgramFKTyp program = ProgramFKTyp.Optima, string firma = RepositoryFixture.Firma, Action<ContextApp> ustaw = null, string przycisk = null)
+        private static Przebieg Uruchom(string url, string formaPlatnosci, ProgramFKTyp program = ProgramFKTyp.Optima, string firma = RepositoryFixture.Firma, Action<ContextApp> ustaw = null, string przycisk = null, int? kategoria = 2)
         {
             var settings = (ApplicationSettingsBase)typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
             settings["Meltalix_Business_MeltalixService_MeltalixService"] = url;
@@ -121,7 +121,7 @@ namespace Common.Konektor.View.Tests
                         ((ComboBoxEdit)RepositoryFixture.Find(f, "rejestrVatListEdit")).Text = "SPRZEDAŻ";
                         ((ComboBoxEdit)RepositoryFixture.Find(f, "formaPlatnosciEdit")).Text = formaPlatnosci;
                         ((RadioGroup)RepositoryFixture.Find(f, "radioImportGroup")).SelectedIndex = 0;
-                        ((GridLookUpEdit)RepositoryFixture.Find(f, "kategoriaEdit")).EditValue = 2;
+                        ((GridLookUpEdit)RepositoryFixture.Find(f, "kategoriaEdit")).EditValue = kategoria;
                         RepositoryFixture.Click(f, "okButton");
                     }
                     else
@@ -193,6 +193,26 @@ namespace Common.Konektor.View.Tests
                     Assert.Equal(FakturyOnlineFlag.Eskport, w.FakturyOnlineFlag);
                     Assert.Equal(Convert.ToString(wpisy[w.Numer]["VaN_VaNID"]), w.IdFk);
                 });
+            }
+        }
+
+        /// <summary>
+        /// Import options confirmed without a sales category: both invoices get their sales VAT
+        /// entry in Optima all the same, without a category.
+        /// </summary>
+        [Fact]
+        public void ImportWithoutCategoryAddsTheInvoicesToOptima()
+        {
+            RepositoryFixture.PrepareDatabase();
+            Connection db = RepositoryFixture.FillHost();
+            using (var service = Serwis())
+            {
+                var wynik = Uruchom(service.Url, "przelew", kategoria: null);
+
+                Assert.Empty(wynik.Komunikaty);
+                Assert.False(wynik.OknoImportuZostalo);
+                Assert.Equal(2, wynik.Log.Split('\n').Count(l => l.Contains(Langs.Konektor.DodanoFakture + " FV ")));
+                Assert.Equal(2, db.Execute("select * from CDN.VatNag").RecordCount);
             }
         }
 

@@ -89,7 +89,7 @@ namespace Common.Konektor.View.Dialogs
           case ProgramFKTyp.Optima:
             return new ImportParams()
             {
-              KategoriaId = new int?(this.Kategoria.ID),
+              KategoriaId = this.Kategoria?.ID,
               NazwaRejestru = this.NazwaRejestru,
               Odliczenia = this.Odliczenia,
               RodzajZanzacznia = this.RodzajZanzacznia,
