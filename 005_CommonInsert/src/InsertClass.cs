@@ -188,7 +188,8 @@ namespace Common.Insert
 
         private bool CheckPassword(string user, string pass)
         {
-            if (string.IsNullOrEmpty(user)) return true;
+            // Bez operatora wpuszczamy tylko logowanie bez okna, które nie wczytuje operatorów firmy
+            if (string.IsNullOrEmpty(user)) return _operators.Count == 0;
 
             dynamic insDedatki = new Dodatki();
 

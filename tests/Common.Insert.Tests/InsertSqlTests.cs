@@ -3,6 +3,7 @@ using System.Data.Entity.Core.EntityClient;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Common.Enums;
 using Common.Insert;
 using Common.Insert.Classes;
@@ -154,6 +155,25 @@ namespace Common.Insert.Tests
             {
                 Assert.Equal("FZ/7/2023", db.vat__EwidVAT.Single(x => x.ev_NrDokumentu == "KFZ/1/2024").ev_KorektaVATNrDokKorygowany);
             }
+        }
+
+        [Fact]
+        public void LoginWithNoOperatorChosenIsRefusedWhenTheCompanyHasOperators()
+        {
+            string baza = InsertGtFirma.Utworz(sql, db => { });
+            var bezOkna = new InsertClass();
+            // GT's server as Init reads it from the program's settings
+            foreach (var i in new[] { insert, bezOkna })
+                typeof(InsertClass).GetField("setttings", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(i, new Common.Settings.InsertSetting { Server = sql.Server, UserID = SqlServerStandIn.User, Password = Common.Functions.Converters.Encrypt(SqlServerStandIn.Password) });
+            insert.GetPracownicy(baza);
+
+            Assert.False(insert.Zaloguj(sql.Server, baza, "", "", false, null, out string err));
+            Assert.Equal(Meltalix.Lang.MainLang.password_incorrect, err);
+            Assert.True(insert.Zaloguj(sql.Server, baza, "Jan Kowalski", InsertGtFirma.Haslo, false, null, out err), err);
+            Assert.Equal("JK", insert.UserIdentyfikator.uz_Identyfikator);
+            // the adapter the schedule screens get without a dialog still opens the company
+            Assert.True(bezOkna.ZmienFirme(baza, false));
         }
     }
 }
