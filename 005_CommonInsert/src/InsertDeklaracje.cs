@@ -59,7 +59,12 @@ namespace Common.Insert
                 // Any JPK file within the period counts, whatever its type.
                 Jpk.Flag = JpkExist(start, stop) ? BoolDeklFlag.Niegotowy : BoolDeklFlag.NieDotyczy;
             }
-            catch { }
+            catch
+            {
+                // After a read error the client's statuses are unknown, not those of the client
+                // read before.
+                Vat7.Flag = Pit5.Flag = Pit5L.Flag = Vat27.Flag = VatUE.Flag = Pit4.Flag = Jpk.Flag = BoolDeklFlag.Niewiadomy;
+            }
         }
 
         /// <summary>
