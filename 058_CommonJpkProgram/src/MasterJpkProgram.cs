@@ -4,6 +4,7 @@ using Meltalix.Business.Sources;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
 using Meltalix.DB;
+using Meltalix.DB.Model;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -23,17 +24,32 @@ namespace Common.JpkProgram
 
         public void AddKlient(KontrahentItem k)
         {
-            // Add and Remove below act on fresh lists from Klienci, so these changes never reach
-            // the stored clients.
             if(Klienci.Any(x => x.Akronim == k.Akronim))
             {
                 throw new System.Exception("Istnieje już klient z kodem " + k.Akronim);
             }
-            Klienci.Add(k);
+            // The client is stored, so the next read of Klienci lists it.
+            using (var tr = contextApp.DbSession.BeginTransaction())
+            {
+                contextApp.DbSession.Save(new Kontrahenci
+                {
+                    OptimaLogin = k.Akronim,
+                    Nazwa = k.Nazwa,
+                    NIP = k.NIP,
+                    Ulica = k.Ulica,
+                    Miejscowosc = k.Miejscowosc,
+                    NrDomu = k.NrDomu,
+                    NrLokalu = k.NrLokalu,
+                    KodPocztowy = k.KodPocztowy,
+                });
+                tr.Commit();
+            }
         }
 
         public void UpdateKlient(KontrahentItem k)
         {
+            // Remove and Add below act on fresh lists from Klienci, so these changes never reach
+            // the stored clients.
             var kk = Klienci.FirstOrDefault(x => x.Akronim == k.Akronim);
             Klienci.Remove(kk);
             Klienci.Add(k);

@@ -169,5 +169,26 @@ namespace Common.JpkProgram.Tests
                 ctx.CloseDb();
             }
         }
+
+        [Fact]
+        public void DodanyKlientJestWsrodKlientowProgramu()
+        {
+            var ctx = NowaBaza();
+            try
+            {
+                var master = new MasterJpkProgram(ctx);
+
+                master.AddKlient(new KontrahentItem { Akronim = "KLIENT2", Nazwa = "Nowy Klient S.C.", NIP = "1132853869", Miejscowosc = "Łódź" });
+
+                var k = master.Klienci.Single(x => x.Akronim == "KLIENT2");
+                Assert.Equal("Nowy Klient S.C.", k.Nazwa);
+                Assert.Equal("1132853869", k.NIP);
+                Assert.Throws<Exception>(() => master.AddKlient(new KontrahentItem { Akronim = "KLIENT2", Nazwa = "X" }));
+            }
+            finally
+            {
+                ctx.CloseDb();
+            }
+        }
     }
 }
