@@ -224,6 +224,44 @@ namespace Common.Audyt.View.Tests
         }
 
         /// <summary>
+        /// InsERT GT's register: the note stored with an entry's check is shown again and "Zapisz"
+        /// keeps it.
+        /// </summary>
+        [Fact]
+        public void AuditOfGtVatRegisterKeepsTheStoredNote()
+        {
+            ProgramDatabase.Prepare(ConnectionString, "meltalix-audytview-tests-");
+            var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gt-audyt-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
+            try
+            {
+                using (var sql = new SqlServerStandIn(dir, dir))
+                {
+                    string baza = InsertGtFirma.Utworz(sql, db =>
+                        db.vat__EwidVAT.Add(new Common.Insert.DB.V173.vat__EwidVAT { ev_Id = 1, ev_Rodzaj = 1, ev_NrDokumentu = "FZ 1/03/2024", ev_DataWpisu = new DateTime(2024, 3, 1), ev_MiesiacOdliczVAT = new DateTime(2024, 3, 1), ev_NazwaPelnaKh = "Alfa S.A.", ev_NIPKh = "7010002137", ev_Netto = 100m, ev_KwotaVAT = 23m, ev_Brutto = 123m }));
+
+                    var wynik = Uruchom((view, rejestr) => Click(view, "zapiszButton"), "rejestryGrid", ProgramFKTyp.Insert, baza, c =>
+                    {
+                        InsertGtFirma.Ustaw(c.DbSession, sql);
+                        using (var tr = c.DbSession.BeginTransaction())
+                        {
+                            c.DbSession.Save(new AudytCheck { IdDocument = 1, Typ = RodzajZapisu.RejestrVat, Kontrahenci = c.DbSession.Query<Kontrahenci>().Single(), Note = "Brak podpisu" });
+                            tr.Commit();
+                        }
+                    });
+
+                    Assert.Equal("Brak podpisu", Assert.Single(wynik.Wiersze).Opis);
+                    Assert.Equal("Brak podpisu", Assert.Single(wynik.Sprawdzone).Note);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", null);
+                System.IO.Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>
         /// Tab "Zapisy KPiR": the month's book entries listed by the product's own query are shown
         /// with the amounts and contractor of their Optima entries.
         /// </summary>

@@ -75,6 +75,7 @@ namespace Common.Audyt.DataLoaders
 
                         if (oc != null)
                         {
+                            ele.Opis = oc.Note;
                             ele.Poprawny = oc.Checked;
                             ele.IsError = oc.IsError;
                             // Attaches the stored check to the open session, so it is flushed with

@@ -109,8 +109,8 @@ namespace Common.Audyt.DataLoaders
 
                 if (oc != null)
                 {
-                    // Unlike the Insert loader, the stored note is also restored, so Save writes
-                    // it back rather than clearing it.
+                    // The stored note is also restored, so Save writes it back rather than
+                    // clearing it.
                     r.Opis = oc.Note;
                     r.Poprawny = oc.Checked;
                     r.IsError = oc.IsError;
