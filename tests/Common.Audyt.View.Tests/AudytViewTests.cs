@@ -262,6 +262,47 @@ namespace Common.Audyt.View.Tests
         }
 
         /// <summary>
+        /// InsERT GT's KPiR: the note and the error mark stored with an entry's check are shown again
+        /// and "Zapisz" keeps them.
+        /// </summary>
+        [Fact]
+        public void AuditOfGtKpirKeepsTheStoredNoteAndError()
+        {
+            ProgramDatabase.Prepare(ConnectionString, "meltalix-audytview-tests-");
+            var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gt-audyt-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
+            try
+            {
+                using (var sql = new SqlServerStandIn(dir, dir))
+                {
+                    string baza = InsertGtFirma.Utworz(sql, db =>
+                        db.kpr__Ksiega.Add(new Common.Insert.DB.V173.kpr__Ksiega { kpr_Id = 1, kpr_IdKh = 1, kpr_DataZdarzenia = new DateTime(2024, 3, 4), kpr_NrDokumentu = "FZ 7/03/2024", kpr_NazwaKh = "Alfa S.A.", kpr_NIPKh = "7010002137", kpr_KolZakTowarow = 150.50m }));
+
+                    var wynik = Uruchom((view, zapisy) => Click(view, "zapiszButton"), "zapisyGrid", ProgramFKTyp.Insert, baza, c =>
+                    {
+                        InsertGtFirma.Ustaw(c.DbSession, sql);
+                        using (var tr = c.DbSession.BeginTransaction())
+                        {
+                            c.DbSession.Save(new AudytCheck { IdDocument = 1, Typ = RodzajZapisu.Ksiega, Kontrahenci = c.DbSession.Query<Kontrahenci>().Single(), Note = "Brak podpisu", IsError = true });
+                            tr.Commit();
+                        }
+                    });
+
+                    var zapis = Assert.Single(wynik.Zapisy);
+                    Assert.Equal("Brak podpisu", zapis.Opis);
+                    var sprawdzony = Assert.Single(wynik.Sprawdzone);
+                    Assert.Equal("Brak podpisu", sprawdzony.Note);
+                    Assert.True(sprawdzony.IsError);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", null);
+                System.IO.Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>
         /// Tab "Zapisy KPiR": the month's book entries listed by the product's own query are shown
         /// with the amounts and contractor of their Optima entries.
         /// </summary>

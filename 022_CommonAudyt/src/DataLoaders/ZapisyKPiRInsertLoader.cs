@@ -85,6 +85,8 @@ namespace Common.Audyt.DataLoaders
                 if (tmp2 != null && oc != null)
                 {
                     ztmp.Poprawny = oc.Checked;
+                    ztmp.Opis = oc.Note;
+                    ztmp.IsError = oc.IsError;
                 }
                 else
                 {
