@@ -32,9 +32,9 @@ namespace Common.Audyt.DataLoaders
         {
             this.source.Clear();
 
-            // Dates go in as dd-MM-yyyy text for CONVERT. Single quotes in the register name are
-            // doubled so the name stays one SQL literal.
-            var r = Optima.GetOptimaValue(string.Format("Select VaN_VaNID From cdn.VatNag where VaN_Rejestr='{2}' and VaN_DataOpe between CONVERT(datetime, '{0}') and CONVERT(datetime, '{1}')", start.ToString("dd-MM-yyyy"), stop.ToString("dd-MM-yyyy"), p.ToString().Replace("'", "''")));
+            // Dates go in as yyyy-MM-dd text for CONVERT with style 120, whatever the server's date
+            // format. Single quotes in the register name are doubled so the name stays one SQL literal.
+            var r = Optima.GetOptimaValue(string.Format("Select VaN_VaNID From cdn.VatNag where VaN_Rejestr='{2}' and VaN_DataOpe between CONVERT(datetime, '{0}', 120) and CONVERT(datetime, '{1}', 120)", start.ToString("yyyy-MM-dd"), stop.ToString("yyyy-MM-dd"), p.ToString().Replace("'", "''")));
             if (r == null)
                 return;
 
