@@ -63,6 +63,9 @@ namespace Common.Audyt.DataLoaders
                     ztmp.Wynagrodzenie = zap.Wynagrodz;
                     ztmp.Inne = zap.Inne;
                     ztmp.Zaszlosci = zap.Zaszlosci;
+                    ztmp.NIP = zap.NipE;
+                    ztmp.ZapisID = zap.ID;
+                    ztmp.Lp = zap.Lp;
 
                     // Links the entry to its VAT document, which supplies the invoice match,
                     // declaration period and VAT-payer status.
@@ -96,10 +99,8 @@ namespace Common.Audyt.DataLoaders
                         catch { }
                     }
                 }
-                ztmp.NIP = zap.NipE;
-                ztmp.ZapisID = zap.ID;
                 
-                AudytCheck oc = GetPoprawneValue(zap.ID, RodzajZapisu.Ksiega);
+                AudytCheck oc = GetPoprawneValue(ztmp.ZapisID, RodzajZapisu.Ksiega);
                 if (zap != null && oc != null)
                 {
                     ztmp.Poprawny = oc.Checked;
@@ -113,8 +114,6 @@ namespace Common.Audyt.DataLoaders
 
                 if (ztmp.Poprawny)
                     ztmp.ReadOnly = true;
-
-                ztmp.Lp = zap.Lp;
 
                 if (is_error && ztmp.OcrError)
                 {
