@@ -77,21 +77,21 @@ namespace Common.Audyt.DataLoaders
         void LoadRejestr(int id_dok, RejestryVat r)
         {
             var rvat = Optima.GetRejestrVat(id_dok);
-            r.IDProgramFK = rvat.ID;
-            r.DataOpe = rvat.DataOpe;
-            r.DeklRokMies = rvat.DeklRokMies;
-            r.NazwaKnt = rvat.Podmiot.NazwaPelna;
-            r.NipKnt = rvat.NipE;
-            r.NrDokumentu = rvat.NumerPelny;
-            r.Netto = rvat.RazemNetto;
-            r.Vat = rvat.RazemVAT;
-            r.Brutto = rvat.RazemBrutto;
-            r.DataDok = rvat.DataDok;
             IList<DaneFaktury> faktury = login_knt.DaneFaktur;
 
 
             if (rvat != null)
             {
+                r.IDProgramFK = rvat.ID;
+                r.DataOpe = rvat.DataOpe;
+                r.DeklRokMies = rvat.DeklRokMies;
+                r.NazwaKnt = rvat.Podmiot.NazwaPelna;
+                r.NipKnt = rvat.NipE;
+                r.NrDokumentu = rvat.NumerPelny;
+                r.Netto = rvat.RazemNetto;
+                r.Vat = rvat.RazemVAT;
+                r.Brutto = rvat.RazemBrutto;
+                r.DataDok = rvat.DataDok;
                 var oc = GetPoprawneValue(rvat.ID, RodzajZapisu.RejestrVat);
 
                 r.StatusVatInfo = IsPlatnikVat(rvat.NipE) ? PlatnikVatStatus.VAT : PlatnikVatStatus.NieVat;
