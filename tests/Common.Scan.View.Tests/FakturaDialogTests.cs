@@ -303,6 +303,51 @@ namespace Common.Scan.View.Tests
             Assert.Equal(DaneFakturyStatus.Nowy, zapisany.Status);
         }
 
+        /// <summary>
+        /// A scan posted with "Rozliczaj w deklaracji VAT" unticked (no VAT period in Optima), opened again for
+        /// editing as the EVA screen opens an approved document: the window shows the entry's VAT line from Optima.
+        /// </summary>
+        [Fact]
+        public void DokumentBezOkresuVatOtwartyDoEdycjiMaPozycjeZOptimy()
+        {
+            var df = Skan("7010002137");
+            global::Optima.Common.Logic.OptimaContext.Instance.Slowniki.StatusyDostawcy[0] = "Krajowa";
+            var komunikaty = new List<string>();
+            List<decimal> netto = null;
+
+            Otworz(komunikaty, out GridControl grid, okno =>
+            {
+                OtworzDokument(okno, dlg =>
+                {
+                    Pole<CheckEdit>(dlg, "rozlDekVatCheck").Checked = false;
+                    Ok(dlg);
+                    if (dlg.DialogResult != DialogResult.OK) dlg.Close();
+                });
+                EventHandler idle = (s, e) =>
+                {
+                    var dlg = Application.OpenForms.OfType<FakturaCoreDialog>().FirstOrDefault(d => d.Visible);
+                    if (dlg == null || netto != null) return;
+                    netto = Pozycje(dlg).Select(p => p.KwotaNetto).ToList();
+                    dlg.Close();
+                };
+                Application.Idle += idle;
+                try
+                {
+                    okno.GetType().GetMethod("OnEditFaktura", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(okno, new object[] { true, new System.Diagnostics.Stopwatch() });
+                }
+                finally
+                {
+                    Application.Idle -= idle;
+                }
+            });
+
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            fx.Context.DbSession.Clear();
+            Assert.Equal(new Connection(OptimaFixture.Baza).Execute("select VaN_VaNID from CDN.VatNag").Fields["VaN_VaNID"].Value.ToString(), fx.Context.DbSession.Get<DaneFaktury>(df.ID).IdDokProgramFK);
+            Assert.Equal(new[] { 100m }, netto);
+        }
+
         /// <summary>The seller's NIP is looked up among Optima's contractors; one Optima lacks is refused on OK.</summary>
         [Fact]
         public void KontrahentSpozaOptimyNieJestZapisywany()

@@ -634,11 +634,10 @@ namespace Common.Scan.View.ViewControl
                 if (this.rejestrVat_Edit == null)
                     return;
 
-                // Dictionary.Add throws if a key already exists, so this loading runs only once
-                // per control instance.
-                atrybuty_optima.Add(Enums.AtrybutOptima.Dokument, GetAttributesFromFK(rejestrVat_Edit.Atrybuty, Optima.AtrybutyDoc));
-                atrybuty_optima.Add(Enums.AtrybutOptima.JPK_VAT, GetAttributesFromFK(rejestrVat_Edit.AtrybutyJPKVAT, Optima.AtrybutyJpkVAT));
-                atrybuty_optima.Add(Enums.AtrybutOptima.JPK_FA, GetAttributesFromFK(rejestrVat_Edit.AtrybutyJPKFA, Optima.AtrybutyJpkFA));
+                // A second load on the same control replaces the attributes read by the first.
+                atrybuty_optima[Enums.AtrybutOptima.Dokument] = GetAttributesFromFK(rejestrVat_Edit.Atrybuty, Optima.AtrybutyDoc);
+                atrybuty_optima[Enums.AtrybutOptima.JPK_VAT] = GetAttributesFromFK(rejestrVat_Edit.AtrybutyJPKVAT, Optima.AtrybutyJpkVAT);
+                atrybuty_optima[Enums.AtrybutOptima.JPK_FA] = GetAttributesFromFK(rejestrVat_Edit.AtrybutyJPKFA, Optima.AtrybutyJpkFA);
 
                 kontrahentOptima = (IKontrahent)rejestrVat_Edit.Podmiot;
                 kontrahentInput.SetSelectedKontahent(kontrahentOptima.ID);
@@ -656,9 +655,10 @@ namespace Common.Scan.View.ViewControl
                 terminEdit.EditValue = rejestrVat_Edit.Termin;
                 rozlDekVatCheck.Checked = (rejestrVat_Edit.RozliczacVAT == 1);
                 platnoscVatwPlnCheck.Checked = (rejestrVat_Edit.TrybNettoVAT == 1);
-                // Builds the period from year and month. A month of 0 throws, and the outer catch
-                // then leaves the remaining fields unfilled.
-                okresVatEdit.DataValue = new DateTime(rejestrVat_Edit.DeklRokVAT, rejestrVat_Edit.DeklMiesiacVAT, 1);
+                // Builds the period from year and month; an entry with no declaration period
+                // (month 0) leaves the period editor as it is.
+                if (rejestrVat_Edit.DeklMiesiacVAT > 0)
+                    okresVatEdit.DataValue = new DateTime(rejestrVat_Edit.DeklRokVAT, rejestrVat_Edit.DeklMiesiacVAT, 1);
 
                 formaPlatnosciEdit.SelectedItem = rejestrVat_Edit.FormaPlatnosci.Nazwa;
                 rodzajTransEdit.EditValue = rejestrVat_Edit.Export;
@@ -672,10 +672,10 @@ namespace Common.Scan.View.ViewControl
                     walutaEdit.EditValue = rejestrVat_Edit.Waluta.ID;
                 }
 
-                if (!Convert.ToBoolean(rejestrVat_Edit.JPK_FA))
+                if (!Convert.ToBoolean(rejestrVat_Edit.JPK_FA) && dokumentGroup.CustomHeaderButtons.Count > 0)
                 {
-                    // The header button shows image 1 when JPK_FA is off, matching the toggle
-                    // state in GroupControl2_CustomButtonClick.
+                    // The header button, when the group has one, shows image 1 when JPK_FA is off,
+                    // matching the toggle state in GroupControl2_CustomButtonClick.
                     dokumentGroup.CustomHeaderButtons[0].Properties.Image = imageCollection1.Images[1];
                 }
 
@@ -734,7 +734,10 @@ namespace Common.Scan.View.ViewControl
                     SetReadOnly();
             }
             catch (Exception)
-            { }
+            {
+                // A failed load reaches the caller, so a partly filled form is not shown.
+                throw;
+            }
         }
 
         /// <summary>
