@@ -897,6 +897,7 @@ namespace Common.InsertNexo
                 DataWystawienia = doc.DataWystawienia,
                 NumerDokumentu = doc.NumerDokumentu,
                 DataDokumentu = (doc.DataDokumentu ?? doc.DataSprzedazyOtrzymania),
+                DataOtrzymania = doc.DataSprzedazyOtrzymania,
                 Id = doc.Id,
                 NettoRazem = doc.SumaNetto(),
                 VatRazem = doc.SumaVAT(),

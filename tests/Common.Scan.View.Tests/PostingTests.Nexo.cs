@@ -167,6 +167,7 @@ namespace Common.Scan.View.Tests
             List<ExportInvoicesToFKDialog.WynikEksportu> wyniki = null;
             DaneFaktury zapisany = null;
             ZapisWEwidencjiVAT wpis = null;
+            ScanDataClass skan = null;
 
             var okno = ZalogujNexo(komunikaty, (f, firma) =>
             {
@@ -188,7 +189,9 @@ namespace Common.Scan.View.Tests
                 var grid = (DevExpress.XtraGrid.GridControl)panel.Controls.Find("mainGrid", true).Single();
                 var widok = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
                 widok.FocusedRowHandle = 0;
-                var skan = (ScanDataClass)widok.GetFocusedRow();
+                skan = (ScanDataClass)widok.GetFocusedRow();
+                // issued two days before it came in (the scan's date, the receipt date)
+                skan.Faktura.DataWystawienia = DateTime.Today.AddDays(-2).ToString("dd-MM-yyyy");
                 using (var t = fx.Context.DbSession.BeginTransaction())
                 {
                     skan.DaneFaktury.Status = DaneFakturyStatus.Poprawiony;
@@ -209,6 +212,9 @@ namespace Common.Scan.View.Tests
             Assert.Equal(2000, wpis.Podmiot.Id);
             Assert.Equal("RZ", wpis.DaneDodatkowe.Rejestr.Symbol);
             Assert.Equal(new[] { 100m, 23m }, new[] { wpis.SumaNetto(), wpis.SumaVAT() });
+            // the row reloaded from nexo after posting shows the receipt date, not the issue date
+            Assert.Equal(DateTime.Today.AddDays(-2), wpis.DataWystawienia);
+            Assert.Equal((DateTime?)DateTime.Today, skan.DataWplywu);
         }
     }
 }

@@ -33,9 +33,9 @@ namespace Common.Scan.View.Modules
             // lookup reaches the caller.
             var dd = nexo.GetRVatByID<RejestrVatInsertNexoItem>(id);
             if (dd == null) return;
-            // The record's receipt date takes the entry's issue date, while the document date is
+            // The record's receipt date takes the entry's receipt date, while the document date is
             // copied separately below.
-            d.DataWplywu = dd.DataWystawienia;
+            d.DataWplywu = dd.DataOtrzymania;
             d.DataDokumentu = dd.DataDokumentu;
             d.NumerDokumentu = dd.NumerDokumentu;
             d.ID_Wpis = dd.Id;
