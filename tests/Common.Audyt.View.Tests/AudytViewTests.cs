@@ -185,12 +185,10 @@ namespace Common.Audyt.View.Tests
         }
 
         /// <summary>
-        /// With the FK program set to InsERT GT the audit logs into the GT company through GT's login
-        /// dialog (over the SQL Server stand-in) and lists March's purchase entries of GT's VAT register,
-        /// reporting the one whose invoice failed the OCR check.
+        /// A GT company holding the rows that wiersze adds, over the SQL Server stand-in in a temp
+        /// folder of its own; test gets the stand-in and the company's database.
         /// </summary>
-        [Fact]
-        public void AuditOfGtVatRegisterReportsTheWrongEntry()
+        static void WFirmieGt(Action<Common.Insert.DB.V173.Entities> wiersze, Action<SqlServerStandIn, string> test)
         {
             ProgramDatabase.Prepare(ConnectionString, "meltalix-audytview-tests-");
             var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gt-audyt-" + Guid.NewGuid().ToString("N"));
@@ -198,29 +196,39 @@ namespace Common.Audyt.View.Tests
             try
             {
                 using (var sql = new SqlServerStandIn(dir, dir))
-                {
-                    // March 2024's two purchase entries of GT's VAT register
-                    string baza = InsertGtFirma.Utworz(sql, db =>
-                    {
-                        foreach (var (id, numer, netto, vat) in new[] { (1, "FZ 1/03/2024", 100m, 23m), (2, "FZ 2/03/2024", 200m, 46m) })
-                            db.vat__EwidVAT.Add(new Common.Insert.DB.V173.vat__EwidVAT { ev_Id = id, ev_Rodzaj = 1, ev_NrDokumentu = numer, ev_DataWpisu = new DateTime(2024, 3, id), ev_MiesiacOdliczVAT = new DateTime(2024, 3, 1), ev_NazwaPelnaKh = "Alfa S.A.", ev_NIPKh = "7010002137", ev_Netto = netto, ev_KwotaVAT = vat, ev_Brutto = netto + vat });
-                    });
-
-                    var wynik = Uruchom((view, rejestr) => { }, "rejestryGrid", ProgramFKTyp.Insert, baza, c => InsertGtFirma.Ustaw(c.DbSession, sql));
-
-                    Assert.Empty(wynik.Komunikaty);
-                    Assert.Equal(new[] { "FZ 1/03/2024", "FZ 2/03/2024" }, wynik.Wiersze.Select(w => w.NrDokumentu).OrderBy(n => n));
-                    var bledny = Assert.Single(wynik.Wiersze, w => w.OcrError);
-                    Assert.Equal("FZ 2/03/2024", bledny.NrDokumentu);
-                    Assert.Equal(246m, bledny.Brutto);
-                    Assert.Equal("Alfa S.A.", bledny.NazwaKnt);
-                }
+                    test(sql, InsertGtFirma.Utworz(sql, wiersze));
             }
             finally
             {
                 Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", null);
                 System.IO.Directory.Delete(dir, true);
             }
+        }
+
+        /// <summary>
+        /// With the FK program set to InsERT GT the audit logs into the GT company through GT's login
+        /// dialog (over the SQL Server stand-in) and lists March's purchase entries of GT's VAT register,
+        /// reporting the one whose invoice failed the OCR check.
+        /// </summary>
+        [Fact]
+        public void AuditOfGtVatRegisterReportsTheWrongEntry()
+        {
+            // March 2024's two purchase entries of GT's VAT register
+            WFirmieGt(db =>
+            {
+                foreach (var (id, numer, netto, vat) in new[] { (1, "FZ 1/03/2024", 100m, 23m), (2, "FZ 2/03/2024", 200m, 46m) })
+                    db.vat__EwidVAT.Add(new Common.Insert.DB.V173.vat__EwidVAT { ev_Id = id, ev_Rodzaj = 1, ev_NrDokumentu = numer, ev_DataWpisu = new DateTime(2024, 3, id), ev_MiesiacOdliczVAT = new DateTime(2024, 3, 1), ev_NazwaPelnaKh = "Alfa S.A.", ev_NIPKh = "7010002137", ev_Netto = netto, ev_KwotaVAT = vat, ev_Brutto = netto + vat });
+            }, (sql, baza) =>
+            {
+                var wynik = Uruchom((view, rejestr) => { }, "rejestryGrid", ProgramFKTyp.Insert, baza, c => InsertGtFirma.Ustaw(c.DbSession, sql));
+
+                Assert.Empty(wynik.Komunikaty);
+                Assert.Equal(new[] { "FZ 1/03/2024", "FZ 2/03/2024" }, wynik.Wiersze.Select(w => w.NrDokumentu).OrderBy(n => n));
+                var bledny = Assert.Single(wynik.Wiersze, w => w.OcrError);
+                Assert.Equal("FZ 2/03/2024", bledny.NrDokumentu);
+                Assert.Equal(246m, bledny.Brutto);
+                Assert.Equal("Alfa S.A.", bledny.NazwaKnt);
+            });
         }
 
         /// <summary>
@@ -230,35 +238,22 @@ namespace Common.Audyt.View.Tests
         [Fact]
         public void AuditOfGtVatRegisterKeepsTheStoredNote()
         {
-            ProgramDatabase.Prepare(ConnectionString, "meltalix-audytview-tests-");
-            var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gt-audyt-" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
-            try
+            WFirmieGt(db =>
+                db.vat__EwidVAT.Add(new Common.Insert.DB.V173.vat__EwidVAT { ev_Id = 1, ev_Rodzaj = 1, ev_NrDokumentu = "FZ 1/03/2024", ev_DataWpisu = new DateTime(2024, 3, 1), ev_MiesiacOdliczVAT = new DateTime(2024, 3, 1), ev_NazwaPelnaKh = "Alfa S.A.", ev_NIPKh = "7010002137", ev_Netto = 100m, ev_KwotaVAT = 23m, ev_Brutto = 123m }), (sql, baza) =>
             {
-                using (var sql = new SqlServerStandIn(dir, dir))
+                var wynik = Uruchom((view, rejestr) => Click(view, "zapiszButton"), "rejestryGrid", ProgramFKTyp.Insert, baza, c =>
                 {
-                    string baza = InsertGtFirma.Utworz(sql, db =>
-                        db.vat__EwidVAT.Add(new Common.Insert.DB.V173.vat__EwidVAT { ev_Id = 1, ev_Rodzaj = 1, ev_NrDokumentu = "FZ 1/03/2024", ev_DataWpisu = new DateTime(2024, 3, 1), ev_MiesiacOdliczVAT = new DateTime(2024, 3, 1), ev_NazwaPelnaKh = "Alfa S.A.", ev_NIPKh = "7010002137", ev_Netto = 100m, ev_KwotaVAT = 23m, ev_Brutto = 123m }));
-
-                    var wynik = Uruchom((view, rejestr) => Click(view, "zapiszButton"), "rejestryGrid", ProgramFKTyp.Insert, baza, c =>
+                    InsertGtFirma.Ustaw(c.DbSession, sql);
+                    using (var tr = c.DbSession.BeginTransaction())
                     {
-                        InsertGtFirma.Ustaw(c.DbSession, sql);
-                        using (var tr = c.DbSession.BeginTransaction())
-                        {
-                            c.DbSession.Save(new AudytCheck { IdDocument = 1, Typ = RodzajZapisu.RejestrVat, Kontrahenci = c.DbSession.Query<Kontrahenci>().Single(), Note = "Brak podpisu" });
-                            tr.Commit();
-                        }
-                    });
+                        c.DbSession.Save(new AudytCheck { IdDocument = 1, Typ = RodzajZapisu.RejestrVat, Kontrahenci = c.DbSession.Query<Kontrahenci>().Single(), Note = "Brak podpisu" });
+                        tr.Commit();
+                    }
+                });
 
-                    Assert.Equal("Brak podpisu", Assert.Single(wynik.Wiersze).Opis);
-                    Assert.Equal("Brak podpisu", Assert.Single(wynik.Sprawdzone).Note);
-                }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", null);
-                System.IO.Directory.Delete(dir, true);
-            }
+                Assert.Equal("Brak podpisu", Assert.Single(wynik.Wiersze).Opis);
+                Assert.Equal("Brak podpisu", Assert.Single(wynik.Sprawdzone).Note);
+            });
         }
 
         /// <summary>
@@ -268,38 +263,25 @@ namespace Common.Audyt.View.Tests
         [Fact]
         public void AuditOfGtKpirKeepsTheStoredNoteAndError()
         {
-            ProgramDatabase.Prepare(ConnectionString, "meltalix-audytview-tests-");
-            var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gt-audyt-" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", dir);
-            try
+            WFirmieGt(db =>
+                db.kpr__Ksiega.Add(new Common.Insert.DB.V173.kpr__Ksiega { kpr_Id = 1, kpr_IdKh = 1, kpr_DataZdarzenia = new DateTime(2024, 3, 4), kpr_NrDokumentu = "FZ 7/03/2024", kpr_NazwaKh = "Alfa S.A.", kpr_NIPKh = "7010002137", kpr_KolZakTowarow = 150.50m }), (sql, baza) =>
             {
-                using (var sql = new SqlServerStandIn(dir, dir))
+                var wynik = Uruchom((view, zapisy) => Click(view, "zapiszButton"), "zapisyGrid", ProgramFKTyp.Insert, baza, c =>
                 {
-                    string baza = InsertGtFirma.Utworz(sql, db =>
-                        db.kpr__Ksiega.Add(new Common.Insert.DB.V173.kpr__Ksiega { kpr_Id = 1, kpr_IdKh = 1, kpr_DataZdarzenia = new DateTime(2024, 3, 4), kpr_NrDokumentu = "FZ 7/03/2024", kpr_NazwaKh = "Alfa S.A.", kpr_NIPKh = "7010002137", kpr_KolZakTowarow = 150.50m }));
-
-                    var wynik = Uruchom((view, zapisy) => Click(view, "zapiszButton"), "zapisyGrid", ProgramFKTyp.Insert, baza, c =>
+                    InsertGtFirma.Ustaw(c.DbSession, sql);
+                    using (var tr = c.DbSession.BeginTransaction())
                     {
-                        InsertGtFirma.Ustaw(c.DbSession, sql);
-                        using (var tr = c.DbSession.BeginTransaction())
-                        {
-                            c.DbSession.Save(new AudytCheck { IdDocument = 1, Typ = RodzajZapisu.Ksiega, Kontrahenci = c.DbSession.Query<Kontrahenci>().Single(), Note = "Brak podpisu", IsError = true });
-                            tr.Commit();
-                        }
-                    });
+                        c.DbSession.Save(new AudytCheck { IdDocument = 1, Typ = RodzajZapisu.Ksiega, Kontrahenci = c.DbSession.Query<Kontrahenci>().Single(), Note = "Brak podpisu", IsError = true });
+                        tr.Commit();
+                    }
+                });
 
-                    var zapis = Assert.Single(wynik.Zapisy);
-                    Assert.Equal("Brak podpisu", zapis.Opis);
-                    var sprawdzony = Assert.Single(wynik.Sprawdzone);
-                    Assert.Equal("Brak podpisu", sprawdzony.Note);
-                    Assert.True(sprawdzony.IsError);
-                }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("INSERT_GT_DATA_DIR", null);
-                System.IO.Directory.Delete(dir, true);
-            }
+                var zapis = Assert.Single(wynik.Zapisy);
+                Assert.Equal("Brak podpisu", zapis.Opis);
+                var sprawdzony = Assert.Single(wynik.Sprawdzone);
+                Assert.Equal("Brak podpisu", sprawdzony.Note);
+                Assert.True(sprawdzony.IsError);
+            });
         }
 
         /// <summary>

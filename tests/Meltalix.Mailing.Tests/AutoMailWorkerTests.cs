@@ -24,6 +24,22 @@ namespace Meltalix.Mailing.Tests
             ?? "Host=127.0.0.1;Port=5432;Database=meltalix_mailing_test;Username=meltalix;Password=meltalix";
 
         /// <summary>
+        /// Stores the mail settings, sending through the SMTP listener, and runs the worker of row
+        /// idWorker as the service does.
+        /// </summary>
+        static Meltalix.Business.Worker.WorkerResult Uruchom(ContextApp context, int idWorker, SmtpListener smtp, MailSytemItem ustawienia)
+        {
+            ustawienia.MailSetting = new Mailer.MailSetting { Server = "127.0.0.1", Port = smtp.Port, User = "powiadomienia@biuro.test" };
+            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.MailSystemSetting, JsonConvert.SerializeObject(ustawienia), context.DbSession);
+
+            var worker = new AutoMailWorker();
+            worker.Init(context, context.DbSession, true, idWorker, "AutoMail", null);
+            var res = worker.Start();
+            smtp.Stop();
+            return res;
+        }
+
+        /// <summary>
         /// The worker with the combined activity report on: the counts and documents per hour of
         /// yesterday come from the invoices the user approved or corrected, and the mail goes to
         /// the listed user through the SMTP listener.
@@ -67,17 +83,11 @@ namespace Meltalix.Mailing.Tests
             }
             // the worker reads what was saved, as in a fresh session of the service
             s.Clear();
-            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.MailSystemSetting, JsonConvert.SerializeObject(new MailSytemItem
+            var res = Uruchom(context, idWorker, smtp, new MailSytemItem
             {
                 AktywnoscKlientaAllCheck = true,
-                AktywnoscAllSendMailList = szef.ID.ToString(),
-                MailSetting = new Mailer.MailSetting { Server = "127.0.0.1", Port = smtp.Port, User = "powiadomienia@biuro.test" }
-            }), s);
-
-            var worker = new AutoMailWorker();
-            worker.Init(context, s, true, idWorker, "AutoMail", null);
-            var res = worker.Start();
-            smtp.Stop();
+                AktywnoscAllSendMailList = szef.ID.ToString()
+            });
 
             Assert.True(res.Success);
             var msg = smtp.Messages.Single();
@@ -148,16 +158,7 @@ namespace Meltalix.Mailing.Tests
                 t.Commit();
             }
             s.Clear();
-            ConfiguractionWrapper.SaveConfigValue(KonfiguracjaField.MailSystemSetting, JsonConvert.SerializeObject(new MailSytemItem
-            {
-                AktywnoscKlientaKadryApi = true,
-                MailSetting = new Mailer.MailSetting { Server = "127.0.0.1", Port = smtp.Port, User = "powiadomienia@biuro.test" }
-            }), s);
-
-            var worker = new AutoMailWorker();
-            worker.Init(context, s, true, idWorker, "AutoMail", null);
-            var res = worker.Start();
-            smtp.Stop();
+            var res = Uruchom(context, idWorker, smtp, new MailSytemItem { AktywnoscKlientaKadryApi = true });
             portal.Dispose();
 
             Assert.True(res.Success);
