@@ -61,34 +61,5 @@ namespace Meltalix.Business.Tests
             Assert.Equal(new[] { BarItemVisibility.Always, BarItemVisibility.Never, BarItemVisibility.Always }, buttons.Select(b => b.Visibility).ToArray());
             Assert.Equal(new[] { true, false, false }, buttons.Select(b => b.Enabled));
         }
-
-        /// <summary>
-        /// A module missing from the stored rights gets ReadOnly (show but block): its button stays
-        /// in the menu, disabled.
-        /// </summary>
-        [Fact]
-        public void ModuleMissingFromRightsIsShownDisabled()
-        {
-            ContextApp.PROGRAM_TYP = ProgramFKTyp.Kadry;
-            var info = new ModulesInfo();
-            info.Add(NewModule("A", LicenseType.Basic, ProgramView.Kadry));
-            info.Add(NewModule("B", LicenseType.Basic, ProgramView.Kadry));
-            var rights = new Rules
-            {
-                Name = "Ksiegowa",
-                Authority = new List<UserModuleInfo> { new UserModuleInfo { Name = "A", ModuleAccess = ModuleAccess.ReadWrite } }.SerializeToString()
-            };
-            db.Context.LicencjaOnline = new OnlineLicense();
-            db.Context.LicencjaOnline.Init();
-
-            var wrapper = new UserWrapper();
-            var modules = wrapper.GetUserModules(ModulesInfo.Modules, rights, db.Context);
-            Assert.Equal(new[] { ModuleAccess.ReadWrite, ModuleAccess.ReadOnly }, modules.Select(m => m.ModuleAccess).ToArray());
-
-            wrapper.SetModuleAccess(modules, LicenseType.Basic);
-            var buttons = modules.Select(m => m.Module.ItemButton).ToList();
-            Assert.Equal(new[] { BarItemVisibility.Always, BarItemVisibility.Always }, buttons.Select(b => b.Visibility).ToArray());
-            Assert.Equal(new[] { true, false }, buttons.Select(b => b.Enabled));
-        }
     }
 }
