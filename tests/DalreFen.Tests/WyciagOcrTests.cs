@@ -31,9 +31,10 @@ namespace DalreFen.Tests
 
         /// <summary>
         /// Wyciąg banku bez własnego czytnika (Santander, 1090): kolumny dat, opisu, kwoty i salda.
-        /// Inny rachunek wybiera bank i jego czytnik.
+        /// Inny rachunek wybiera bank i jego czytnik. Ze stopką: bez linii okresu, saldo końcowe w
+        /// nagłówku, numer strony pod ostatnią operacją.
         /// </summary>
-        static string Wyciag(string name, string saldoPoOplacie, string rachunek = "PL61 1090 1014 0000 0712 1981 2874")
+        static string Wyciag(string name, string saldoPoOplacie, string rachunek = "PL61 1090 1014 0000 0712 1981 2874", bool stopka = false)
         {
             var t = new List<(double, double, string)>
             {
@@ -54,7 +55,14 @@ namespace DalreFen.Tests
             Wiersz(Od.AddDays(2), "1 500,00", "11 500,00", "Przelew przychodzący", "Jan Kowalski", "ul. Polna 1", "00-950 Warszawa", "Faktura FV/1/2026");
             Wiersz(Od.AddDays(9), "-300,00", "11 200,00", "Przelew wychodzący", "ABC Usługi Sp. z o.o.", "ul. Leśna 2", "30-001 Kraków", "61 1090 1014 0000 0712 1981 2874", "Zapłata FV/123/2026");
             Wiersz(Od.AddDays(19), "-50,00", saldoPoOplacie, "Opłata", "Opłata za prowadzenie rachunku");
-            t.Add((40, y + 10, "Saldo końcowe: 11 150,00"));
+            if (stopka)
+            {
+                t.RemoveAll(x => x.Item3.StartsWith("Okres") || x.Item3.StartsWith("Strona"));
+                t.Add((40, 130, "Saldo końcowe: 11 150,00"));
+                t.Add((250, 800, "Strona 1 z 1"));
+            }
+            else
+                t.Add((40, y + 10, "Saldo końcowe: 11 150,00"));
             return Pliki.Pdf(name, t);
         }
 
@@ -103,6 +111,19 @@ namespace DalreFen.Tests
 
             Assert.Equal(BankEnum.BankSpoldzielczy, w.RodzajBanku);
             Assert.Equal(new[] { 1500m, -300m, -50m }, w.Pozycje.Select(p => p.Kwota));
+        }
+
+        /// <summary>
+        /// Numer strony w stopce pod ostatnią operacją nie jest dodatkową pozycją bez daty; okres
+        /// wyciągu bez linii "Okres" biorą daty operacji.
+        /// </summary>
+        [Fact]
+        public void StopkaStronyPoOstatniejPozycji()
+        {
+            WyciagBankowy w = Czytaj(Wyciag("wyciag-stopka.pdf", "11 150,00", stopka: true));
+
+            Assert.Equal(new[] { 1500m, -300m, -50m }, w.Pozycje.Select(p => p.Kwota));
+            Assert.Equal(Od.AddDays(2), w.Okres.OkresOd);
         }
 
         [Fact]

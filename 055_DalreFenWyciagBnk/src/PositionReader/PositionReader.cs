@@ -148,10 +148,8 @@ namespace DalreFen.WyciagBnk.PositionReader
                 }
                 startPos = page;
             }
-            // When no row is open at the end, a final row is opened from the end line of the last
-            // mapped row and closed at the last line.
-            if (startPos == null && this.pozycjeMap.Count > 0)
-                startPos = this.pozycjeMap[this.pozycjeMap.Count - 1].Item2;
+            // A row still open at the end is closed at the last line; a row already closed by a
+            // page-end or balance line is not opened again.
             if (startPos != null)
                 pozycjeMap.Add(new Tuple<int, int>((int)startPos, linesRead.Count - 1));
             // countAmount is the most frequent amount count per row, and 1 when no row was
