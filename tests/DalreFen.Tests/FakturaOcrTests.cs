@@ -121,6 +121,31 @@ namespace DalreFen.Tests
         }
 
         /// <summary>
+        /// An English invoice: the seller's tax number after "TIN" in groups of digits is read
+        /// whole, not cut after nine digits.
+        /// </summary>
+        [Fact]
+        public void AngielskaFakturaNumerPodatkowyPoTin()
+        {
+            string pdf = Pliki.Pdf("fv-en.pdf", new List<(double, double, string)>
+            {
+                (40, 60, "INVOICE No FV/7/2026"),
+                (40, 90, $"Invoice date: {Pliki.D(Wyst)}"),
+                (40, 140, "Seller: ABC Services Ltd"), (320, 140, "Buyer: Biuro Rachunkowe Lux"),
+                (40, 155, "TIN: 525 406 15 16"), (320, 155, "TIN: 677 031 70 26"),
+                (40, 200, "1"), (60, 200, "Accounting services"), (460, 200, "1 000,00"),
+                (40, 230, "Total amount: 1 000,00 PLN"),
+            });
+            ResultsItem wynik = new PdfLayerTextEngine().RecognizeImage(new List<InvoiceItem> { new InvoiceItem(string.Empty, pdf) }, OcrParamFlag.NONE);
+            wynik.Lang = new[] { Languages.En };
+            var f = new Faktura();
+
+            new ItemAnalizer(f, Loaders.LoadNipsPrefix(), new SlownikApi(), Loaders.GetPowiatyList()).StartAnalize(new List<ResultsItem> { wynik }, "6770317026", false);
+
+            Assert.Equal("5254061516", f.Kontrahent.NIP);
+        }
+
+        /// <summary>
         /// A seller outside VAT (MF answers N) with no VAT rows: the invoice total becomes one
         /// non-taxable position; a registered seller is told apart.
         /// </summary>

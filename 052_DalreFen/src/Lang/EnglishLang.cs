@@ -19,7 +19,7 @@ namespace DalreFen.Lang
 
         public string[] NipNamePrefix => new[] { "TIN", "TLN", "T1N", "TI" };
 
-        public string NipRegex => @"\d{2,9}";
+        public string NipRegex => @"\d{2,12}";
 
         public List<string> RegioReplace => new List<string> { "GB", "GD" };
 
