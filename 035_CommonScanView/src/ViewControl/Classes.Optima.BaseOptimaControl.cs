@@ -580,8 +580,8 @@ namespace Common.Scan.View.ViewControl
 
             if (e.Button.Tag.ToString() == "Calc")
             {
-                // Waluta must be set before the rate button is used.
-                var waluta = Optima.GetWalutaByID(Waluta.Wartosc);
+                // With no currency chosen no rate is calculated.
+                var waluta = Waluta != null ? Optima.GetWalutaByID(Waluta.Wartosc) : null;
 
                 if(waluta!=null)
                 {
