@@ -78,8 +78,8 @@ namespace Common.Scan.View.Tests
             return klient;
         }
 
-        /// <summary>The client whose FK company is the given one and its scanned purchase invoice.</summary>
-        private DaneFaktury Skan(string firmaFk, string numer, string nip)
+        /// <summary>The client whose FK company is the given one and its scanned purchase invoice (posted as the FK entry idFk if given).</summary>
+        private DaneFaktury Skan(string firmaFk, string numer, string nip, string idFk = null)
         {
             var f = new Faktura();
             f.NrFaktury.NrFaktury = numer;
@@ -91,7 +91,7 @@ namespace Common.Scan.View.Tests
             var klient = Klient(firmaFk);
             using (var t = fx.Context.DbSession.BeginTransaction())
             {
-                var df = new DaneFaktury { Kontrahent = klient, Xml = Faktura.SerializeObject(f), Status = DaneFakturyStatus.Nowy, TypeDoc = TypRejestruView.Zakup, DataSkanowania = DateTime.Today, PrzetworzonoPlik = false };
+                var df = new DaneFaktury { Kontrahent = klient, Xml = Faktura.SerializeObject(f), Status = DaneFakturyStatus.Nowy, TypeDoc = TypRejestruView.Zakup, DataSkanowania = DateTime.Today, PrzetworzonoPlik = false, IdDokProgramFK = idFk };
                 fx.Context.DbSession.Save(df);
                 t.Commit();
                 return df;
@@ -101,18 +101,19 @@ namespace Common.Scan.View.Tests
         /// <summary>
         /// Opens the panel from the main window (the FK program's login answered by zaloguj), opens the
         /// first scan of the grid, fills what the user picks by hand (uzupelnij) and confirms it with OK, or does in the
-        /// panel what wPanelu does instead. Messages are collected (questions answered Tak).
+        /// panel what wPanelu does instead. Messages are collected (questions answered Tak). With edytuj the scan
+        /// is opened for editing, as the EVA screen opens a posted one.
         /// </summary>
-        private Form Zaksieguj(List<string> komunikaty, Func<Form, bool> zaloguj, Action<FakturaCoreDialog> uzupelnij = null, Action<Form> wPanelu = null)
+        private Form Zaksieguj(List<string> komunikaty, Func<Form, bool> zaloguj, Action<FakturaCoreDialog> uzupelnij = null, Action<Form> wPanelu = null, bool edytuj = false)
         {
             // The client's online panel: logs the program in and has no waiting invoices.
             using (var panel = new LocalHttpStandIn((path, body) => Tuple.Create(200, "application/json", path.StartsWith("/login") ? "{\"token\":\"t1\"}" : "[]")))
             {
-                return Zaksieguj(komunikaty, panel.Url, zaloguj, uzupelnij, wPanelu);
+                return Zaksieguj(komunikaty, panel.Url, zaloguj, uzupelnij, wPanelu, edytuj);
             }
         }
 
-        private Form Zaksieguj(List<string> komunikaty, string panelUrl, Func<Form, bool> zaloguj, Action<FakturaCoreDialog> uzupelnij, Action<Form> wPanelu = null)
+        private Form Zaksieguj(List<string> komunikaty, string panelUrl, Func<Form, bool> zaloguj, Action<FakturaCoreDialog> uzupelnij, Action<Form> wPanelu = null, bool edytuj = false)
         {
             Form opened = null;
             bool wDokumencie = false;
@@ -149,7 +150,7 @@ namespace Common.Scan.View.Tests
                 else if (widok != null && widok.RowCount > 0)
                 {
                     widok.FocusedRowHandle = 0;
-                    typeof(ScanPanelBase).GetMethod("EditFaktura", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(opened, new object[] { false });
+                    typeof(ScanPanelBase).GetMethod("EditFaktura", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(opened, new object[] { edytuj });
                 }
                 main.Close();
             }, f =>
@@ -438,10 +439,10 @@ namespace Common.Scan.View.Tests
         /// connector right after OK (closing the panel logs it out).
         /// The decree view is chosen with the dialog's option "zakup/sprzedaż złożona" (zlozona); ksiegi adds
         /// the company's books to its store, uzupelnij is what the user fills in the document and dialog answers
-        /// a dialog the document opens.
+        /// a dialog the document opens. With idFk the scan is the one posted as that entry, opened again for editing.
         /// </summary>
         private Form ZalogujInsert(string haslo, List<string> komunikaty, Action<Common.Insert.InsertClass> sprawdz, Action<DaneFaktury, string, SqlServerStandIn> poOknie = null,
-            bool zlozona = false, Action<SqlServerStandIn, string> ksiegi = null, Action<FakturaCoreDialog> uzupelnij = null, Func<Form, bool> dialog = null, string nip = "7010002137")
+            bool zlozona = false, Action<SqlServerStandIn, string> ksiegi = null, Action<FakturaCoreDialog> uzupelnij = null, Func<Form, bool> dialog = null, string nip = "7010002137", string idFk = null)
         {
             ContextApp.PROGRAM_TYP = ProgramFKTyp.Insert;
             var dir = Path.Combine(Path.GetTempPath(), "gt-" + Guid.NewGuid().ToString("N"));
@@ -457,7 +458,7 @@ namespace Common.Scan.View.Tests
                     if (poOknie == null)
                         Klient(baza);
                     else
-                        df = Skan(baza, "FZ 61/03/2024", nip);
+                        df = Skan(baza, "FZ 61/03/2024", nip, idFk);
                     Common.Insert.InsertClass zalogowany = null;
                     var okno = Zaksieguj(komunikaty, f =>
                     {
@@ -476,7 +477,7 @@ namespace Common.Scan.View.Tests
                             return true;
                         }
                         return dialog != null && dialog(f);
-                    }, uzupelnij);
+                    }, uzupelnij, edytuj: idFk != null);
                     Assert.Contains(baza, zalogowany.FirmyAll);
                     poOknie?.Invoke(df, baza, sql);
                     return okno;
@@ -642,6 +643,49 @@ namespace Common.Scan.View.Tests
             Assert.Null(nowy.kh_IdEwVATZak);
             Assert.Equal(1, wpis.ev_IdTypuEwidVAT);
             Assert.Equal(nowy.kh_Id, wpis.ev_IdKh);
+        }
+
+        /// <summary>
+        /// A GT entry without a delivery date (GT leaves the column empty), its scan opened again for editing as the
+        /// EVA screen opens a posted one: the window shows the whole entry, the purchase date is the receipt date.
+        /// </summary>
+        [Fact]
+        public void WpisInsertuBezDatyDostawyOtwartyDoEdycjiMaWszystkiePola()
+        {
+            var komunikaty = new List<string>();
+            string numer = null;
+            DateTime? zakup = null, termin = null;
+            List<decimal> netto = null;
+
+            ZalogujInsert(GtHaslo, komunikaty, i => { }, (df, baza, sql) => { }, ksiegi: (sql, baza) =>
+            {
+                using (var db = BazaGt(sql, baza))
+                {
+                    db.vat__EwidVAT.Add(new Common.Insert.DB.V173.vat__EwidVAT
+                    {
+                        ev_Id = 1, ev_NrDokumentu = "FZ 61/03/2024", ev_IdKh = 10, ev_IdTypuEwidVAT = 1, ev_Ksiegowany = true, ev_RodzajZakupu = 0,
+                        ev_DataWpisu = new DateTime(2024, 3, 6), ev_DataSZ = new DateTime(2024, 3, 5), ev_TerminPlatnosci = new DateTime(2024, 3, 19),
+                        ev_Netto = 100m, ev_KwotaVAT = 23m, ev_Brutto = 123m
+                    });
+                    db.vat_DaneVAT.Add(new Common.Insert.DB.V173.vat_DaneVAT { dv_Id = 1, dv_IdEwidVAT = 1, dv_IdStawkiVAT = 100001, dv_Netto = 100m, dv_KwotaVAT = 23m, dv_Brutto = 123m });
+                    db.SaveChanges();
+                }
+            }, uzupelnij: dok =>
+            {
+                numer = ProgramFixture.Find(dok, "fvatNrEdit").Text;
+                zakup = ((DevExpress.XtraEditors.DateEdit)ProgramFixture.Find(dok, "dataZakupuEdit")).DateTime;
+                termin = ((DevExpress.XtraEditors.DateEdit)ProgramFixture.Find(dok, "terminEdit")).DateTime;
+                var widok = (DevExpress.XtraGrid.Views.Grid.GridView)((GridControl)ProgramFixture.Find(dok, "pozycjeGrid")).MainView;
+                netto = Enumerable.Range(0, widok.RowCount).Select(r => Convert.ToDecimal(widok.GetRowCellValue(r, widok.VisibleColumns.Single(c => c.Caption == "Netto")))).ToList();
+                // the entry is only looked at: OK, which would write it to GT again, is not pressed
+                ProgramFixture.Find(dok, "okButton").Enabled = false;
+            }, idFk: "1");
+
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
+            Assert.Equal("FZ 61/03/2024", numer);
+            Assert.Equal(new DateTime(2024, 3, 6), zakup);
+            Assert.Equal(new DateTime(2024, 3, 19), termin);
+            Assert.Equal(new[] { 100m }, netto);
         }
 
         /// <summary>

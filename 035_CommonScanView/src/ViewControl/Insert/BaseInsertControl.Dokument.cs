@@ -287,9 +287,12 @@ namespace Common.Scan.View.ViewControl.Insert
 
                 dataOtrzymaniaEdit.DateTime = rVat.ev_DataWpisu;
                 dataWystawieniaEdit.DateTime = rVat.ev_DataSZ;
-                // This cast throws if the delivery date is null in the database; the other
-                // nullable dates are checked first.
-                dataZakupuEdit.DateTime = (DateTime)rVat.ev_DataZakDostawy;
+                // A null delivery date leaves the purchase date the receipt date set above; the
+                // other nullable dates are checked the same way.
+                if (rVat.ev_DataZakDostawy != null)
+                {
+                    dataZakupuEdit.DateTime = (DateTime)rVat.ev_DataZakDostawy;
+                }
 
                 if (rVat.ev_IdKategorii != null)
                 {
