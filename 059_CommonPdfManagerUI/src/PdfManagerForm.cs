@@ -191,8 +191,8 @@ namespace Common.PdfManager.UI {
             src_item.PdfNumber = dst_item.PdfNumber;
             src_item.TmpPageNr = count + 1;
             src_item.PdfGroupGuid = dst_item.PdfGroupGuid;
-            pdfItemBindingSource.RemoveAt(sourceRow);
-            pdfItemBindingSource.Insert(sourceRow < targetRow ? targetRow : targetRow + 1,src_item);
+            pdfItemBindingSource.Remove(src_item);
+            pdfItemBindingSource.Insert(pdfItemBindingSource.IndexOf(dst_item) + 1,src_item);
           
 
             RenumeringPages();
