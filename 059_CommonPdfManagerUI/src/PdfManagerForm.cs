@@ -152,7 +152,7 @@ namespace Common.PdfManager.UI {
                     return;
                 }
                 // Dropping an item onto itself, or onto a group header row, is not allowed.
-                if(targetItem.Row.RowHandle != sourceHitInfo.RowHandle && targetItem.Row.RowHandle != DevExpress.XtraGrid.GridControl.InvalidRowHandle) {
+                if(targetItem.Row.RowHandle != sourceHitInfo.RowHandle && targetItem.Row.RowHandle != DevExpress.XtraGrid.GridControl.InvalidRowHandle && !targetItem.IsGroupItem) {
                     e.Effect = DragDropEffects.Move;
                     view.Invalidate();
 
