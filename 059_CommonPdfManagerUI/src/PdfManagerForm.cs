@@ -281,7 +281,7 @@ namespace Common.PdfManager.UI {
                 // Removing an item drops the page from the merge but leaves the number gaps in its
                 // group until the next renumbering.
                 case "usun":
-                    pdfItemBindingSource.Remove(SelectedItem);
+                    pdfItemBindingSource.Remove(pdfItemsView.GetRow(Convert.ToInt32(e.DataItem)));
                     pdfItemsView.RefreshData();
                     break;
                 case "rozlacz":

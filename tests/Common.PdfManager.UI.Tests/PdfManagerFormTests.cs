@@ -1,5 +1,6 @@
 using Common.Optima.Tests;
 using Common.PdfManager.Items;
+using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.WinExplorer;
@@ -81,6 +82,21 @@ namespace Common.PdfManager.UI.Tests
             typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { args });
         }
 
+        /// <summary>
+        /// The user's click on the context button with this tag shown on row's item (the view
+        /// passes the row handle as DataItem).
+        /// </summary>
+        private static void KliknijPrzycisk(PdfManagerForm form, string tag, int row)
+        {
+            var grid = (GridControl)form.Controls.Find("gridControl1", true).Single();
+            var view = (WinExplorerView)grid.MainView;
+            var args = new ContextItemClickEventArgs();
+            typeof(ContextItemClickEventArgs).GetField("<Item>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(args, new ContextButton { Tag = tag });
+            typeof(ContextItemClickEventArgs).GetField("<DataItem>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(args, row);
+            var click = (ContextItemClickEventHandler)typeof(WinExplorerView).GetField("ContextButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            click(view, args);
+        }
+
         [Fact]
         public void SplitMoveAPageAndMerge()
         {
@@ -129,6 +145,28 @@ namespace Common.PdfManager.UI.Tests
             Assert.Equal(new[] { "faktury_1.pdf", "faktury_2.pdf", "druga.pdf", "faktury_0.pdf" }, poPrzeniesieniu.Select(p => p.Plik));
             Assert.Equal(new[] { 1, 1, 2, 2 }, poPrzeniesieniu.Select(p => p.PdfNumber));
             Assert.Equal(new[] { new double[] { 202, 203 }, new double[] { 301, 201 } }, form.PdfFiles.Select(Szerokosci));
+        }
+
+        [Fact]
+        public void DeletingAPageThatIsNotFocusedDropsThatPage()
+        {
+            var faktury = Pdf("faktury.pdf", 201, 202, 203);
+            var druga = Pdf("druga.pdf", 301);
+            var form = new PdfManagerForm(new List<string> { faktury, druga }, dest);
+            List<(string Plik, int PdfNumber, int TmpPageNr)> poUsunieciu = null;
+            form.Shown += (s, e) =>
+            {
+                var view = (WinExplorerView)((GridControl)form.Controls.Find("gridControl1", true).Single()).MainView;
+                view.FocusedRowHandle = 0;
+                KliknijPrzycisk(form, "usun", 2);
+                poUsunieciu = Strony(form);
+                ((SimpleButton)form.Controls.Find("okButton", true).Single()).PerformClick();
+            };
+
+            Assert.Equal(DialogResult.OK, form.ShowDialog());
+
+            Assert.Equal(new[] { "faktury_0.pdf", "faktury_1.pdf", "druga.pdf" }, poUsunieciu.Select(p => p.Plik));
+            Assert.Equal(new[] { new double[] { 201, 202 }, new double[] { 301 } }, form.PdfFiles.Select(Szerokosci));
         }
 
         [Fact]
