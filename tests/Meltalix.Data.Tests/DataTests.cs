@@ -71,6 +71,18 @@ namespace Meltalix.Data.Tests
         }
 
         [Fact]
+        public void PozycjaVat_UnknownRateIdKeepsTheRate()
+        {
+            var stawki = new List<StawkaVat> { new StawkaVat { ID = 1, Nazwa = "23%", Wartosc = 23 } };
+            var p = new PozycjaVatBase(stawki) { IdStawka = 1, KwotaNetto = 100m };
+
+            p.IdStawka = 9;
+            Assert.Equal(new[] { 100m, 23m, 123m }, new[] { p.KwotaNetto, p.KwotaVat, p.KwotaBrutto });
+            p.KwotaNetto = 200m;
+            Assert.Equal(new[] { 200m, 46m, 246m }, new[] { p.KwotaNetto, p.KwotaVat, p.KwotaBrutto });
+        }
+
+        [Fact]
         public void RejestrVat_TotalsSumTheLines()
         {
             var r = new RejestrVatItem();

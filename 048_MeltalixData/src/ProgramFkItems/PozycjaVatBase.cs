@@ -129,11 +129,12 @@ namespace Meltalix.Data.ProgramFkItems
         {
 
 
-            stawka = stawki_vat.FirstOrDefault(s => s.ID.Equals(id_stawka));
+            StawkaVat nowa = stawki_vat.FirstOrDefault(s => s.ID.Equals(id_stawka));
 
-            if (stawka == null)
+            if (nowa == null)
                 return;
 
+            stawka = nowa;
             vat = stawka.Wartosc;
             Oblicz();
         }
