@@ -305,6 +305,66 @@ namespace Common.Symfonia.Tests
             }
         }
 
+        /// <summary>
+        /// Korekta zakupu zaksięgowana po stronie Wn konta dostawcy: rozrachunek dostaje tę samą stronę co zapis.
+        /// </summary>
+        [Fact]
+        public void KorektaZakupu_RozrachunekPoStronieWn()
+        {
+            NowaFirma();
+            var baza = new NpgsqlConnectionStringBuilder(FirmaDb).Database;
+            var ctx = NowaBaza(new NpgsqlConnectionStringBuilder(FirmaDb).Password);
+            try
+            {
+                var sage = new SageFiKClass();
+                sage.Init(ctx);
+                string err;
+                Assert.True(sage.Zaloguj(string.Empty, baza, string.Empty, string.Empty, false, null, out err), err);
+                var dostawca = sage.GetKontrahentByNip("774-000-14-54");
+                var data = DateTime.Today;
+                var rejestr = sage.RejestryZakupu[0];
+                var rvat = new RejestrVatSymfoniaItem
+                {
+                    NumerDokumentu = "KFZ 1/2024",
+                    DataDokumentu = data,
+                    DataOperacjiGosp = data,
+                    DataWplywu = data,
+                    DataWprowadzenia = data,
+                    TerminPlatnosci = data.AddDays(14),
+                    Tresc = "Korekta zakupu",
+                    RejestrSkrot = "FVZ",
+                    Wzorzec = sage.DictDefDocument["FVZ"].Wzor,
+                    NrEwidencji = sage.GetNumerDokumentu("FVZ"),
+                    Podmiot = new KontrahentItem { NIP = dostawca.NIP, Nazwa = dostawca.Nazwa }
+                };
+                rvat.Pozycje.Add(new PozycjaVatFiK(sage.NazwyStawekVat, rejestr.ID, sage.RejestryZakupu)
+                {
+                    IdStawka = sage.NazwyStawekVat.First(s => s.Nazwa == "23 %").ID,
+                    KwotaNetto = -100m,
+                    KwotaVat = -23m,
+                    Okres = data
+                });
+                var maska = sage.GetMaskaKonta("FVZ");
+                var konto = new KontoItem { Opis = rvat.Tresc };
+                konto.AddElements(maska.kontoKontrahent, 123m, StronaKonta.Wn, KontoItemType.Brutto);
+                konto.AddElements(maska.KontoNetto, 100m, StronaKonta.Ma, KontoItemType.Netto);
+                konto.AddElements(maska.KontoVat, 23m, StronaKonta.Ma, KontoItemType.Vat);
+                rvat.Konta.Add(konto);
+
+                var creator = new RejestrVatSageSymfoniaCretor(sage);
+                Assert.True(creator.Create(rvat), creator.Error);
+                var id = (int)creator.ReturnObject;
+                Assert.Equal((int)StronaKonta.Wn, DbCore.GetList<Zapisy>().Single(z => z.Dokument == id && z.Synt == 202).Strona);
+                var roz = Assert.Single(DbCore.GetList<rozrachunki>().Where(r => r.dokId == id));
+                Assert.Equal(new[] { (int)StronaKonta.Wn, (int)StronaKonta.Wn }, new[] { roz.strona, roz.orgStrona });
+                Assert.Equal(123m, roz.doRozlZl);
+            }
+            finally
+            {
+                ctx.CloseDb();
+            }
+        }
+
         [Fact]
         public void Logowanie_ZleHasloSerwera_Odmowa()
         {

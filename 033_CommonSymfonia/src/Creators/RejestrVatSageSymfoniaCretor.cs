@@ -419,7 +419,7 @@ namespace Common.Symfonia.Creators
             f.czyRozliczenie=(byte)0;
             f.dokRok=rok_id;
             f.dokId=id_dokumentu;
-            f.strona=1;
+            f.strona=(int)konto.Strona;
             f.sKurs=kurs;
             f.rozKurs = 0;
             f.kursEuro=0;
@@ -468,7 +468,7 @@ namespace Common.Symfonia.Creators
             t.doRozlWal=konto.Kwota;
             t.doRozlZl=kwota;
 
-            t.orgStrona=1;
+            t.orgStrona=(int)konto.Strona;
             t.zaliczka=0;
             t.zaksTransZal=0;
             t.rokPrzeliczenia=0;
