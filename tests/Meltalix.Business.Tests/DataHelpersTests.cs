@@ -59,6 +59,24 @@ namespace Meltalix.Business.Tests
         }
 
         [Fact]
+        public void CommaLineDoublesQuotesInThePartnerName()
+        {
+            var kontrahent = new KontrahentItem { NIP = "5260001246", Ulica = "Polna 1", Miejscowosc = "Kalisz" };
+            kontrahent.UstawNazwe("PHU \"Kowalski\" Sp. z o.o.");
+            var entry = new RejestrVatItem
+            {
+                Rejestr = "ZAKUP",
+                NumerDokumentu = "FV/3/2024",
+                Kontrahent = kontrahent,
+                FormaPlatnosci = "gotowka",
+                Pozycje = new List<PozycjaRejestruItem> { new PozycjaRejestruItem { Netto = 10m, StawkaVatSymbol = StawkiVAT.Stawka23 } }
+            };
+
+            string line = new CommaItem(new List<RejestrVatItem> { entry }).ToString();
+            Assert.Contains(",\"5260001246\",\"PHU \"\"Kowalski\"\" Sp. z o.o.\",\"\",\"Polna 1\",", line);
+        }
+
+        [Fact]
         public void CommaFileHoldsPolishCapitalsAsMazoviaCodes()
         {
             var entry = new RejestrVatItem
@@ -76,6 +94,26 @@ namespace Meltalix.Business.Tests
             // Mazovia codes: Ł is 0x9C, Ę is 0x90.
             Assert.Contains("\"\u009Cask\"", written);
             Assert.Contains("\"\u0090ko 1\"", written);
+        }
+
+        [Fact]
+        public void CommaFileHoldsAcuteCapitalsAsMazoviaCodes()
+        {
+            var entry = new RejestrVatItem
+            {
+                Rejestr = "ZAKUP",
+                NumerDokumentu = "FV/4/2024",
+                Kontrahent = new KontrahentItem { NIP = "5260001246", Ulica = "Źródlana 2", Miejscowosc = "Świdnica" },
+                Pozycje = new List<PozycjaRejestruItem> { new PozycjaRejestruItem { Netto = 10m, StawkaVatSymbol = StawkiVAT.Stawka23 } }
+            };
+            string file = Path.GetTempFileName();
+            new CommaItem(new List<RejestrVatItem> { entry }).SaveToFile(file, false);
+            string written = new string(File.ReadAllBytes(file).Select(b => (char)b).ToArray());
+            File.Delete(file);
+
+            // Mazovia codes: Ś is 0x98, Ź is 0xA0.
+            Assert.Contains("\"\u0098widnica\"", written);
+            Assert.Contains("\"\u00A0r\u00A2dlana 2\"", written);
         }
 
         [Fact]

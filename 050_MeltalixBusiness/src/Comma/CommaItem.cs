@@ -26,10 +26,10 @@ namespace Meltalix.Business.Comma {
             foreach (RejestrVatItem item in rejestry_vat) {
                 dictionary.Clear();
                 // Both date fields take DataZaplaty. A missing date gives an empty quoted field.
-                string line = string.Format("{0},\"{1}\",\"{2}\",\"{3}\",\"{4}\",", "", item.Rejestr, ConvertDate(item.DataZaplaty), ConvertDate(item.DataZaplaty), "");
-                line = (line + string.Format("\"{0}\",\"{1}\",{2},{3},{4},", ((RejestrVatBase)item).NumerDokumentu, "", "2", "0", "0"));
-                line = (line + string.Format("{0},{1},\"{2}\",\"{3}\",\"{4}\",", "1", "0", item.Kontrahent.NIP, item.Kontrahent.Nazwa1, item.Kontrahent.Nazwa2));
-                line = (line + string.Format("\"{0}\",\"{1}\",\"{2}\",\"{3}\",\"{4}\",", item.Kontrahent.Ulica, "", item.Kontrahent.Miejscowosc, item.Kontrahent.NIP, ""));
+                string line = string.Format("{0},\"{1}\",\"{2}\",\"{3}\",\"{4}\",", "", Cudzyslowy(item.Rejestr), ConvertDate(item.DataZaplaty), ConvertDate(item.DataZaplaty), "");
+                line = (line + string.Format("\"{0}\",\"{1}\",{2},{3},{4},", Cudzyslowy(((RejestrVatBase)item).NumerDokumentu), "", "2", "0", "0"));
+                line = (line + string.Format("{0},{1},\"{2}\",\"{3}\",\"{4}\",", "1", "0", item.Kontrahent.NIP, Cudzyslowy(item.Kontrahent.Nazwa1), Cudzyslowy(item.Kontrahent.Nazwa2)));
+                line = (line + string.Format("\"{0}\",\"{1}\",\"{2}\",\"{3}\",\"{4}\",", Cudzyslowy(item.Kontrahent.Ulica), "", Cudzyslowy(item.Kontrahent.Miejscowosc), item.Kontrahent.NIP, ""));
                 line = (line + string.Format("{0},{1},{2},\"{3}\",\"{4}\",", 1, 0, 0, "", ""));
                 // Positions with the same rate are summed. For example, two 23% positions of 100
                 // and 50 give a single 150 entry.
@@ -117,8 +117,8 @@ namespace Meltalix.Business.Comma {
             text = text.Replace("Ę", "\x90");
             text = text.Replace("Ł", "ś");
             text = text.Replace("Ó", "Ł");
-            text = text.Replace("Ś", "'");
-            text = text.Replace("Ź", " ");
+            text = text.Replace("Ś", "\x98");
+            text = text.Replace("Ź", "\xA0");
             text = text.Replace("Ą", "Ź");
             text = text.Replace("Ń", "Ą");
             text = text.Replace("Ż", "ˇ");
@@ -155,6 +155,12 @@ namespace Meltalix.Business.Comma {
                     break;
             }
             return result;
+        }
+
+        // A quote inside a quoted field is doubled, e.g. PHU "Kowalski" becomes PHU ""Kowalski"",
+        // so the field does not end early.
+        private string Cudzyslowy(string tekst) {
+            return tekst?.Replace("\"", "\"\"");
         }
 
         private string ConvertDate(DateTime? data) {
