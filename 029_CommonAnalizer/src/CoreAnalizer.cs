@@ -103,6 +103,13 @@ namespace Common.Analizer
             // stored rows untouched.
             var dane = api.GetPodmiotyPowiazaneByNip(nip);
 
+            // Returning before the deletes keeps the stored rows and the client's collection
+            // when the registry returns nothing.
+            if (dane == null)
+            {
+                return result;
+            }
+
             using (var transaction = session.BeginTransaction())
             {
                 session.Query<Beneficjent>()
@@ -113,13 +120,6 @@ namespace Common.Analizer
                 if (knt != null)
                 {
                     knt.Beneficjenci.Clear();
-                }
-
-                // Returning here disposes the transaction without a commit, so the deletes and the
-                // cleared collection are not committed when the registry returns nothing.
-                if (dane == null)
-                {
-                    return result;
                 }
 
                 foreach (var spolka in dane)

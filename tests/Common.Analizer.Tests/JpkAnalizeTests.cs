@@ -219,5 +219,44 @@ namespace Common.Analizer.Tests
                 Assert.Contains("\"nip\": \"5260250274\"", ws.Wczytaj("crbr/wnioski.json"));
             }
         }
+
+        /// <summary>
+        /// The analysis run again when CRBR no longer holds the client: the owner stored by the
+        /// earlier run stays stored after the new run's saves, and still counts as the client's.
+        /// </summary>
+        [Fact]
+        public void PodmiotyPowiazane_BrakDanychCrbrZostawiaBeneficjentow()
+        {
+            var jpk = JpkV7M(2024, 6,
+                "<ZakupWiersz><LpZakupu>1</LpZakupu><NrDostawcy>9511827113</NrDostawcy><NazwaDostawcy>Jan Nowak Usługi</NazwaDostawcy><DowodZakupu>Z/6/2024</DowodZakupu><DataZakupu>2024-06-03</DataZakupu><K_42>50.00</K_42><K_43>11.50</K_43></ZakupWiersz>");
+            var knt = KlientZPlikiem(catalog, "5260250274", jpk);
+            var analizer = new MainAnalizer<TPAnalizer>().GetInstance();
+            using (var ws = new WebServicesProcess())
+            {
+                ws.Zapisz("bir/klucze.json", "[\"YOUR_BIR_API_KEY\"]");
+                ws.Zapisz("bir/podmioty.json", "[{\"Nip\":\"5260250274\",\"Regon\":\"012345678\",\"Nazwa\":\"ALFA SP. Z O.O.\",\"TypOsoby\":\"OsobaPrawna\",\"Dane\":{}},"
+                    + "{\"Nip\":\"9511827113\",\"Regon\":\"876543210\",\"Nazwa\":\"JAN NOWAK USŁUGI\",\"TypOsoby\":\"OsobaFizyczna\",\"Dane\":{\"Imie\":\"JAN\",\"Nazwisko\":\"NOWAK\"}}]");
+                ws.Zapisz("crbr/spolki.json", "[{\"nip\":\"5260250274\",\"nazwa\":\"ALFA SP. Z O.O.\",\"beneficjenci\":[{\"PierwszeImie\":\"JAN\",\"Nazwisko\":\"NOWAK\",\"PESEL\":\"80010112345\"}],\"zglaszajacy\":[]}]");
+                Environment.SetEnvironmentVariable("BIR_SERVICE_URL", ws.Url + "bir");
+                Ustawienia["Meltalix_Business_CRBR_v4_ApiPrzegladoweCRBR"] = ws.Url + "crbr";
+                using (var s = DbCore.GetCurrentSession())
+                    new MainAnalizer<TPAnalizer>().GetInstance().Init(s, s.Get<Kontrahenci>(knt.ID));
+
+                ws.Zapisz("crbr/spolki.json", "[]");
+                using (var s = DbCore.GetCurrentSession())
+                {
+                    var loader = new JpkLoader(s);
+                    loader.Load(knt.OptimaLogin, DateTime.Now.AddDays(-1), new DateTime(2024, 6, 1));
+                    var item = loader.JpkItems.Single();
+                    analizer.Init(s, s.Get<Kontrahenci>(knt.ID));
+                    analizer.DoAnalize(new AnalizParams(), item);
+                    new AnalizeModuleController(s).SaveAnalizeResults(item.JpkFile, analizer.ResultsItems, analizer.AnalizeType);
+                }
+            }
+
+            using (var s = DbCore.GetCurrentSession())
+                Assert.Equal("80010112345", s.Query<Beneficjent>().Single(b => b.NIPKontrahenta == "5260250274" && b.Klient.ID == knt.ID).PESEL);
+            Assert.Equal("Z/6/2024", Assert.Single(analizer.ResultsItems).NrFaktury);
+        }
     }
 }
