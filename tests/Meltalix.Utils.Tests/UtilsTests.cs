@@ -9,9 +9,12 @@ using Meltalix.Lang;
 using Meltalix.Utils.Checkers;
 using Meltalix.Utils.Senders;
 using Meltalix.Utils.Workers;
+using Meltalix.Utils.Wrapper;
 using NHibernate.Linq;
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Web;
 using System.Windows.Forms;
@@ -205,6 +208,58 @@ namespace Meltalix.Utils.Tests
             Assert.Equal(new[] { "KLIENT_A", "KLIENT_B" }, program.Firmy.OrderBy(f => f));
             Assert.Equal("Klient B", wynik.Single().KlientName);
             Assert.Single(wynik.Single().Dokumenty);
+        }
+
+        /// <summary>
+        /// The PDF hot-key with the program type set and the bookkeeping programs running (copies
+        /// of sleep under the programs' process names): the dialogs it showed and whether the
+        /// waiter was still open when it returned.
+        /// </summary>
+        private List<string> SkrotPdf(ProgramFKTyp typ, out bool czekaj, params string[] programy)
+        {
+            string katalog = Path.Combine(Path.GetTempPath(), "fk-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(katalog);
+            var procesy = new List<Process>();
+            var poprzedni = ContextApp.PROGRAM_TYP;
+            bool otwarty = false;
+            try
+            {
+                foreach (var nazwa in programy)
+                {
+                    string exe = Path.Combine(katalog, nazwa);
+                    if (!File.Exists(exe)) File.Copy("/bin/sleep", exe);
+                    procesy.Add(Process.Start(new ProcessStartInfo(exe, "60") { UseShellExecute = false }));
+                }
+                for (int i = 0; i < 50 && programy.Distinct().Sum(n => Process.GetProcessesByName(n).Length) < programy.Length; i++)
+                    System.Threading.Thread.Sleep(100);
+
+                ContextApp.PROGRAM_TYP = typ;
+                var msgs = Dialogs.Run(() =>
+                {
+                    InvoiceOpener.HandleHotkey(HotKeyEvent.OpenPdf, new OpenHookPdf(context.DbSession), context);
+                    otwarty = context.SplashScreenManager.IsSplashFormVisible;
+                });
+                czekaj = otwarty;
+                return msgs;
+            }
+            finally
+            {
+                ContextApp.PROGRAM_TYP = poprzedni;
+                procesy.ForEach(p => { p.Kill(); p.Dispose(); });
+                Directory.Delete(katalog, true);
+            }
+        }
+
+        /// <summary>
+        /// Two Optima programs running: the user is told to close the extra one and the waiter closes.
+        /// </summary>
+        [Fact]
+        public void PdfHotKeyWithTwoOptimasShowsTheErrorAndClosesTheWaiter()
+        {
+            var msgs = SkrotPdf(ProgramFKTyp.Optima, out bool czekaj, "Comarch OPT!MA", "Comarch OPT!MA");
+
+            Assert.Contains("Uruchomiono więcej niż jeden program Comarch ERP Optima", msgs.Single());
+            Assert.False(czekaj);
         }
     }
 }

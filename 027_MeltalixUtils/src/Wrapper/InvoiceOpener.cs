@@ -59,46 +59,46 @@ namespace Meltalix.Utils.Wrapper
             else if (process.Length > 0)
             {
                 HookPdfResult hp = null;
-                switch (ContextApp.PROGRAM_TYP)
-                {
-                    case ProgramFKTyp.Optima:
-                        // More than one Optima process is rejected because it would be unclear
-                        // which window's document to read.
-                        if (process.Length > 1)
-                        {
-                            throw new Exception("Uruchomiono więcej niż jeden program Comarch ERP Optima, " +
-                                "wyłącz zbędne programy.");
-                        }
-                        hp = open_fk_pdf.GetValuesOptima(process[0].Id);
-                        break;
-                    case ProgramFKTyp.Insert:
-                    case ProgramFKTyp.InsertSfera:
-                        // Each Insert process is tried in turn and the first one that reports a
-                        // document number is used. Otherwise hp keeps the last result.
-                        foreach (Process p in process)
-                        {
-                            hp = open_fk_pdf.GetValuesInsert(p.Id);
-                            if (!string.IsNullOrEmpty(hp.NrDok))
-                            {
-                                break;
-                            }
-                        }
-                        break;
-                    case ProgramFKTyp.Enova:
-                        // For Enova, Sage and InsertNexo only the first matching process is read.
-                        hp = open_fk_pdf.GetValuesEnova(process[0].Id);
-                        break;
-                    case ProgramFKTyp.Sage50:
-                        hp = open_fk_pdf.GetValuesSage(process[0].Id);
-                        break;
-                    case ProgramFKTyp.InsertNexo:
-                        hp = open_fk_pdf.GetValuesInsertNexo(process[0].Id);
-                        break;
-                }
-                // Errors from opening or copying are shown rather than rethrown, so the waiter
-                // below still gets closed.
+                // Errors from reading the program's window, opening or copying are shown rather
+                // than rethrown, so the waiter below still gets closed.
                 try
                 {
+                    switch (ContextApp.PROGRAM_TYP)
+                    {
+                        case ProgramFKTyp.Optima:
+                            // More than one Optima process is rejected because it would be unclear
+                            // which window's document to read.
+                            if (process.Length > 1)
+                            {
+                                throw new Exception("Uruchomiono więcej niż jeden program Comarch ERP Optima, " +
+                                    "wyłącz zbędne programy.");
+                            }
+                            hp = open_fk_pdf.GetValuesOptima(process[0].Id);
+                            break;
+                        case ProgramFKTyp.Insert:
+                        case ProgramFKTyp.InsertSfera:
+                            // Each Insert process is tried in turn and the first one that reports a
+                            // document number is used. Otherwise hp keeps the last result.
+                            foreach (Process p in process)
+                            {
+                                hp = open_fk_pdf.GetValuesInsert(p.Id);
+                                if (!string.IsNullOrEmpty(hp.NrDok))
+                                {
+                                    break;
+                                }
+                            }
+                            break;
+                        case ProgramFKTyp.Enova:
+                            // For Enova, Sage and InsertNexo only the first matching process is read.
+                            hp = open_fk_pdf.GetValuesEnova(process[0].Id);
+                            break;
+                        case ProgramFKTyp.Sage50:
+                            hp = open_fk_pdf.GetValuesSage(process[0].Id);
+                            break;
+                        case ProgramFKTyp.InsertNexo:
+                            hp = open_fk_pdf.GetValuesInsertNexo(process[0].Id);
+                            break;
+                    }
                     if (ev == HotKeyEvent.OpenPdf) open_fk_pdf.OpenPdfView(hp);
                     else if (ev == HotKeyEvent.CopyPdf) open_fk_pdf.CopyPdf(hp);
                 }
