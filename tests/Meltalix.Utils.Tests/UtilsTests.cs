@@ -251,6 +251,19 @@ namespace Meltalix.Utils.Tests
         }
 
         /// <summary>
+        /// INSERT GT through Sfera runs as Rachmistrz: the hot-key reads its window instead of
+        /// saying no bookkeeping program runs.
+        /// </summary>
+        [Fact]
+        public void PdfHotKeyFindsInsertSferaProgram()
+        {
+            var msgs = SkrotPdf(ProgramFKTyp.InsertSfera, out bool czekaj, "Rachmistrz");
+
+            Assert.Equal(new[] { "Nie rozpoznano dokumentu otwartego w programie księgowym." }, msgs);
+            Assert.False(czekaj);
+        }
+
+        /// <summary>
         /// Two Optima programs running: the user is told to close the extra one and the waiter closes.
         /// </summary>
         [Fact]

@@ -28,13 +28,13 @@ namespace Meltalix.Utils.Wrapper
             context.ShowWaiter(MainLang.msgInfo_8, "Proszę czekać");
 
             Process[] process = null;
-            // Process names depend on the configured program type. Insert and InsertNexo both
-            // collect Rachmistrz and Rewizor processes.
+            // Process names depend on the configured program type. Insert, InsertSfera and
+            // InsertNexo all collect Rachmistrz and Rewizor processes.
             if (ContextApp.PROGRAM_TYP == ProgramFKTyp.Optima)
             {
                 process = Process.GetProcessesByName("Comarch OPT!MA");
             }
-            else if (ContextApp.PROGRAM_TYP == ProgramFKTyp.Insert || ContextApp.PROGRAM_TYP == ProgramFKTyp.InsertNexo)
+            else if (ContextApp.PROGRAM_TYP == ProgramFKTyp.Insert || ContextApp.PROGRAM_TYP == ProgramFKTyp.InsertSfera || ContextApp.PROGRAM_TYP == ProgramFKTyp.InsertNexo)
             {
                 List<Process> processes = new List<Process>();
                 processes.AddRange(Process.GetProcessesByName("Rachmistrz"));
