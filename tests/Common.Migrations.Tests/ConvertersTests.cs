@@ -2,6 +2,7 @@ using ADODB;
 using Common.Enums;
 using Common.Migrations.RvatConverters.Insert2Optima;
 using Common.Migrations.RvatConverters.JPK32Optima;
+using Common.Migrations.RvatConverters.Kamsoft2Optima;
 using Common.Optima;
 using Common.Optima.Creators;
 using Common.Optima.Tests;
@@ -139,6 +140,29 @@ namespace Common.Migrations.Tests
 
             var e = Assert.Throws<Exception>(() => conv.Load(plik));
             Assert.Contains("FS FS 7/2024", e.Message);
+        }
+
+        // The host's exempt rate (ZW, ID 15), which Optima lists beside the numbered rates.
+        private static void DodajStawkeZw()
+        {
+            new Connection(MigrationsFixture.Baza).Execute("INSERT INTO CDN.CfgStawki (Kon_KonID, Kon_Symbol, Kon_Stawka, Kon_KodKraju) VALUES (15, 'ZW', '0.00', 'PL')");
+        }
+
+        /// <summary>
+        /// A Kamsoft register with exempt and 0% amounts: their gross is their net, so the entry's
+        /// gross is its net plus VAT, and the exempt line is marked exempt.
+        /// </summary>
+        [Fact]
+        public void Kamsoft_ExemptAndZeroRateGrossIsTheirNet()
+        {
+            DodajStawkeZw();
+            var conv = new RvatKamsoftMain(fx.Zalogowany());
+
+            conv.Load(Pliki.Kamsoft(dir, "1;FS 1/2024;2024-03-15;7;100.00;200.00;46.00;-;-;-;-;50.00"));
+
+            var r = conv.Rejestry.Single();
+            Assert.Equal(396m, r.BruttoRazem);
+            Assert.Equal(StawkiVAT.ZW, r.Pozycje.Single(p => p.IDStawkaVat == 15).StawkaVatSymbol);
         }
 
         [Fact]

@@ -48,6 +48,18 @@ namespace Common.Migrations.Tests
         }
 
         /// <summary>
+        /// A Kamsoft register export (code page 1250, ';', no header): the given register rows
+        /// (id;number;date;counterparty;net ZW;net 23;VAT 23;net 8;VAT 8;net 5;VAT 5;net 0, "-" for
+        /// a rate not on the document), then the counterparty table with BETA as counterparty 7.
+        /// </summary>
+        public static string Kamsoft(string dir, params string[] rejestry)
+        {
+            var plik = Path.Combine(dir, "rejestr.csv");
+            File.WriteAllText(plik, string.Join("\r\n", rejestry) + "\r\nKontrahenci\r\n7;Beta Sp. z o.o.;ul. Prosta 5, 00-950 Warszawa;5260250274\r\n", Encoding.GetEncoding(1250));
+            return plik;
+        }
+
+        /// <summary>
         /// A JPK_FA(4) file: FA/1/2024 (two 23% rows, 200 + 50) and FA/2/2024 (one 8% row, 100).
         /// </summary>
         public const string Fa4 = @"<?xml version=""1.0"" encoding=""UTF-8""?>

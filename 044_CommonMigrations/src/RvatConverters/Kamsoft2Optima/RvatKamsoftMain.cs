@@ -209,7 +209,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
 
         decimal net = rvat.NettoZw.StringToDecimal();
 
-        rejestr.AddPozycja(net, 0, 0, (int)stawkaZw.ID);
+        rejestr.AddPozycja(net, 0, net, (int)stawkaZw.ID, StawkiVAT.ZW);
       }
 
       if (!rvat.Netto23.Equals("-"))
@@ -278,7 +278,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
 
         decimal net = rvat.Netto0.StringToDecimal();
 
-        rejestr.AddPozycja(net, 0, 0, (int)stawka0.ID, StawkiVAT.Stawka0);
+        rejestr.AddPozycja(net, 0, net, (int)stawka0.ID, StawkiVAT.Stawka0);
 
       }
 
