@@ -142,6 +142,21 @@ namespace Common.Migrations.Tests
             Assert.Contains("FS FS 7/2024", e.Message);
         }
 
+        /// <summary>
+        /// A contractor record shorter than the layout read here (no country): the file is refused
+        /// with the record named, not read with the contractor missing from its documents.
+        /// </summary>
+        [Fact]
+        public void Epp_ShortContractorRecordIsReported()
+        {
+            var conv = new RvatInsertMain(fx.Zalogowany());
+            var plik = Pliki.Epp(dir, "0");
+            File.WriteAllText(plik, File.ReadAllText(plik, Encoding.GetEncoding(1250)).Replace(",\"Polska\"", ""), Encoding.GetEncoding(1250));
+
+            var e = Assert.Throws<Exception>(() => conv.Load(plik));
+            Assert.Contains("BETA", e.Message);
+        }
+
         // The host's exempt rate (ZW, ID 15), which Optima lists beside the numbered rates.
         private static void DodajStawkeZw()
         {

@@ -85,7 +85,7 @@ namespace Common.Migrations.Insert
                     while (csv.Read())
                     {
                         // Fields are read by fixed column position; a record shorter than 28
-                        // columns throws and is discarded as null.
+                        // columns throws and is reported below.
                         k.Akronim = csv.GetField<string>(1);
                         k.UstawNazwe(csv.GetField<string>(3));
                         k.Miejscowosc = csv.GetField<string>(4);
@@ -99,9 +99,9 @@ namespace Common.Migrations.Insert
                 }
                 return k;
             }
-            catch
+            catch (Exception e)
             {
-                return null;
+                throw new Exception("Nieprawidłowe dane kontrahenta w pliku EPP: " + z, e);
             }
         }
     }
