@@ -180,6 +180,23 @@ namespace Common.Migrations.Tests
             Assert.Equal(StawkiVAT.ZW, r.Pozycje.Single(p => p.IDStawkaVat == 15).StawkaVatSymbol);
         }
 
+        /// <summary>
+        /// An Insignum item whose rate symbol is the exempt text: matched to the exempt rate, not to
+        /// 0%.
+        /// </summary>
+        [Fact]
+        public void Insignum_ExemptItemGetsTheExemptRate()
+        {
+            DodajStawkeZw();
+            var conv = new RvatInsignumMain(fx.Zalogowany());
+
+            conv.Load(Pliki.Insignum(dir, "zw"));
+
+            var p = conv.Rejestry.Single().Pozycje.Single();
+            Assert.Equal(15, p.IDStawkaVat);
+            Assert.Equal(StawkiVAT.ZW, p.StawkaVatSymbol);
+        }
+
         [Fact]
         public void JpkFa_SalesInvoicesConvertedAndPosted()
         {

@@ -60,6 +60,29 @@ namespace Common.Migrations.Tests
         }
 
         /// <summary>
+        /// An Insignum register export (Optima XML): contractor BETA and one sale per given rate
+        /// symbol (FS n/2024, one item of net 100.00 and VAT 0.00 at that symbol).
+        /// </summary>
+        public static string Insignum(string dir, params string[] symboleVat)
+        {
+            var sb = new StringBuilder();
+            sb.Append("<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<ROOT>\n");
+            sb.Append("<KONTRAHENCI><WERSJA>2.00</WERSJA><KONTRAHENT><CSK>1</CSK><SYMBOL>1</SYMBOL><NAZWA_PELNA_1>Beta Sp. z o.o.</NAZWA_PELNA_1>");
+            sb.Append("<NAZWA_SKROCONA>BETA</NAZWA_SKROCONA><NIP>5260250274</NIP><ADRESY><ADRES><MIASTO>Warszawa</MIASTO><ULICA>Prosta</ULICA></ADRES></ADRESY></KONTRAHENT></KONTRAHENCI>\n");
+            sb.Append("<REJESTRY_SPRZEDAZY><WERSJA>2.00</WERSJA>\n");
+            for (int i = 0; i < symboleVat.Length; i++)
+            {
+                sb.Append($"<REJESTR><WYROZNIK_KOREKTA>N</WYROZNIK_KOREKTA><TRANSAKCJA>FS {i + 1}/2024</TRANSAKCJA><NIP>5260250274</NIP><DATA_WYSTAWIENIA>2024-03-15</DATA_WYSTAWIENIA>");
+                sb.Append("<DATA_SPRZEDAZY>2024-03-15</DATA_SPRZEDAZY><DATA_OBOWIAZKU_PODATKOWEGO>2024-03-15</DATA_OBOWIAZKU_PODATKOWEGO>");
+                sb.Append($"<POZYCJE><POZYCJA><SYMBOL_ST_VAT>{symboleVat[i]}</SYMBOL_ST_VAT><KWOTA_NETTO>100.00</KWOTA_NETTO><KWOTA_VAT>0.00</KWOTA_VAT></POZYCJA></POZYCJE><JPK /></REJESTR>\n");
+            }
+            sb.Append("</REJESTRY_SPRZEDAZY>\n</ROOT>\n");
+            var plik = Path.Combine(dir, "rejestry.xml");
+            File.WriteAllText(plik, sb.ToString());
+            return plik;
+        }
+
+        /// <summary>
         /// A JPK_FA(4) file: FA/1/2024 (two 23% rows, 200 + 50) and FA/2/2024 (one 8% row, 100).
         /// </summary>
         public const string Fa4 = @"<?xml version=""1.0"" encoding=""UTF-8""?>

@@ -167,10 +167,11 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
             {
                 decimal tmpstawkaVat;
                 var pp = new PozycjaRejestruItem();
-                // Turns text such as "8 %" into 8. If parsing fails the value stays 0, so a 0.00
-                // rate is matched.
-                decimal.TryParse(p.SymbolVat.Trim('%', ' '), out tmpstawkaVat);
-                var stawka_vat = program.NazwyStawekVat.FirstOrDefault(a => a.Wartosc == tmpstawkaVat);
+                // Turns text such as "8 %" into 8. Text that is not a number, such as "zw" or "np",
+                // is matched to the rate of that name instead.
+                var stawka_vat = decimal.TryParse(p.SymbolVat.Trim('%', ' '), out tmpstawkaVat)
+                    ? program.NazwyStawekVat.FirstOrDefault(a => a.Wartosc == tmpstawkaVat)
+                    : program.NazwyStawekVat.FirstOrDefault(a => string.Equals(a.Nazwa.TrimEnd('%', ' '), p.SymbolVat.Trim('%', ' '), StringComparison.OrdinalIgnoreCase));
                 if (stawka_vat != null)
                 {
                     pp.IDStawkaVat = Convert.ToInt32(stawka_vat.ID);
