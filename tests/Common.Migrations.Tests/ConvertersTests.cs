@@ -181,6 +181,34 @@ namespace Common.Migrations.Tests
         }
 
         /// <summary>
+        /// Two Kamsoft registers of the same counterparty share one counterparty, not one copy each.
+        /// </summary>
+        [Fact]
+        public void Kamsoft_RegistersOfOneCounterpartyShareIt()
+        {
+            var conv = new RvatKamsoftMain(fx.Zalogowany());
+
+            conv.Load(Pliki.Kamsoft(dir, "1;FS 1/2024;2024-03-15;7;-;200.00;46.00;-;-;-;-;-", "2;FS 2/2024;2024-03-20;7;-;100.00;23.00;-;-;-;-;-"));
+
+            Assert.Equal(2, conv.Rejestry.Count);
+            Assert.Same(conv.Rejestry[0].Kontrahent, conv.Rejestry[1].Kontrahent);
+        }
+
+        /// <summary>
+        /// Two Insignum sales of the same contractor share one contractor, not one copy each.
+        /// </summary>
+        [Fact]
+        public void Insignum_SalesOfOneContractorShareIt()
+        {
+            var conv = new RvatInsignumMain(fx.Zalogowany());
+
+            conv.Load(Pliki.Insignum(dir, "23", "8"));
+
+            Assert.Equal(2, conv.Rejestry.Count);
+            Assert.Same(conv.Rejestry[0].Kontrahent, conv.Rejestry[1].Kontrahent);
+        }
+
+        /// <summary>
         /// An Insignum item whose rate symbol is the exempt text: matched to the exempt rate, not to
         /// 0%.
         /// </summary>

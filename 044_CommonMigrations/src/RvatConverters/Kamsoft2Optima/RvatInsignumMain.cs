@@ -95,6 +95,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
                                 NIP = kntCvs.NIP
                             };
                             knt.UstawNazwe(kntCvs.NazwaPelna);
+                            kontrahenci.Add(knt);
                         }
                         rejestr.Kontrahent = knt;
 
@@ -147,6 +148,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
                                 NIP = kntCvs.NIP
                             };
                             knt.UstawNazwe(kntCvs.NazwaPelna);
+                            kontrahenci.Add(knt);
                         }
                         rejestr.Kontrahent = knt;
 

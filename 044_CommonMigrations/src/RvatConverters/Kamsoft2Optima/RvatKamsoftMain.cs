@@ -174,6 +174,7 @@ namespace Common.Migrations.RvatConverters.Kamsoft2Optima
             };
 
             customer.UstawNazwe(kntCvs.NazwaKontrahenta);
+            kontrahenci.Add(customer);
           }
 
           rejestr.Kontrahent = customer;
