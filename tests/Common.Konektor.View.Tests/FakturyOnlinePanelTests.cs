@@ -341,5 +341,54 @@ namespace Common.Konektor.View.Tests
                 Assert.Equal(0, db.Execute("select * from CDN.VatNag").RecordCount);
             }
         }
+
+        /// <summary>
+        /// "Dodaj do FK" with enova: the import options confirmed with the cash register and the
+        /// payment method chosen, but with no document definition (the company marks none as the
+        /// default): the options window stays open, no import parameters are read.
+        /// </summary>
+        [Fact]
+        public void EnovaImportWithoutDefinitionIsRefused()
+        {
+            ContextApp.PROGRAM_TYP = ProgramFKTyp.Enova;
+            var enova = new Common.Enova.Logic.EnovaClass();
+            enova.DefinicjeDokSprzedaz.Add(new Meltalix.Data.Items.DaneIdKodClass(1, "FV", "Faktura sprzedaży", false));
+            enova.DefinicjePowstaniaObowSprzedaz.Add(new Meltalix.Data.Items.DaneIdKodClass(1, "Standard", "Standard (Standardowo)"));
+            enova.EwidencjeSP.Add(new Common.FK.Items.DaneClass("Kasa", 1));
+            enova.SposobZaplaty.Add(new Common.FK.Items.DaneClass("Gotówka", 1));
+            bool oknoZostalo = false;
+            RepositoryFixture.RunOnWindowThread(() =>
+            {
+                using (var dlg = new ImportWebDialog(TypTransakcji.Sprzedaz, enova))
+                {
+                    // As "Dodaj do FK" does: the parameters are read once the window closes with OK.
+                    if (dlg.ShowDialog() == DialogResult.OK)
+                    {
+                        Assert.NotNull(dlg.ImportParams);
+                    }
+                }
+            }, f =>
+            {
+                if (f is ImportWebDialog)
+                {
+                    if (f.Tag == null)
+                    {
+                        f.Tag = "wypełniony";
+                        ((LookUpEdit)RepositoryFixture.Find(f, "ewidencjaSPEdit")).EditValue = 1;
+                        ((LookUpEdit)RepositoryFixture.Find(f, "sposobZaplatyEdit")).EditValue = 1;
+                        RepositoryFixture.Click(f, "okButton");
+                    }
+                    else
+                    {
+                        oknoZostalo = true;
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                    return true;
+                }
+                return false;
+            });
+
+            Assert.True(oknoZostalo);
+        }
     }
 }

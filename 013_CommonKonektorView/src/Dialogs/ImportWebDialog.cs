@@ -241,7 +241,11 @@ namespace Common.Konektor.View.Dialogs
           }
           break;
         case ProgramFKTyp.Enova:
-          // Both ENOVA checks run, so both fields can be marked at once.
+          // All ENOVA checks run, so every missing field is marked at once.
+          if (this.DefDokumentuEnova == null)
+            this.m_ErrorProvider.SetError((Control) this.definicjaEdit, "Wybierz definicję dokumentu");
+          if (this.PowstanieObowiazkuEnova == null)
+            this.m_ErrorProvider.SetError((Control) this.powstanieObowEdit, "Wybierz powstanie obowiązku");
           if (this.EwidencjaSpEnova == null)
             this.m_ErrorProvider.SetError((Control) this.ewidencjaSPEdit, Langs.Konektor.WybierzEwidencjeSp);
           if (this.SposobZaplatyEnova == null)
