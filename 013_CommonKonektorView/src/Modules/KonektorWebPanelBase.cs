@@ -107,7 +107,7 @@ namespace Common.Konektor.View.Modules
             }
             string firma = program.Firma.NazwaProgramFK;
             var docs = Context.DbSession.Query<DaneFaktury>()
-                .Where(q => q.Kontrahent.OptimaLogin == firma && q.PobranyzWWW && q.Xml != null)
+                .Where(q => q.Kontrahent.OptimaLogin == firma && (q.Status == DaneFakturyStatus.PobranyZwww || q.Status == DaneFakturyStatus.PobranySkanFakturaSprzedazy || q.Status == DaneFakturyStatus.PobranyEDI || q.Status == DaneFakturyStatus.PobranyPDF) && q.Xml != null)
                 .ToList();
             var list = new List<DaneWebClass>();
             foreach (var df in docs)
