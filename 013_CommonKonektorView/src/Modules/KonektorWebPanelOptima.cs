@@ -155,9 +155,10 @@ namespace Common.Konektor.View.Modules
                             continue;
 
                         DateTime data = DateTime.MaxValue;
-                        // The check is by invoice number only. An invoice whose number is already
-                        // registered is logged as existing and is not written a second time.
-                        if (!optima.RejestrExist(item.Faktura.NrFaktury))
+                        // The check is by invoice number and the partner's NIP. An invoice of this
+                        // partner whose number is already registered is logged as existing and is
+                        // not written a second time.
+                        if (!optima.DocumetnExist(item.Faktura.NrFaktury, nip))
                         {
                             MelnoRio.AdoSession session = optima.CreateAdoSession();
                             data = item.Faktura.DataDok;
