@@ -33,12 +33,12 @@ namespace Meltalix.DB.Model
         [Property]
         public virtual string CennikFkKod { get; set; } = string.Empty;
         /// <summary>
-        /// Keyed on ID_Kontrahent, the same column as the Kontrahenci relation. Cascade none means
+        /// Keyed on ID_Cennik, the same column as the Cennik relation. Cascade none means
         /// saving or deleting a price entry leaves these rows alone; extra lazy allows Count
         /// without loading everything.
         /// </summary>
         [Bag(0, Lazy = CollectionLazy.Extra, Cascade = "none")]
-        [Key(1, Column = "ID_Kontrahent", ForeignKey = "FK_RejestrCzynnosciKnt_Kontrahenci")]
+        [Key(1, Column = "ID_Cennik", ForeignKey = "FK_RejestrCzynnosciKnt_Cennik")]
         [OneToMany(2, ClassType = typeof(RejestrCzynnosciKnt))]
         public virtual IList<RejestrCzynnosciKnt> RejestrCzynnosciKnt { get; set; }
     }

@@ -198,6 +198,27 @@ namespace Meltalix.DB.Tests
         }
 
         [Fact]
+        public void Cennik_RejestrCzynnosci_HoldsTheActivitiesPricedByThatEntry()
+        {
+            int id;
+            using (var s = DbCore.GetCurrentSession())
+            {
+                var cennik = Save(s, new Cennik { Nazwa = "Porada " + tag, Wartosc = 150m, Aktywne = true });
+                foreach (var nazwa in new[] { "C1 " + tag, "C2 " + tag })
+                {
+                    var k = Save(s, new Kontrahenci { Nazwa = nazwa });
+                    Save(s, new RejestrCzynnosciKnt { Kontrahenci = k, Cennik = cennik, Start = new DateTime(2024, 3, 4, 9, 0, 0), CzasTrwania = 60, Okres = new DateTime(2024, 3, 1), Wartosc = 150m });
+                }
+                id = cennik.ID;
+            }
+            using (var s = DbCore.GetCurrentSession())
+            {
+                var czynnosci = s.Get<Cennik>(id).RejestrCzynnosciKnt;
+                Assert.Equal(new[] { "C1 " + tag, "C2 " + tag }, czynnosci.Select(c => c.Kontrahenci.Nazwa).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
         public void Konfiguracja_SavedValueIsReadByHelpers()
         {
             using (var s = DbCore.GetCurrentSession())
