@@ -48,11 +48,22 @@ namespace Common.JpkProgram
 
         public void UpdateKlient(KontrahentItem k)
         {
-            // Remove and Add below act on fresh lists from Klienci, so these changes never reach
-            // the stored clients.
-            var kk = Klienci.FirstOrDefault(x => x.Akronim == k.Akronim);
-            Klienci.Remove(kk);
-            Klienci.Add(k);
+            // The stored client with this code takes the new data; a code not yet stored is saved as
+            // a new client, so the next read of Klienci lists it.
+            using (var tr = contextApp.DbSession.BeginTransaction())
+            {
+                var kk = DataLoaders.LoadKontrahenci(contextApp.DbSession, true, false, TypPodmiotuDB.KontrahentMob).FirstOrDefault(x => x.OptimaLogin == k.Akronim)
+                    ?? new Kontrahenci { OptimaLogin = k.Akronim };
+                kk.Nazwa = k.Nazwa;
+                kk.NIP = k.NIP;
+                kk.Ulica = k.Ulica;
+                kk.Miejscowosc = k.Miejscowosc;
+                kk.NrDomu = k.NrDomu;
+                kk.NrLokalu = k.NrLokalu;
+                kk.KodPocztowy = k.KodPocztowy;
+                contextApp.DbSession.SaveOrUpdate(kk);
+                tr.Commit();
+            }
         }
 
         public List<KontrahentItem> LoadKlienci()

@@ -190,5 +190,29 @@ namespace Common.JpkProgram.Tests
                 ctx.CloseDb();
             }
         }
+
+        [Fact]
+        public void ZmienionyKlientJestWsrodKlientowProgramu()
+        {
+            var ctx = NowaBaza();
+            try
+            {
+                var master = new MasterJpkProgram(ctx);
+
+                master.UpdateKlient(new KontrahentItem { Akronim = "KLIENT1", Nazwa = "Biuro Klient S.A.", NIP = "5260250274", Miejscowosc = "Kraków" });
+                master.UpdateKlient(new KontrahentItem { Akronim = "KLIENT3", Nazwa = "Trzeci Klient", NIP = "7010002137", Miejscowosc = "Gdańsk" });
+
+                var k1 = master.Klienci.Single(x => x.Akronim == "KLIENT1");
+                Assert.Equal("Biuro Klient S.A.", k1.Nazwa);
+                Assert.Equal("Kraków", k1.Miejscowosc);
+                var k3 = master.Klienci.Single(x => x.Akronim == "KLIENT3");
+                Assert.Equal("Trzeci Klient", k3.Nazwa);
+                Assert.Equal("7010002137", k3.NIP);
+            }
+            finally
+            {
+                ctx.CloseDb();
+            }
+        }
     }
 }
