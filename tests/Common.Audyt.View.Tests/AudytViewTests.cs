@@ -257,6 +257,27 @@ namespace Common.Audyt.View.Tests
         }
 
         /// <summary>
+        /// InsERT GT's register: an entry whose VAT is deducted after payment has no deduction month;
+        /// it is listed with the month's other entry.
+        /// </summary>
+        [Fact]
+        public void AuditOfGtVatRegisterListsEntryWithoutDeductionMonth()
+        {
+            WFirmieGt(db =>
+            {
+                db.vat__EwidVAT.Add(new Common.Insert.DB.V173.vat__EwidVAT { ev_Id = 1, ev_Rodzaj = 1, ev_NrDokumentu = "FZ 1/03/2024", ev_DataWpisu = new DateTime(2024, 3, 1), ev_MiesiacOdliczVAT = new DateTime(2024, 3, 1), ev_NazwaPelnaKh = "Alfa S.A.", ev_NIPKh = "7010002137", ev_Netto = 100m, ev_KwotaVAT = 23m, ev_Brutto = 123m });
+                db.vat__EwidVAT.Add(new Common.Insert.DB.V173.vat__EwidVAT { ev_Id = 2, ev_Rodzaj = 1, ev_NrDokumentu = "FZ 2/03/2024", ev_DataWpisu = new DateTime(2024, 3, 2), ev_NazwaPelnaKh = "Alfa S.A.", ev_NIPKh = "7010002137", ev_Netto = 200m, ev_KwotaVAT = 46m, ev_Brutto = 246m });
+            }, (sql, baza) =>
+            {
+                var wynik = Uruchom((view, rejestr) => { }, "rejestryGrid", ProgramFKTyp.Insert, baza, c => InsertGtFirma.Ustaw(c.DbSession, sql));
+
+                Assert.Empty(wynik.Komunikaty);
+                Assert.Equal(new[] { "FZ 1/03/2024", "FZ 2/03/2024" }, wynik.Wiersze.Select(w => w.NrDokumentu).OrderBy(n => n));
+                Assert.Equal(202403, wynik.Wiersze.Single(w => w.NrDokumentu == "FZ 1/03/2024").DeklRokMies);
+            });
+        }
+
+        /// <summary>
         /// InsERT GT's KPiR: the note and the error mark stored with an entry's check are shown again
         /// and "Zapisz" keeps them.
         /// </summary>

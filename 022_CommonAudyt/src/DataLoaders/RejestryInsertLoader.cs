@@ -45,7 +45,7 @@ namespace Common.Audyt.DataLoaders
                     {
                         IDProgramFK = tmp3.ev_Id,
                         DataOpe = tmp3.ev_DataWpisu,
-                        DeklRokMies = tmp3.ev_MiesiacOdliczVAT.Value.Year * 100 + tmp3.ev_MiesiacOdliczVAT.Value.Month,
+                        DeklRokMies = tmp3.ev_MiesiacOdliczVAT.HasValue ? tmp3.ev_MiesiacOdliczVAT.Value.Year * 100 + tmp3.ev_MiesiacOdliczVAT.Value.Month : 0,
                         NazwaKnt = tmp3.ev_NazwaPelnaKh,
                         NipKnt = tmp3.ev_NIPKh,
                         NrDokumentu = tmp3.ev_NrDokumentu,
