@@ -155,9 +155,9 @@ namespace Common.Konektor.View.Dialogs
                 {
                     nrDokumentu = row[powiazania["nrDok"]].ToString();
                 }
-                // A document number that already exists is only logged, and no second entry is
-                // created. An empty number, from a null cell, is checked the same way.
-                if (!optima.RejestrExist(nrDokumentu))
+                // A document number that this partner's NIP already has is only logged, and no
+                // second entry is created. An empty number, from a null cell, is checked the same way.
+                if (!optima.DocumetnExist(nrDokumentu, nipToFind))
                 {
                     MelnoRio.AdoSession sesjaRejestr = optima.CreateAdoSession();
                     if (!row.IsNull(powiazania["dataDok"]))
