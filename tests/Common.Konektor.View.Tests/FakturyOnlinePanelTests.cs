@@ -56,6 +56,18 @@ namespace Common.Konektor.View.Tests
         /// downloaded and listed, then "Dodaj do FK" with the import options (payment form
         /// formaPlatnosci, the sales category) imports them.
         /// </summary>
+        /// <summary>The Optima login window, the first time it shows: the test operator logs in.</summary>
+        internal static bool ZalogujOptima(Form f)
+        {
+            if (f.GetType().Name != "OptimaLoginModDlg" || f.Tag != null)
+                return false;
+            f.Tag = "wypełniony";
+            RepositoryFixture.Find(f, "operatorEdit").Text = RepositoryFixture.Operator;
+            RepositoryFixture.Find(f, "hasloEdit").Text = RepositoryFixture.Haslo;
+            RepositoryFixture.Click(f, "okButton");
+            return true;
+        }
+
         private static Przebieg Uruchom(string url, string formaPlatnosci, ProgramFKTyp program = ProgramFKTyp.Optima, string firma = RepositoryFixture.Firma, Action<ContextApp> ustaw = null, string przycisk = null, int? kategoria = 2)
         {
             var settings = (ApplicationSettingsBase)typeof(ContextApp).Assembly.GetType("Meltalix.Business.Properties.Settings").GetProperty("Default").GetValue(null);
@@ -89,14 +101,8 @@ namespace Common.Konektor.View.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = kultura;
             }, f =>
             {
-                if (f.GetType().Name == "OptimaLoginModDlg" && f.Tag == null)
-                {
-                    f.Tag = "wypełniony";
-                    RepositoryFixture.Find(f, "operatorEdit").Text = RepositoryFixture.Operator;
-                    RepositoryFixture.Find(f, "hasloEdit").Text = RepositoryFixture.Haslo;
-                    RepositoryFixture.Click(f, "okButton");
+                if (ZalogujOptima(f))
                     return true;
-                }
                 if (f is Common.Insert.Dialogs.LoginInsertDialog && f.Tag == null)
                 {
                     f.Tag = "wypełniony";

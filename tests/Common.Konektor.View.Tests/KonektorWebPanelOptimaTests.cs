@@ -64,14 +64,8 @@ namespace Common.Konektor.View.Tests
                 main.Close();
             }, f =>
             {
-                if (f.GetType().Name == "OptimaLoginModDlg" && f.Tag == null)
-                {
-                    f.Tag = "wypełniony";
-                    RepositoryFixture.Find(f, "operatorEdit").Text = RepositoryFixture.Operator;
-                    RepositoryFixture.Find(f, "hasloEdit").Text = RepositoryFixture.Haslo;
-                    RepositoryFixture.Click(f, "okButton");
+                if (FakturyOnlinePanelTests.ZalogujOptima(f))
                     return true;
-                }
                 if (f is ImportWebDialog && f.Tag == null)
                 {
                     f.Tag = "wypełniony";
